@@ -1,0 +1,11 @@
+namespace RaldeRel
+{
+    public class DelegateManager
+    {
+        public DelegateManager()
+        {
+        }
+        
+    }
+
+}

@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalbeRio.BLL;
+using DevExpress.XtraGrid.Columns;
+using ZalbeRio.Common;
+using ZalbeRio.Data;
+using ZalbeRio.ViewModel;
+using DevExpress.Skins;
+using System.Reflection;
+using ZalbeRio.Data.Common;
+
+namespace RaldeRel
+{
+    public partial class SupplierExchangedReturnOrderFrm : BaseOrderFrm
+    {
+        public event DataChangedEventHandler DataChanged;
+        protected override string PrimaryKeyName
+        {
+            get { return ("OrderId"); }
+        }
+
+        protected override int PrimaryKeyValue
+        {
+            get { return (ZalbeRio.Common.Convertor.StrToInt(txtOrderCode.Tag, 0)); }
+        }
+
+        protected override string CurrentModuleId
+        {
+            get { return (ZalbeRio.BLL.ModuleID.SupplierExchangedReturnOrder); }
+        }
+
+        // Fields
+        private List<VSupplierReturnOrderDetails> InDetailItems = null;
+        private List<VSupplierReturnOrderDetails> OutDetailItems = null;
+        private VSupplierReturnOrderHeader OrderItem = null;
+        public string SelectSerialNumber = "";
+
+        private static bool HasValue(object value)
+        {
+            return (value != null) && (value.ToString() != "");
+        }
+        
+        // Events
+        private void SupplierExchangedReturnOrderFrm_Load(object sender, EventArgs e)
+        {
+            this.SetFromInfo(this, base.CurrentModuleItem.Caption, null);
+            this.InitGridView(this.dgvOut, this.GetType().ToString(), true, true);
+            this.LoadCombobox();
+            this.Update_StatusChanged(this, this.CurrentEditState);
+            if (HasValue(SelectSerialNumber))
+            {
+                VSendSupplierOrderList vSendSuppOrderList = OrderHelperManager.GetSendSupplierOrderBySerialNumber(SelectSerialNumber);
+                if (vSendSuppOrderList != null)
+                {
+                    this.cboSupplier.Tag = vSendSuppOrderList.SupplierId;
+                    this.LoadSupplierData();
+                }
+            }
+        }
+
+        private void SupplierExchangedReturnOrderFrm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F2)
+            {
+                this.txtBarCode.Select();
+                this.txtBarCode.SelectAll();
+            }
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            string text;
+            ZalbeRio.BLL.VFullOrderList item;
+            if (this.txtBarCode.Focused && (keyData == Keys.Return))
+            {
+                if (this.NextTextbox(this.txtBarCode, this.lblBarCodeTip))
+                {
+                    this.lblBarCodeTip.Text = "条码";
+                    return false;
+                }
+                text = this.txtBarCode.Text;
+                if (this.IsExistsBarCode(this.dgvOut, text, this.lblBarCodeTip))
+                {
+                    return false;
+                }
+                item = OrderHelperManager.GetCanSupplierRetunByCode(ZalbeRio.Common.Convertor.StrToInt(this.cboOutWarehouse.Tag, 0), ZalbeRio.Common.Convertor.StrToInt(this.cboSupplier.Tag, 0), text);
+                if (item == null)
+                {
+                    this.lblBarCodeTip.Text = "未找到该条码可退换的产品.";
+                    return false;
+                }
+                if (HasValue(this.cboSupplier.Tag) && HasValue(this.cboSupplier.Text))
+                {
+                    if (ZalbeRio.Common.Convertor.StrToInt(this.cboSupplier.Tag, 0) != item.SupplierId)
+                    {
+                        this.lblBarCodeTip.Text = string.Concat(new string[] { "该产品属于【", item.SupplierName, "】，不属于所选供应商【", this.cboSupplier.Text, "】，请核对该产品是否购自所选供应商." });
+                        this.txtBarCode.SelectAll();
+                        return false;
+                    }
+                    this.LoadProduct(item);
+                }
+                else
+                {
+                    this.cboSupplier.Tag = item.SupplierId;
+                    this.cboSupplier.EditValue = item.SupplierName;
+                    this.LoadSupplierData();
+                    this.LoadProduct(item);
+                }
+                this.lblBarCodeTip.Text = "条码";
+                this.txtBarCode.SelectAll();
+                return false;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    
+        private void LoadProduct(ZalbeRio.BLL.VFullOrderList item)
+        {
+            if (item != null)
+            {
+                OrderDataEventArgs e = new OrderDataEventArgs();
+                e.Changed = true;
+                e.FullOrderList = new List<VFullOrderList>() { item };
+                this.AddOutRow(e);
+            }
+        }
+
+        protected override void gcMain_DoubleClick(object sender, EventArgs e)
+        {
+            if (this.dgvOut.GetSelectedRows().Length <= 0)
+            {
+                this.AddRow_ItemClick(null, null);
+            }
+        }
+
+        private void dgv_MouseDown(object sender, MouseEventArgs e)
+        {
+            this.ShowPopMenuProduct(this.CurrentEditState, e, this.bmMain, this.dgvOut, this.popOut);
+        }
+
+        protected override void dgv_ColumnWidthChanged(object sender, DevExpress.XtraGrid.Views.Base.ColumnEventArgs e)
+        {
+            this.SetColumnWidth(base.GetType().ToString(), this.tsInfo, e);
+        }
+
+        private void gcIn_MouseDown(object sender, MouseEventArgs e)
+        {
+            this.ShowPopMenuProduct(this.CurrentEditState, e, this.bmMain, this.dgvIn, this.popIn);
+        }
+
+        private void dgvIn_DoubleClick(object sender, EventArgs e)
+        {
+            if (this.dgvIn.GetSelectedRows().Length <= 0)
+            {
+                this.btnNewProductIn_Click(null, null);
+            }
+        }
+
+        protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.Update_StatusChanged(this, EditStatus.New);
+        }
+
+        protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (base.IsAuthorityAndList(this.GetType().ToString(), ActionType.Delete, true) && (this.GetRowCount() > 0))
+            {
+                if (!BaseFrm.MsgBox(this.txtOrderCode.Text, MsgType.AskDelete, null))
+                {
+                    return;
+                }
+                try
+                {
+                    ReturnInfo info = base.BizLogic.BllDelete();
+                    if (info.ReturnValue <= 0)
+                    {
+                        BaseFrm.MsgBox(info.Message, MsgType.Msg, null);
+                    }
+                    else
+                    {
+                        DataEventArgs args = new DataEventArgs(true, (WBaseEntity)null);
+                        this.OnChanged(args);
+                        BaseFrm.MsgBox(("成功删除【" + this.txtOrderCode.Text + "】"), MsgType.Msg, null);
+                        base.LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.Delete, ("成功删除【" + this.txtOrderCode.Text));
+                        this.Close();
+                    }
+                }
+                catch (Exception exception)
+                {
+                    this.WriteErrorLog(exception);
+                }
+            }
+        }
+
+        protected override void Update_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (this.UpdateData())
+            {
+                UpdateLaterEvent updateLater = base.ShowUpdateLater();
+                switch (updateLater)
+                {
+                    case UpdateLaterEvent.Close:
+                        this.Close();
+                        return;
+                    case UpdateLaterEvent.CheckAndNew:
+                        this.CheckYes(false);
+                        if (base.IsAuthorityAndList(this.GetType().ToString(), ActionType.New, true))
+                        {
+                            this.Add_ItemClick(null, null);
+                        }
+                        return;
+                    case UpdateLaterEvent.CheckAndStop:
+                        this.CheckYes(false);
+                        return;
+                    case UpdateLaterEvent.CheckAndPrint:
+                        this.CheckYes(false);
+                        if (base.IsAuthorityAndList(this.GetType().ToString(), ActionType.Print, true))
+                        {
+                            this.SupplierExchangedReturnOrderFrm_Load(null, null);
+                            this.Print_ItemClick(null, null);
+                        }
+                        return;
+                    case UpdateLaterEvent.CheckAndClose:
+                        this.CheckYes(false);
+                        this.Close();
+                        return;
+                    default:
+                        return;
+                }
+            }
+        }
+
+        protected override void CheckYes_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            WaitDialog waitDialog = new WaitDialog(DialogType.Check);
+            try
+            {
+                this.CheckYes(true);
+            }
+            finally
+            {
+                waitDialog.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.CompilerServices;
+
+namespace RuntimeInit
+{
+	internal partial class AssemblyInitializer
+	{
+		private static bool initialized;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static AssemblyInitializer()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void Initialize()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public AssemblyInitializer()
+		{
+			AssemblyInitializer.L9ZD3dHrHeOrDx0bnCYW(this);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace ZalbeRio.BLL
+{
+    public enum LogType
+    {
+
+        [ZalbeRio.Common.ListItem(1, "系统")]
+        System = 1,
+
+        [ZalbeRio.Common.ListItem(2, "普通")]
+        Default = 2
+    }
+}

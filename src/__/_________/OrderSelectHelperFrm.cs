@@ -1,0 +1,35 @@
+using DevExpress.XtraEditors.Controls;
+using ZalbeRio;
+using ZalbeRio.BLL;
+using ZalbeRio.Common;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZalbeRio.DevControlEx;
+using RaldeRel.Model;
+using GridViewHelper = RaldeRel.Common.GridViewHelper;
+
+namespace RaldeRel
+{
+    /// <summary>
+    /// 配激产品选择窗体
+    /// </summary>
+    public partial class OrderSelectHelperFrm : XtraFormEx
+    {
+        public int OrderId { get; set; }
+        public int IsNNDiaopei {get;set;}
+
+        #region 事件
+        bool DataHasChanged=false;
+        public event OrderDetailsEditEventHandler DataChanged;
+
+        private void DataChanged_Invoke()
+        {
+            if (DataChanged != null)
+            {
+                DataEventArgs eventArgs = new DataEventArgs(DataHasChanged);
+                DataChanged(this, eventArgs);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZalbeRio.BLL;
+using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
+using RaldeRel.Model;
+using GridViewHelper = RaldeRel.Common.GridViewHelper;
+
+namespace RaldeRel
+{
+    public partial class ProductSelectHelperFrm : XtraFormEx
+    {
+        public int OrderId        
+        {get;set;}
+        public decimal Profit;
+        public EnumETSys isNNdiaPaii;
+
+        public event OrderDetailsEditEventHandler DataChanged;
+        private void DataChanged_Invoke()
+        {
+            if (DataChanged != null)
+            {
+                DataEventArgs eventArgs = new DataEventArgs(DataHasChanged);
+                DataChanged(this, eventArgs);
+            }
+        }
+    }
+}

@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Reflection;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
+
+using grproLib;
+
+using ZalbeRio.DB;
+using ZalbeRio.Data;
+using ZalbeRio.BLL;
+using ZalbeRio.Common;
+
+
+namespace RaldeRel
+{
+    public partial class SendExchangedCustomerOrderFrm : BaseOrderFrm
+    {
+        /// <summary>
+        /// 用于触发父窗体中的查询事件
+        /// </summary>
+        public event DataChangedEventHandler DataChanged;
+
+        private List<VSendCustomerOrderDetails> InDetailItems;
+        private List<VSendCustomerOrderDetails> OutDetailItems;
+        private VSendCustomerOrderHeader OrderItem;
+        public string SelectSerialNumber;
+        private GridppReport ReportProductGuid;
+        private GridppReport ReportAllProductGuid;
+        private GridppReport ReportExpressOrder;
+
+        private IContainer components;
+        private BarManager bmMain;
+        private Bar barMain;
+        private BarDockControl barDockControlTop;
+        private BarDockControl barDockControlBottom;
+        private BarDockControl barDockControlLeft;
+        private BarDockControl barDockControlRight;
+        private ComboBoxEdit cboCustomer;
+        private LabelControl lblCustomer;
+        private TextEdit txtCustomerTel;
+        private TextEdit txtCustomerUser;
+        private LabelControl lblCustomerTel;
+        private ComboBoxEdit cboCustomerWebType;
+        private LabelControl lblCustomerUser;
+        private TextEdit txtCustomerWebId;
+        private LabelControl lblWebId;
+        private TextEdit txtOrderCode;
+        private LabelControl lblOrderCode;
+        private DateEdit txtOrderDt;
+        private LabelControl lblOrderDt;
+        private LabelControl lblRemark;
+        private TextEdit txtCreatedUser;
+        private LabelControl lblCreatedUser;
+        private PopupMenu popIn;
+        private GroupControl gpTitle;
+        private LabelControl lblOrderTitle;
+        private BarStaticItem tsInfo;
+        private PanelControl pnlButtom;
+        private MemoEdit txtRemark;
+        private LabelControl lblAddress;
+        private TextEdit txtCustomerAddress;
+        private ComboBoxEdit cboOrderUser;
+        private LabelControl lblOrderUser;
+        private LabelControl lblBarCodeTip;
+        private TextEdit txtBarCode;
+        private LabelControl lblOutWarehouse;
+        private ComboBoxEdit cboOutWarehouse;
+        private SplitContainerControl spcDetails;
+        private GridControl gcIn;
+        private GridView dgvIn;
+        private GridControl gcOut;
+        private GridView dgvOut;
+        private GridColumn gridColumn1;
+        private GridColumn gridColumn2;
+        private GridColumn gridColumn5;
+        private GridColumn gridColumn3;
+        private GridColumn gridColumn4;
+        private LabelControl lblInWarehouse;
+        private ComboBoxEdit cboInWarehouse;
+        private SimpleButton btnNewProductOut;
+        private SimpleButton btnNewProductIn;
+        private BarDockControl barDockControl3;
+        private BarDockControl barDockControl4;
+        private BarDockControl barDockControl2;
+        private BarDockControl barDockControl1;
+        private BarManager bmMainOut;
+        private PopupMenu popOut;
+        private BarLargeButtonItem tbtnNewProductOut;
+        private BarLargeButtonItem tbtnDeleteProductOut;
+        private LabelControl labelControl1;
+        private TextEdit txtShippingOrderCode;
+        private ComboBoxEdit cboShippingCompany;
+        private LabelControl lblShippingCompany;
+
+        //单据主键字段名
+        protected override string PrimaryKeyName { get { return "OrderId"; } }
+        //单据主键值
+        protected override int PrimaryKeyValue { get { return txtOrderCode.Text.ToInt(0); } }
+
+        //当前模块编号
+        protected override string CurrentModuleId { get { return ModuleID.SendExchangedCustomerOrder; } }
+
+        private void SendExchangedCustomerOrderFrm_Load(object sender, EventArgs e)
+        {
+            SetEdit(CurrentEditState);
+            InitGridView(dgvIn, this.Name);
+            if (SetFromInfo(this, CurrentModuleItem))
+            {
+                LoadCombobox();
+
+                if (!string.IsNullOrEmpty(SelectSerialNumber))
+                {
+                    TCustomer tCustomer = null;
+                    tCustomer = DataManager.GetEntity<TCustomer>(SelectSerialNumber);
+                    if (tCustomer != null)
+                    {
+                        cboCustomer.SetSelectedItem(tCustomer.CustomerId);
+                        LoadCustomerData();
+                    }
+                }
+            }
+        }
+        private void SendExchangedCustomerOrderFrm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F2)
+            {
+                txtBarCode.Focus();
+                txtBarCode.SelectAll();
+            }
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (txtBarCode.Focused == true && keyData == Keys.Return)
+            {
+                if (IsEmptyBarCode(txtBarCode, lblBarCodeTip))
+                {
+                    lblBarCodeTip.SetValue("条码不能为空！");
+                    return false;
+                }
+                string code = txtBarCode.Text;
+                if (IsExistsBarCode(dgvIn, code, lblBarCodeTip) == true)
+                {
+                    return false;
+                }
+                VFullOrderList item;
+                item = OrderHelperManager.GetCanSendCustomerByCode(cboOutWarehouse.GetSelectedIdValue(0), cboCustomer.GetSelectedIdValue(0), code);
+                if (item == null)
+                {
+                    lblBarCodeTip.SetValue("返修授权单中未包含该条码的产品！");
+                    txtBarCode.SelectAll();
+                    return false;
+                }
+                if (cboCustomer.GetSelectedIdValue(0) <= 0 || string.IsNullOrEmpty(cboCustomer.Text))
+                {
+                    cboCustomer.SetSelectedItem(item.CustomerId);
+                    LoadCustomerData();
+                    LoadProduct(item);
+                }
+                else if (cboCustomer.GetSelectedIdValue(0) != item.CustomerId)
+                {
+                    lblBarCodeTip.SetValue("客户“" + item.CustomerName + "”的返修授权单中未包含条码“" + cboCustomer.Text + "”的产品！");
+                    txtBarCode.SelectAll();
+                    return false;
+                }
+                else
+                {
+                    LoadProduct(item);
+                }
+                lblBarCodeTip.SetValue("");
+                txtBarCode.SelectAll();
+                return false;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+        /// <summary>
+        /// 添加产品
+        /// </summary>
+        /// <param name="item"></param>
+        private void LoadProduct(VFullOrderList item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+            OrderDataEventArgs args = new OrderDataEventArgs();
+            args.Changed = true;
+            args.FullOrderList = new List<VFullOrderList>() { item };
+            AddRowIn(args);
+        }
+
+        protected override void gcMain_DoubleClick(object sender, EventArgs e)
+        {
+            if (dgvIn.RowCount <= 0)
+            {
+                AddRow_ItemClick(null, null);
+            }
+        }
+        private void dgvIn_MouseDown(object sender, MouseEventArgs e)
+        {
+            ShowPopMenuProduct(CurrentEditState, e, bmMain, dgvIn, popIn, ModuleID.ProductGuid);
+        }
+        #region 序号自增
+
+        protected override void dgv_ColumnWidthChanged(object sender, ColumnEventArgs e)
+        {
+            SetColumnWidth(this.Name, tsInfo, e);
+        }
+        private void dgvIn_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator && e.RowHandle >= 0)
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
+        }
+        #endregion
+        #region 出库明细
+        private void gcOut_MouseDown(object sender, MouseEventArgs e)
+        {
+            ShowPopMenuProduct(CurrentEditState, e, bmMainOut, dgvOut, popOut);
+        }
+        private void dgvOut_DoubleClick(object sender, EventArgs e)
+        {
+            if (this.dgvOut.RowCount <= 0)
+            {
+                this.btnNewProductOut_Click(null, null);
+            }
+        }
+        #endregion
+
+        protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!IsAuthorityAndList(this.Name, ActionType.New, true)) return;
+            SetEdit(EditStatus.New);
+        }
+
+        protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
+        {
+
+            if (!IsAuthorityAndList(this.Name, ActionType.Delete, true)) return;
+            if (PrimaryKeyValue <= 0) return;
+            if (BaseFrm.MsgBox(txtOrderCode.Text, MsgType.AskDelete) == false) return;
+            try
+            {
+                ReturnInfo info = DataManager.Delete<VSendCustomerOrderHeader>(PrimaryKeyValue);
+                if (info.Result > 0)
+                {
+                    BaseFrm.MsgBox("客户“" + txtOrderCode.Text + "”的返修单已成功删除。", MsgType.Msg);
+                    this.Close();
+                    LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.Delete, "客户“" + txtOrderCode.Text + "”的返修单已成功删除");
+                    DataEventArgs args = new DataEventArgs(true);
+                    OnChanged(args);
+                }
+                else
+                {
+                    BaseFrm.MsgBox(info.Description, MsgType.Msg);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.DataError(ex);
+            }
+        }
+        #region 保存 审核
+
+        protected override void Update_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            UpdateLaterEvent eventType;
+            switch (CurrentEditState)
+            {
+                case EditStatus.Browse:
+                    return;
+                default:
+                    if (!UpdateData())
+                    {
+                        return;
+                    }
+                    eventType = GetUpdateLaterEvent();
+                    switch (eventType)
+                    {
+                        case UpdateLaterEvent.Close:
+                            this.Close();
+                            return;
+                        case UpdateLaterEvent.CheckAndStop:
+                            CheckYes(false);
+                            return;
+                        case UpdateLaterEvent.CheckAndClose:
+                            CheckYes(false);
+                            Close();
+                            return;
+                        case UpdateLaterEvent.CheckAndNew:
+                            CheckYes(false);
+                            if (!IsAuthorityAndList(this.Name, ActionType.New, true)) return;
+                            Add_ItemClick(null, null);
+                            return;
+                        case UpdateLaterEvent.CheckAndPrint:
+                            CheckYes(false);
+                            if (!IsAuthorityAndList(this.Name, ActionType.Print, true)) return;
+                            SendExchangedCustomerOrderFrm_Load(null, null);
+                            Print_ItemClick(null, null);
+                            return;
+                    }
+                    return;
+            }
+        }
+        protected override void CheckYes_ItemClick(object sender, ItemClickEventArgs e)
+        {
+
+            using (WaitDialog wait = new WaitDialog(DialogType.Check))
+            {
+                CheckYes(true);
+            };
+        }
+        #endregion
+
+    }
+}

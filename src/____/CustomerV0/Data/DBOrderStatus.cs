@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace ZalbeRio.Api.Data
+{
+    public class DBOrderStatus : BaseDBApi
+    {
+        public List<Guid> OrderGuids { get; set; }
+    }
+
+}

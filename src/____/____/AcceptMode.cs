@@ -1,0 +1,5 @@
+namespace RaldeRel {
+    public enum AcceptMode {
+        License = 1, Dog = 2, Hardware = 3
+    }
+}

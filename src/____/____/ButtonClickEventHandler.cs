@@ -1,0 +1,5 @@
+using System;
+
+namespace RaldeRel {
+    public delegate void ButtonClickEventHandler(object sender, System.EventArgs e);
+}

@@ -1,0 +1,5 @@
+using ZalbeRio.Common;
+
+namespace RaldeRel {
+    public delegate ReturnInfo CheckOrderEventHandler(int orderId);
+}

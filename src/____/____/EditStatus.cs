@@ -1,0 +1,13 @@
+using ZalbeRio.Common.Component;
+using System.ComponentModel;
+using ZalbeRio.Common.Data;
+namespace RaldeRel {
+    public enum EditStatus {
+        [Description("查看")]
+        View, 
+        [Description("新增")]
+        New, 
+        [Description("修改")]
+        Modify 
+    }    
+}

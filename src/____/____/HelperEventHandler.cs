@@ -1,0 +1,5 @@
+using DevExpress.XtraEditors.Controls;
+
+namespace RaldeRel {
+    public delegate void HelperEventHandler(object sender, ButtonPressedEventArgs e);
+}

@@ -1,0 +1,7 @@
+using ZalbeRio.Common.Data;
+
+namespace RaldeRel {
+    public enum ImportDataType {
+        Product = 1, Customer = 2, Supplier = 3
+    }
+}

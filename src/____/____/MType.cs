@@ -1,0 +1,5 @@
+namespace RaldeRel {
+    public enum MType {
+        Grid=0,Bar=1
+    }
+}

@@ -1,0 +1,5 @@
+namespace RaldeRel {
+    public enum NewsType {
+        Help=1,News=2
+    }
+}

@@ -1,0 +1,5 @@
+using RaldeRel;
+
+namespace RaldeRel {
+    public delegate void ProductChangedEventHandler(ProductDataEventArgs e);    
+}

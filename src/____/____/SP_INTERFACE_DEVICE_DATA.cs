@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace RaldeRel {
+    [StructLayout(LayoutKind.Sequential)]
+    public struct SP_INTERFACE_DEVICE_DATA {
+        public int cbSize;
+        public GUID InterfaceClassGuid;
+        public int Flags;
+        public int Reserved;
+    }
+}

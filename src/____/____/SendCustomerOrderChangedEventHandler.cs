@@ -1,0 +1,3 @@
+namespace RaldeRel {
+    public delegate void SendCustomerOrderChangedEventHandler(SendCustomerOrderDataEventArgs e);    
+}

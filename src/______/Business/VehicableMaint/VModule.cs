@@ -1,0 +1,12 @@
+using ZalbeRio.Data;
+
+
+namespace ZalbeRio.BLL
+{
+    public class VModule : VBaseEntity
+    {
+        public VModule()
+        {
+        }
+    }
+}

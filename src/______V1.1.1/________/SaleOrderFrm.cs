@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using log4net;
+using DevExpress.XtraNavBar;
+
+using ZalbeRio.Common;
+using ZalbeRio.BLL;
+using ZalbeRio.Data;
+using ZalbeRio.UIBase;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors;
+using ZalbeRio.UIBase.UIForm;
+
+namespace RaldeRel
+{
+    public partial class SaleOrderFrm : BaseOrderFrm
+    {
+        private TextEdit txtCustomerCode;
+
+        /// <summary>
+        /// 检查输入是否有效
+        /// </summary>
+        private bool UpdateData()
+        {
+            if (this.cboCustomer.CheckNull(this.lblCustomer)) return false;
+            if (this.txtOrderDt.CheckNull(this.lblOrderDt)) return false;
+            if (this.txtOrderCode.CheckNull(this.lblOrderCode)) return false;
+            if (!IsVaildDetails()) return false;
+            if (this.dgv.RowCount <= 0 || this.DetailItems == null || this.DetailItems.Count == 0) {
+                MsgBoxHelper.ShowInfomation("单据需要有详细的数据！");
+                return false;
+            }
+            this.dgv.CloseEditor();
+            TSaleOrder order = new TSaleOrder();
+            order.OrderCode = txtOrderCode.EditValue.ToInt(0);
+            order.SaleOrderCode = this.txtOrderCode.Text;
+            order.OrderNO = this.txtOrderNO.Text.TrimEx();
+            TWarehouse warehouse = (TWarehouse)WarehouseManager.CurrentWarehouse;
+            order.ShopId = warehouse.ShopId;
+            order.WarehouseId = warehouse.DataId;
+            order.OrderUser = this.cboOrderUser.Text;
+            order.CustomerId = this.cboCustomer.EditValue.ToInt(0);
+            order.CustomerName = this.cboCustomer.Text;
+            order.CustomerTel = this.txtCustomerTel.Text;
+            order.CustomerUser = this.txtCustomerUser.Text;
+            order.ShippingOrderCode = this.txtShippingOrderCode.Text.TrimEx();
+            order.CustomerWebType = this.cboCustomerWebType.Text;
+            order.CustomerWebId = this.txtCustomerWebId.Text;
+            order.OrderTime = this.txtOrderDt.DateTime;
+            order.Remark = this.txtRemark.Text;
+            order.CustomerAddress = this.txtCustomerAddress.Text;
+            //检查重复主键
+            List<VSaleOrderDetails> detailsList = GetDetails();
+            ReturnInfo isExists = SaleOrderManager.GetExistsBarCode(detailsList);
+            if (isExists.IsSuccess != 1) {
+                MsgBoxHelper.ShowInfomation("产品的条码编码已经存在不能保存！"+ isExists.ResultMessage);
+                return false;
+            }          
+            ReturnInfo ri = SaleOrderManager.AddOrder(order, detailsList);
+            if (ri.IsSuccess == 1) {
+                this.txtOrderCode.EditValue = order.OrderCode;
+                this.EditStatus = EditStatus.View;
+                MsgBoxHelper.ShowInfomation("保存成功，单据编号：" + order.OrderNO);
+                DataEventArgs e = new DataEventArgs(true, null);
+                OnChanged(e);
+                return true;
+            }
+            else {
+                MsgBoxHelper.ShowInfomation(ri.ResultMessage);
+                return false;
+            }
+        }
+
+        private bool IsVaildDetails()
+        {
+            return true;
+        }
+
+        private List<VSaleOrderDetails> GetDetails()
+        {
+            List<VSaleOrderDetails> list = this.gcMain.DataSource as List<VSaleOrderDetails>;
+            List<VSaleOrderDetails> detailsList = new List<VSaleOrderDetails>();
+            foreach (VSaleOrderDetails vsaod in list) {
+                VSaleOrderDetails drtail = new VSaleOrderDetails();
+                drtail.SerialNumber = vsaod.SerialNumber;
+                drtail.ProductId = vsaod.ProductId;
+                drtail.ProductCode = vsaod.ProductCode;
+                drtail.ProductName = vsaod.ProductName.ObjToString();
+                drtail.Quantity = vsaod.Quantity;
+                drtail.Price = vsaod.Price;
+                drtail.TotalMoney = vsaod.TotalMoney;
+                drtail.SaleDt = vsaod.SaleDt;
+                drtail.ProduceDt = vsaod.ProduceDt;
+                drtail.ExpirationDate = vsaod.ExpirationDate;
+                drtail.BatchNo = vsaod.BatchNo.ObjToString();
+                drtail.BarCode = vsaod.BarCode.ObjToString();
+                drtail.DetailsRemark = vsaod.DetailsRemark.ObjToString();
+                detailsList.Add(drtail);
+            }
+            return detailsList;
+        }
+
+        private void cboCustomer_TextChanged(object sender, EventArgs e)
+        {
+            LoadCustomerData();
+        }
+
+        private void LoadCustomerData(){
+            if (!this.IsLoadDefaultData)
+            {
+                return;
+            }
+            int customerId = this.cboCustomer.EditValue.ToInt(0);
+            if (customerId > 0)
+            {
+                VCustomer customer = (ZalbeRio.BLL.VCustomer)ZalbeRio.BLL.CustomerManager.GetModel(customerId);
+                if (customer != null)
+                {
+                    this.txtCustomerUser.Text = customer.ContactUser;
+                    this.txtCustomerTel.Text = customer.CustomerTel;
+                    this.cboCustomerWebType.Text = customer.CustomerWebSite;
+                    this.txtCustomerWebId.Text = customer.CustomerWebID;
+                    this.txtCustomerAddress.Text = customer.CustomerAddress;
+                }
+                else
+                {
+                    ClearCustomerInfo();
+                }
+                DetailItems.Clear();
+                gcMain.DataSource = DetailItems;
+                gcMain.RefreshDataSource();
+            }
+            else
+            {
+               ClearCustomerInfo();
+            }
+        }
+
+       private void ClearCustomerInfo()
+        {
+            this.txtCustomerTel.Text = "";
+            this.txtCustomerUser.Text = "";
+            this.txtCustomerAddress.Text = "";
+            this.cboCustomerWebType.EditValue = "";
+            this.txtCustomerWebId.Text = "";
+        }
+
+        protected override void Edit(int primaryKeyValue = 0){
+            SaleOrderSelectSingleHelperFrm helperFrm = new SaleOrderSelectSingleHelperFrm(this);
+            helperFrm.OrderDetailsEditHandler += new OrderDetailsEditEventHandler(AddRow);
+            helperFrm.ShowInTheCenterParent(this);
+        }
+
+        protected override void LoadRptData()
+        {
+            Report.LoadFromFile(this.ReportFileName);
+        }
+
+        protected override void ReportFetchRecord()
+        { 
+
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (this.txtCustomerCode.Focused && keyData == Keys.Return) {
+                if (this.txtCustomerCode.IsNotEmpty()) {
+                    VCustomer customer = (VCustomer)ZalbeRio.BLL.CustomerManager.GetModel(this.txtCustomerCode.Text);
+                    if (customer != null) {
+                        this.cboCustomer.EditValue = customer.CustomerId;
+                        this.cboCustomer.Text = customer.CustomerName;
+                        this.LoadCustomerData();
+                        this.txtCustomerCode.SelectAll();
+                    }
+                }
+                return false;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void LoadCombobox()
+        {
+       
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors.Controls;
+
+
+using ZalbeRio.BLL;
+using ZalbeRio.Common;
+using FrmCollection.PicAttrib;
+
+
+
+
+
+namespace RaldeRel
+{
+    public partial class SendSupplierOrderFrm : BaseOrderFrm
+    {
+        #region IsVaildDetails,getDetails及控件方法
+        private void MsgGridVaildMsg(int rowIndex, string fieldName)
+        {
+            string ValidMsg = string.Empty;
+            if (GridViewHelper.ColIsEmpty(dgv, fieldName))
+            {
+                ValidMsg = dgv.Columns[fieldName].Caption;
+            }
+            BaseFrm.MsgBox(string.Format("第{0}行{1}不可为空！", rowIndex + 1, ValidMsg), MsgType.Msg, null);
+            if (GridViewHelper.ColIsEmpty(dgv, fieldName))
+            {
+                GridViewHelper.SetGvXyCoord(dgv, rowIndex, dgv.Columns[fieldName]);
+            }
+        }
+        private bool IsVaildDetails()
+        {
+            return true;
+        }
+        private List<VSendSupplierOrderDetails> GetDetails()
+        {
+            List<VSendSupplierOrderDetails> vDetailItem = gcMain.DataSource as List<VSendSupplierOrderDetails>;
+            //重新生份一个VSendSupplierOrderDetails
+            List<VSendSupplierOrderDetails> list = new List<VSendSupplierOrderDetails>();
+
+            foreach (var DetailItem in vDetailItem)
+            {
+                //要注意，UI层带的是相应的对象
+                var oDetailItem = new VSendSupplierOrderDetails();
+                oDetailItem.ModelName = DetailItem.ModelName;
+                oDetailItem.ProductGuid = DetailItem.ProductGuid;
+                oDetailItem.SerialNumber = DetailItem.SerialNumber;
+
+                #region 故障现象或备注
+                oDetailItem.ProductId = DetailItem.ProductId;
+                oDetailItem.ProductName = ZalbeRio.Common.ObjectExt.ObjToString(DetailItem.ProductName, "");
+                oDetailItem.WarrantyId = DetailItem.WarrantyId;
+                oDetailItem.SendDt = DetailItem.SendDt;
+                oDetailItem.ReceiveModeId = DetailItem.ReceiveModeId;
+                oDetailItem.ProductAddend = DetailItem.ProductAddend;
+                oDetailItem.ProductConfig = DetailItem.ProductConfig;
+                oDetailItem.ProductProblems = DetailItem.ProductProblems;
+                oDetailItem.ServiceLevel = DetailItem.ServiceLevel;
+                oDetailItem.Quantity = DetailItem.Quantity;
+
+                oDetailItem.Price = DetailItem.Price;
+
+                oDetailItem.BuyDt = DetailItem.BuyDt;
+                oDetailItem.SaleDt = DetailItem.SaleDt;
+                oDetailItem.InvoiceNo = ZalbeRio.Common.ObjectExt.ObjToString(DetailItem.InvoiceNo, "");
+                oDetailItem.BarCode = ZalbeRio.Common.ObjectExt.ObjToString(DetailItem.BarCode, "");
+                oDetailItem.DetailsRemark = ZalbeRio.Common.ObjectExt.ObjToString(DetailItem.DetailsRemark, "");
+
+                oDetailItem.PlanCompleteDt = null;
+                oDetailItem.IsRemind = (DetailItem.PlanCompleteDt != null) ? true : false;
+                oDetailItem.PlanCompleteDt = DetailItem.PlanCompleteDt;
+                oDetailItem.CommodityType = DetailItem.CommodityType;
+                oDetailItem.NextStateId = DetailItem.NextStateId;
+                list.Add(oDetailItem);
+                #endregion
+            }
+            return list;
+        }
+        #endregion
+
+        #region 供应商基本方法
+
+        private void cboSupplier_TextChanged(object sender, EventArgs e)
+        {
+            LoadSupplierData();
+        }
+
+        private void LoadSupplierData()
+        {
+            if (!IsLoadDataCompleted())
+            {
+                return;
+            }
+            int SupplierIndex = cboSupplier.SelectedIndex;
+            if (SupplierIndex > 0)
+            {
+                VSupplier oSupplier = (VSupplier)cboSupplier.SelectedItem;
+                if (oSupplier == null)
+                {
+                    ClearSupplierInfo();
+                }
+                else
+                {
+                    txtSupplierTel.SetText(oSupplier.Tel);
+                    txtSupplierAddress.SetText(oSupplier.Address);
+                    txtSupplierUser.SetText(oSupplier.UserName);
+                }
+                DetailItems.Clear();
+                gcMain.SetBindDataSource(DetailItems);
+                gcMain.RefreshDataSource();
+            }
+            else
+            {
+                ClearSupplierInfo();
+
+            }
+        }
+        private void ClearSupplierInfo()
+        {
+            txtSupplierTel.SetText("");
+            txtSupplierAddress.SetText("");
+            txtSupplierUser.SetText("");
+        }
+        #endregion
+
+        #region 报表部分函数
+
+        protected override void LoadRptData()
+        {
+            Report.SetReportParamFromFile(ModuleID);
+        }
+        protected override void ReportFetchRecord()
+        {
+            var list = ZalbeRio.BLL.SendSuppOrderManager.GetOrderList(OrderItem);
+            DataTable oDataTable = list.ToDataTable(null);
+            Report.SetDataSource(oDataTable);
+        }
+        private void ReportFetchExpressOrder()
+        {
+            DataTable oDataTable;
+            var oHeader = (VSendSupplierOrderHeader)OrderItem.CloneOrderHeader();
+
+            oDataTable = new List<VSendSupplierOrderHeader> { oHeader }.ToDataTable(null);
+                  
+            ReportExpressOrder.SetDataSource(oDataTable);
+        }
+
+        private void LoadReportFetchExpressOrderData()
+        {
+            ReportExpressOrder.SetReportParamFromFile(ZalbeRio.BLL.ModuleID.ExpressOrder);
+        }
+        #endregion
+
+        private void LoadCombobox()
+        {
+            LoadDataHelper.LoadNextState(dgv, RepairState.SendSupplier, "NEXT_STATE_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
+            LoadDataHelper.LoadReceiveMode(dgv, "RECEIVE_MODE_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
+            LoadDataHelper.LoadWarranty(dgv, "WARRANTY_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
+            LoadDataHelper.LoadServiceLevel(dgv, "SERVICE_LEVEL_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
+
+            string DateValue = ZalbeRio.Common.ObjectExt.ObjToString(dgv.Tag, "");
+            GridViewHelper.SetDateTime(dgv, "DATE_FIELD", DateValue, TextEditStyles.Standard, ButtonPredefines.Combo);
+
+            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_CONFIG_FIELD", "", ZalbeRio.BLL.ModuleID.ProductConfigHelper, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_ADDEND_FIELD", "", ZalbeRio.BLL.ModuleID.ProductAddend, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_PROBLEMS_FIELD", "", ZalbeRio.BLL.ModuleID.ProductProblems, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+        }
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace RaldeRel
+{
+    public class ModuleCodeHelper
+    {
+
+        public ModuleCodeHelper()
+        {
+        }
+    }
+}

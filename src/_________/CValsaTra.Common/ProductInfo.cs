@@ -1,0 +1,6 @@
+namespace ZalbeRio.Common
+{
+    public class ProductInfo
+    {
+    }
+}

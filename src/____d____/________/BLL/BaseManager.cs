@@ -1,0 +1,9 @@
+namespace ZalbeRio.BLL
+{
+    public class BaseManager
+    {
+        public BaseManager()
+        {
+        }
+    }
+}

@@ -1,0 +1,444 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DevExpress.XtraGrid.Views.Base;
+using grproLib;
+using ZalbeRio.BLL;
+
+namespace RaldeRel
+{
+    /// <summary>
+    /// 送修报价单
+    /// </summary>
+    public partial class RepairQuoteOrderFrm : BaseOrderFrm
+    {
+        private ZalbeRio.BLL.VRepairQuoteOrderList OrderItem = new ZalbeRio.BLL.VRepairQuoteOrderList();
+        private List<ZalbeRio.BLL.VRepairQuoteOrderDetails> OrderDetails = new List<ZalbeRio.BLL.VRepairQuoteOrderDetails>();
+        public DataChangedEventHandler DataChanged;
+        /// <summary>
+        /// 产品标识码明细
+        /// </summary>
+        private GridppReport ReportProductGuid = new GridppReportClass();
+        /// <summary>
+        /// 产品标识码汇总
+        /// </summary>
+        private GridppReport ReportAllProductGuid = new GridppReportClass();
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.LabelControl lblBarCode;
+        private DevExpress.XtraEditors.LabelControl lblProductGuid;
+        private DevExpress.XtraEditors.TextEdit txtBarCode;
+        private DevExpress.XtraEditors.TextEdit txtProductGuid;
+        private DevExpress.XtraEditors.LabelControl lblProduct;
+        private DevExpress.XtraGrid.GridControl gcRepairInfo;
+        private DevExpress.XtraGrid.Views.Grid.GridView dgvRepairInfo;
+        private DevExpress.XtraGrid.Columns.GridColumn ResolventContent;
+        private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit1;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.MemoEdit txtProductProblems;
+        private DevExpress.XtraBars.PopupMenu popRight;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit3;
+        private DevExpress.XtraGrid.Columns.GridColumn FeeMoney;
+        private DevExpress.XtraEditors.MemoEdit txtDetailsRemark;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraTab.XtraTabControl tabQuote;
+        private DevExpress.XtraTab.XtraTabPage tpRepairInfo;
+        private DevExpress.XtraTab.XtraTabPage tpProducts;
+        private DevExpress.XtraGrid.GridControl gcProduct;
+        private DevExpress.XtraGrid.Views.Grid.GridView dgvProduct;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
+        private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit4;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit5;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit repositoryItemMemoEdit6;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
+        private DevExpress.XtraEditors.SimpleButton btnDeleteDetails;
+        private DevExpress.XtraEditors.SimpleButton btnAddDetails;
+        private DevExpress.XtraEditors.LabelControl lblCustomer;
+        private DevExpress.XtraEditors.TextEdit txtCustomerTel;
+        private DevExpress.XtraEditors.LabelControl lblAddress;
+        private DevExpress.XtraEditors.LabelControl lblCustomerUser;
+        private DevExpress.XtraEditors.TextEdit txtCustomerAddress;
+        private DevExpress.XtraEditors.TextEdit txtCustomerUser;
+        private DevExpress.XtraEditors.LabelControl lblCustomerTel;
+        private DevExpress.XtraEditors.ComboBoxEdit cboNextState;
+        private DevExpress.XtraEditors.GroupControl gpProduct;
+        private DevExpress.XtraEditors.LabelControl lblOrderTitle;
+        private DevExpress.XtraEditors.PanelControl pnlButtom;
+        private DevExpress.XtraEditors.TextEdit txtCreatedUser;
+        private DevExpress.XtraEditors.LabelControl lblCreatedUser;
+        private DevExpress.XtraEditors.TextEdit txtOrderCode;
+        private DevExpress.XtraEditors.MemoEdit txtRemark;
+        private DevExpress.XtraEditors.LabelControl lblRemark;
+        private DevExpress.XtraEditors.LabelControl lblOrderDt;
+        private DevExpress.XtraEditors.ComboBoxEdit cboOrderUser;
+        private DevExpress.XtraEditors.LabelControl lblOrderCode;
+        private DevExpress.XtraEditors.LabelControl lblOrderUser;
+        private DevExpress.XtraEditors.DateEdit txtOrderDt;
+        private DevExpress.XtraEditors.PanelControl pnlTitle;
+        private DevExpress.XtraEditors.LabelControl lblNextStream;
+        private DevExpress.XtraBars.BarManager bmMain;
+        private DevExpress.XtraBars.Bar barMain;
+        private DevExpress.XtraBars.Bar barButtom;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
+        private DevExpress.XtraEditors.MemoEdit txtTestContent;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.ComboBoxEdit cboProduct;
+        private DevExpress.XtraEditors.LabelControl lblWarehouse;
+        private DevExpress.XtraEditors.ComboBoxEdit cboWarehouse;
+        private DevExpress.XtraEditors.ComboBoxEdit cboCustomer;
+        private DevExpress.XtraEditors.LabelControl lblPlanCompleteDt;
+        private DevExpress.XtraEditors.ButtonEdit txtPlanCompletedDt;
+        private DevExpress.XtraEditors.MemoEdit txtResolventContent;
+        private DevExpress.XtraEditors.LabelControl lblResolventContent;
+
+        protected override string PrimaryKeyName
+        {
+            get { return "RepairInfoId"; }
+        }
+        protected override int PrimaryKeyValue
+        {
+            get { return txtOrderCode.Text.ToInt(0); }
+        }
+
+        protected override string CurrentModuleId
+        {
+            get { return ZalbeRio.BLL.ModuleID.RepairQuoteOrder; }
+        }
+
+        /// <summary>
+        /// 当前打开的页面
+        /// </summary>
+        private string CurrentPageName
+        {
+            get { return tabQuote.SelectedTabPage.Name; }
+        }
+
+        /// <summary>
+        /// 报价单
+        /// </summary>
+        /// <param name="state">编辑状态</param>
+        /// <param name="serialNumber">返修流水号</param>
+        /// <param name="orderId">报价单</param>
+        public RepairQuoteOrderFrm(EditStatus state, string serialNumber, int? orderId = null)
+        {
+            InitializeComponent();
+            SerialNumber = serialNumber;
+            this.dgvRepairInfo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
+            this.dgvRepairInfo.CustomDrawRowIndicator += dgv_CustomDrawRowIndicator;
+            this.btnAddDetails.Image = ResImage.AddRow;
+            this.btnDeleteDetails.Image = ResImage.DeleteRow;
+
+            //在内存中加载当前状态查询条件
+            this.State = ZalbeRio.BLL.RepairState.RepairQuote;
+            if (!this.DesignMode)
+            {
+                this.CurrentEditState = state;
+                txtOrderCode.Tag = orderId;
+                this.SerialNumber = serialNumber;
+            }
+
+            BarHelper.LoadNavItems(bmMain, this, this.CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, this.bmMain, this.CurrentModuleId, ZalbeRio.Common.BarType.Top);
+
+            //加载完成状态查询条件
+            this.State = ZalbeRio.BLL.RepairState.RepairQuote;
+        }
+
+        /// <summary>
+        /// 窗体装载
+        /// </summary>
+        private void RepairQuoteOrderFrm_Load(object sender, EventArgs e)
+        {
+            SetFromInfo(this, ZalbeRio.BLL.ModuleName.RepairQuoteOrder);
+            Edit(this.CurrentEditState);
+        }
+
+        /// <summary>
+        /// 当前打开的页面修改后，页面显示状态改变
+        /// </summary>
+        private void tabQuote_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        {
+            btnAddDetails.Visible = ZalbeRio.BLL.ModuleName.RepairQuoteOrder.Equals(e.Page.Text);
+        }
+
+        /// <summary>
+        /// 新增
+        /// </summary>
+        protected override void Add_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.New))
+                return;
+            Edit(EditStatus.New);
+
+        }
+        /// <summary>
+        ///  编辑
+        /// </summary>
+        protected override void Modify_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Edit(EditStatus.Modify);
+        }
+
+        /// <summary>
+        ///  撤销
+        /// </summary>
+        protected override void Cancel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Edit(EditStatus.View);
+        }
+
+        /// <summary>
+        /// 删除
+        /// </summary>
+        protected override void Delete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            DataEventArgs de;
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.Delete))
+                return;
+
+            if (PrimaryKeyValue <= 0)
+                return;
+
+            if (!BaseFrm.MsgBox(txtOrderCode.Text, ZalbeRio.Common.MsgType.AskDelete))
+                return;
+
+            try
+            {
+                ZalbeRio.Common.ReturnInfo Rvalue = ZalbeRio.BLL.RepairQuoteOrderManager.Delete(PrimaryKeyValue);
+                if (Rvalue.Successed > 0)
+                {
+                    de = new DataEventArgs(true);
+                    OnChanged(de);
+                    BaseFrm.MsgBox(ModuleID.RepairQuoteOrder + ":" + txtOrderCode.Text + "  已删除");
+                    this.LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, ModuleID.RepairQuoteOrder + ":" + txtOrderCode.Text);
+                    this.Close();
+                }
+                else
+                    BaseFrm.MsgBox(Rvalue.Message, ZalbeRio.Common.MsgType.Msg);
+            }
+            catch (Exception ex)
+            {
+                DataControlHelper.ExceptionHanding(ex);
+            }
+        }
+
+        /// <summary>
+        /// 保存
+        /// </summary>
+        protected override void Update_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!UpdateData())
+                return;
+            var update = ZalbeRio.BLL.XmlConfiger.UpdateLaterEvent;
+            switch (update)
+            {
+                case ZalbeRio.Common.UpdateLaterEvent.CheckAndStop: CheckYes(false); break;
+                case ZalbeRio.Common.UpdateLaterEvent.CheckAndNew:
+                    CheckYes(false);
+                    if (IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.New))
+                        Add_ItemClick(null, null);
+                    break;
+                case ZalbeRio.Common.UpdateLaterEvent.CheckAndPrint:
+                    CheckYes(false);
+                    if (IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.Print))
+                    {
+                        RepairQuoteOrderFrm_Load(null, null);
+                        PrintProductGuid_ItemClick(null, null);
+                    }
+                    break;
+                case ZalbeRio.Common.UpdateLaterEvent.CheckAndClose:
+                    CheckYes(false);
+                    this.Close();
+                    break;
+                case ZalbeRio.Common.UpdateLaterEvent.Close:
+                    this.Close();
+                    break;
+            }
+        }
+        /// <summary>
+        /// 复核返修
+        /// </summary>
+        protected override void CheckYes_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            WaitDialog dlg = new WaitDialog(DialogType.Check);
+            try
+            {
+                CheckYes(true);
+            }
+            finally
+            {
+                dlg.Close();
+            }
+        }
+
+        /// <summary>
+        /// 取消复核返修
+        /// </summary>
+        protected override void CheckNo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            WaitDialog dlg = null;
+            DataEventArgs de;
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.CheckNo))
+                return;
+
+            if (PrimaryKeyValue <= 0)
+                return;
+
+            if (!BaseFrm.MsgBox("确定取消复核返修流水申请单吗？", ZalbeRio.Common.MsgType.Ask))
+                return;
+
+            dlg = new WaitDialog(DialogType.NoCheck);
+
+            try
+            {
+                //更新报价单状态为已经存在的前上一个状态，撤销复合
+                ZalbeRio.Common.ReturnInfo Rvalue = ZalbeRio.BLL.RepairQuoteOrderManager.CheckNo(PrimaryKeyValue);
+                if (Rvalue.Successed == 1)
+                {
+                    this.LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckNo, ModuleID.RepairQuoteOrder + ":" + txtOrderCode.Text);
+                    LoadOrderItem();
+                    this.Refresh();
+
+                    Edit(EditStatus.View);
+                    de = new DataEventArgs(true);
+                    OnChanged(de);
+                }
+                else
+                    BaseFrm.MsgBox(Rvalue.Message, ZalbeRio.Common.MsgType.Msg);
+            }
+            finally
+            {
+                dlg.Close();
+            }
+        }
+
+        /// <summary>
+        /// 打印预览
+        /// </summary>
+        protected override void PrintView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.Print))
+                return;
+            Print(CurrentModuleId, Report, LoadRptData, true, dgvRepairInfo.FocusedRowHandle, txtOrderCode.Text.ToInt(0));
+        }
+
+        /// <summary>
+        /// 打印
+        /// </summary>
+        protected override void Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.Print))
+                return;
+            Print(CurrentModuleId, Report, LoadRptData, false, dgvRepairInfo.FocusedRowHandle, txtOrderCode.Text.ToInt(0));
+        }
+
+        /// <summary>
+        /// 打印产品标识码
+        /// </summary>
+        protected override void PrintProductGuid_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.PrintProductGuid))
+                return;
+            Print(ModuleID.ProductGuid, ReportProductGuid, LoadReportProductGuidData, true, dgvRepairInfo.FocusedRowHandle, -1);
+        }
+        /// <summary>
+        /// 打印产品标识码全部
+        /// </summary>
+        protected override void PrintAllProductGuid_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.PrintAllProductGuid))
+                return;
+            Print(ModuleID.ProductGuid, ReportAllProductGuid, LoadReportAllProductGuidData, true, dgvRepairInfo.FocusedRowHandle, -1);
+        }
+
+        /// <summary>
+        /// 鼠标右键菜单
+        /// </summary>
+        private void dgv_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            ShowPopMenuList(e, bmMain, dgvRepairInfo, popRight);
+        }
+
+        /// <summary>
+        /// 表格尺寸变化
+        /// </summary>
+        protected override void dgv_ColumnWidthChanged(object sender,  ColumnEventArgs e)
+        {
+            SetColumnWidth(this.CurrentModuleId, e);
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            this.Edit((int)EditStatus.New);
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            Delete();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void btnPrintView_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void btnCheckYes_Click(object sender, EventArgs e)
+        {
+            CheckYes(true);
+        }
+
+        private void btnCheckNo_Click(object sender, EventArgs e)
+        {
+            CheckNo();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// 读取一个报价单
+        /// </summary>
+        private void LoadOrderItem()
+        {
+            if (PrimaryKeyValue > 0)
+                ZalbeRio.BLL.RepairQuoteOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out OrderDetails);
+        }
+
+        /// <summary>
+        /// 初始化数据
+        /// </summary>
+        protected override void LoadDefaultData()
+        {
+            DataControlHelper.SetDataGrid(cboCustomer, ZalbeRio.BLL.ModuleID.CustomerHelper);
+            DataControlHelper.SetDataGrid(cboOrderUser, ZalbeRio.BLL.ModuleID.UserHelper);
+            DataControlHelper.SetDataGrid(cboWarehouse, ZalbeRio.BLL.ModuleID.WarehouseHelper);
+
+            DataControlHelper.InitControls(txtOrderDt, ZalbeRio.Common.InputType.Date);
+            txtOrderCode.SetReadOnlyText(DevExpress.Utils.HorzAlignment.Center);
+            txtCreatedUser.SetDefaultUser();
+            txtOrderCode.SetDefaultUser();
+            DataControlHelper.SetComboBoxType(cboNextState, this.State); // 下拉选择框赋值
+        }
+    }
+}

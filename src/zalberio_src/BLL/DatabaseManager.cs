@@ -1,0 +1,245 @@
+using Zalberio.Helper;
+using ZalbeRio.Data;
+using ZalbeRio.DbKits;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Transponder.BCC;
+
+namespace ZalbeRio.BLL
+{
+    public class DatabaseManager : BaseManager
+    {
+        public static List<int> SimpleMenuIds;
+
+        /// <summary>
+        /// 操作员名称
+        /// </summary>
+        static private string CurrentUserName;
+
+        /// <summary>
+        /// 电话号码
+        /// </summary>
+        static private string Tel;
+
+        /// <summary>
+        /// 手机号码
+        /// </summary>
+        static private string Mobile;
+
+        /// <summary>
+        /// 电子信箱
+        /// </summary>
+        static private string Email;
+        /// <summary>
+        /// QQ号
+        /// </summary>
+        static private string QQ;
+        /// <summary>
+        /// 邮政编码
+        /// </summary>
+        static private string PostNo;
+
+        /// <summary>
+        /// 网站
+        /// </summary>
+        static private string WebSite;
+
+        /// <summary>
+        /// IP地址
+        /// </summary>
+        static private string IPAddress;
+
+        static private DateTime NowDt { get { return DateTime.Now; } }
+
+        #region 全局参数
+        static private int ProductBrand ;
+        static private int ProductModel ;
+        static private int ProductColor;
+        static private int CustomerSource ;
+        static private int CustomerType ;
+        static private int SupplierType ;
+        static private int ProductCategory ;
+        static private int CustomerCategory ;
+        static private int CustomerArea ;
+        static private int SupplierCategory ;
+        static private int SupplierArea ;
+        static private int Department ;
+        static private int ShopArea ;
+        static private int WarehouseArea ;
+        static private int WarehouseType ;
+        static private int WarehouseId ; //仓库
+        static private int ShopId ; //分店
+        static private int CustomerId ;//客户
+        static private int UserId ;//用户
+        static private int SupplierId ;
+        static private int ProductId ;
+        static private int RoleId;
+        #endregion
+
+        #region 数据库备份管理
+        /// <summary>
+        /// 获取数据库备份记录
+        /// </summary>
+        /// <returns></returns>
+        static public List<TDatabaseBackUpFile> GetList()
+        {
+            return DbContextHelper.InsDbContext.TDatabaseBackUpFile.OrderByDescending(c => c.CreatedDt).ToList();
+        }
+        /// <summary>
+        /// 删除数据库备份记录
+        /// </summary>
+        /// <param name="fileName"></param>
+        /// <returns></returns>
+        static public int Delete(string fileName)
+        {
+            ServiceDBEntities db = new ServiceDBEntities();
+            TDatabaseBackUpFile backupFile = db.TDatabaseBackUpFile.Where(c => c.FileName == fileName).FirstOrDefault();
+            db.TDatabaseBackUpFile.Remove(backupFile);
+            return db.SaveChanges();
+        }
+        /// <summary>
+        /// 保存数据库备份记录
+        /// </summary>
+        /// <param name="fileName"></param>
+        /// <param name="workStation"></param>
+        /// <param name="remark"></param>
+        /// <returns></returns>
+        static public int Add(string fileName, string workStation, string remark)
+        {
+            ServiceDBEntities db = new ServiceDBEntities();
+            TDatabaseBackUpFile backupFile = db.TDatabaseBackUpFile.Create();
+            backupFile.FileName = fileName;
+            backupFile.UserId = StaticData.CurrentUserInfo.UserId;
+            backupFile.Remark = remark;
+            backupFile.WorkStation = workStation;
+            backupFile.TotalCust =10601;
+            backupFile.CreatedDt = DateTime.Now;
+            db.TDatabaseBackUpFile.Add(backupFile);
+            return db.SaveChanges();
+        }
+        #endregion
+        #region 数据库同步管理
+        #region 模块
+        static public Common.ReturnInfo AddTModule(ServiceDBEntities srcContext,ServiceDBEntities context)
+        {
+            List<TModule> LModule = srcContext.TModule.Select(c => c).OrderByDescending(c => c.ModuleId).ToList();
+            foreach (var item in LModule)
+            {
+                #region 更新数据
+                var obj = context.TModule.Create();
+                obj.ModuleId = item.ModuleId;
+                obj.IsActive = item.IsActive;
+                obj.IsVisable = item.IsVisable;
+                obj.Level = item.Level;
+                obj.OrderId = item.OrderId;
+                obj.ParentId = item.ParentId;
+                obj.Pic = item.Pic;
+                obj.Remark = item.Remark;
+                obj.RequestPath = item.RequestPath;
+                obj.ShortCut = item.ShortCut;
+                obj.XtraFormName = item.XtraFormName;
+                obj.ModuleName = item.ModuleName;
+                obj.ModuleName_en = item.ModuleName_en;
+                obj.ModuleName_zht = item.ModuleName_zht;
+                obj.ModulePower = item.ModulePower;
+                obj.Reserved = item.Reserved;
+                obj.AccessoryName = item.AccessoryName;
+                obj.CreatedDt = item.CreatedDt;
+                obj.UpdatedDt = item.UpdatedDt;
+                #endregion
+                context.TModule.Add(obj);
+            }
+
+            try
+            {
+                if (context.SaveChanges() == LModule.Count)
+                {
+                    return new Common.ReturnInfo(1, "");
+                }
+                else
+                {
+                    return new Common.ReturnInfo(-1, "添加失败，目标数据库未发生变化。");
+                }
+            }
+            catch (Exception ex)
+            {
+                return new Common.ReturnInfo(-1, ex.Message);
+            }
+        }
+        #endregion
+        #region 报表
+        static public Common.ReturnInfo AddTReport(ServiceDBEntities srcContext, ServiceDBEntities context)
+        {
+            List<TReport> LReport = srcContext.TReport.Select(c => c).ToList();
+            foreach (TReport item in LReport)
+            {
+                #region 更新数据
+                var obj = context.TReport.Create();
+                obj.BriefName = item.BriefName;
+                obj.ClassId = item.ClassId;
+                obj.Content = item.Content;
+                obj.ReportName = item.ReportName;
+                obj.Template = item.Template;
+                obj.TemplateId = item.TemplateId;
+                #endregion
+                context.TReport.Add(obj);
+            }
+
+            try
+            {
+                if (context.SaveChanges() == LReport.Count)
+                {
+                    return new Common.ReturnInfo(1, "");
+                }
+                else
+                {
+                    return new Common.ReturnInfo(-1, "添加失败，目标数据库未发生变化。");
+                }
+            }
+            catch (Exception ex)
+            {
+                return new Common.ReturnInfo(-1, ex.Message);
+            }
+        }
+        #endregion
+        #region 运输公司
+        static public Common.ReturnInfo AddTShippingCompany(ServiceDBEntities srcContext, ServiceDBEntities context)
+        {
+            List<TShippingCompany> LShippingCompany = srcContext.TShippingCompany.Select(c => c).ToList();
+            DateTime NowDt = DateTime.Now;
+            foreach (TShippingCompany item in LShippingCompany)
+            {
+                #region 更新数据
+                var obj = context.TShippingCompany.Create();
+                obj.ShippingCompanyId = item.ShippingCompanyId;
+                obj.ShippingCompanyCode = item.ShippingCompanyCode;
+                obj.ShippingCompanyName = item.ShippingCompanyName;
+                obj.Remark = null;
+                obj.CreatedDt = NowDt;
+                obj.UpdatedDt = NowDt;
+                #endregion
+                context.TShippingCompany.Add(obj);
+            }
+
+            try
+            {
+                if (context.SaveChanges() == LShippingCompany.Count)
+                {
+                    return new Common.ReturnInfo(1, "");
+                }
+                else
+                {
+                    return new Common.ReturnInfo(-1, "添加失败，目标数据库未发生变化。");
+                }
+            }
+            catch (Exception ex)
+            {
+                return new Common.ReturnInfo(-1, ex.Message);
+            }
+        }
+        #endregion
+        #endregion
+    }
+}
