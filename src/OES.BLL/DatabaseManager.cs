@@ -18,17 +18,8 @@ using System.Runtime.Serialization.Json;
 
 namespace ZalbeRio.BLL
 {
-    public class DatabaseManager : BaseManager
+    public partial class DatabaseManager : BaseManager
     {
-		public static List<int> SimpleMenuIds;
-		private static string CurrentUserName;
-		private static string Tel;
-		private static string Email;
-		private static string QQ;
-		private static int WarehouseArea;
-		private static int WarehouseType;
-		private static int WarehouseId;
-		private static int ShopId;
 
         public static ReturnInfo AddTGroupModule(ServiceDBEntities srcContext, ServiceDBEntities context,bool simple = false)
         {

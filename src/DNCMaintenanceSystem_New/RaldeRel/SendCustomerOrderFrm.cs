@@ -18,10 +18,8 @@ namespace RaldeRel
     /// <summary>
     /// 售后发厂商返修订单
     /// </summary>
-    public class SendCustomerOrderFrm : BaseOrderFrm
+    public partial class SendCustomerOrderFrm : BaseOrderFrm
     {
-        private IContainer components = null;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgv;
         
         /// <summary>
         /// 销售订单类型选择值发生改变事件

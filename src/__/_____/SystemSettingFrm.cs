@@ -180,14 +180,6 @@ namespace RaldeRel
         }
 
         /// <summary>
-        /// 取消
-        /// </summary>
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            CloseView();
-        }
-
-        /// <summary>
         /// 删除所有表格布局
         /// </summary>
         private void btnClearGridCache_Click(object sender, EventArgs e)

@@ -11,9 +11,6 @@ namespace RaldeRel
 {
     public partial class SupplierReturnOrderFrm : BaseOrderFrm
     {
-        protected override int PrimaryKeyValue => SuppReturnOrderHeaderId;
-
-        protected override string CurrentModuleId => "供应商返修";
 
         private void InitOrderInfo(VSupplierReturnOrderHeader model)
         {

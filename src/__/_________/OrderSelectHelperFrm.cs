@@ -13,14 +13,13 @@ namespace RaldeRel
     /// <summary>
     /// 配激产品选择窗体
     /// </summary>
-    public partial class OrderSelectHelperFrm : XtraFormEx
+    public partial class OrderSelectHelperFrm
     {
         public int OrderId { get; set; }
         public int IsNNDiaopei {get;set;}
 
         #region 事件
         bool DataHasChanged=false;
-        public event OrderDetailsEditEventHandler DataChanged;
 
         private void DataChanged_Invoke()
         {

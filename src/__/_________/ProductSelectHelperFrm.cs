@@ -8,14 +8,13 @@ using GridViewHelper = RaldeRel.Common.GridViewHelper;
 
 namespace RaldeRel
 {
-    public partial class ProductSelectHelperFrm : XtraFormEx
+    public partial class ProductSelectHelperFrm
     {
         public int OrderId        
         {get;set;}
         public decimal Profit;
         public EnumETSys isNNdiaPaii;
 
-        public event OrderDetailsEditEventHandler DataChanged;
         private void DataChanged_Invoke()
         {
             if (DataChanged != null)

@@ -16,7 +16,6 @@ namespace RaldeRel
 {
     public partial class SaleOrderFrm : BaseOrderFrm
     {
-        private TextEdit txtCustomerCode;
 
         /// <summary>
         /// 检查输入是否有效

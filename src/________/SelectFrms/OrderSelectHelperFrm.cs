@@ -14,7 +14,7 @@ using ZalbeRio.Common;
 
 namespace RaldeRel
 {
-    public class OrderSelectHelperFrm : BaseOrderFrm
+    public partial class OrderSelectHelperFrm : BaseOrderFrm
     {
         public event OrderDetailsEditEventHandler DataChanged;
 

@@ -9,7 +9,7 @@ using Transponder.BCC;
 
 namespace ZalbeRio.BLL
 {
-    public class DatabaseManager : BaseManager
+    public partial class DatabaseManager : BaseManager
     {
         public static List<int> SimpleMenuIds;
 

@@ -15,10 +15,7 @@ namespace RaldeRel
 	/// </summary>
 	public partial class SupplierExchangedReturnOrderFrm : BaseOrderFrm
 	{
-		List<VSupplierReturnOrderDetails> InDetailItems = null;
-		List<VSupplierReturnOrderDetails> OutDetailItems = null;
 
-		VSupplierReturnOrderHeader OrderItem = null;
 
 
 		protected override void SetEditState(EditStatus state)

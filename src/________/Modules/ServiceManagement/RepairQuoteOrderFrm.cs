@@ -59,47 +59,10 @@ namespace RaldeRel
             get { return FormItem.UpdateLaterRepairQuoteOrder; }
         }
 
-        /// <summary>
-        /// 加载事件
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void RepairQuoteOrderFrm_Load(object sender, EventArgs e)
-        {
-            //取消选中行
-            this.gvDetail.ClearSelection();
-        }
 
 
 
 
-
-        /// <summary>
-        /// 添加按钮按下事件
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public override void Add_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            base.Add_ItemClick(sender, e);
-
-            ResolventTypeBindder.DataSource = ProductStateManager.GetResolventTypeList(this.CurrentModuleId);
-            ProductStateBindder.DataSource = RepairQuoteOrderManager.GetProductStateList(this.CurrentModuleId);
-            cboOrderStates.EditValue = DictData.REPAIR_STATE_YLD;
-
-        }
-
-
-        /// <summary>
-        /// 打印按钮按下事件
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public override void Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            base.Print_ItemClick(sender, e);
-
-        }
 
         #endregion
 

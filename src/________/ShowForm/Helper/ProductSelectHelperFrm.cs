@@ -19,7 +19,7 @@ namespace RaldeRel
     /// <summary>
     /// 选择商品产品帮助窗体
     /// </summary>
-    public class ProductSelectHelperFrm : BaseOrderFrm
+    public partial class ProductSelectHelperFrm : BaseOrderFrm
     {
         public event OrderDetailsEditEventHandler DataChanged;  //页面“保存”后，返回结果到被调用的页面
 

@@ -1,6 +1,6 @@
 namespace ZalbeRio.BLL
 {
-    public class BaseManager
+    public partial class BaseManager
     {
         public BaseManager()
         {

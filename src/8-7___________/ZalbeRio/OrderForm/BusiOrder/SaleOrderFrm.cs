@@ -35,49 +35,6 @@ namespace RaldeRel
         #endregion
 
         #region //控件.
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraBars.BarManager bmMain;
-        private DevExpress.XtraBars.Bar barMain;
-        private DevExpress.XtraBars.Bar bar3;
-        private DevExpress.XtraBars.BarDockControl barDockControlTop;
-        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
-        private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private DevExpress.XtraEditors.ComboBoxEdit cboCustomer;
-        private DevExpress.XtraEditors.LabelControl lblCustomer;
-        private DevExpress.XtraEditors.TextEdit txtCustomerTel;
-        private DevExpress.XtraEditors.TextEdit txtCustomerUser;
-        private DevExpress.XtraEditors.LabelControl lblCustomerTel;
-        private DevExpress.XtraEditors.ComboBoxEdit cboCustomerWebType;
-        private DevExpress.XtraEditors.LabelControl lblCustomerUser;
-        private DevExpress.XtraEditors.TextEdit txtCustomerWebId;
-        private DevExpress.XtraEditors.LabelControl lblWebId;
-        private DevExpress.XtraEditors.TextEdit txtOrderCode;
-        private DevExpress.XtraEditors.LabelControl lblOrderCode;
-        private DevExpress.XtraEditors.DateEdit txtOrderDt;
-        private DevExpress.XtraEditors.LabelControl lblOrderDt;
-        private DevExpress.XtraEditors.LabelControl lblRemark;
-        private DevExpress.XtraEditors.TextEdit txtCreatedUser;
-        private DevExpress.XtraEditors.LabelControl lblCreatedUser;
-        private DevExpress.XtraBars.PopupMenu popProduct;
-        private DevExpress.XtraEditors.GroupControl gpTitle;
-        private DevExpress.XtraEditors.LabelControl lblOrderTitle;
-        private DevExpress.XtraBars.BarStaticItem tsInfo;
-        private DevExpress.XtraEditors.PanelControl pnlButtom;
-        private DevExpress.XtraEditors.SimpleButton btnNewProduct;
-        private DevExpress.XtraEditors.MemoEdit txtRemark;
-        private DevExpress.XtraEditors.LabelControl lblAddress;
-        private DevExpress.XtraEditors.TextEdit txtCustomerAddress;
-        private DevExpress.XtraEditors.ComboBoxEdit cboOrderUser;
-        private DevExpress.XtraEditors.LabelControl lblOrderUser;
-        private DevExpress.XtraGrid.GridControl gcMain;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgv;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.TextEdit txtShippingOrderCode;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.TextEdit txtOrderNO;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.TextEdit txtCustomerCode;
         #endregion
 
         #region //定义方法.

@@ -12,7 +12,7 @@ namespace ZalbeRio.BLL
     /// <summary>
     /// 基础管理
     /// </summary>
-    public class BaseManager
+    public partial class BaseManager
     {
         /// <summary>
         /// 服务端当前时间

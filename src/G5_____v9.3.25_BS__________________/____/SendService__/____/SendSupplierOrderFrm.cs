@@ -27,19 +27,6 @@ namespace RaldeRel {
     /// </summary>
     public partial class SendSupplierOrderFrm : BaseOrderFrm {
         #region 构造函数
-        public SendSupplierOrderFrm() {
-            InitializeComponent();
-            GridView = sendSupplierOrderDetailsGridView;
-            GridViewEx.SetCustomization(GridView);
-            ViewModel = VSendSupplierOrderDetails.Description(true);
-            VTableName = ViewModel.TableName;
-            AddIsEnabled = false; //初始化时禁止添加明细记录
-            LockIsReadOnly = false; //初始化时确认无需主表解锁时即置该值为false
-            AddButton.Enabled = false; //初始化时确认无需主表解锁时直接禁掉AddButton，这个优先于AddIsEnabled率先生效
-            EditButton.Enabled = false; //初始化时确认无需主表解锁时直接禁掉EditButton，这个优先于AddIsEnabled率先生效
-            EnabledIgnore = true; //忽略AddIsEnabled和AddButton.Enabled最开始的false，以便主表解锁时能启用
-            this.remindDaysTextBox.Text = "15";
-        }
 
         #endregion
         #region 初始化控件

@@ -9,7 +9,7 @@ using System.Transactions;
 
 namespace ZalbeRio.BLL
 {
-    public class SuppReturnOrderManager : BaseListManager
+    public partial class SuppReturnOrderManager : BaseListManager
     {
         public static int SaveOrder(ServiceDBEntities dbEntities, List<pk<string, string, bool?, int, int?, bool, DateTime?, int, int?>> detailsEditData,
             int orderId, string orderCode, DateTime orderDate, int supplierAreaId, string supplierCode, string supplierContactTelephone, string supplierContactPerson, string supplierName, int orderUserId, bool confirmed, DateTime? confirmDT, int currentStateId, int? tmpStateId)
@@ -1073,12 +1073,5 @@ namespace ZalbeRio.BLL
             return result;
         }
 
-        public static bool ExistsCode(int orderId, string code)
-        {
-            using (var dbEntities = new ServiceDBEntities())
-            {
-                return dbEntities.TSupplierReturnOrder.Any(o => o.OrderCode == code && o.OrderId != orderId);
-            }
-        }
     }
 }

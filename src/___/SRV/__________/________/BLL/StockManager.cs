@@ -9,7 +9,7 @@ using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL
 {
-    public class StockManager:BaseManager
+    public partial class StockManager:BaseManager
     {
         /// <summary>
         /// 增加库存数量记录（入库操作）

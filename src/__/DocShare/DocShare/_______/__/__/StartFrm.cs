@@ -24,50 +24,6 @@ namespace RaldeRel
 
         #region 控件
 
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.SplitContainerControl spcMain;
-        private System.Windows.Forms.Panel pnlLeft;
-        private System.Windows.Forms.PictureBox picMain;
-        private DevExpress.XtraEditors.SplitContainerControl spcRightNews;
-        private DevExpress.XtraEditors.GroupControl gbHelp;
-        private DevExpress.XtraEditors.GroupControl gbNews;
-        private System.Windows.Forms.Timer tmrLoadData;
-        private System.Windows.Forms.ContextMenuStrip cmsPictureBox;
-        private System.Windows.Forms.ToolStripMenuItem tsbtnChangeBackPic;
-        private System.Windows.Forms.PictureBox picRefreshHelp;
-        private System.Windows.Forms.PictureBox picHelpNumber;
-        private System.Windows.Forms.PictureBox picRefreshNews;
-        private System.Windows.Forms.PictureBox picNewsNumber;
-        private System.Windows.Forms.PictureBox picHelpLoading;
-        private System.Windows.Forms.PictureBox picNewsLoading;
-        private System.Windows.Forms.PictureBox picLogo;
-        private System.Windows.Forms.ToolStripMenuItem logoToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 左上ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 右上ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 左下ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 右下ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 中心ToolStripMenuItem;
-        private DevExpress.XtraEditors.PanelControl gpNav;
-        private System.Windows.Forms.PictureBox picSLDJ;
-        private System.Windows.Forms.PictureBox picWXBJ;
-        private System.Windows.Forms.PictureBox picNBZX;
-        private System.Windows.Forms.PictureBox picKHQH;
-        private System.Windows.Forms.PictureBox picCSHH;
-        private System.Windows.Forms.PictureBox picSXCS;
-        private System.Windows.Forms.PictureBox picReSend;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
-        private System.Windows.Forms.ToolTip toolTip1;
-        private DevExpress.XtraEditors.GroupControl gpcVerSelect;
-        private DevExpress.XtraEditors.RadioGroup ridVerSelect;
-        private System.Windows.Forms.PictureBox picHelp;
-        private DevExpress.XtraBars.PopupMenu popStreamCustom;
-        private DevExpress.XtraBars.BarLargeButtonItem btnSetStreamCustom;
-        private DevExpress.XtraBars.BarManager barStreamCustom;
-        private DevExpress.XtraBars.BarDockControl barDockControlTop;
-        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
-        private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private DevExpress.Utils.ToolTipController tip;
 
         #endregion
 
