@@ -353,7 +353,7 @@ namespace RaldeRel
         /// </summary>
         protected override void LoadRptData()
         {
-            Report.SetReportDataSource(CurrentModuleID);//返修-主表
+            ReportHelper.LoadReportFile(Report, CurrentModuleID);//返修-主表
         }
         #endregion
 
@@ -381,7 +381,7 @@ namespace RaldeRel
         #region 装载产品
         private void LoadReportProductGuidData()
         {
-            ReportProductGuid.SetReportDataSource(ModuleID.ProductGuid);//产品
+            ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);//产品
         }
         #endregion
         #endregion

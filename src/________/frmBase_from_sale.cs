@@ -281,7 +281,7 @@ namespace RaldeRel
 
         protected override void LoadRptData()
         {
-            this.Report.LoadReportFile(this.CurrentModuleId);
+            ReportHelper.LoadReportFile(this.Report, this.CurrentModuleId);
         }
 
         protected override void ReportFetchRecord()

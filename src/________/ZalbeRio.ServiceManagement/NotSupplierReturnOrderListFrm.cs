@@ -498,7 +498,7 @@ namespace RaldeRel
         /// </summary>
         private void LoadReportProductGuidData()
         {
-            this.ReportProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(this.ReportProductGuid, ModuleID.ProductGuid);
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace RaldeRel
         /// </summary>
         private void LoadReportAllProductGuidData()
         {
-            this.ReportAllProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(this.ReportAllProductGuid, ModuleID.ProductGuid);
         }
         #endregion
 

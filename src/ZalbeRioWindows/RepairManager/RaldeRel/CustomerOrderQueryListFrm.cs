@@ -474,7 +474,7 @@ namespace RaldeRel
         /// </summary>
         private void LoadReportProductGuidData()
         {
-         ReportProductGuid.LoadReportFile(ModuleID.ProductGuid);
+         ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace RaldeRel
         /// </summary>
         private void LoadReportAllProductGuidData()
         {
-            ReportAllProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);
         }
 
         #region 定时刷新页面

@@ -383,7 +383,7 @@ namespace RaldeRel
         }
         protected override void LoadRptData()
         {
-            Report.LoadReportFile(CurrentModuleId);
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
 
         private void ReportFetchCurrentRecordGuid()
@@ -393,7 +393,7 @@ namespace RaldeRel
         }
         private void LoadReportProductGuidData()
         {
-            ReportProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);
         }
         private void ReportFetchAllRecordGuid()
         {
@@ -402,7 +402,7 @@ namespace RaldeRel
         }
         private void LoadReportAllProductGuidData()
         {
-            ReportAllProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);
         }
         #region 提醒
         private void LoadRemind()

@@ -377,7 +377,7 @@ namespace RaldeRel
 
         private void LoadReportProductGuidData()
         {
-            ReportProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);
         }
 
         private void ReportFetchAllRecordGuid()
@@ -388,7 +388,7 @@ namespace RaldeRel
 
         private void LoadReportAllProductGuidData()
         {
-            ReportAllProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);
         }
         #endregion
         #region 倒计时提醒相关

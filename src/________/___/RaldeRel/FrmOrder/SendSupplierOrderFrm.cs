@@ -131,7 +131,7 @@ namespace RaldeRel
 
         protected override void LoadRptData()
         {
-            Report.SetReportParamFromFile(ModuleID);
+            ReportHelper.LoadReportFile(Report, ModuleID);
         }
         protected override void ReportFetchRecord()
         {
@@ -151,7 +151,7 @@ namespace RaldeRel
 
         private void LoadReportFetchExpressOrderData()
         {
-            ReportExpressOrder.SetReportParamFromFile(ZalbeRio.BLL.ModuleID.ExpressOrder);
+            ReportHelper.LoadReportFile(ReportExpressOrder, ZalbeRio.BLL.ModuleID.ExpressOrder);
         }
         #endregion
 

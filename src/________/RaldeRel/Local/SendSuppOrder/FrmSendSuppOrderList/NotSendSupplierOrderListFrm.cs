@@ -578,7 +578,7 @@ namespace RaldeRel
 
         private void LoadReportProductGuidData()
         {
-            ReportProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);
         }
         private void ReportFetchAllRecordGuid()
         {
@@ -588,7 +588,7 @@ namespace RaldeRel
 
         private void LoadReportAllProductGuidData()
         {
-            ReportAllProductGuid.LoadReportFile(ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);
         }
    
         #endregion
