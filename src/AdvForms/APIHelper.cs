@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Services;
 using DevExpress.XtraEditors;
 using ZalbeRio.Common;
-using System.Security.Cryptography;
 using DevExpress.XtraCharts;
 using DevExpress.XtraNavBar;
 

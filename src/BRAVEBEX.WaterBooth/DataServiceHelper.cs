@@ -14,6 +14,11 @@ namespace RaldeRel
     /// </summary>
     public class DataServiceHelper
     {
+        /// <summary>
+        /// SQL Server 数据库连接字符串格式：{0}服务器，{1}数据库，{2}用户，{3}密码
+        /// </summary>
+        public const string connectModel = "Data Source={0};Initial Catalog={1};Persist Security Info=True;User ID={2};Password={3};MultipleActiveResultSets=True";
+
         protected static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private static string GetApiUrl(object apiName)

@@ -12,6 +12,8 @@ namespace RaldeRel
         public static string BetaFileKey = "pt_792C3B44-92C9-44A1-8294-29FA295C6767";
         public static BetaItem _betaInfo;
         public static readonly string AssemblyTitle = "维修管理系统";
+        //窗体所在的命名空间
+        public static readonly string NameSpace = "RaldeRel";
 
         public static readonly string WebSite = "http://www.zalberio.cn/";
         public static readonly string WebSiteAPI = "http://zalberio.cn/";
@@ -24,6 +26,11 @@ namespace RaldeRel
 
         public static readonly string WebQueryOrderUrl = "qf_service/query_service_order.aspx";
         public static readonly string SynUrl = WebSite + "syn/sync.axd";
+        //行业图片目录
+        public static string IndustryUrl
+        {
+            get { return string.Format("{0}/Industry", Application.StartupPath); }
+        }
 
         #region  版本相关
         public static readonly ZalbeRio.BLL.IndustryType CurrentIndustryType = ZalbeRio.BLL.IndustryType.General;

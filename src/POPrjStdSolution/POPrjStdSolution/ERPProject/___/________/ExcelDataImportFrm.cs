@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZalbeRio.Common;
+using ZalbeRio.BLL;
 using DevExpress.XtraTreeList.Nodes.Operations;
 
 namespace RaldeRel
