@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Repository;
-using ZalbeRioModal;
-using ZalbeRioModal.QinService;
 
 #endregion
 

@@ -8,10 +8,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalbeRio;
 using ZalbeRio.BLL;
-using ZalbeRio.Model;
-using ZalbeRio.DBUtility;
 using ZalbeRio.Common;
-using ZalbeRio.Common.Comm;
 using DevExpress.XtraCharts;
 
 namespace RaldeRel {

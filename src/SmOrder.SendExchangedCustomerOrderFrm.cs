@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using grproLib;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
-using ZalbeRio.Common.Security;
 using ZalbeRio.Data;
 using ZalbeRio.DevControlEx;
 

@@ -9,7 +9,6 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.BLLReport;
 
 namespace RaldeRel
 {

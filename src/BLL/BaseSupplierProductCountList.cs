@@ -1,5 +1,4 @@
 using System;
-using ZalbeRio.DAL;
 using System.Data.Entity;
 
 namespace ZalbeRio.BLL

@@ -98,7 +98,7 @@ namespace RaldeRel
             item.Osversion = osversion;
             item.OSpath = ospath;
 
-            item.DogId = ZalbeRio.Common.DogHelper.GetID();
+            item.DogId = DogHelper.GetID();
             var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
             RemoteService(url, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11738), item.SoftwareCustomerId, json);
         }
@@ -245,14 +245,14 @@ namespace RaldeRel
                 string url = GetApiUrl(ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11924));
 
                 string dogInfo = string.Empty;
-                if (!ZalbeRio.Common.DogHelper.ReadString(out dogInfo))
+                if (!DogHelper.ReadString(out dogInfo))
                 {
                     return null;
                 }
 
                 var item = new DBSoftCustomer();
                 item.SoftwareCustomerId = ProductItem.RegeditCustomerID;
-                item.DogId = ZalbeRio.Common.DogHelper.GetID();
+                item.DogId = DogHelper.GetID();
                 item.DogInfo = dogInfo;
 
                 var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-using ZalbeRio.DBService.Contast;
 using ZalbeRio.DevControlEx;
 using ZalbeRio.Data;
 using DevExpress.XtraEditors;

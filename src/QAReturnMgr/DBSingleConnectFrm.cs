@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using ZalbeRio.BLL;
-using ZalbeRio.BLL.DataAccess;
 using ZalbeRio.Common;
 using ZalbeRio.DBM;
 using System;

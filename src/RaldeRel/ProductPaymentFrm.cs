@@ -13,7 +13,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalbeRio.BLL.DynamicValue;
 
 namespace RaldeRel
 {

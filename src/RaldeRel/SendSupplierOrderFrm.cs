@@ -7,7 +7,6 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.BLL.QueryInfoHelper;
 using DevExpress.XtraGrid.Columns;
 
 namespace RaldeRel

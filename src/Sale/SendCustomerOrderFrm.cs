@@ -9,8 +9,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
-using ZalbeRio.Common.Enum;
-using ZalbeRio.Common.Log;
 using ZalbeRio.BLL;
 using ZalbeRio.AppFrmEx;
 using ZalbeRio.DevControlEx;

@@ -232,7 +232,7 @@ namespace ZalbeRio.Common
         }
 
         /// <summary>
-        /// 获取异常的详细信息（实体验证错误、更新错误或最内层异常的消息）
+        /// 获取异常的详细信息（实体验证错误或最内层异常的消息）
         /// </summary>
         public static string GetError(Exception ex)
         {
@@ -243,12 +243,9 @@ namespace ZalbeRio.Common
             var validation = ex as System.Data.Entity.Validation.DbEntityValidationException;
             if (validation != null)
             {
-                return validation.GetMessage();
-            }
-            var update = ex as System.Data.Entity.Infrastructure.DbUpdateException;
-            if (update != null)
-            {
-                return update.GetMessage();
+                return string.Join(Environment.NewLine, validation.EntityValidationErrors
+                    .SelectMany(e => e.ValidationErrors)
+                    .Select(e => string.Format("{0}：{1}", e.PropertyName, e.ErrorMessage)));
             }
             while (ex.InnerException != null)
             {

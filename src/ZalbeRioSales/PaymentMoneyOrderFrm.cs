@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.EntModel;
 
 namespace RaldeRel
 {

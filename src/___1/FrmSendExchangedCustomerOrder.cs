@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 using grproLib;
 
-using ZalbeRio.DB;
 using ZalbeRio.Data;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;

@@ -6,7 +6,6 @@ using ZalbeRio.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
 using ZalbeRio.BLL;
-using ZalbeRio.Data.XMLUI;
 
 namespace RaldeRel
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraBars.Docking;
 using RaldeRel;
 using ZalbeRio.Data;
 using Microsoft.VisualBasic;
-using CustomerVendorInfo1;
 
 using DevExpress.XtraEditors.Controls;
 

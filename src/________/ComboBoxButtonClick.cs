@@ -1,4 +1,3 @@
-using ZalbeRio.Csla;
 using ZalbeRio.UI.XtraFormBasex;
 using ZalbeRio.Common;
 using System.Windows.Forms;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
-using ZalbeRio.Agent;
-using ZalbeRio.Security;
 using ZalbeRio.DevControlEx;
 using ZalbeRio.Data;
 using DevExpress.XtraEditors;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Objects.SqlClient;
 using ZalbeRio.Data;
-using ZalbeRio.AppUtils;
 
 namespace ZalbeRio.BLL
 {

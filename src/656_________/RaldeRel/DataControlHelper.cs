@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using ZalbeRio.Common;
-using ZalbeRio.Modules;
 using RaldeRel.Properties;
 
 namespace RaldeRel

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using ZalbeRio.Common;
 using ZalbeRio.Config;
 using ZalbeRio.Api.Data;
-using ZalbeRio.DataAccess;
 using System.ServiceModel;
 using ZalbeRio.BLL;
 using ZalbeRio.DevControlEx;

@@ -1,6 +1,5 @@
 using System;
 using ZalbeRio.Common;
-using ZalbeRio.Common.AI;
 namespace ZalbeRio.BLL
 {
     /// <summary>

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using ZalbeRio.Data;
-using WcfModel.Common;
-using WcfModel;
 using ZalbeRio.Common;
 
 namespace ZalbeRio.BLL

@@ -1,5 +1,3 @@
-using ZalbeRio.Core;
-using ZalbeRio.Model;
 
 namespace ZalbeRio.BLL
 {

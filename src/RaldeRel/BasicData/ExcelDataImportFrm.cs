@@ -5,7 +5,6 @@ using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Reflection;
-using ZalbeRio.Command;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
 using ZalbeRio.Data;

@@ -8,10 +8,8 @@ using ZalbeRio.BLL;
 using DevExpress.XtraGrid.Columns;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
-using ZalbeRio.ViewModel;
 using DevExpress.Skins;
 using System.Reflection;
-using ZalbeRio.Data.Common;
 
 namespace RaldeRel
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting.Preview;
-using ZalbeRio.Funcs;
 
 namespace RaldeRel
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using ZalbeRio.Common;
-using ZalbeRio.TableControler;
 using ZalbeRio.DevControlEx;
 using ZalbeRio.BLL;
 using DevExpress.XtraEditors;

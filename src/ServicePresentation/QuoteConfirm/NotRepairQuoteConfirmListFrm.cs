@@ -23,7 +23,6 @@ using NPOI.SS.UserModel;
 using NPOI.Util;
 using Microsoft.Win32;
 using RaldeRel;
-using ZalbeRio.ReportService;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace RaldeRel

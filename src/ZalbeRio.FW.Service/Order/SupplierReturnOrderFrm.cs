@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using ZalbeRio.UI;
 using ZalbeRio.BLL;
 using ZalbeRio.DevControlEx;
 using ZalbeRio.Data;

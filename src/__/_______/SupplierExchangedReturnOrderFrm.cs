@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
-using ZalbeRio.Data.Meta;
 using ZalbeRio.DevControlEx;
 
 namespace RaldeRel

@@ -3,9 +3,7 @@ using DevExpress.XtraGrid.Columns;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
-using ZalbeRio.Data.Meta;
 using ZalbeRio.DevControlEx;
-using RaldeRel.SysHelpers;
 
 namespace RaldeRel
 {

@@ -5,7 +5,6 @@ using ZalbeRio.Common;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalbeRio.DevControlEx;
-using RaldeRel.Model;
 using GridViewHelper = RaldeRel.Common.GridViewHelper;
 
 namespace RaldeRel

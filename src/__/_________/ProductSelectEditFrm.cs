@@ -4,8 +4,6 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.DevControlEx;
-using RaldeRel.BLL.Interface;
-using RaldeRel.SysHelpers;
 using GridViewHelper = RaldeRel.Common.GridViewHelper;
 using OrderService = RaldeRel.BLL.OrderService;
 

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
-using RaldeRel.Model;
 using GridViewHelper = RaldeRel.Common.GridViewHelper;
 
 namespace RaldeRel

@@ -1,8 +1,6 @@
 using ZalbeRio.BLL;
 using ZalbeRio.Data;
-using ZalbeRio.Data.XMLUI;
 using System.Windows.Forms;
-using ZalbeRio.Entity;
 using System.Data.SqlClient;
 
 namespace RaldeRel

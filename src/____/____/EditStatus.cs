@@ -1,6 +1,4 @@
-using ZalbeRio.Common.Component;
 using System.ComponentModel;
-using ZalbeRio.Common.Data;
 namespace RaldeRel {
     public enum EditStatus {
         [Description("查看")]

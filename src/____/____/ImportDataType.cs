@@ -1,4 +1,3 @@
-using ZalbeRio.Common.Data;
 
 namespace RaldeRel {
     public enum ImportDataType {

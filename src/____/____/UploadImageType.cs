@@ -1,5 +1,4 @@
 using System;
-using ZalbeRio.Common.Component;
 namespace ZalbeRio.Photo {
     [Flags]
     public enum UploadImageType {

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
-using ZalbeRio.Report;
 using ZalbeRio.Data;
 
 namespace RaldeRel

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 using ZalbeRio.BLL;
-using ZalbeRio.Report;
 using System.Data.SqlClient;
 using ZalbeRio.Common;
 using DevExpress.XtraTreeList.Nodes;

@@ -6,7 +6,6 @@ using ZalbeRio.Common;
 using ZalbeRio.Number;
 using System.Transactions;
 using DevExpress.XtraGrid.Columns;
-using ZalbeRio.CommonUI;
 
 namespace ZalbeRio.BLL
 {

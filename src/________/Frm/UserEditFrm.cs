@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using ZalbeRio.Data;
-using ZalbeRio.Common.BLL;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 

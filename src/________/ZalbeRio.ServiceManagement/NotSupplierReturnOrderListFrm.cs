@@ -12,7 +12,6 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Config;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.Printing;
 using System.ComponentModel;
 using System.Reflection;
 using System.Threading;

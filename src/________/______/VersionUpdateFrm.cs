@@ -2,7 +2,6 @@ namespace RaldeRel
 {
     using DevExpress.XtraEditors;
     using ZalbeRio.Common;
-    using ZalbeRio.Controls;
     using ZalbeRio.DevControlEx;
     using System;
     using System.ComponentModel;

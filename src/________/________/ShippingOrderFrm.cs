@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using System.ServiceModel;
-using ZalbeRio.Service;
 using ZalbeRio.BLL;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using RaldeRel;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.WCFClient;
 
 namespace RaldeRel
 {

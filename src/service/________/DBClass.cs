@@ -3,8 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
-using ZalbeRio.DAL;
-using ZalbeRio.Utility;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;

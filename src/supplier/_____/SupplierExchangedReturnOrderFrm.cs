@@ -9,8 +9,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using ZalbeRio.DevSolution;
-using ZalbeRio.Components;
 
 namespace RaldeRel
 {

@@ -14,7 +14,6 @@ using System.Data.SqlClient;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
 using DevExpress.Utils;
-using ZalbeRio.DAL;
 using ZalbeRio;
 using DevExpress.XtraEditors;
 using System.IO.Compression;

@@ -12,7 +12,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.Data.Entity;
-using i8wmsClient;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF;

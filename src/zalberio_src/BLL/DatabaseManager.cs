@@ -1,11 +1,8 @@
-using Zalberio.Helper;
 using ZalbeRio.Data;
-using ZalbeRio.DbKits;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Transponder.BCC;
 
 namespace ZalbeRio.BLL
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using System.Data.SqlClient;
-using ZalbeRio.Entity;
 using ZalbeRio.Common;
 using ZalbeRio.Caching;
 

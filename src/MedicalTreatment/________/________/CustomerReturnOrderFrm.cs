@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using SmtOee.Common;
 using ZalbeRio.Data;
 using System.Data.Entity;
 using DevExpress.XtraEditors.Repository;

@@ -1,6 +1,5 @@
 namespace ZalbeRio.BLL
 {
-    using ZalbeRio.MIS.Common;
     using System;
 
     [Obsolete("过时了", true)]

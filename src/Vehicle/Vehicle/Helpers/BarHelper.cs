@@ -10,7 +10,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 
-using ZalbeRio.Common.Log4Net;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
 using ZalbeRio.DevControlEx;

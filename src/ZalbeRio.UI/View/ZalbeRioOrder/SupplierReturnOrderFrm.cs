@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.ExceptionManager;
 using ZalbeRio.BLL;
-using ZalbeRio.DBUtility;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 

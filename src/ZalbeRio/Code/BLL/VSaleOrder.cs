@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZalbeRio.Common;
-using ZalbeRio.Model;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL

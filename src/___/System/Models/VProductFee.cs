@@ -2,7 +2,6 @@ using System;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using ZalbeRio.BLL;
-using ZalbeRio.Base;
 
 namespace ZalbeRio.BLL
 {

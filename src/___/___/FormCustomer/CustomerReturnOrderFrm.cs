@@ -9,7 +9,6 @@ using ZalbeRio.Data;
 using System.Reflection;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.Data.Extend;
 
 namespace RaldeRel
 {

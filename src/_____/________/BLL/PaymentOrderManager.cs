@@ -8,7 +8,6 @@ using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.BLL;
 using System.Data.Entity.Infrastructure;
-using WPET.Const;
 
 namespace ZalbeRio.BLL
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using ZalbeRio.Biz;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
 using ZalbeRio.BLL;
@@ -16,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalbeRio.Config;
-using ZalbeRio.Settin;
 using grproLib;
 
 namespace RaldeRel

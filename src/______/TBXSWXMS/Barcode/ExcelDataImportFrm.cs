@@ -7,7 +7,6 @@ using ZalbeRio;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalbeRio.Common;
-using ZalbeRio.Components;
 using System.Data.SqlClient;
 
 namespace RaldeRel

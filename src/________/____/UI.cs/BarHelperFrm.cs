@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using log4net;
 using ZalbeRio.Common;
-using RaldeRel.Common;
 using DevExpress.XtraBars.Helpers;
 
 namespace RaldeRel

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
-using ZalbeRio.Model;
 using DevExpress.XtraEditors;
 using ZalbeRio.Common;
 using ZalbeRio.Data;

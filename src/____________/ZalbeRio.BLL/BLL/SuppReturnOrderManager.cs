@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZalbeRio.Data;
-using ZalbeRio.Data.Entity;
 using DevExpress.Tutorials;
 
 namespace ZalbeRio.BLL {

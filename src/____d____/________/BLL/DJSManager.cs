@@ -1,5 +1,3 @@
-using ZalbeRio.DAL;
-using ZalbeRio.DAL.Cloud;
 using ZalbeRio.Common;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
 using ZalbeRio.Common;
-using ZalbeRio.DAL;
-using ZalbeRio.DAL.Cloud;
 using System;
 
 namespace ZalbeRio.BLL

@@ -1,7 +1,5 @@
 using ZalbeRio.Data;
-using ZalbeRio.IDAL;
 using System.Windows.Forms;
-using ZalbeRio.DALFactory;
 
 namespace ZalbeRio.BLL
 {

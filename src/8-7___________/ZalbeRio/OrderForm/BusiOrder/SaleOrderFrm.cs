@@ -13,7 +13,6 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.DevControlEx.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -11,7 +11,6 @@ using ZalbeRio.BLL;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using ZalbeRio.Common;
-using ZalbeRio.LogInfo;
 using ZalbeRio.DevControlEx;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
@@ -19,7 +18,6 @@ using ZalbeRio.Data;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;
-using ZalbeRioDevBLL;
 using System.Threading;
 
 namespace RaldeRel{

@@ -1,14 +1,11 @@
 using System.ServiceModel;
 using System.Net.Sockets;
-using QuaraRex.ZalbeRio.Core.Enums;
 using System.Data.Entity;
-using ZalbeRio.Api.Core;
 using System.Linq.Expressions;
 using System.Data.OleDb;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using ZalbeRio.Api.Helper;
 
 namespace ZalbeRio.Api.Data
 {

@@ -4,12 +4,9 @@ using System.Linq.Expressions;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using QuaraRex.ZalbeRio.Core.Enums;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using ZalbeRio.Api.Core;
-using ZalbeRio.Api.Helper;
 
 namespace ZalbeRio.Api.Data
 {

@@ -10,9 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.BLL;
-using ZalbeRio.Data.Extensions;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.CommonSetting;
 
 namespace RaldeRel
 {

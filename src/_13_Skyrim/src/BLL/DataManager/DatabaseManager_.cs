@@ -4,8 +4,6 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Windows.Forms;
 using log4net;
-using ZalbeRio.BLL.Interfaces;
-using ZalbeRio.DAL;
 using ZalbeRio.Data;
 using System;
 

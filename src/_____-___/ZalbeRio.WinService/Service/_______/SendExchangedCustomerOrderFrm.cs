@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
-using ZalbeRio.BLL.Service;
 using DevControlEx = ZalbeRio.DevControlEx;
 
 namespace RaldeRel

@@ -1,6 +1,3 @@
-using System.DomainModel;
-using System.DomainModel.Entity;
-using System.DomainModel.Entity.Security;
 
 namespace ZalbeRio.Data
 {

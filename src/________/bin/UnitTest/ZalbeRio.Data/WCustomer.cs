@@ -1,5 +1,3 @@
-using System.DomainModel;
-using System.DomainModel.Entity;
 
 namespace ZalbeRio.Data
 {

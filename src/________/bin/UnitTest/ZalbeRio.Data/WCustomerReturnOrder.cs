@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.DomainModel;
-using System.DomainModel.Entity;
 
 namespace ZalbeRio.Data
 {

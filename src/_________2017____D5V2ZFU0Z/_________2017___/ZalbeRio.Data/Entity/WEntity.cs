@@ -7,7 +7,6 @@ namespace ZalbeRio.Data
 	
 	using ZalbeRio.Data;
 	using ZalbeRio.Common;
-	using ZalbeRio.ServiceProxy.SvFactory;
 	
 	public class WSendSupplierOrder : WBaseEntity
 		{

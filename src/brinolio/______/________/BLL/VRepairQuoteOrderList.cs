@@ -1,6 +1,5 @@
 using System;
 using System.Data.Entity;
-using ZalbeRio.Model;
 using ZalbeRio.Common;
 
 namespace ZalbeRio.BLL

@@ -5,9 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.Api.Data;
-using ZalbeRio.API.SubstituteClasses;
 using ZalbeRio.BLL;
-using ZalbeRio.CommonDAL;
 
 namespace RaldeRel
 {

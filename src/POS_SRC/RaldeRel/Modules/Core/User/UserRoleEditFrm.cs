@@ -8,7 +8,6 @@ using ZalbeRio.Data;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
 using System.Reflection;
-using RaldeRel.CommonClass;
 
 namespace RaldeRel
 {

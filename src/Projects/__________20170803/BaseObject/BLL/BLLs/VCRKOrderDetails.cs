@@ -1,6 +1,5 @@
 using System;
 using System.Runtime;
-using ZalbeRio.Entity;
 
 namespace ZalbeRio.BLL
 {

@@ -1,4 +1,3 @@
-using ZalbeRio.Entity;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL

@@ -4,20 +4,15 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.Objects;
 using ZalbeRio.BLL;
-using ZalbeRio.BLL.BaseAlgorithm;
-using ZalbeRio.BLL.BaseDataAlgorithm;
-using ZalbeRioUtility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalbeRio.DevControlEx.RepositoryControls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Repository;
 using ZalbeRio.DevControlEx;
-using ZalbeRioCommon;
 using grproLib;
 
 

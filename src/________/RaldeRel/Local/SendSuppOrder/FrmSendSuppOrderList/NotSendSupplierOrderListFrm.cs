@@ -21,7 +21,6 @@ using ZalbeRio.Common;
 using ZalbeRio.BLL;
 using ZalbeRio.Config;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.UserVerify.BLL;
 
 
 namespace RaldeRel

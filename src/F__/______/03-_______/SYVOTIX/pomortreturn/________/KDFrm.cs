@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ZalbeRio.Helper;
 using ZalbeRio.Data;
 using ZalbeRio.BLL;
 using DevExpress.XtraNavBar;

@@ -1,5 +1,4 @@
 using System;
-using ZalbeRio.DataUtils;
 using ZalbeRio.BLL;
 
 namespace ZalbeRio.BLL

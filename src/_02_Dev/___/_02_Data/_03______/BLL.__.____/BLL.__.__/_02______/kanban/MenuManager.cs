@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
 using System.Data.Entity;
-using ZalbeRio.BLL.BSModel;
 using System.Transactions;
 namespace ZalbeRio.BLL
 {
