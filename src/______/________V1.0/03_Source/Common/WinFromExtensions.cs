@@ -14,17 +14,17 @@ namespace ZalbeRio.Common
         /// <param name="value"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static CheckState GetCheckState(this bool? value)
+        public static System.Windows.Forms.CheckState GetCheckState(this bool? value)
         {
             if (value.HasValue)
             {
                 if (value.Value)
                 {
-                    return CheckState.Checked;
+                    return System.Windows.Forms.CheckState.Checked;
                 }
-                return CheckState.Unchecked;
+                return System.Windows.Forms.CheckState.Unchecked;
             }
-            return CheckState.Indeterminate;
+            return System.Windows.Forms.CheckState.Indeterminate;
         }
 
         /// <summary>
@@ -865,16 +865,16 @@ namespace ZalbeRio.Common
             {
                 if (value == true)
                 {
-                    chk.CheckState = CheckState.Checked;
+                    chk.CheckState = System.Windows.Forms.CheckState.Checked;
                 }
                 else
                 {
-                    chk.CheckState = CheckState.Unchecked;
+                    chk.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 }
             }
             else
             {
-                chk.CheckState = CheckState.Indeterminate;
+                chk.CheckState = System.Windows.Forms.CheckState.Indeterminate;
             }
         }
 
