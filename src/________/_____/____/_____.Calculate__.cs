@@ -1,4 +1,3 @@
-using Frm;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System;

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
-using FrmCollection.PicAttrib;
 
 
 
