@@ -277,7 +277,7 @@ namespace ZalbeRio.BLL
             string result;
             do
             {
-                result = ZalbeRio.Number.NumberManager.GetNewNumber(Number.NumberFormat.Custom, string.Empty, ZalbeRio.Data.ModuleID.Shop);
+                result = ZalbeRio.Number.NumberManager.GetNewNumber(Number.NumberFormat.Custom, string.Empty, ModuleID.Shop);
 
             } while (ExistsCode(primaryKeyValue, result));
             return result;
