@@ -7,5 +7,15 @@ namespace RaldeRel
     {
         public MyListItem Item;
         public bool Changed;
+
+        public SelectEventArgs()
+        {
+        }
+
+        public SelectEventArgs(bool changed, MyListItem item)
+        {
+            Changed = changed;
+            Item = item;
+        }
     }
 }
