@@ -14,6 +14,11 @@ namespace RaldeRel
     /// </summary>
     public class DataServiceHelper
     {
+        /// <summary>
+        /// SQL Server 数据库连接字符串格式：{0}服务器，{1}数据库，{2}用户，{3}密码
+        /// </summary>
+        public const string connectModel = "Data Source={0};Initial Catalog={1};Persist Security Info=True;User ID={2};Password={3};MultipleActiveResultSets=True";
+
         protected static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private static string GetApiUrl(object apiName)
@@ -93,7 +98,7 @@ namespace RaldeRel
             item.Osversion = osversion;
             item.OSpath = ospath;
 
-            item.DogId = ZalbeRio.Common.DogHelper.GetID();
+            item.DogId = DogHelper.GetID();
             var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
             RemoteService(url, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11738), item.SoftwareCustomerId, json);
         }
@@ -240,14 +245,14 @@ namespace RaldeRel
                 string url = GetApiUrl(ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11924));
 
                 string dogInfo = string.Empty;
-                if (!ZalbeRio.Common.DogHelper.ReadString(out dogInfo))
+                if (!DogHelper.ReadString(out dogInfo))
                 {
                     return null;
                 }
 
                 var item = new DBSoftCustomer();
                 item.SoftwareCustomerId = ProductItem.RegeditCustomerID;
-                item.DogId = ZalbeRio.Common.DogHelper.GetID();
+                item.DogId = DogHelper.GetID();
                 item.DogInfo = dogInfo;
 
                 var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
