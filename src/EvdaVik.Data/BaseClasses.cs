@@ -125,13 +125,32 @@ namespace ZalbeRio.Data
         {
             if (string.IsNullOrWhiteSpace(EntityConnectionString) && !string.IsNullOrEmpty(conn))
             {
-                System.Data.EntityClient.EntityConnectionStringBuilder builder = new System.Data.EntityClient.EntityConnectionStringBuilder();
+                System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder builder = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder();
                 builder.Provider = "System.Data.SqlClient";
                 builder.ProviderConnectionString = conn;
-                builder.Metadata = string.Format("{0}|{1}", "res://*/ServiceDBModel.csdl", "res://*/ServiceDBModel.ssdl");
+                builder.Metadata = string.Format("{0}|{1}|{2}", "res://*/ServiceDBModel.csdl", "res://*/ServiceDBModel.ssdl", "res://*/ServiceDBModel.msl");
                 EntityConnectionString = builder.ToString();
             }
             return EntityConnectionString;
+        }
+
+        /// <summary>
+        /// 保存上下文的更改，返回受影响的行数
+        /// </summary>
+        public static int SaveChanges(DbContext context)
+        {
+            return context.SaveChanges();
+        }
+
+        /// <summary>
+        /// 释放上下文
+        /// </summary>
+        public static void DisposeDbContext(DbContext context)
+        {
+            if (context != null)
+            {
+                context.Dispose();
+            }
         }
 
         /// <summary>

@@ -17,7 +17,8 @@ namespace ZalbeRio.BLL
         {
             get
             {
-                return DbContextHelper.InsDbContext.TSupplierReturnOrder.GroupJoin(DbContextHelper.InsDbContext.TShippingCompany,
+                var db = DbContextHelper.InsDbContext;
+                return db.TSupplierReturnOrder.GroupJoin(db.TShippingCompany,
                     o => o.ShippingCompanyId,
                     s => (int?)s.CompanyId,
                     (o, shipItems) => new { o = o, shipItems = shipItems })

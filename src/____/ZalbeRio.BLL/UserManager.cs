@@ -75,8 +75,9 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static List<MyListItem> GetUserListItemByRoleId(int roleId)
         {
-            return DbContextHelper.InsDbContext.TUser
-                .Join(DbContextHelper.InsDbContext.TUserRoleMapping, u => u.UserId, r => r.UserId, (u, r) => new { u, r })
+            var db = DbContextHelper.InsDbContext;
+            return db.TUser
+                .Join(db.TUserRoleMapping, u => u.UserId, r => r.UserId, (u, r) => new { u, r })
                 .Where(u => u.r.RoleId == roleId).Select(u => new MyListItem() { Value = u.u.UserId, Name = u.u.UserName }).ToList();
         }
 

@@ -50,8 +50,9 @@ namespace ZalbeRio.BLL
         {
             get
             {
-                return from od in DbContextHelper.InsDbContext.TCRKOrderDetails
-                       join ss in DbContextHelper.InsDbContext.TStockDetails on od.SerialNumber equals ss.SerialNumber
+                var db = DbContextHelper.InsDbContext;
+                return from od in db.TCRKOrderDetails
+                       join ss in db.TStockDetails on od.SerialNumber equals ss.SerialNumber
                        select (new VCRKOrderDetails()
                        {
                            DetailsId = od.DetailsId,

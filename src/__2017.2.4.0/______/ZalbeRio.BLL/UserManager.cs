@@ -16,8 +16,9 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static List<MyListItem> GetUserViewShopListItem(int userId)
         {
-            var items = (from s in DbContextHelper.InsDbContext.TShop
-                         join m in DbContextHelper.InsDbContext.TUserShopMapping on s.ShopId equals m.ShopId
+            var db = DbContextHelper.InsDbContext;
+            var items = (from s in db.TShop
+                         join m in db.TUserShopMapping on s.ShopId equals m.ShopId
                          where s.Enabled == true && (userId == 1 || m.UserId == userId)
                          orderby s.DisplayOrder descending
                          select new
@@ -42,8 +43,9 @@ namespace ZalbeRio.BLL
         public static List<MyListItem> GetUserToShopListItem()
         {
             int userId = CurrentUser.UserId;
-            var items = (from u in DbContextHelper.InsDbContext.TUser
-                         join s in DbContextHelper.InsDbContext.TShop on u.ShopId equals s.ShopId
+            var db = DbContextHelper.InsDbContext;
+            var items = (from u in db.TUser
+                         join s in db.TShop on u.ShopId equals s.ShopId
                          where u.UserId == userId
                          orderby s.DisplayOrder descending
                          select new
@@ -59,8 +61,9 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static List<MyListItem> GetCurrentWarehouseListItem()
         {
-            var items = (from w in DbContextHelper.InsDbContext.TWarehouse
-                         from s in DbContextHelper.InsDbContext.TShop
+            var db = DbContextHelper.InsDbContext;
+            var items = (from w in db.TWarehouse
+                         from s in db.TShop
                          where w.ShopId == s.ShopId
                                && s.ShopId == CurrentUser.ShopId
                          select new

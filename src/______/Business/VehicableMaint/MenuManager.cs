@@ -27,8 +27,9 @@ namespace ZalbeRio.BLL
 
         public static List<TModule> GetModule(int groupId)
         {
-            return (from e in DbContextHelper.InsDbContext.TModule
-                    join g in DbContextHelper.InsDbContext.TGroupModule
+            var db = DbContextHelper.InsDbContext;
+            return (from e in db.TModule
+                    join g in db.TGroupModule
                         on e.ModuleId equals g.ModuleId
                     select new { e, g }).OrderBy(m => m.g.DisplayOrder)
                     .Where(e => e.e.Enabled == true && e.g.GroupId == groupId)
