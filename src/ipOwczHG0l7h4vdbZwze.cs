@@ -173,14 +173,6 @@ namespace ZalbeRio.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TSendSupplierOrderDetails()
         {
-            InitializeRuntime();
-            sJ47LpHG9qNXjxiNyHVa(this);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InitializeRuntime()
-        {
-            VGBw0HDkD6ecRxNgrT.lBU2lEyzZo6So();
         }
     }
 }

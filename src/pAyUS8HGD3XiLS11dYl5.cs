@@ -47,8 +47,6 @@ namespace ZalbeRio.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TSendSupplierOrder()
         {
-            InitializeRuntime();
-            iopXD3HGY92BNT0UGuDs(this);
             this.TSendSupplierOrderDetails = new HashSet<TSendSupplierOrderDetails>();
         }
     
@@ -241,12 +239,6 @@ namespace ZalbeRio.Data
             get { return sendSupplierOrderDetails; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { sendSupplierOrderDetails = value; }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InitializeRuntime()
-        {
-            VGBw0HDkD6ecRxNgrT.lBU2lEyzZo6So();
         }
     }
 }
