@@ -10,6 +10,55 @@ namespace ZalbeRio.BLL
     public partial class WarehouseManager : BaseManager
     {
         /// <summary>
+        /// 仓库视图（含地区、门店、仓库类型名称）
+        /// </summary>
+        public static IQueryable<VWarehouse> ToTable
+        {
+            get
+            {
+                ServiceDBEntities dal = DbContextHelper.InsDbContext;
+
+                return from e in dal.TWarehouse
+                       join a in dal.TBaseCategoryInfo on e.AreaId equals a.CategoryId into aGroup
+                       from a2 in aGroup.DefaultIfEmpty()
+                       join s in dal.TShop on e.ShopId equals s.ShopId into sGroup
+                       from s2 in sGroup.DefaultIfEmpty()
+                       join t in dal.TBaseInfo on e.WarehouseTypeId equals t.InfoId into tGroup
+                       from t2 in tGroup.DefaultIfEmpty()
+                       select new VWarehouse
+                       {
+                           WarehouseId = e.WarehouseId,
+                           WarehouseCode = e.WarehouseCode,
+                           WarehouseName = e.WarehouseName,
+                           AreaId = e.AreaId,
+                           AreaName = a2.CategoryName,
+                           ContactUser = e.ContactUser,
+                           Mobile = e.Mobile,
+                           Tel = e.Tel,
+                           Fax = e.Fax,
+                           Email = e.Email,
+                           Address = e.Address,
+                           Remark = e.Remark,
+                           IsDefault = e.IsDefault,
+                           Enabled = e.Enabled,
+                           CreatedDt = e.CreatedDt,
+                           UpdatedDt = e.UpdatedDt,
+                           CreatedUser = e.CreatedUser,
+                           UpdatedUser = e.UpdatedUser,
+                           DisplayOrder = e.DisplayOrder,
+                           TotalQuantity = e.TotalQuantity,
+                           QQ = e.QQ,
+                           LPAlarmMinQuantity = e.LPAlarmMinQuantity,
+                           HPAlarmMaxQuantity = e.HPAlarmMaxQuantity,
+                           ShopId = e.ShopId,
+                           ShopName = s2.ShopName,
+                           WarehouseTypeId = e.WarehouseTypeId,
+                           WarehouseTypeName = t2.InfoName,
+                       };
+            }
+        }
+
+        /// <summary>
         /// 得到列表
         /// </summary>
         public static List<VWarehouse> GetList(ZalbeRio.Data.WWarehouse item = null)

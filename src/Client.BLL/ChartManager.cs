@@ -1,4 +1,3 @@
-using System.Data.Objects;
 using System.Linq.Expressions;
 
 namespace ZalbeRio.BLL

@@ -1,5 +1,4 @@
 using ZalbeRio.Data;
-using System.Data.Objects;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using log4net;

@@ -7,6 +7,8 @@ namespace ZalbeRio.BLL
         System = 1,
 
         [ZalbeRio.Common.ListItem(2, "普通")]
-        Default = 2
+        Default = 2,
+        [ZalbeRio.Common.ListItem(3, "估价")]
+        Valuation = 3
     }
 }

@@ -234,7 +234,7 @@ namespace ZalbeRio.Common
         /// <summary>
         /// 获取异常的详细信息（实体验证错误或最内层异常的消息）
         /// </summary>
-        public static string GetError(Exception ex)
+        public static string GetError(this Exception ex)
         {
             if (ex == null)
             {

@@ -241,7 +241,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static LoginResult Login(string userCode, string pwd)
         {
-            var realPwd = GetRealPassword(userCode, pwd);
+            var realPwd = GetPassword(pwd, "123");
             using (var db = new MyEntities(true))
             {
                 var q = (from u in db.TUser

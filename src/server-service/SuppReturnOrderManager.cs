@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects.SqlClient;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL

@@ -21,6 +21,60 @@ namespace ZalbeRio.BLL
     public partial class CustomerManager : BaseManager
     {
         private static readonly string EncryptKey = "*Customer";
+
+        /// <summary>
+        /// 客户视图（含类别、区域名称）
+        /// </summary>
+        public static IQueryable<VCustomer> ToTable
+        {
+            get
+            {
+                ServiceDBEntities dal = DbContextHelper.InsDbContext;
+
+                return from e in dal.TCustomer
+                       join c in dal.TBaseCategoryInfo on e.CategoryId equals c.CategoryId into cGroup
+                       from c2 in cGroup.DefaultIfEmpty()
+                       join a in dal.TBaseCategoryInfo on e.AreaId equals a.CategoryId into aGroup
+                       from a2 in aGroup.DefaultIfEmpty()
+                       select new VCustomer
+                       {
+                           CustomerId = e.CustomerId,
+                           CustomerCode = e.CustomerCode,
+                           CustomerName = e.CustomerName,
+                           CategoryId = e.CategoryId,
+                           CategoryName = c2.CategoryName,
+                           SourceId = e.SourceId,
+                           SourceName = e.SourceName,
+                           TypeId = e.TypeId,
+                           TypeName = e.TypeName,
+                           AreaId = e.AreaId,
+                           AreaName = a2.CategoryName,
+                           Address = e.Address,
+                           PostNo = e.PostNo,
+                           ContactUser = e.ContactUser,
+                           Mobile = e.Mobile,
+                           Tel = e.Tel,
+                           Fax = e.Fax,
+                           Weixin = e.Weixin,
+                           QQ = e.QQ,
+                           WebType = e.WebType,
+                           WebId = e.WebId,
+                           Email = e.Email,
+                           WebSite = e.WebSite,
+                           Password = e.Password,
+                           CustomerGuid = e.CustomerGuid,
+                           IsSyn = e.IsSyn,
+                           IsWebBX = e.IsWebBX,
+                           CreatedUser = e.CreatedUser,
+                           CreatedDt = e.CreatedDt,
+                           UpdatedDt = e.UpdatedDt,
+                           UpdatedUser = e.UpdatedUser,
+                           Remark = e.Remark,
+                           Enabled = e.Enabled,
+                           DisplayOrder = e.DisplayOrder,
+                       };
+            }
+        }
         #region 获取列表
 
         /// <summary>

@@ -163,9 +163,9 @@ namespace ZalbeRio.BLL
             Conn = DbContextHelper.InsDbContext;
             CategoryIds = new List<int>();
 
-            CategoryIds = GetChildCategoryInfo((from Category in Conn.TBaseCategoryInfo
-                                                where Category.ModuleId == moduleId
-                                                select Category).ToList(), categoryId);
+            CategoryIds = GetChildCategoryInfo((from c in Conn.TBaseCategoryInfo
+                                                where c.ModuleId == moduleId
+                                                select c).ToList(), categoryId);
 
             var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && CategoryIds.Contains(prodExpression_undefined.ParentId)).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).ToList();
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using ZalbeRio.Data;
+using ZalbeRio.Common;
 using System.Linq.Expressions;
 using System.Data;
 using System.Transactions;

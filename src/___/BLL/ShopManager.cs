@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
-using System.Data.Objects;
 using System.Data.Entity.Infrastructure;
 using System.Transactions;
 using System.Data.Entity;

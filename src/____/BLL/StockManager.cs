@@ -5,7 +5,6 @@ using ZalbeRio.Common;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Transactions;
-using System.Data.Objects.SqlClient;
 
 namespace ZalbeRio.BLL
 {

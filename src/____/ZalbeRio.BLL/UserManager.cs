@@ -14,18 +14,6 @@ namespace ZalbeRio.BLL
         {
             get
             {
-                if (_vuser == null)
-                {
-                    VUser cookieUser = CookieHelper.Get(CookieNames.User);
-                    if (cookieUser != null)
-                    {
-                        _vuser = cookieUser;
-                    }
-                    else
-                    {
-                        _vuser = HttpContextHelper.Current.Session[_Const.ssLoginUser] as VUser;
-                    }
-                }
                 return _vuser;
             }
             set
@@ -46,7 +34,7 @@ namespace ZalbeRio.BLL
         {
             get
             {
-                return WarehouseManager.GetTopWarehouse(CurrentShopId);
+                return GetCurrentDefaultWarehouse();
             }
         }
 
@@ -61,6 +49,61 @@ namespace ZalbeRio.BLL
             }
         }
 
+
+        /// <summary>
+        /// 用户视图（含部门名称、是否管理员）
+        /// </summary>
+        public static IQueryable<VUser> ToTable
+        {
+            get
+            {
+                ServiceDBEntities db = DbContextHelper.InsDbContext;
+
+                return from u in db.TUser
+                       join d in db.TBaseCategoryInfo on u.DepartmentId equals d.CategoryId into dGroup
+                       from d2 in dGroup.DefaultIfEmpty()
+                       select new VUser
+                       {
+                           UserId = u.UserId,
+                           UserCode = u.UserCode,
+                           UserName = u.UserName,
+                           DepartmentId = u.DepartmentId,
+                           DepartmentName = d2.CategoryName,
+                           QQ = u.QQ,
+                           Password = u.Password,
+                           Gender = u.Gender,
+                           Mobile = u.Mobile,
+                           Tel = u.Tel,
+                           Email = u.Email,
+                           Birthday = u.Birthday,
+                           Address = u.Address,
+                           Hometown = u.Hometown,
+                           IDCard = u.IDCard,
+                           PostNO = u.PostNO,
+                           ContactUser = u.ContactUser,
+                           EntryDt = u.EntryDt,
+                           DimissionDt = u.DimissionDt,
+                           IsDimission = u.IsDimission,
+                           MachineName = u.MachineName,
+                           IPAddress = u.IPAddress,
+                           UpdatedDt = u.UpdatedDt,
+                           UpdatedUser = u.UpdatedUser,
+                           CreatedUser = u.CreatedUser,
+                           CreatedDt = u.CreatedDt,
+                           Remark = u.Remark,
+                           State = u.State,
+                           Enabled = u.Enabled,
+                           IsSystem = u.IsSystem,
+                           ShopName = u.ShopName,
+                           ShopId = u.ShopId,
+                           IsRepairUser = u.IsRepairUser,
+                           IsAdmin = (from m in db.TUserRoleMapping
+                                      join r in db.TRole on m.RoleId equals r.RoleId
+                                      where m.UserId == u.UserId && r.IsSystem
+                                      select m.MappingId).Any() ? 1 : 0,
+                       };
+            }
+        }
 
         public static List<MyListItem> GetListItem(bool? enabled = null)
         {
@@ -115,7 +158,7 @@ namespace ZalbeRio.BLL
         {
             var db = DbContextHelper.InsDbContext;
 
-            password = encryptByMD5(password);
+            password = GetPassword(password, "123");
             return db.TUser.Where(u => u.UserCode == userCode && u.Password == password).FirstOrDefault();
         }
 

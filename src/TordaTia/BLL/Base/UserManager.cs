@@ -67,7 +67,7 @@ namespace ZalbeRio.BLL
 
         public static string GetUserRealPassword(string password)
         {
-            return (string)DecryptPassword(password, "PASSWORD_KEY_PLACEHOLDER");
+            return GetRealPassword(password, "123");
         }   
     }
 }

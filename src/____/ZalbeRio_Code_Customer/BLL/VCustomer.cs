@@ -52,6 +52,6 @@ namespace ZalbeRio.BLL
         /// <summary>
         /// 系统站点的客户编号
         /// </summary>
-        public string CustomerWebNo => ZalbeRio.Common.StrExt.MergeString(WebType, WebId, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(147638));
+        public string CustomerWebNo => ZalbeRio.Common.StrExt.MergeString(WebType, WebId);
     }
 }

@@ -12,6 +12,51 @@ namespace ZalbeRio.BLL
     public class SupplierManager : BaseManager
     {
         /// <summary>
+        /// 供应商视图（含类别、地区名称）
+        /// </summary>
+        public static IQueryable<VSupplier> ToTable
+        {
+            get
+            {
+                ServiceDBEntities dal = DbContextHelper.InsDbContext;
+
+                return from e in dal.TSupplier
+                       join c in dal.TBaseCategoryInfo on e.CategoryId equals c.CategoryId into cGroup
+                       from c2 in cGroup.DefaultIfEmpty()
+                       join a in dal.TBaseCategoryInfo on e.AreaId equals a.CategoryId into aGroup
+                       from a2 in aGroup.DefaultIfEmpty()
+                       select new VSupplier
+                       {
+                           SupplierId = e.SupplierId,
+                           SupplierCode = e.SupplierCode,
+                           SupplierName = e.SupplierName,
+                           AreaId = e.AreaId,
+                           AreaName = a2.CategoryName,
+                           CategoryId = e.CategoryId,
+                           CategoryName = c2.CategoryName,
+                           Address = e.Address,
+                           PostNo = e.PostNo,
+                           ContactUser = e.ContactUser,
+                           QQ = e.QQ,
+                           Mobile = e.Mobile,
+                           Tel = e.Tel,
+                           Fax = e.Fax,
+                           Email = e.Email,
+                           TypeId = e.TypeId,
+                           TypeName = e.TypeName,
+                           WebSite = e.WebSite,
+                           CreatedUser = e.CreatedUser,
+                           CreatedDt = e.CreatedDt,
+                           UpdatedDt = e.UpdatedDt,
+                           UpdatedUser = e.UpdatedUser,
+                           Remark = e.Remark,
+                           Enabled = e.Enabled,
+                           DisplayOrder = e.DisplayOrder,
+                       };
+            }
+        }
+
+        /// <summary>
         /// 分页列表
         /// </summary>
         public static List<VSupplier> GetList(WSupplier item, int pageIndex, int pageSize, out int totalCount)

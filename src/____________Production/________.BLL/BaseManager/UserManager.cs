@@ -30,8 +30,8 @@ namespace ZalbeRio.BLL
             string code;
             do
             {
-                code = NumberFormat.GetNewCode(NumberFormat.Custom, Description: string.Empty, moduleId: ModuleID.User);
-            } while (Validate(primaryKeyValue, code));
+                code = NumberManager.GetNewNumber(NumberFormat.Custom, string.Empty, ModuleID.User);
+            } while (ExistsCode(primaryKeyValue, code));
             return code;
         }
 
@@ -58,6 +58,27 @@ namespace ZalbeRio.BLL
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 用户的权限：键为模块操作ID，值为“模块ID_操作类型”
+        /// </summary>
+        public static Dictionary<int, string> GetUserAuthority(int userId)
+        {
+            var db = DbContextHelper.InsDbContext;
+            var items = (from um in db.TUserRoleMapping
+                         join rm in db.TRoleModuleActionMapping on um.RoleId equals rm.RoleId
+                         join ma in db.TModuleAction on rm.ModuleActionId equals ma.ModuleActionId
+                         join m in db.TModule on ma.MId equals m.MId
+                         where um.UserId == userId
+                         select new { ma.ModuleActionId, m.ModuleId, ma.ActionId }).Distinct().ToList();
+
+            var result = new Dictionary<int, string>();
+            foreach (var item in items)
+            {
+                result[item.ModuleActionId] = string.Format("{0}_{1}", item.ModuleId, ((ActionType)item.ActionId).ToString());
+            }
+            return result;
         }
 
         public static ReturnInfo AddUserShop(int userId, List<int> shopIds)
@@ -104,6 +125,17 @@ namespace ZalbeRio.BLL
                           where map.UserId == userId || userId == 1
                           select new { ShopId = shop.ShopId };
             return results.Distinct(m => m.ShopId).Select(m => m.ShopId).Cast<int>().ToList();
+        }
+
+        /// <summary>
+        /// 当前用户可查看门店的仓库ID
+        /// </summary>
+        public static List<int> GetCurrentViewWarehouseIdList()
+        {
+            var shopIds = GetCurrentUserViewShopIdList();
+            return DbContextHelper.InsDbContext.TWarehouse
+                .Where(w => shopIds.Contains(w.ShopId))
+                .Select(w => w.WarehouseId).ToList();
         }
 
         public static List<TShop> GetUserViewShop(int userId)

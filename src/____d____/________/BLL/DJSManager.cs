@@ -34,6 +34,12 @@ namespace ZalbeRio.BLL
         {
             OrderCode = orderCode;
         }
+
+        public StateTag(string orderCode, string productGuid)
+        {
+            OrderCode = orderCode;
+            ProductGuid = productGuid;
+        }
         public DateTime CurrentDateTime { get; set; }
         public string ShippingOrderCode { get; set; }
 

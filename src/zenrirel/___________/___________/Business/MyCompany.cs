@@ -6,22 +6,22 @@ namespace ZalbeRio.BLL
     {
         public static string MyCompanyName
         {
-            get { return ConfigManager.GetValueToString(ConfigType.CompanyName.ToString()); }
+            get { return ConfigManager.GetValueToString(SettingName.CompanyName); }
         }
 
         public static string MyContactUser
         {
-            get { return ConfigManager.GetValueToString(ConfigType.CompanyContact.ToString()); }
+            get { return ConfigManager.GetValueToString(SettingName.ContactUser); }
         }
 
         public static string MyTel
         {
-            get { return ConfigManager.GetValueToString(ConfigType.CompanyTel.ToString()); }
+            get { return ConfigManager.GetValueToString(SettingName.Tel); }
         }
 
         public static string MyAddress
         {
-            get { return ConfigManager.GetValueToString(ConfigType.CompanyAddress.ToString()); }
+            get { return ConfigManager.GetValueToString(SettingName.Address); }
         }
     }
 }

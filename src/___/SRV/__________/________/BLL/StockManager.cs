@@ -83,11 +83,11 @@ namespace ZalbeRio.BLL
             }
             catch (System.Data.Entity.Validation.DbEntityValidationException dbx)
             {
-                return new ReturnInfo(-1, GetDbEntityValidationMsg(dbx));
+                return new ReturnInfo(-1, Utils.GetError(dbx));
             }
             catch (Exception e)
             {
-                return new ReturnInfo(-1, GetDbEntityValidationMsg(e));
+                return new ReturnInfo(-1, Utils.GetError(e));
             }
         }
 
@@ -125,11 +125,11 @@ namespace ZalbeRio.BLL
             }
             catch (System.Data.Entity.Validation.DbEntityValidationException dbx)
             {
-                return new ReturnInfo(-1, GetDbEntityValidationMsg(dbx));
+                return new ReturnInfo(-1, Utils.GetError(dbx));
             }
             catch (Exception e)
             {
-                return new ReturnInfo(-1, GetDbEntityValidationMsg(e));
+                return new ReturnInfo(-1, Utils.GetError(e));
             }
         }
 
@@ -171,11 +171,11 @@ namespace ZalbeRio.BLL
             }
             catch (System.Data.Entity.Validation.DbEntityValidationException dbx)
             {
-                return new ReturnInfo(-1, GetDbEntityValidationMsg(dbx));
+                return new ReturnInfo(-1, Utils.GetError(dbx));
             }
             catch (Exception e)
             {
-                return new ReturnInfo(-1, GetDbEntityValidationMsg(e));
+                return new ReturnInfo(-1, Utils.GetError(e));
             }
         }
 

@@ -158,7 +158,7 @@ namespace ZalbeRio.BLL
         public static int UpdateOnlineUser(ActionType actionType, string formTitle, string formName)
         {
             int count = 0;
-            DateTime now = DataManager.GetServerDateTime();
+            DateTime now = GetServerDateTime();
             if (UserManager.CurrentUser == null)
             {
                 return count;
@@ -172,47 +172,47 @@ namespace ZalbeRio.BLL
                 item.UserId = userId;
                 item.LoginDt = now;
                 item.LogOutDt = null;
-                item.State = 1;
-                item.AccessNumber = 1;
-                item.MachineName = Environment.MachineName;
-                item.IPAddress = Utils.GetRealIP();
+                item.OnlineState = 1;
+                item.LoginTimes = 1;
+                item.WorkStation = Environment.MachineName;
+                item.IP = Utils.GetRealIP();
                 item.FormName = formName;
-                item.TitleName = formTitle;
-                item.Action = (int)actionType;
-                item.LastAccessDt = now;
+                item.FormTitle = formTitle;
+                item.ActionTypeId = (int)actionType;
+                item.LastWorkDt = now;
                 db.TOnlineUser.Add(item);
             }
             else if (actionType == ActionType.Login)
             {
                 item.LoginDt = now;
                 item.LogOutDt = null;
-                item.State = 1;
-                item.AccessNumber = item.AccessNumber + 1;
-                item.MachineName = Environment.MachineName;
-                item.IPAddress = Utils.GetRealIP();
-                item.LastAccessDt = now;
+                item.OnlineState = 1;
+                item.LoginTimes = item.LoginTimes + 1;
+                item.WorkStation = Environment.MachineName;
+                item.IP = Utils.GetRealIP();
+                item.LastWorkDt = now;
                 item.FormName = formName;
-                item.TitleName = formTitle;
-                item.Action = (int)actionType;
+                item.FormTitle = formTitle;
+                item.ActionTypeId = (int)actionType;
             }
             else if (actionType == ActionType.LogOut)
             {
                 item.LogOutDt = now;
-                item.State = 0;
-                item.MachineName = Environment.MachineName;
-                item.IPAddress = Utils.GetRealIP();
+                item.OnlineState = 0;
+                item.WorkStation = Environment.MachineName;
+                item.IP = Utils.GetRealIP();
                 item.FormName = formName;
-                item.TitleName = formTitle;
-                item.LastAccessDt = now;
-                item.Action = (int)actionType;
+                item.FormTitle = formTitle;
+                item.LastWorkDt = now;
+                item.ActionTypeId = (int)actionType;
             }
             else
             {
                 item.FormName = formName;
-                item.TitleName = formTitle;
-                item.Action = (int)actionType;
-                item.LastAccessDt = now;
-                item.State = 1;
+                item.FormTitle = formTitle;
+                item.ActionTypeId = (int)actionType;
+                item.LastWorkDt = now;
+                item.OnlineState = 1;
             }
             count = db.SaveChanges();
 
