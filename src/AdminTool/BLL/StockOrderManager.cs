@@ -95,7 +95,7 @@ namespace ZalbeRio.BLL
         private static ReturnInfo AddOutOrderDetails(object context, object order, List<VCRKOrderDetails> details)
         {
             DateTime dtServer = DateTime.Now;
-            User user = UserManager.CurrentUser;
+            VUser user = UserManager.CurrentUser;
             foreach (VCRKOrderDetails detail in details)
             {
                 TStockDetails stockDetail = ((ServiceDBEntities)context).TStockDetails.FirstOrDefault(q => q.SerialNumber == detail.SerialNumber);
@@ -195,7 +195,7 @@ namespace ZalbeRio.BLL
                             .ToList();
                         foreach (TStockDetails stockdetails in v1)
                         {
-                            stockdetails.IsEffective = true;
+                            stockdetails.IsStock = true;
                         }
                         if (DbContextHelper.SaveChanges(context) != v1.Count())
                         {

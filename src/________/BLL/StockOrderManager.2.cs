@@ -17,13 +17,13 @@ namespace ZalbeRio.BLL
             ServiceDBEntities db;
             TCRKOrder tCRKOrder;
             ///第一步：先审核入库单
-            db = (ServiceDBEntities)DBContext.NewContext();
+            db = DbContextHelper.InsDbContext;
             tCRKOrder = db.TCRKOrder.FirstOrDefault(t => t.OrderId == orderId);
             if (tCRKOrder == null)
                 return new ReturnInfo(-3, "入库单中无扫描信息!");
             if (tCRKOrder.CheckState.HasValue && !tCRKOrder.CheckState.Value)
                 return new ReturnInfo(-1, "入库单已经审核，无法取消!");
-            if (IsOrderInvalid(tCRKOrder))
+            if (tCRKOrder.Deleted)
                 return new ReturnInfo(-1, "入库单信息错误!");
 
             ///第二步：检查入库产品是否仍处于使用状态
@@ -47,7 +47,7 @@ namespace ZalbeRio.BLL
                 tCRKOrder = db.TCRKOrder.FirstOrDefault(t => t.OrderId == orderId);
                 tCRKOrder.CheckState = false;
                 tCRKOrder.CheckDt = DateTime.Now;
-                tCRKOrder.Reviewer = BLLStockConsts.System;
+                tCRKOrder.CheckUser = UserManager.CurrentUser.UserName;
                 if (db.SaveChanges() <= 0)
                     return new ReturnInfo(-1, "更新入库主单错误!");
                 //更新入库明细状态为未审核

@@ -28,7 +28,7 @@ namespace ZalbeRio.BLL
                 {
                     return new ReturnInfo((int)ReturnState.HasException, "单据已经是审核状态，请刷新当前列表");
                 }
-                if (t.IsDelete)
+                if (t.Deleted)
                 {
                     return new ReturnInfo((int)ReturnState.HasException, "未找到相应单据");
                 }
@@ -52,7 +52,7 @@ namespace ZalbeRio.BLL
                 {
                     t.CheckState = false;
                     t.CheckDt = DateTime.Now;
-                    t.CheckUser = AccessManager.LoginUser.SerialNumber;
+                    t.CheckUser = UserManager.CurrentUser.UserName;
                     if (db.SaveChanges() <= 0)
                     {
                         return new ReturnInfo((int)ReturnState.HasException, "操作单据时出错");
@@ -73,7 +73,7 @@ namespace ZalbeRio.BLL
                                select a).ToList();
                     foreach (var item in dss)
                     {
-                        item.CheckState = item.IsCheckState();
+                        item.StockQuantity = item.Quantity;
                     }
                     if (db.SaveChanges() != dss.Count())
                     {
@@ -95,11 +95,11 @@ namespace ZalbeRio.BLL
         {
             if (crk == CRK.In)
             {
-                return BllCRKOrderManager.DeleteOrder(orderId);
+                return DeleteInStockOrder(orderId);
             }
             else
             {
-                return BllCKOrderManager.DeleteOrder(orderId);
+                return DeleteOutStockOrder(orderId);
             }
         }
     }

@@ -46,6 +46,74 @@ namespace ZalbeRio.BLL
                            });
             }
         }
+        /// <summary>
+        /// 出入库单列表（单据 + 明细 + 库存产品）
+        /// </summary>
+        private static IQueryable<VCRKOrderList> OrderListQuery
+        {
+            get
+            {
+                var db = DbContextHelper.InsDbContext;
+                return from o in db.TCRKOrder
+                       join od in db.TCRKOrderDetails on o.OrderId equals od.OrderId
+                       join ss in db.TStockDetails on od.SerialNumber equals ss.SerialNumber
+                       join w in db.TWarehouse on ss.WarehouseId equals w.WarehouseId into wGroup
+                       from w2 in wGroup.DefaultIfEmpty()
+                       join p in db.TProduct on ss.ProductId equals p.ProductId into pGroup
+                       from p2 in pGroup.DefaultIfEmpty()
+                       where !o.Deleted
+                       select (new VCRKOrderList()
+                       {
+                           OrderId = o.OrderId,
+                           OrderCode = o.OrderCode,
+                           OrderDt = o.OrderDt,
+                           UpdatedDt = o.UpdatedDt,
+                           UpdatedUser = o.UpdatedUser,
+                           OrderGuid = o.OrderGuid,
+                           Remark = o.Remark,
+                           TotalQuantity = o.TotalQuantity,
+                           OrderUser = o.OrderUser,
+                           CRKType = o.CRKType,
+                           CRK = o.CRK,
+                           CheckState = o.CheckState,
+                           CheckDt = o.CheckDt,
+                           CheckUser = o.CheckUser,
+                           Deleted = o.Deleted,
+                           DeletedDt = o.DeletedDt,
+                           DeletedUser = o.DeletedUser,
+                           SupplierId = o.SupplierId,
+                           SupplierName = o.SupplierName,
+                           ShopId = o.ShopId,
+                           WarehouseId = o.WarehouseId,
+                           WarehouseName = o.WarehouseName,
+                           OldWarehouseId = ss.WarehouseId,
+                           OldWarehouseName = w2.WarehouseName,
+                           DetailsId = od.DetailsId,
+                           DetailsIndex = od.DetailsIndex,
+                           DetailsRemark = od.DetailsRemark,
+                           SerialNumber = ss.SerialNumber,
+                           ProductGuid = ss.ProductGuid,
+                           ProductId = ss.ProductId,
+                           ProductName = ss.ProductName,
+                           BrandName = p2.BrandName,
+                           ColorName = p2.ColorName,
+                           ModelName = p2.ModelName,
+                           StockQuantity = ss.StockQuantity,
+                           Quantity = ss.Quantity,
+                           Price = ss.Price,
+                           BuyDt = ss.BuyDt,
+                           SaleDt = ss.SaleDt,
+                           ExpirationDate = ss.ExpirationDate,
+                           InvoiceNo = ss.InvoiceNo,
+                           BarCode = ss.BarCode,
+                           GoodType = ss.GoodType,
+                           CommodityType = ss.CommodityType,
+                           CreatedDt = o.CreatedDt,
+                           CreatedUser = o.CreatedUser,
+                       });
+            }
+        }
+
         private static IQueryable<VCRKOrderDetails> OrderDetailsQuery
         {
             get

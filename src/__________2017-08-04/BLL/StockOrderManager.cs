@@ -66,7 +66,7 @@ namespace ZalbeRio.BLL
 
                 foreach (var item in q3Items)
                 {
-                    DataContextUtils.Delete(item);
+                    item.Deleted = true;
                 }
 
                 if (db.SaveChanges() <= 0)
@@ -85,10 +85,10 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-1, "删除订单失败。");
                 }
 
-                DataContextUtils.Delete(model4);
+                model4.Deleted = true;
 
                 model4.DeletedDt = DateTime.Now;
-                model4.DeletedUserId = UserPostInfo.GetCurrentUserID();
+                model4.DeletedUser = UserManager.CurrentUser.UserName;
 
                 if (db.SaveChanges() <= 0)
                 {
@@ -136,7 +136,7 @@ namespace ZalbeRio.BLL
 
                 foreach (var item in q2.ToList())
                 {
-                    DataContextUtils.Delete(item);
+                    item.Deleted = true;
                 }
 
                 if (db.SaveChanges() <= 0)
@@ -155,10 +155,10 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-1, "删除订单失败。");
                 }
 
-                DataContextUtils.Delete(model4);
+                model4.Deleted = true;
 
                 model4.DeletedDt = DateTime.Now;
-                model4.DeletedUserId = UserPostInfo.GetCurrentUserID();
+                model4.DeletedUser = UserManager.CurrentUser.UserName;
 
                 if (db.SaveChanges() <= 0)
                 {
@@ -169,6 +169,14 @@ namespace ZalbeRio.BLL
 
                 return new ReturnInfo(1, "");
             }
+        }
+
+        /// <summary>
+        /// 还原序列码库存：删除入库单时清空该序列码的库存数量
+        /// </summary>
+        private static void SetClearSerialNumber(TStockDetails item)
+        {
+            item.StockQuantity = 0;
         }
 
         /// <summary>

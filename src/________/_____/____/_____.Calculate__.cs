@@ -15,7 +15,7 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         private static ReturnInfo CheckYesOutStock(Int32 orderId)
         {
-            ServiceDBEntities db = ServiceDBContext.GetServiceDB();
+            ServiceDBEntities db = DbContextHelper.InsDbContext;
             #region 内容验证
 
             var m = db.TCRKOrder.FirstOrDefault(p => p.OrderId == orderId);
@@ -30,7 +30,7 @@ namespace ZalbeRio.BLL
             {
                 return new ReturnInfo(-1, "单据已审核");
             }
-            if (m.IsDelete)
+            if (m.Deleted)
             {
                 return new ReturnInfo(-1, "单据状态不正常");
             }
@@ -41,7 +41,7 @@ namespace ZalbeRio.BLL
                 var order = db.TCRKOrder.FirstOrDefault(p => p.OrderId == orderId);
                 order.CheckState = true;
                 order.CheckDt = DateTime.Now;
-                order.CheckUser = GlobalAccount.AccountID;
+                order.CheckUser = UserManager.CurrentUser.UserName;
 
                 if (db.SaveChanges() <= 0)
                 {
@@ -64,7 +64,7 @@ namespace ZalbeRio.BLL
 
                 foreach (var s in sList)
                 {
-                    s.ExistState = 0;
+                    s.StockQuantity = 0;
                 }
                 if (db.SaveChanges() != sList.Count())
                 {

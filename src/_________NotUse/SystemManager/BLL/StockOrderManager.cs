@@ -20,7 +20,7 @@ namespace ZalbeRio.BLL
         {
 
             IQueryable<VCRKOrderList> pagedQuery = OrderListQuery;
-            pagedQuery = pagedQuery.Where(r => r.CRK == crk);
+            pagedQuery = pagedQuery.Where(r => r.CRK == (int)crk);
             if (crkType.HasValue && crkType.Value > 0)
             {
                 pagedQuery = pagedQuery.Where(r => r.CRKType == crkType.Value);
@@ -37,12 +37,12 @@ namespace ZalbeRio.BLL
             }
             if (startDt.HasValue)
             {
-                DateTime sDt = startDt.Value.GetStartDateTime();
+                DateTime sDt = startDt.Value.GetStartDateTime().Value;
                 pagedQuery = pagedQuery.Where(n => (DateTime?)n.OrderDt >= sDt);
             }
             if (endDt.HasValue)
             {
-                DateTime eDt = endDt.Value.GetEndDateTime();
+                DateTime eDt = endDt.Value.GetEndDateTime().Value;
                 pagedQuery = pagedQuery.Where(n => (DateTime?)n.OrderDt <= eDt);
             }
             if (searchValue.HasValue())
@@ -111,11 +111,11 @@ namespace ZalbeRio.BLL
             TStockDetails details = context.TStockDetails.Where(n => n.SerialNumber == serialNumber ).FirstOrDefault();
             if (details == null)
             {
-                return new ReturnInfo((int)CodeStatus.Error, "库存不存在");
+                return new ReturnInfo((int)ReturnState.Fail, "库存不存在");
             }            
             details.Quantity = (crk == CRK.In ? 1 : 0);
             context.SaveChanges();
-            return new ReturnInfo((int)CodeStatus.Ok, "");
+            return new ReturnInfo((int)ReturnState.Success, "");
         }
         #endregion
 
@@ -159,17 +159,17 @@ namespace ZalbeRio.BLL
                     int ret = context.SaveChanges();
                     order.OrderId = newOrder.OrderId;
                     if (ret != 1)
-                        return new ReturnInfo((int)CodeStatus.Error, "添加入库单错误");
+                        return new ReturnInfo((int)ReturnState.Fail, "添加入库单错误");
 
                     //添加入库详情
                     ReturnInfo retInfo1 = AddInOrderDetails(context, newOrder, details);
-                    if (retInfo1.Code == (int)CodeStatus.Error)
+                    if (retInfo1.Code == (int)ReturnState.Fail)
                     {
                         return retInfo1;
                     }
 
                     scope.Complete();
-                    return new ReturnInfo((int)CodeStatus.Ok, "");
+                    return new ReturnInfo((int)ReturnState.Success, "");
                 }
                 catch (System.Data.Entity.Validation.DbEntityValidationException exc)
                 {
@@ -211,7 +211,7 @@ namespace ZalbeRio.BLL
                 context.TStockDetails.Add(newStockDetails);
                 if (context.SaveChanges() != 1)
                 {
-                    return new ReturnInfo((int)CodeStatus.Error, "添加库存详情错误");
+                    return new ReturnInfo((int)ReturnState.Fail, "添加库存详情错误");
                 }
                 
                 TCRKOrderDetails newOrderDetails = context.TCRKOrderDetails.Create();
@@ -224,10 +224,10 @@ namespace ZalbeRio.BLL
                 context.TCRKOrderDetails.Add(newOrderDetails);
                 if (context.SaveChanges() != 1)
                 {
-                    return new ReturnInfo((int)CodeStatus.Error, "添加入库订单详情错误");
+                    return new ReturnInfo((int)ReturnState.Fail, "添加入库订单详情错误");
                 }                
             }
-            return new ReturnInfo((int)CodeStatus.Ok, "");
+            return new ReturnInfo((int)ReturnState.Success, "");
         }
 
         #endregion
