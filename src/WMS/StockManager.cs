@@ -13,7 +13,7 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static int GetLPMaxQuantity()
         {
-            var query = ServiceDB.TWarehouse.Where(p => p.WarehouseId == UserManager.CurrentWarehouse.WarehouseId);
+            var query = DbContextHelper.InsDbContext.TWarehouse.Where(p => p.WarehouseId == UserManager.CurrentWarehouse.WarehouseId);
 
             return query.Select(p => new
             {
@@ -31,7 +31,7 @@ namespace ZalbeRio.BLL
             int LowAlarm, HighAlam, SL, ZZ;
             try
             {
-                var query = ServiceDB.TWarehouse.Where(p => p.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
+                var query = DbContextHelper.InsDbContext.TWarehouse.Where(p => p.WarehouseId == UserManager.CurrentWarehouse.WarehouseId)
                 .Select(
                                 p => new
                                 {
@@ -44,7 +44,7 @@ namespace ZalbeRio.BLL
                 LowAlarm = query.Select(p => p.LPAlarmMinQuantity).DefaultIfEmpty(0).First();
 
 
-                var query2 = ServiceDB.TStockDetails.Where(p => p.WarehouseId == UserManager.CurrentWarehouse.WarehouseId
+                var query2 = DbContextHelper.InsDbContext.TStockDetails.Where(p => p.WarehouseId == UserManager.CurrentWarehouse.WarehouseId
                                                             && p.StockQuantity != 0)
                                        .Select(p => new
                                        {

@@ -26,14 +26,14 @@ namespace ZalbeRio.BLL
             TStock stockItem = context.TStock.FirstOrDefault(i => i.WarehouseId == item.WarehouseId && i.ProductId == item.ProductId);
             if (stockItem != null)
             {
-                stockItem.StockQuantity = item.StockQuantity;
+                stockItem.Quantity = item.Quantity;
                 stockItem.UpdatedDt = DateTime.Now;
-                stockItem.UpdatedBy = userName;
+                stockItem.UpdatedUser = userName;
                 result = context.SaveChanges();
             }
             else
             {
-                result = AddStock(context, item.WarehouseId, item.ProductId, item.StockQuantity, userName);
+                result = AddStock(context, item.ProductId, item.WarehouseId, item.Quantity, userName);
             }
 
             return new ReturnInfo(result, "");
@@ -131,7 +131,7 @@ namespace ZalbeRio.BLL
             }
             else
             {
-                return productGuidItem.CustomerId;// 返回用掉的guid
+                return productGuidItem.ProductGuid;// 返回用掉的guid
             }
         }
 #endregion 
@@ -176,7 +176,7 @@ namespace ZalbeRio.BLL
                     {
                         throw new Exception("保存Guid失败,unknown error");
                     }
-                   return guidItem.CustomerId;// 返回用掉的guid
+                   return guidItem.ProductGuid;// 返回用掉的guid
                 }
             }
             catch (Exception ex)

@@ -9,6 +9,54 @@ namespace ZalbeRio.BLL
 {
     public partial class StockManager : BaseManager
     {
+        /// <summary>
+        /// 库存明细视图（含仓库、门店、产品品牌型号颜色、当前状态）
+        /// </summary>
+        public static IQueryable<VStockDetails> ToQuery
+        {
+            get
+            {
+                var db = DbContextHelper.InsDbContext;
+                return from s in db.TStockDetails
+                       join w in db.TWarehouse on s.WarehouseId equals w.WarehouseId into wGroup
+                       from w2 in wGroup.DefaultIfEmpty()
+                       join sh in db.TShop on s.ShopId equals sh.ShopId into shGroup
+                       from sh2 in shGroup.DefaultIfEmpty()
+                       join p in db.TProduct on s.ProductId equals p.ProductId into pGroup
+                       from p2 in pGroup.DefaultIfEmpty()
+                       join ps in db.TProductState on s.SerialNumber equals ps.SerialNumber into psGroup
+                       from ps2 in psGroup.DefaultIfEmpty()
+                       select new VStockDetails
+                       {
+                           SerialNumber = s.SerialNumber,
+                           ProductGuid = s.ProductGuid,
+                           ProductId = s.ProductId,
+                           ProductName = s.ProductName,
+                           BrandName = p2.BrandName,
+                           ColorName = p2.ColorName,
+                           ModelName = p2.ModelName,
+                           StockQuantity = s.StockQuantity,
+                           Quantity = s.Quantity,
+                           Price = s.Price,
+                           BuyDt = s.BuyDt,
+                           SaleDt = s.SaleDt,
+                           ExpirationDate = s.ExpirationDate,
+                           InvoiceNo = s.InvoiceNo,
+                           BarCode = s.BarCode,
+                           ShopId = s.ShopId,
+                           ShopName = sh2.ShopName,
+                           WarehouseId = s.WarehouseId,
+                           WarehouseName = w2.WarehouseName,
+                           CreatedDt = s.CreatedDt,
+                           CreatedUser = s.CreatedUser,
+                           GoodType = s.GoodType,
+                           CommodityType = s.CommodityType,
+                           StateId = (int?)ps2.StateId,
+                           RemindDt = ps2.PlanCompleteDt,
+                       };
+            }
+        }
+
         public static new VStockDetails Get(string serialNumber)
         {
             return ToQuery

@@ -5,7 +5,6 @@ using ZalbeRio.Data;
 using ZalbeRio.Common;
 using ZalbeRio.Number;
 using System.Transactions;
-using DevExpress.XtraGrid.Columns;
 
 namespace ZalbeRio.BLL
 {
@@ -36,7 +35,7 @@ namespace ZalbeRio.BLL
                              select new { p = s, d = d };
                     foreach (var modReturn in re.Where(r => r.d.OrderId == orderId).Select(r => r.p).ToList())
                     {
-                        modReturn.IsReturned = true;
+                        modReturn.IsStock = true;
                     }
                     if (p.SaveChanges() <= 0) { return new ReturnInfo(-1, "更新库存出errer!"); }
                     var modDetails = p.TSupplierReturnOrderDetails;
@@ -110,15 +109,15 @@ namespace ZalbeRio.BLL
             string orderCode;
             if (orderId > 0)
             {
-                orderCode = BaseManager.GetNewOrderCode(NumberFormat.Custom, string.Empty, ModuleID.SupplierReturnOrder);
+                orderCode = NumberManager.GetNewNumber(NumberFormat.Custom, string.Empty, ModuleID.SupplierReturnOrder);
             }
             else
             {
-                orderCode = BaseManager.GetNewOrderCode(NumberFormat.Custom, string.Empty, ModuleID.SupplierReturnOrder);
+                orderCode = NumberManager.GetNewNumber(NumberFormat.Custom, string.Empty, ModuleID.SupplierReturnOrder);
             }
             while (SuppReturnOrderManager.ExistsCode(orderId, orderCode))
             {
-                orderCode = BaseManager.GetNewOrderCode(NumberFormat.Custom, string.Empty, ModuleID.SupplierReturnOrder);
+                orderCode = NumberManager.GetNewNumber(NumberFormat.Custom, string.Empty, ModuleID.SupplierReturnOrder);
             }
             return orderCode;
         }

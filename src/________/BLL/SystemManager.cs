@@ -1,5 +1,3 @@
-using DevExpress.Tutorials.Manufacturing.Model;
-using DevExpress.Utils;
 using ZalbeRio.Common;
 using ZalbeRio.Config;
 using ZalbeRio.Data;

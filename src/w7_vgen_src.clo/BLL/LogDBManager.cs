@@ -8,6 +8,46 @@ namespace ZalbeRio.BLL
 {
     public partial class LogDBManager : BaseManager
     {
+        /// <summary>
+        /// 操作日志视图（含门店、用户、操作类型名称）
+        /// </summary>
+        public static IQueryable<VActionLogList> ToTable
+        {
+            get
+            {
+                var db = DbContextHelper.InsDbContext;
+                return from l in db.TActionLog
+                       join u in db.TUser on l.UserId equals u.UserId into uGroup
+                       from u2 in uGroup.DefaultIfEmpty()
+                       join s in db.TShop on l.ShopId equals s.ShopId into sGroup
+                       from s2 in sGroup.DefaultIfEmpty()
+                       join a in db.TAction on l.ActionTypeId equals a.ActionId into aGroup
+                       from a2 in aGroup.DefaultIfEmpty()
+                       select new VActionLogList
+                       {
+                           LogId = l.LogId,
+                           UserId = l.UserId,
+                           UserCode = u2.UserCode,
+                           UserName = u2.UserName,
+                           FormName = l.FormName,
+                           FormTitle = l.FormTitle,
+                           FunctionName = l.FunctionName,
+                           WorkDate = l.WorkDate,
+                           WorkStation = l.WorkStation,
+                           IPAddressPublic = l.IPAddressPublic,
+                           IPAddressPlace = l.IPAddressPlace,
+                           IPAddressPrivate = l.IPAddressPrivate,
+                           Mac = l.Mac,
+                           Enabled = l.Enabled,
+                           Remark = l.Remark,
+                           ActionTypeId = l.ActionTypeId,
+                           ActionTypeName = a2.ActionName,
+                           ShopId = l.ShopId,
+                           ShopName = s2.ShopName,
+                       };
+            }
+        }
+
         public static void Add(int userId, string formTitle, string formName, string functionName, string workStation, string ipaddressPrivate, string ipaddressPublic, string ipaddressPlace, string mac, ActionType actionType, string code, string name)
         {
             string remark = string.Format("[{0}]{1}", code, name);

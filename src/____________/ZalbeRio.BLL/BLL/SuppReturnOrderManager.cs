@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZalbeRio.Data;
-using DevExpress.Tutorials;
 
 namespace ZalbeRio.BLL {
 	public partial class SuppReturnOrderManager : BaseListManager {

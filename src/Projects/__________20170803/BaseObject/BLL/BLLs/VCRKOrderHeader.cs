@@ -12,6 +12,18 @@ namespace ZalbeRio.BLL
         {
             SetDefaultValues(this);
         }
+
+        /// <summary>
+        /// 新单据的默认值：单据日期、创建与更新时间为当前时间，生成单据GUID
+        /// </summary>
+        private static void SetDefaultValues(TCRKOrder order)
+        {
+            System.DateTime now = System.DateTime.Now;
+            order.OrderDt = now;
+            order.CreatedDt = now;
+            order.UpdatedDt = now;
+            order.OrderGuid = System.Guid.NewGuid().ToString();
+        }
     }
 
 }
