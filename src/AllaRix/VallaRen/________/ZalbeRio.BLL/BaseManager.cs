@@ -74,12 +74,12 @@ namespace ZalbeRio.BLL
 
             if (ids.Count == 1)
             {
-                sql = string.Format("UPDATE [dbo].[{0}] SET [{1}]=@Enabled WHERE [{1}]={2}", tableName, fieldName, ids[0]);
+                sql = string.Format("UPDATE [dbo].[{0}] SET [Enabled]=@Enabled WHERE [{1}]={2}", tableName, fieldName, ids[0]);
             }
             else
             {
                 var str = Common.Utils.ConvertListToString(ids);
-                sql = string.Format("UPDATE [dbo].[{0}] SET [{1}]=@Enabled WHERE [{1}] IN ({2})", tableName, fieldName, str);
+                sql = string.Format("UPDATE [dbo].[{0}] SET [Enabled]=@Enabled WHERE [{1}] IN ({2})", tableName, fieldName, str);
             }
 
 

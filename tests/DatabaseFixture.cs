@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using Xunit;
+using ZalbeRio.BLL;
+using ZalbeRio.Data;
+
+namespace Tests
+{
+    /// <summary>
+    /// A fresh database of the trial edition (made by the SQL Server stand-in from TableSQL.txt and DataSQL1.txt) in a
+    /// folder of its own, with the seeded admin as the current user, as the login leaves the program.
+    /// </summary>
+    public class DatabaseFixture
+    {
+        public DatabaseFixture()
+        {
+            Stubs.SqlServer.SqlServerConfiguration.DataFolder = Path.Combine(Path.GetTempPath(), "rr-tests-" + Guid.NewGuid().ToString("N"));
+            DbContextHelper.ResetConnect("Data Source=db.example;Initial Catalog=CallbackMaintenance2;User ID=db_user;Password=db_password");
+            UserManager.SetCurrentUser(UserManager.GetById(1));
+        }
+    }
+
+    [CollectionDefinition("database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture>
+    {
+    }
+}
