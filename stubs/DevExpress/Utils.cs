@@ -458,6 +458,7 @@ namespace DevExpress.Utils
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
+        public int LeftIndent { get; set; }
 
         public override string GetText()
         {

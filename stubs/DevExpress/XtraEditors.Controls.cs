@@ -440,6 +440,7 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
 
         public override string ToString()
         {

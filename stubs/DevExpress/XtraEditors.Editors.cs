@@ -844,7 +844,7 @@ namespace DevExpress.XtraEditors
             int right = area.Right, left = area.Left;
             foreach (var c in buttonControls)
             {
-                if (!c.Visible) continue;
+                if (!c.Button.Visible) continue;
                 int w = Math.Min(c.PreferredWidth(area.Height), Math.Max(0, right - left));
                 if (c.Button.IsLeft)
                 {
@@ -941,29 +941,34 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>The drop-down window of a popup editor.</summary>
+    /// <summary>The drop-down window of a popup editor (one per editor, its content made anew each time).</summary>
     internal sealed class EditorPopup : ToolStripDropDown
     {
-        private readonly ToolStripControlHost host;
+        private ToolStripControlHost host;
 
-        public EditorPopup(Control content)
+        public EditorPopup()
         {
-            Content = content;
             AutoSize = false;
             Padding = Padding.Empty;
             DropShadowEnabled = false;
-            host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-            Items.Add(host);
         }
 
-        public Control Content { get; private set; }
+        public Control Content { get { return host == null ? null : host.Control; } }
 
-        public void ShowUnder(Control owner, Size size)
+        public void ShowUnder(Control owner, Control content, Size size)
         {
-            host.Size = size;
+            var old = host;
+            if (old != null)
+            {
+                Items.Remove(old);
+                old.Control.Dispose();
+                old.Dispose();
+            }
+            host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = size };
+            Items.Add(host);
             Size = new Size(size.Width + 2, size.Height + 2);
             Show(owner, new Point(0, owner.Height));
-            Content.Focus();
+            content.Focus();
         }
     }
 
@@ -997,10 +1002,13 @@ namespace DevExpress.XtraEditors
             var content = CreatePopupControl();
             if (content == null) return;
             popupAccepted = false;
-            popup = new EditorPopup(content);
-            popup.Closed += OnPopupClosed;
+            if (popup == null)
+            {
+                popup = new EditorPopup();
+                popup.Closed += OnPopupClosed;
+            }
             var size = Properties.PopupFormSize.IsEmpty ? GetPopupSize(content) : Properties.PopupFormSize;
-            popup.ShowUnder(this, new Size(Math.Max(size.Width, Properties.PopupFormMinSize.Width), Math.Max(size.Height, Properties.PopupFormMinSize.Height)));
+            popup.ShowUnder(this, content, new Size(Math.Max(size.Width, Properties.PopupFormMinSize.Width), Math.Max(size.Height, Properties.PopupFormMinSize.Height)));
             Properties.RaisePopup(this, EventArgs.Empty);
         }
 
@@ -1073,25 +1081,22 @@ namespace DevExpress.XtraEditors
 
         private void OnPopupClosed(object sender, ToolStripDropDownClosedEventArgs e)
         {
-            var closing = popup;
-            popup = null;
             object value = popupValue;
             bool accept = popupAccepted;
-            if (!accept && GetPopupValueOnClose(closing.Content, out value)) accept = true;
+            if (!accept && GetPopupValueOnClose(popup.Content, out value)) accept = true;
             popupAccepted = false;
             popupValue = null;
             var args = new CloseUpEventArgs(accept ? value : EditValue, accept);
             Properties.RaiseCloseUp(this, args);
             if (args.AcceptValue) EditValue = args.Value;
             Properties.RaiseClosed(this, EventArgs.Empty);
-            BeginInvokeDispose(closing);
             if (!IsDisposed && Visible) MaskBox.Focus();
         }
 
-        private void BeginInvokeDispose(EditorPopup closing)
+        protected override void Dispose(bool disposing)
         {
-            if (IsHandleCreated) BeginInvoke(new MethodInvoker(closing.Dispose));
-            else closing.Dispose();
+            if (disposing && popup != null) popup.Dispose();
+            base.Dispose(disposing);
         }
 
         /// <summary>A list of texts for a drop-down, picking with a click or Enter.</summary>

@@ -1150,6 +1150,17 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    /// <summary>Settings of a lookup that searches its rows (edited here like a lookup).</summary>
+    public class RepositoryItemSearchLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public override string EditorTypeName { get { return "SearchLookUpEdit"; } }
+
+        protected override BaseEdit CreateEditorInstance()
+        {
+            return new LookUpEdit();
+        }
+    }
+
     /// <summary>The repository items of a container (grid, bar manager) that its columns and items may use.</summary>
     public class RepositoryItemCollection : CollectionBase
     {

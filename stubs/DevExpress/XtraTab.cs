@@ -179,7 +179,11 @@ namespace DevExpress.XtraTab
 
         public XtraTabPage SelectedTabPage
         {
-            get { return base.SelectedTab as XtraTabPage; }
+            get
+            {
+                int i = SelectedIndex;
+                return i >= 0 && i < base.TabPages.Count ? base.TabPages[i] as XtraTabPage : null;
+            }
             set
             {
                 if (value != null && base.TabPages.Contains(value)) base.SelectedTab = value;
