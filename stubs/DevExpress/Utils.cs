@@ -34,7 +34,6 @@ namespace DevExpress.Utils.Win
 namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum WordWrap { Default, Wrap, NoWrap }
@@ -96,20 +95,17 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         private HorzAlignment hAlignment;
-        private VertAlignment vAlignment;
         private WordWrap wordWrap;
         private Trimming trimming;
         internal event EventHandler Changed;
 
         public HorzAlignment HAlignment { get { return hAlignment; } set { hAlignment = value; OnChanged(); } }
-        public VertAlignment VAlignment { get { return vAlignment; } set { vAlignment = value; OnChanged(); } }
         public WordWrap WordWrap { get { return wordWrap; } set { wordWrap = value; OnChanged(); } }
         public Trimming Trimming { get { return trimming; } set { trimming = value; OnChanged(); } }
 
         public void Assign(TextOptions options)
         {
             hAlignment = options.hAlignment;
-            vAlignment = options.vAlignment;
             wordWrap = options.wordWrap;
             trimming = options.trimming;
             OnChanged();
@@ -118,12 +114,10 @@ namespace DevExpress.Utils
         /// <summary>The WinForms flags for drawing text with these options.</summary>
         public TextFormatFlags GetTextFormatFlags(HorzAlignment defaultAlignment)
         {
-            var flags = TextFormatFlags.NoPrefix;
+            var flags = TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter;
             var h = hAlignment == HorzAlignment.Default ? defaultAlignment : hAlignment;
             if (h == HorzAlignment.Center) flags |= TextFormatFlags.HorizontalCenter;
             else if (h == HorzAlignment.Far) flags |= TextFormatFlags.Right;
-            if (vAlignment == VertAlignment.Center) flags |= TextFormatFlags.VerticalCenter;
-            else if (vAlignment == VertAlignment.Bottom) flags |= TextFormatFlags.Bottom;
             if (wordWrap == WordWrap.Wrap) flags |= TextFormatFlags.WordBreak;
             else flags |= TextFormatFlags.SingleLine;
             if (trimming == Trimming.EllipsisCharacter || trimming == Trimming.EllipsisWord) flags |= TextFormatFlags.EndEllipsis;
@@ -169,7 +163,7 @@ namespace DevExpress.Utils
 
     /// <summary>Colours, font and text options of an element; setting a value turns its Use... option on.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class AppearanceObject : IDisposable
+    public class AppearanceObject
     {
         private readonly AppearanceOptions options = new AppearanceOptions();
         private readonly TextOptions textOptions = new TextOptions();
@@ -212,9 +206,10 @@ namespace DevExpress.Utils
             set { borderColor = value; SetUse(() => options.UseBorderColor = value != Color.Empty); }
         }
 
+        /// <summary>The font set here, else the default control font.</summary>
         public Font Font
         {
-            get { return font; }
+            get { return font ?? Control.DefaultFont; }
             set { font = value; SetUse(() => options.UseFont = value != null); }
         }
 
@@ -276,15 +271,6 @@ namespace DevExpress.Utils
             OnChanged();
         }
 
-        public void Reset()
-        {
-            Assign(new AppearanceObject());
-        }
-
-        public void Dispose()
-        {
-        }
-
         private void SetUse(Action setOption)
         {
             lockCount++;
@@ -303,28 +289,11 @@ namespace DevExpress.Utils
     {
     }
 
-    /// <summary>An image with its index in an image list; the bar items' image options build on it.</summary>
+    /// <summary>An image, or the index of one in an image list (the bar items' image options build on it).</summary>
     public class ImageOptions
     {
-        public event EventHandler Changed;
-        private Image image;
-        private int imageIndex = -1;
-        private object images;
-
-        public Image Image { get { return image; } set { image = value; OnChanged(); } }
-        public int ImageIndex { get { return imageIndex; } set { imageIndex = value; OnChanged(); } }
-        public object Images { get { return images; } set { images = value; OnChanged(); } }
-
-        /// <summary>The image to show: the own image, else the indexed one of the image list.</summary>
-        public virtual Image GetImage()
-        {
-            return image ?? ImageCollection.GetImageListImage(images, imageIndex);
-        }
-
-        protected void OnChanged()
-        {
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
+        public virtual Image Image { get; set; }
+        public virtual int ImageIndex { get; set; } = -1;
     }
 
     public class KeyShortcut
@@ -338,47 +307,14 @@ namespace DevExpress.Utils
 
         public Keys Key { get; private set; }
         public bool IsExist { get { return Key != Keys.None; } }
-
-        public override string ToString()
-        {
-            return IsExist ? new KeysConverter().ConvertToString(Key) : string.Empty;
-        }
     }
 
-    /// <summary>A list of images, reached by index or by name.</summary>
-    public class ImageCollection : Component, ISupportInitialize
+    /// <summary>A list of images, each with a name.</summary>
+    public class ImageCollection : Component
     {
         private readonly ImageCollectionImages images = new ImageCollectionImages();
 
-        public ImageCollection()
-        {
-        }
-
-        public ImageCollection(IContainer container) : this()
-        {
-            container?.Add(this);
-        }
-
         public ImageCollectionImages Images { get { return images; } }
-        public Size ImageSize { get; set; } = new Size(16, 16);
-
-        public void AddImage(Image image)
-        {
-            images.Add(image);
-        }
-
-        public void AddImage(Image image, string name)
-        {
-            images.Add(image, name);
-        }
-
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
 
         /// <summary>Picks an image out of an ImageCollection or an ImageList.</summary>
         public static Image GetImageListImage(object images, int index)
@@ -395,43 +331,16 @@ namespace DevExpress.Utils
     public class ImageCollectionImages : IEnumerable<Image>
     {
         private readonly List<Image> images = new List<Image>();
-        private readonly List<string> keys = new List<string>();
+        private readonly List<string> names = new List<string>();
 
         public int Count { get { return images.Count; } }
         public Image this[int index] { get { return images[index]; } }
 
-        public Image this[string name]
-        {
-            get
-            {
-                int i = keys.IndexOf(name);
-                return i < 0 ? null : images[i];
-            }
-        }
-
-        public List<string> Keys { get { return keys; } }
-
-        public int Add(Image image)
-        {
-            return Add(image, string.Empty);
-        }
-
         public int Add(Image image, string name)
         {
             images.Add(image);
-            keys.Add(name ?? string.Empty);
+            names.Add(name ?? string.Empty);
             return images.Count - 1;
-        }
-
-        public void AddRange(Image[] list)
-        {
-            foreach (var image in list) Add(image);
-        }
-
-        public void Clear()
-        {
-            images.Clear();
-            keys.Clear();
         }
 
         public IEnumerator<Image> GetEnumerator()
@@ -457,7 +366,6 @@ namespace DevExpress.Utils
         public string Text { get; set; } = string.Empty;
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowHtmlText { get; set; }
         public int LeftIndent { get; set; }
 
         public override string GetText()
@@ -509,9 +417,6 @@ namespace DevExpress.Utils
         private readonly ToolTipItemCollection items = new ToolTipItemCollection();
 
         public ToolTipItemCollection Items { get { return items; } }
-        public bool AllowHtmlText { get; set; }
-        public int MaxWidth { get; set; }
-        public bool IsEmpty { get { return items.Count == 0; } }
 
         public string GetTitle()
         {
@@ -544,24 +449,19 @@ namespace DevExpress.Utils
     {
         public string ToolTip { get; set; } = string.Empty;
         public string Title { get; set; } = string.Empty;
-        public SuperToolTip SuperTip { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default;
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public ToolTipIconSize IconSize { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
         public bool ShowBeak { get; set; }
         public bool Rounded { get; set; }
         public int RoundRadius { get; set; }
         public bool AutoHide { get; set; } = true;
-        public Control SelectedControl { get; set; }
-        public object SelectedObject { get; set; }
     }
 
     /// <summary>Shows tool tips for controls, on a WinForms ToolTip.</summary>
     public class ToolTipController : Component
     {
-        private static ToolTipController defaultController;
         private readonly ToolTip tip = new ToolTip();
         private readonly Dictionary<Control, string> titles = new Dictionary<Control, string>();
         private readonly Dictionary<Control, ToolTipIconType> iconTypes = new Dictionary<Control, ToolTipIconType>();
@@ -576,27 +476,13 @@ namespace DevExpress.Utils
             container?.Add(this);
         }
 
-        public static ToolTipController DefaultController
-        {
-            get { return defaultController ?? (defaultController = new ToolTipController()); }
-        }
-
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
-        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
-        public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
         public bool Rounded { get; set; }
-        public int RoundRadius { get; set; }
         public bool ShowBeak { get; set; }
         public bool ShowShadow { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public ToolTipIconSize IconSize { get; set; }
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
 
         public ToolTipControllerShowEventArgs CreateShowArgs()
         {
@@ -606,11 +492,6 @@ namespace DevExpress.Utils
         public void SetToolTip(Control control, string text)
         {
             tip.SetToolTip(control, text);
-        }
-
-        public string GetToolTip(Control control)
-        {
-            return tip.GetToolTip(control);
         }
 
         public void SetTitle(Control control, string title)
@@ -639,14 +520,12 @@ namespace DevExpress.Utils
         /// <summary>Shows the hint of the arguments under the mouse, on the control it points at.</summary>
         public void ShowHint(ToolTipControllerShowEventArgs e)
         {
-            string text = e.SuperTip != null ? e.SuperTip.GetText() : e.ToolTip;
-            string title = e.SuperTip != null ? e.SuperTip.GetTitle() : e.Title;
-            var control = e.SelectedControl ?? ControlUnderMouse();
+            var control = ControlUnderMouse();
             if (control == null) return;
-            tip.ToolTipTitle = title ?? string.Empty;
+            tip.ToolTipTitle = e.Title ?? string.Empty;
             tip.ToolTipIcon = ToIcon(e.IconType);
             var pos = control.PointToClient(Cursor.Position);
-            Show(text, control, new Point(pos.X + 12, pos.Y + 18), e.AutoHide);
+            Show(e.ToolTip, control, new Point(pos.X + 12, pos.Y + 18), e.AutoHide);
         }
 
         public void ShowHint(string toolTip, string title, Control control, ToolTipLocation location)
@@ -656,16 +535,6 @@ namespace DevExpress.Utils
             ToolTipIconType icon;
             tip.ToolTipIcon = iconTypes.TryGetValue(control, out icon) ? ToIcon(icon) : ToolTipIcon.None;
             Show(toolTip, control, LocationPoint(control, location), true);
-        }
-
-        public void ShowHint(string toolTip, string title)
-        {
-            ShowHint(new ToolTipControllerShowEventArgs { ToolTip = toolTip, Title = title });
-        }
-
-        public void ShowHint(string toolTip)
-        {
-            ShowHint(toolTip, string.Empty);
         }
 
         public void HideHint()
@@ -755,53 +624,18 @@ namespace DevExpress.Utils
     /// <summary>A small window that shows a message while work goes on; it shows itself when made.</summary>
     public class WaitDialogForm : Form
     {
-        private readonly Label label = new Label();
-        private string caption;
-
-        public WaitDialogForm() : this("请稍候...", "加载数据")
-        {
-        }
-
-        public WaitDialogForm(string caption) : this(caption, "加载数据")
-        {
-        }
-
-        public WaitDialogForm(string caption, string title) : this(caption, title, new Size(260, 60))
-        {
-        }
-
-        public WaitDialogForm(string caption, string title, Size size)
+        public WaitDialogForm(string caption, string title)
         {
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
             TopMost = true;
             ControlBox = false;
-            ClientSize = size;
+            ClientSize = new Size(260, 60);
             Text = title ?? string.Empty;
-            label.Dock = DockStyle.Fill;
-            label.TextAlign = ContentAlignment.MiddleCenter;
-            Controls.Add(label);
-            Caption = caption;
+            Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = caption ?? string.Empty });
             Show();
             Refresh();
-        }
-
-        public string Caption
-        {
-            get { return caption; }
-            set
-            {
-                caption = value ?? string.Empty;
-                label.Text = caption;
-                label.Refresh();
-            }
-        }
-
-        public void SetCaption(string newCaption)
-        {
-            Caption = newCaption;
-            Application.DoEvents();
         }
     }
 
@@ -809,10 +643,6 @@ namespace DevExpress.Utils
 
     public class PeekFormButton
     {
-        public PeekFormButton()
-        {
-        }
-
         public PeekFormButton(string caption, Image image)
         {
             Caption = caption;
@@ -821,8 +651,6 @@ namespace DevExpress.Utils
 
         public string Caption { get; set; }
         public Image Image { get; set; }
-        public object Tag { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class FlyoutPanelButtonClickEventArgs : EventArgs
@@ -874,37 +702,12 @@ namespace DevExpress.Utils
         public FlyoutPanelBeakOptions OptionsBeakPanel { get; } = new FlyoutPanelBeakOptions();
         public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
-        public bool IsPopupOpen { get { return dropDown != null && dropDown.Visible; } }
 
+        /// <summary>Shows the panel under its owner control.</summary>
         public void ShowBeakForm()
         {
-            ShowPopup(true);
-        }
-
-        public void ShowPopup()
-        {
-            ShowPopup(false);
-        }
-
-        public void HideBeakForm()
-        {
-            HidePopup();
-        }
-
-        public void HidePopup()
-        {
-            if (dropDown != null) dropDown.Close();
-        }
-
-        protected virtual void OnButtonClick(FlyoutPanelButtonClickEventArgs e)
-        {
-            ButtonClick?.Invoke(this, e);
-        }
-
-        private void ShowPopup(bool beak)
-        {
             if (OwnerControl == null) return;
-            if (beak) BackColor = OptionsBeakPanel.BackColor;
+            BackColor = OptionsBeakPanel.BackColor;
             EnsureButtonPanel();
             if (dropDown == null)
             {
@@ -913,6 +716,16 @@ namespace DevExpress.Utils
             }
             dropDown.AutoClose = OptionsBeakPanel.CloseOnOuterClick;
             dropDown.Show(OwnerControl, new Point(0, OwnerControl.Height));
+        }
+
+        public void HideBeakForm()
+        {
+            if (dropDown != null) dropDown.Close();
+        }
+
+        protected virtual void OnButtonClick(FlyoutPanelButtonClickEventArgs e)
+        {
+            ButtonClick?.Invoke(this, e);
         }
 
         private void EnsureButtonPanel()
@@ -927,7 +740,7 @@ namespace DevExpress.Utils
             foreach (var b in OptionsButtonPanel.Buttons)
             {
                 var peek = b;
-                var button = new Button { Text = peek.Caption, Image = peek.Image, AutoSize = true, Height = OptionsButtonPanel.ButtonPanelHeight, Visible = peek.Visible };
+                var button = new Button { Text = peek.Caption, Image = peek.Image, AutoSize = true, Height = OptionsButtonPanel.ButtonPanelHeight };
                 button.Click += (s, e) => OnButtonClick(new FlyoutPanelButtonClickEventArgs(peek));
                 buttonPanel.Controls.Add(button);
             }

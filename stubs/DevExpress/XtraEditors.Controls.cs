@@ -20,20 +20,17 @@ namespace DevExpress.XtraEditors.Controls
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
 
-    /// <summary>A button shown in a button editor; a click raises the editor's ButtonPressed and ButtonClick.</summary>
+    /// <summary>A button shown in a button editor; a click raises the editor's ButtonPressed, the button's Click and ButtonClick.</summary>
     public class EditorButton
     {
         private ButtonPredefines kind;
-        private string caption = string.Empty;
+        private string caption = string.Empty, toolTip = string.Empty;
         private int width = -1;
         private bool visible = true, enabled = true, isLeft;
         private Image image;
-        private string toolTip = string.Empty;
 
         public event EventHandler Click;
-        internal event EventHandler Changed;
 
         public EditorButton() : this(ButtonPredefines.Ellipsis)
         {
@@ -43,9 +40,9 @@ namespace DevExpress.XtraEditors.Controls
         {
             this.kind = kind;
             Shortcut = KeyShortcut.Empty;
-            Appearance = new AppearanceObject();
         }
 
+        /// <summary>The designer's form; the image location, appearance and super tip are looks and are not kept.</summary>
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
             object tag, SuperToolTip superTip, bool enableImageTransparency) : this(kind)
@@ -55,13 +52,10 @@ namespace DevExpress.XtraEditors.Controls
             this.enabled = enabled;
             this.visible = visible;
             this.isLeft = isLeft;
-            ImageLocation = imageLocation;
             this.image = image;
             Shortcut = shortcut ?? KeyShortcut.Empty;
-            if (appearance != null) Appearance.Assign(appearance);
             this.toolTip = toolTip ?? string.Empty;
             Tag = tag;
-            SuperTip = superTip;
         }
 
         public ButtonPredefines Kind { get { return kind; } set { kind = value; OnChanged(); } }
@@ -72,48 +66,38 @@ namespace DevExpress.XtraEditors.Controls
         public bool IsLeft { get { return isLeft; } set { isLeft = value; OnChanged(); } }
         public Image Image { get { return image; } set { image = value; OnChanged(); } }
         public string ToolTip { get { return toolTip; } set { toolTip = value ?? string.Empty; OnChanged(); } }
-        public ImageLocation ImageLocation { get; set; }
         public KeyShortcut Shortcut { get; set; }
-        public AppearanceObject Appearance { get; private set; }
-        public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
-
-        /// <summary>The position of the button in its collection.</summary>
-        public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
 
         internal EditorButtonCollection Collection { get; set; }
 
-        /// <summary>Whether the button opens the editor's popup (the combo arrow).</summary>
-        public bool IsDefaultButton
+        /// <summary>Whether the button opens the editor's drop-down (the combo arrow).</summary>
+        internal bool IsDefaultButton
         {
             get { return kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown; }
         }
 
-        public EditorButton Clone()
+        internal EditorButton Clone()
         {
             var b = (EditorButton)MemberwiseClone();
-            b.Appearance = new AppearanceObject();
-            b.Appearance.Assign(Appearance);
             b.Collection = null;
-            b.Changed = null;
             return b;
         }
 
-        protected internal virtual void RaiseClick(EventArgs e)
+        internal void RaiseClick(EventArgs e)
         {
             Click?.Invoke(this, e);
         }
 
         private void OnChanged()
         {
-            Changed?.Invoke(this, EventArgs.Empty);
             Collection?.OnChanged();
         }
     }
 
     public class EditorButtonCollection : CollectionBase
     {
-        public event CollectionChangeEventHandler CollectionChanged;
+        internal event CollectionChangeEventHandler CollectionChanged;
 
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
 
@@ -132,22 +116,7 @@ namespace DevExpress.XtraEditors.Controls
             List.Insert(index, button);
         }
 
-        public void Remove(EditorButton button)
-        {
-            List.Remove(button);
-        }
-
-        public int IndexOf(EditorButton button)
-        {
-            return List.IndexOf(button);
-        }
-
-        public bool Contains(EditorButton button)
-        {
-            return List.Contains(button);
-        }
-
-        public void Assign(EditorButtonCollection source)
+        internal void Assign(EditorButtonCollection source)
         {
             InnerList.Clear();
             foreach (EditorButton b in source)
@@ -194,20 +163,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue)
-        {
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object OldValue { get; private set; }
-        public object NewValue { get; set; }
-    }
-
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     public class ConvertEditValueEventArgs : EventArgs
     {
         public ConvertEditValueEventArgs(object value)
@@ -220,20 +175,6 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-
-    public class CustomDisplayTextEventArgs : EventArgs
-    {
-        public CustomDisplayTextEventArgs(object value, string displayText)
-        {
-            Value = value;
-            DisplayText = displayText;
-        }
-
-        public object Value { get; private set; }
-        public string DisplayText { get; set; }
-    }
-
-    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
     public class OpenLinkEventArgs : EventArgs
     {
@@ -248,26 +189,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 
-    public class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(object value, bool acceptValue)
-        {
-            Value = value;
-            AcceptValue = acceptValue;
-        }
-
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
-    }
-
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
     /// <summary>The items of a combo box editor; a change is reported to the editors that show them.</summary>
     public class ComboBoxItemCollection : CollectionBase
     {
         private int updateCount;
 
-        public event CollectionChangeEventHandler CollectionChanged;
+        internal event CollectionChangeEventHandler CollectionChanged;
 
         public object this[int index]
         {
@@ -303,19 +230,9 @@ namespace DevExpress.XtraEditors.Controls
             List.Insert(index, item);
         }
 
-        public void Remove(object item)
-        {
-            List.Remove(item);
-        }
-
         public int IndexOf(object item)
         {
             return List.IndexOf(item);
-        }
-
-        public bool Contains(object item)
-        {
-            return List.Contains(item);
         }
 
         public void BeginUpdate()
@@ -328,7 +245,7 @@ namespace DevExpress.XtraEditors.Controls
             if (--updateCount == 0) OnChanged();
         }
 
-        public virtual void Assign(ComboBoxItemCollection source)
+        internal void Assign(ComboBoxItemCollection source)
         {
             BeginUpdate();
             try
@@ -371,11 +288,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An item of an image combo box: a value shown by its description.</summary>
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem()
-        {
-            ImageIndex = -1;
-        }
-
         public ImageComboBoxItem(string description, object value, int imageIndex)
         {
             Description = description;
@@ -384,10 +296,6 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public ImageComboBoxItem(string description, object value) : this(description, value, -1)
-        {
-        }
-
-        public ImageComboBoxItem(object value) : this(Convert.ToString(value), value, -1)
         {
         }
 
@@ -410,12 +318,7 @@ namespace DevExpress.XtraEditors.Controls
             base.Add(item);
         }
 
-        public void AddRange(ImageComboBoxItem[] items)
-        {
-            base.AddRange(items);
-        }
-
-        public ImageComboBoxItem GetItem(object value)
+        internal ImageComboBoxItem GetItem(object value)
         {
             foreach (ImageComboBoxItem item in this)
             {
@@ -427,10 +330,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem()
-        {
-        }
-
         public RadioGroupItem(object value, string description)
         {
             Value = value;
@@ -439,7 +338,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
 
         public override string ToString()
@@ -450,7 +348,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItemCollection : CollectionBase
     {
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
 
         public RadioGroupItem this[int index] { get { return (RadioGroupItem)List[index]; } }
 
@@ -473,7 +371,7 @@ namespace DevExpress.XtraEditors.Controls
             return -1;
         }
 
-        public void Assign(RadioGroupItemCollection source)
+        internal void Assign(RadioGroupItemCollection source)
         {
             InnerList.Clear();
             foreach (RadioGroupItem item in source) InnerList.Add(item);
@@ -504,46 +402,15 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An item of a checked list (the checked combo box's drop-down).</summary>
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem()
-        {
-            Enabled = true;
-        }
-
-        public CheckedListBoxItem(object value) : this(value, null, CheckState.Unchecked, true)
-        {
-        }
-
-        public CheckedListBoxItem(object value, string description) : this(value, description, CheckState.Unchecked, true)
-        {
-        }
-
-        public CheckedListBoxItem(object value, bool isChecked) : this(value, null, isChecked ? CheckState.Checked : CheckState.Unchecked, true)
-        {
-        }
-
-        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description, checkState, true)
-        {
-        }
-
-        public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled)
+        public CheckedListBoxItem(object value, string description)
         {
             Value = value;
             Description = description;
-            CheckState = checkState;
-            Enabled = enabled;
         }
 
         public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; }
-        public object Tag { get; set; }
-
-        public bool Checked
-        {
-            get { return CheckState == CheckState.Checked; }
-            set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
-        }
 
         public override string ToString()
         {
@@ -553,7 +420,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : CollectionBase
     {
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
 
         public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)List[index]; } }
 
@@ -562,44 +429,12 @@ namespace DevExpress.XtraEditors.Controls
             return List.Add(item);
         }
 
-        public int Add(object value)
-        {
-            return List.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
-        }
-
         public int Add(object value, string description)
         {
             return List.Add(new CheckedListBoxItem(value, description));
         }
 
-        public int Add(object value, bool isChecked)
-        {
-            return List.Add(new CheckedListBoxItem(value, isChecked));
-        }
-
-        public int Add(object value, string description, CheckState checkState, bool enabled)
-        {
-            return List.Add(new CheckedListBoxItem(value, description, checkState, enabled));
-        }
-
-        public void AddRange(CheckedListBoxItem[] items)
-        {
-            foreach (var item in items) List.Add(item);
-        }
-
-        public CheckedListBoxItem this[object value]
-        {
-            get
-            {
-                foreach (CheckedListBoxItem item in this)
-                {
-                    if (Equals(item.Value, value)) return item;
-                }
-                return null;
-            }
-        }
-
-        public void Assign(CheckedListBoxItemCollection source)
+        internal void Assign(CheckedListBoxItemCollection source)
         {
             InnerList.Clear();
             foreach (CheckedListBoxItem item in source) InnerList.Add(item);
@@ -621,7 +456,7 @@ namespace DevExpress.XtraEditors.Controls
             OnChanged();
         }
 
-        internal void OnChanged()
+        private void OnChanged()
         {
             Changed?.Invoke(this, EventArgs.Empty);
         }
@@ -630,62 +465,28 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A column shown in the drop-down of a lookup editor.</summary>
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo()
-        {
-            Visible = true;
-            Width = 20;
-        }
-
-        public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName)
-        {
-        }
-
-        public LookUpColumnInfo(string fieldName, string caption) : this()
+        public LookUpColumnInfo(string fieldName, string caption)
         {
             FieldName = fieldName;
             Caption = caption;
-        }
-
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption)
-        {
-            Width = width;
+            Visible = true;
         }
 
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
         public bool Visible { get; set; }
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
     }
 
     public class LookUpColumnInfoCollection : CollectionBase
     {
         public LookUpColumnInfo this[int index] { get { return (LookUpColumnInfo)List[index]; } }
 
-        public LookUpColumnInfo this[string fieldName]
-        {
-            get
-            {
-                foreach (LookUpColumnInfo c in this)
-                {
-                    if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c;
-                }
-                return null;
-            }
-        }
-
         public int Add(LookUpColumnInfo column)
         {
             return List.Add(column);
         }
 
-        public void AddRange(LookUpColumnInfo[] columns)
-        {
-            foreach (var c in columns) List.Add(c);
-        }
-
-        public void Assign(LookUpColumnInfoCollection source)
+        internal void Assign(LookUpColumnInfoCollection source)
         {
             InnerList.Clear();
             foreach (LookUpColumnInfo c in source) InnerList.Add(c);

@@ -45,9 +45,6 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public IStyleController StyleController { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public string ToolTipTitle { get; set; } = string.Empty;
         public bool ShowToolTips { get; set; } = true;
 
         public string ToolTip
@@ -143,7 +140,6 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get { return appearance; } }
-        public BorderStyles BorderStyle { get; set; }
 
         protected virtual void OnAppearanceChanged()
         {
@@ -165,11 +161,9 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItem Properties { get { return properties; } }
-        public virtual string EditorTypeName { get { return properties.EditorTypeName; } }
         public IDXMenuManager MenuManager { get; set; }
-        public object OldEditValue { get; private set; }
-        public bool IsModified { get; set; }
-        public string ErrorText { get; set; } = string.Empty;
+
+        /// <summary>Set by a container (a grid) that shows the editor in a cell.</summary>
         public bool InplaceType { get; set; }
 
         /// <summary>Whether the editor has the focus (an in-place editor is active while it is shown).</summary>
@@ -187,13 +181,7 @@ namespace DevExpress.XtraEditors
             set { SetEditValueCore(value, true); }
         }
 
-        public virtual string DisplayText { get { return properties.GetDisplayText(EditValue); } }
-
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
-        public event ChangingEventHandler EditValueChanging { add { properties.EditValueChanging += value; } remove { properties.EditValueChanging -= value; } }
-        public event ConvertEditValueEventHandler ParseEditValue { add { properties.ParseEditValue += value; } remove { properties.ParseEditValue -= value; } }
-        public event ConvertEditValueEventHandler FormatEditValue { add { properties.FormatEditValue += value; } remove { properties.FormatEditValue -= value; } }
-        public event CustomDisplayTextEventHandler CustomDisplayText { add { properties.CustomDisplayText += value; } remove { properties.CustomDisplayText -= value; } }
 
         public virtual void SelectAll()
         {
@@ -219,28 +207,14 @@ namespace DevExpress.XtraEditors
             return new RepositoryItem();
         }
 
-        /// <summary>Sets the value (raising EditValueChanging and EditValueChanged); updateDisplay shows it.</summary>
-        protected bool SetEditValueCore(object value, bool updateDisplay)
+        /// <summary>Sets the value (raising EditValueChanged when it changes); updateDisplay shows it.</summary>
+        protected void SetEditValueCore(object value, bool updateDisplay)
         {
             value = NormalizeValue(value);
-            if (Equals(editValue, value))
-            {
-                if (updateDisplay) UpdateDisplay();
-                return false;
-            }
-            var e = new ChangingEventArgs(editValue, value);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel)
-            {
-                UpdateDisplay();
-                return false;
-            }
-            OldEditValue = editValue;
-            editValue = e.NewValue;
-            IsModified = true;
+            bool changed = !Equals(editValue, value);
+            editValue = value;
             if (updateDisplay) UpdateDisplay();
-            OnEditValueChanged();
-            return true;
+            if (changed) OnEditValueChanged();
         }
 
         /// <summary>Turns a value put into the editor into the kind of value it holds.</summary>
@@ -271,64 +245,10 @@ namespace DevExpress.XtraEditors
             if (!e.Handled) base.OnKeyDown(e);
         }
 
-        protected override void OnKeyUp(KeyEventArgs e)
-        {
-            properties.RaiseKeyUp(this, e);
-            base.OnKeyUp(e);
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            properties.RaiseKeyPress(this, e);
-            if (!e.Handled) base.OnKeyPress(e);
-        }
-
         protected override void OnClick(EventArgs e)
         {
             properties.RaiseClick(this, e);
             base.OnClick(e);
-        }
-
-        protected override void OnDoubleClick(EventArgs e)
-        {
-            properties.RaiseDoubleClick(this, e);
-            base.OnDoubleClick(e);
-        }
-
-        protected override void OnEnter(EventArgs e)
-        {
-            properties.RaiseEnter(this, e);
-            base.OnEnter(e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            properties.RaiseLeave(this, e);
-            base.OnLeave(e);
-        }
-
-        protected override void OnValidating(CancelEventArgs e)
-        {
-            properties.RaiseValidating(this, e);
-            base.OnValidating(e);
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            properties.RaiseMouseDown(this, e);
-            base.OnMouseDown(e);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            properties.RaiseMouseUp(this, e);
-            base.OnMouseUp(e);
-        }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            properties.RaiseMouseMove(this, e);
-            base.OnMouseMove(e);
         }
 
         protected override void OnEnabledChanged(EventArgs e)
@@ -357,9 +277,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
 
         /// <summary>The TextBox that edits the text.</summary>
-        public TextBox MaskBox { get { return textBox; } }
-
-        public bool UseOptimizedRendering { get; set; }
+        internal TextBox MaskBox { get { return textBox; } }
 
         public override string Text
         {
@@ -385,47 +303,10 @@ namespace DevExpress.XtraEditors
 
         public int SelectionStart { get { return textBox.SelectionStart; } set { textBox.SelectionStart = value; } }
         public int SelectionLength { get { return textBox.SelectionLength; } set { textBox.SelectionLength = value; } }
-        public string SelectedText { get { return textBox.SelectedText; } set { textBox.SelectedText = value; } }
-        public bool CanUndo { get { return textBox.CanUndo; } }
 
         public override void SelectAll()
         {
             textBox.SelectAll();
-        }
-
-        public void Select(int start, int length)
-        {
-            textBox.Select(start, length);
-        }
-
-        public void DeselectAll()
-        {
-            textBox.DeselectAll();
-        }
-
-        public void ScrollToCaret()
-        {
-            textBox.ScrollToCaret();
-        }
-
-        public void Copy()
-        {
-            textBox.Copy();
-        }
-
-        public void Cut()
-        {
-            textBox.Cut();
-        }
-
-        public void Paste()
-        {
-            textBox.Paste();
-        }
-
-        public void Undo()
-        {
-            textBox.Undo();
         }
 
         protected override RepositoryItem CreateRepositoryItem()
@@ -496,8 +377,6 @@ namespace DevExpress.XtraEditors
             textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
             textBox.PasswordChar = p.PasswordChar;
-            textBox.CharacterCasing = p.CharacterCasing;
-            textBox.HideSelection = p.HideSelection;
             var appearance = p.Appearance;
             textBox.BackColor = appearance.GetBackColor(BackColor);
             textBox.ForeColor = appearance.GetForeColor(ForeColor);
@@ -517,6 +396,7 @@ namespace DevExpress.XtraEditors
         {
             if (textDirty) CommitText();
             base.OnLeave(e);
+            Invalidate();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -581,18 +461,6 @@ namespace DevExpress.XtraEditors
             base.OnEnter(e);
             Invalidate();
         }
-
-        protected override void OnLostFocus(EventArgs e)
-        {
-            base.OnLostFocus(e);
-            Invalidate();
-        }
-
-        protected override void OnValidated(EventArgs e)
-        {
-            base.OnValidated(e);
-            Invalidate();
-        }
     }
 
     /// <summary>A text editor of several lines.</summary>
@@ -607,7 +475,7 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
 
-        public string[] Lines { get { return MaskBox.Lines; } set { MaskBox.Lines = value; } }
+        public bool UseOptimizedRendering { get; set; }
 
         protected override RepositoryItem CreateRepositoryItem()
         {
@@ -622,8 +490,6 @@ namespace DevExpress.XtraEditors
             if (!MaskBox.Multiline) return;
             MaskBox.ScrollBars = Properties.ScrollBars;
             MaskBox.WordWrap = Properties.WordWrap;
-            MaskBox.AcceptsReturn = Properties.AcceptsReturn;
-            MaskBox.AcceptsTab = Properties.AcceptsTab;
         }
 
         protected override void LayoutTextBox(Rectangle area)
@@ -653,7 +519,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised with true for the upper half of a spin button.</summary>
         public event Action<EditorButtonControl, bool> Pressed;
 
-        public int PreferredWidth(int height)
+        public int PreferredWidth()
         {
             if (Button.Width > 0) return Button.Width;
             if (Button.Kind == ButtonPredefines.Glyph && Button.Image == null && Button.Caption.Length > 0)
@@ -777,6 +643,7 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         private readonly List<EditorButtonControl> buttonControls = new List<EditorButtonControl>();
+        private ToolTip buttonToolTip;
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
 
@@ -791,12 +658,6 @@ namespace DevExpress.XtraEditors
         protected override bool TextEditable
         {
             get { return Properties.TextEditStyle == TextEditStyles.Standard; }
-        }
-
-        /// <summary>Clicks a button from code.</summary>
-        public void PerformClick(EditorButton button)
-        {
-            if (button != null) OnEditorButtonClick(button);
         }
 
         protected virtual void OnEditorButtonClick(EditorButton button)
@@ -845,7 +706,7 @@ namespace DevExpress.XtraEditors
             foreach (var c in buttonControls)
             {
                 if (!c.Button.Visible) continue;
-                int w = Math.Min(c.PreferredWidth(area.Height), Math.Max(0, right - left));
+                int w = Math.Min(c.PreferredWidth(), Math.Max(0, right - left));
                 if (c.Button.IsLeft)
                 {
                     c.SetBounds(left, area.Top, w, area.Height);
@@ -872,7 +733,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.CurrentButtons)
             {
                 var c = new EditorButtonControl(b, IsSpinButton(b)) { Visible = b.Visible, Enabled = b.Enabled };
-                if (b.ToolTip.Length > 0) new ToolTip().SetToolTip(c, b.ToolTip);
+                if (b.ToolTip.Length > 0) (buttonToolTip ?? (buttonToolTip = new ToolTip())).SetToolTip(c, b.ToolTip);
                 c.Pressed += OnButtonControlPressed;
                 buttonControls.Add(c);
                 Controls.Add(c);
@@ -905,7 +766,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Raises OpenLink; unless a handler took it, opens the link with the system.</summary>
-        public void ShowBrowser()
+        private void ShowBrowser()
         {
             var e = new OpenLinkEventArgs(EditValue);
             Properties.RaiseOpenLink(this, e);
@@ -924,20 +785,14 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            if (!Properties.Appearance.Options.UseForeColor) MaskBox.ForeColor = Properties.LinkColor;
-            MaskBox.Font = new Font(MaskBox.Font, MaskBox.Font.Style | FontStyle.Underline);
+            if (!Properties.Appearance.Options.UseForeColor) MaskBox.ForeColor = Color.Blue;
+            if (!MaskBox.Font.Underline) MaskBox.Font = new Font(MaskBox.Font, MaskBox.Font.Style | FontStyle.Underline);
         }
 
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (Properties.SingleClick) ShowBrowser();
-        }
-
-        protected override void OnDoubleClick(EventArgs e)
-        {
-            base.OnDoubleClick(e);
-            if (!Properties.SingleClick) ShowBrowser();
+            ShowBrowser();
         }
     }
 
@@ -981,12 +836,7 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
 
-        public bool IsPopupOpen { get { return popup != null && popup.Visible; } }
-
-        public event EventHandler Popup { add { Properties.Popup += value; } remove { Properties.Popup -= value; } }
-        public event CancelEventHandler QueryPopUp { add { Properties.QueryPopUp += value; } remove { Properties.QueryPopUp -= value; } }
-        public event CloseUpEventHandler CloseUp { add { Properties.CloseUp += value; } remove { Properties.CloseUp -= value; } }
-        public event EventHandler Closed { add { Properties.Closed += value; } remove { Properties.Closed -= value; } }
+        internal bool IsPopupOpen { get { return popup != null && popup.Visible; } }
 
         protected override RepositoryItem CreateRepositoryItem()
         {
@@ -996,9 +846,6 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (IsPopupOpen || Properties.ReadOnly || !Enabled) return;
-            var query = new CancelEventArgs();
-            Properties.RaiseQueryPopUp(this, query);
-            if (query.Cancel) return;
             var content = CreatePopupControl();
             if (content == null) return;
             popupAccepted = false;
@@ -1007,17 +854,15 @@ namespace DevExpress.XtraEditors
                 popup = new EditorPopup();
                 popup.Closed += OnPopupClosed;
             }
-            var size = Properties.PopupFormSize.IsEmpty ? GetPopupSize(content) : Properties.PopupFormSize;
-            popup.ShowUnder(this, content, new Size(Math.Max(size.Width, Properties.PopupFormMinSize.Width), Math.Max(size.Height, Properties.PopupFormMinSize.Height)));
-            Properties.RaisePopup(this, EventArgs.Empty);
+            popup.ShowUnder(this, content, GetPopupSize(content));
         }
 
-        public void ClosePopup()
+        internal void ClosePopup()
         {
             if (IsPopupOpen) popup.Close(ToolStripDropDownCloseReason.CloseCalled);
         }
 
-        public void CancelPopup()
+        internal void CancelPopup()
         {
             popupAccepted = false;
             ClosePopup();
@@ -1086,10 +931,7 @@ namespace DevExpress.XtraEditors
             if (!accept && GetPopupValueOnClose(popup.Content, out value)) accept = true;
             popupAccepted = false;
             popupValue = null;
-            var args = new CloseUpEventArgs(accept ? value : EditValue, accept);
-            Properties.RaiseCloseUp(this, args);
-            if (args.AcceptValue) EditValue = args.Value;
-            Properties.RaiseClosed(this, EventArgs.Empty);
+            if (accept) EditValue = value;
             if (!IsDisposed && Visible) MaskBox.Focus();
         }
 
@@ -1135,7 +977,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
         public event EventHandler SelectedIndexChanged { add { Properties.SelectedIndexChanged += value; } remove { Properties.SelectedIndexChanged -= value; } }
-        public event EventHandler SelectedValueChanged { add { Properties.SelectedValueChanged += value; } remove { Properties.SelectedValueChanged -= value; } }
 
         public virtual int SelectedIndex
         {
@@ -1199,7 +1040,6 @@ namespace DevExpress.XtraEditors
                 lastIndex = index;
                 Properties.RaiseSelectedIndexChanged(this, EventArgs.Empty);
             }
-            Properties.RaiseSelectedValueChanged(this, EventArgs.Empty);
         }
 
         protected override Control CreatePopupControl()
@@ -1247,7 +1087,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A drop-down of check boxes: the value is the checked items' values joined by the separator.</summary>
+    /// <summary>A drop-down of check boxes: the value is the checked items' values joined by ", ".</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
@@ -1259,45 +1099,29 @@ namespace DevExpress.XtraEditors
 
         protected override bool TextEditable { get { return false; } }
 
-        public void SetEditValue(object value)
-        {
-            EditValue = value;
-        }
-
-        public void CheckAll()
-        {
-            SetAllChecked(true);
-        }
-
-        public void UnCheckAll()
-        {
-            SetAllChecked(false);
-        }
-
-        /// <summary>Takes the item checks as the value.</summary>
-        public void RefreshEditValue()
-        {
-            EditValue = Properties.GetCheckedItemsValue();
-        }
-
         protected override bool TryParseText(string text, out object value)
         {
             value = EditValue;
             return false;
         }
 
+        /// <summary>Checks the items whose values the value lists.</summary>
         protected override void OnEditValueChanged()
         {
-            SyncChecks();
+            var values = new HashSet<string>();
+            foreach (var v in Convert.ToString(base.EditValue).Split(RepositoryItemCheckedComboBoxEdit.SeparatorChar)) values.Add(v.Trim());
+            foreach (CheckedListBoxItem item in Properties.Items)
+            {
+                item.CheckState = values.Contains(Convert.ToString(item.Value, CultureInfo.CurrentCulture)) ? CheckState.Checked : CheckState.Unchecked;
+            }
             base.OnEditValueChanged();
         }
 
         protected override Control CreatePopupControl()
         {
-            if (Properties.Items.Count == 0) Properties.SynchronizeItems();
             var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = Font };
             foreach (CheckedListBoxItem item in Properties.Items) list.Items.Add(item.ToString(), item.CheckState);
-            list.Height = Math.Max(1, Math.Min(Properties.DropDownRows, list.Items.Count)) * list.ItemHeight + 6;
+            list.Height = Math.Max(1, Math.Min(7, list.Items.Count)) * list.ItemHeight + 6;
             list.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) ClosePopup();
@@ -1306,6 +1130,7 @@ namespace DevExpress.XtraEditors
             return list;
         }
 
+        /// <summary>Closing the drop-down takes its checks as the value.</summary>
         protected override bool GetPopupValueOnClose(Control content, out object value)
         {
             var list = (CheckedListBox)content;
@@ -1315,25 +1140,6 @@ namespace DevExpress.XtraEditors
             }
             value = Properties.GetCheckedItemsValue();
             return true;
-        }
-
-        private void SetAllChecked(bool check)
-        {
-            foreach (CheckedListBoxItem item in Properties.Items)
-            {
-                if (item.Enabled) item.Checked = check;
-            }
-            RefreshEditValue();
-        }
-
-        private void SyncChecks()
-        {
-            var values = new HashSet<string>();
-            foreach (var v in Convert.ToString(base.EditValue).Split(Properties.SeparatorChar)) values.Add(v.Trim());
-            foreach (CheckedListBoxItem item in Properties.Items)
-            {
-                item.Checked = values.Contains(Convert.ToString(item.Value, CultureInfo.CurrentCulture));
-            }
         }
     }
 
@@ -1348,16 +1154,6 @@ namespace DevExpress.XtraEditors
         }
 
         protected override bool ParseWhileTyping { get { return false; } }
-
-        public object GetSelectedDataRow()
-        {
-            return Properties.GetDataSourceRowByKeyValue(EditValue);
-        }
-
-        public object GetColumnValue(string fieldName)
-        {
-            return RepositoryItem.GetMemberValue(GetSelectedDataRow(), fieldName);
-        }
 
         protected override bool TryParseText(string text, out object value)
         {
@@ -1398,7 +1194,7 @@ namespace DevExpress.XtraEditors
                 if (RepositoryItemLookUpEditBase.ValuesEqual(RepositoryItem.GetMemberValue(row, Properties.ValueMember), current)) selected = r;
             }
             if (selected >= 0) view.Items[selected].Selected = true;
-            int visible = Math.Max(1, Math.Min(Properties.DropDownRows, rows.Count));
+            int visible = Math.Max(1, Math.Min(7, rows.Count));
             view.Height = (visible + (Properties.ShowHeader ? 1 : 0)) * (Font.Height + 6) + 4;
             Action pick = () =>
             {
@@ -1415,7 +1211,7 @@ namespace DevExpress.XtraEditors
 
         protected override Size GetPopupSize(Control content)
         {
-            return new Size(Math.Max(Width, Properties.PopupWidth), content.Height);
+            return new Size(Width, content.Height);
         }
     }
 
@@ -1423,8 +1219,6 @@ namespace DevExpress.XtraEditors
     public class DateEdit : PopupBaseEdit
     {
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
-
-        public event EventHandler DateTimeChanged;
 
         /// <summary>The date (DateTime.MinValue when there is none).</summary>
         public DateTime DateTime
@@ -1475,12 +1269,6 @@ namespace DevExpress.XtraEditors
             return false;
         }
 
-        protected override void OnEditValueChanged()
-        {
-            base.OnEditValueChanged();
-            DateTimeChanged?.Invoke(this, EventArgs.Empty);
-        }
-
         protected override Control CreatePopupControl()
         {
             var panel = new Panel { BackColor = SystemColors.Window };
@@ -1496,7 +1284,7 @@ namespace DevExpress.XtraEditors
             var size = calendar.Size;
             var today = new Button { Text = "今天", Location = new Point(4, size.Height + 3), Size = new Size(60, 22) };
             today.Click += (s, e) => AcceptPopupValue(System.DateTime.Today + current.TimeOfDay);
-            var clear = new Button { Text = "清除", Location = new Point(size.Width - 64, size.Height + 3), Size = new Size(60, 22), Visible = Properties.ShowClear };
+            var clear = new Button { Text = "清除", Location = new Point(size.Width - 64, size.Height + 3), Size = new Size(60, 22) };
             clear.Click += (s, e) => AcceptPopupValue(null);
             panel.Controls.Add(calendar);
             panel.Controls.Add(today);
@@ -1511,23 +1299,9 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SpinEventArgs : HandledEventArgs
-    {
-        public SpinEventArgs(bool isSpinUp)
-        {
-            IsSpinUp = isSpinUp;
-        }
-
-        public bool IsSpinUp { get; private set; }
-    }
-
-    public delegate void SpinEventHandler(object sender, SpinEventArgs e);
-
     /// <summary>An editor whose first button is an up/down pair; Up/Down keys and the mouse wheel spin too.</summary>
     public class BaseSpinEdit : ButtonEdit
     {
-        public event SpinEventHandler Spin;
-
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemBaseSpinEdit();
@@ -1544,9 +1318,6 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.ReadOnly || !Enabled) return;
             if (!MaskBox.Focused) MaskBox.Focus();
-            var e = new SpinEventArgs(up);
-            Spin?.Invoke(this, e);
-            if (e.Handled) return;
             DoValidate();
             OnSpin(up);
         }
@@ -1632,16 +1403,6 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
-        protected override void UpdateDisplay()
-        {
-            base.UpdateDisplay();
-            var value = base.EditValue;
-            if (value is decimal && Properties.DisplayFormat.IsEmpty)
-            {
-                SetText(((decimal)value).ToString(Properties.IsFloatValue ? "0.############" : "0", CultureInfo.CurrentCulture));
-            }
-        }
-
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
@@ -1675,12 +1436,6 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
 
-        public DateTime Time
-        {
-            get { return EditValue is DateTime ? (DateTime)EditValue : System.DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemTimeEdit();
@@ -1698,43 +1453,39 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSpin(bool up)
         {
-            Time = Time.AddMinutes(up ? 1 : -1);
+            var time = EditValue is DateTime ? (DateTime)EditValue : System.DateTime.Today;
+            EditValue = time.AddMinutes(up ? 1 : -1);
         }
     }
 
-    /// <summary>A check box: Checked/CheckState follow EditValue (ValueChecked/ValueUnchecked).</summary>
+    /// <summary>A check box: Checked follows EditValue (true/false, or a number: non-zero is checked).</summary>
     public class CheckEdit : BaseEdit
     {
         private readonly CheckBox checkBox;
         private int lockCheck;
-        private CheckState lastState;
+        private bool lastChecked;
 
         public CheckEdit()
         {
             checkBox = new CheckBox { Dock = DockStyle.Fill, AutoSize = false, UseVisualStyleBackColor = true };
-            checkBox.CheckStateChanged += OnCheckBoxStateChanged;
+            checkBox.CheckedChanged += (s, e) =>
+            {
+                if (lockCheck == 0) Checked = checkBox.Checked;
+            };
             SetInnerControl(checkBox);
             BackColor = Color.Transparent;
-            EditValue = Properties.ValueUnchecked;
-            lastState = CheckState;
+            EditValue = false;
             ApplyProperties();
         }
 
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
 
         public event EventHandler CheckedChanged { add { Properties.CheckedChanged += value; } remove { Properties.CheckedChanged -= value; } }
-        public event EventHandler CheckStateChanged;
 
         public bool Checked
         {
-            get { return CheckState == CheckState.Checked; }
-            set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
-        }
-
-        public CheckState CheckState
-        {
-            get { return Properties.GetCheckState(EditValue); }
-            set { EditValue = Properties.GetValue(value); }
+            get { return BaseRepositoryItemCheckEdit.IsChecked(EditValue); }
+            set { EditValue = value; }
         }
 
         public override string Text
@@ -1754,18 +1505,17 @@ namespace DevExpress.XtraEditors
         {
             if (checkBox == null) return;
             lockCheck++;
-            try { checkBox.CheckState = CheckState; }
+            try { checkBox.Checked = Checked; }
             finally { lockCheck--; }
         }
 
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
-            var state = CheckState;
-            if (state == lastState) return;
-            lastState = state;
+            bool state = Checked;
+            if (state == lastChecked) return;
+            lastChecked = state;
             Properties.RaiseCheckedChanged(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnPropertiesChanged()
@@ -1779,16 +1529,10 @@ namespace DevExpress.XtraEditors
         {
             checkBox.Text = Properties.Caption;
             checkBox.AutoCheck = !Properties.ReadOnly;
-            checkBox.ThreeState = Properties.AllowGrayed;
             checkBox.ForeColor = Properties.Appearance.GetForeColor(ForeColor);
             var font = Properties.Appearance.GetFont(null);
             if (font != null) checkBox.Font = font;
             UpdateDisplay();
-        }
-
-        private void OnCheckBoxStateChanged(object sender, EventArgs e)
-        {
-            if (lockCheck == 0) CheckState = checkBox.CheckState;
         }
     }
 
@@ -1871,7 +1615,7 @@ namespace DevExpress.XtraEditors
             {
                 var item = Properties.Items[i];
                 int index = i;
-                var b = new RadioButton { Text = item.Description, Enabled = item.Enabled && !Properties.ReadOnly, AutoCheck = false, TabStop = i == 0 };
+                var b = new RadioButton { Text = item.Description, Enabled = !Properties.ReadOnly, AutoCheck = false, TabStop = i == 0 };
                 b.Click += (s, e) =>
                 {
                     if (lockCheck == 0 && !Properties.ReadOnly) SelectedIndex = index;

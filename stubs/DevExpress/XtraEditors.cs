@@ -19,21 +19,16 @@ namespace DevExpress.XtraEditors
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     /// <summary>A form with DevExpress appearance settings.</summary>
     public class XtraForm : Form
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowFormSkin { get; set; } = true;
     }
 
     /// <summary>Message boxes; Show returns the button the user chose.</summary>
     public static class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
-
         public static DialogResult Show(string text)
         {
             return MessageBox.Show(text);
@@ -53,37 +48,8 @@ namespace DevExpress.XtraEditors
         {
             return MessageBox.Show(text, caption, buttons, icon);
         }
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text)
-        {
-            return MessageBox.Show(owner, text);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption)
-        {
-            return MessageBox.Show(owner, text, caption);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
-        {
-            return MessageBox.Show(owner, text, caption, buttons);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return MessageBox.Show(owner, text, caption, buttons, icon);
-        }
-
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
-        {
-            return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
-        }
     }
+
 
     /// <summary>A label drawn with its appearance; by default it sizes itself to its text.</summary>
     public class LabelControl : BaseStyleControl
@@ -98,11 +64,6 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public bool AllowHtmlString { get; set; }
-        public bool LineVisible { get; set; }
-        public bool UseMnemonic { get; set; } = true;
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -186,12 +147,6 @@ namespace DevExpress.XtraEditors
             if (autoSizeMode == LabelAutoSizeMode.Vertical) flags = (flags & ~TextFormatFlags.SingleLine) | TextFormatFlags.WordBreak;
             var r = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
             TextRenderer.DrawText(e.Graphics, Text, font, r, color, flags);
-            if (LineVisible)
-            {
-                int textWidth = TextRenderer.MeasureText(Text, font).Width;
-                int y = r.Top + r.Height / 2;
-                if (r.Left + textWidth + 4 < r.Right) e.Graphics.DrawLine(SystemPens.ControlDark, r.Left + textWidth + 4, y, r.Right, y);
-            }
         }
 
         private bool IsAutoSizing
@@ -206,7 +161,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A push button: hosts a WinForms Button; a click raises Click.</summary>
-    public class SimpleButton : BaseStyleControl, IButtonControl
+    public class SimpleButton : BaseStyleControl
     {
         private readonly Button button;
         private Image image;
@@ -225,8 +180,6 @@ namespace DevExpress.XtraEditors
         public object ImageList { get { return imageList; } set { imageList = value; UpdateImage(); } }
         public int ImageToTextIndent { get; set; } = -1;
         public BorderStyles ButtonStyle { get; set; }
-        public bool AllowFocus { get { return button.TabStop; } set { button.TabStop = value && TabStop; } }
-        public DialogResult DialogResult { get; set; }
 
         public ImageLocation ImageLocation
         {
@@ -249,23 +202,6 @@ namespace DevExpress.XtraEditors
         }
 
         protected override Size DefaultSize { get { return new Size(75, 23); } }
-
-        public void NotifyDefault(bool value)
-        {
-            button.NotifyDefault(value);
-        }
-
-        public void PerformClick()
-        {
-            if (Enabled && Visible) OnClick(EventArgs.Empty);
-        }
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            var form = FindForm();
-            if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
-        }
 
         protected override void OnAppearanceChanged()
         {
@@ -310,16 +246,10 @@ namespace DevExpress.XtraEditors
         private readonly Button arrow;
         private DropDownArrowStyle dropDownArrowStyle;
 
-        public event EventHandler ArrowButtonClick;
-
         public DropDownButton()
         {
             arrow = new Button { Dock = DockStyle.Right, Width = 16, Text = "▾", TabStop = false, UseVisualStyleBackColor = true };
-            arrow.Click += (s, e) =>
-            {
-                ArrowButtonClick?.Invoke(this, EventArgs.Empty);
-                ShowDropDown();
-            };
+            arrow.Click += (s, e) => ShowDropDown();
             Controls.Add(arrow);
             arrow.BringToFront();
             InnerButton.BringToFront();
@@ -327,8 +257,6 @@ namespace DevExpress.XtraEditors
 
         public IDXDropDownControl DropDownControl { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public bool IsOpened { get { return DropDownControl != null && DropDownControl.Visible; } }
 
         public DropDownArrowStyle DropDownArrowStyle
         {
@@ -345,15 +273,10 @@ namespace DevExpress.XtraEditors
             if (DropDownControl != null && Enabled) DropDownControl.Show(MenuManager, PointToScreen(new Point(0, Height)));
         }
 
-        public void HideDropDown()
-        {
-            if (DropDownControl != null) DropDownControl.Hide();
-        }
-
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (ActAsDropDown || dropDownArrowStyle == DropDownArrowStyle.Hide || dropDownArrowStyle == DropDownArrowStyle.Show) ShowDropDown();
+            if (dropDownArrowStyle == DropDownArrowStyle.Hide || dropDownArrowStyle == DropDownArrowStyle.Show) ShowDropDown();
         }
     }
 
@@ -371,9 +294,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject PaintAppearanceCaption { get { return AppearanceCaption; } }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public Locations CaptionLocation { get; set; }
-        public BorderStyles BorderStyle { get; set; }
 
         public bool ShowCaption
         {
@@ -424,7 +344,7 @@ namespace DevExpress.XtraEditors
                     AppearanceCaption.TextOptions.GetTextFormatFlags(HorzAlignment.Near) | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 g.DrawLine(SystemPens.ControlDark, 0, CaptionHeight, Width, CaptionHeight);
             }
-            if (BorderStyle != BorderStyles.NoBorder) g.DrawRectangle(SystemPens.ControlDark, r);
+            g.DrawRectangle(SystemPens.ControlDark, r);
         }
 
         private int CaptionHeight
@@ -452,7 +372,6 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public ContentAlignment ContentImageAlignment { get; set; } = ContentAlignment.MiddleCenter;
 
         public Image ContentImage
         {
@@ -495,13 +414,7 @@ namespace DevExpress.XtraEditors
             if (contentImage != null)
             {
                 var size = contentImage.Size;
-                int x = (ContentImageAlignment == ContentAlignment.TopLeft || ContentImageAlignment == ContentAlignment.MiddleLeft || ContentImageAlignment == ContentAlignment.BottomLeft) ? 0
-                    : (ContentImageAlignment == ContentAlignment.TopRight || ContentImageAlignment == ContentAlignment.MiddleRight || ContentImageAlignment == ContentAlignment.BottomRight) ? Width - size.Width
-                    : (Width - size.Width) / 2;
-                int y = (ContentImageAlignment == ContentAlignment.TopLeft || ContentImageAlignment == ContentAlignment.TopCenter || ContentImageAlignment == ContentAlignment.TopRight) ? 0
-                    : (ContentImageAlignment == ContentAlignment.BottomLeft || ContentImageAlignment == ContentAlignment.BottomCenter || ContentImageAlignment == ContentAlignment.BottomRight) ? Height - size.Height
-                    : (Height - size.Height) / 2;
-                e.Graphics.DrawImage(contentImage, new Rectangle(new Point(x, y), size));
+                e.Graphics.DrawImage(contentImage, new Rectangle(new Point((Width - size.Width) / 2, (Height - size.Height) / 2), size));
             }
             if (borderStyle != BorderStyles.NoBorder)
             {
@@ -516,17 +429,13 @@ namespace DevExpress.XtraEditors
         private SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         private int splitterPosition = -1;
         private bool horizontal = true;
-        private SplitPanelVisibility panelVisibility;
 
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
         }
 
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SplitCollapsePanel CollapsePanel { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; }
 
         public bool Horizontal
         {
@@ -561,17 +470,6 @@ namespace DevExpress.XtraEditors
             {
                 splitterPosition = value;
                 ApplySplitterPosition();
-            }
-        }
-
-        public SplitPanelVisibility PanelVisibility
-        {
-            get { return panelVisibility; }
-            set
-            {
-                panelVisibility = value;
-                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
             }
         }
 
@@ -614,9 +512,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box (items or a data source).</summary>
     public class ListBoxControl : ListBox, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-
         public void BeginInit()
         {
         }
@@ -637,7 +532,6 @@ namespace DevExpress.XtraEditors.Container
         public RepositoryItemCollection RepositoryItems { get { return repositoryItems; } }
         public ToolTipController ToolTipController { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 }
 

@@ -41,7 +41,6 @@ namespace DevExpress.XtraLayout
         public Point Location { get; set; }
         public Size Size { get; set; }
         public Padding Padding { get; set; } = new Padding(5);
-        public Padding Spacing { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
@@ -61,7 +60,7 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        public Rectangle Bounds { get { return new Rectangle(Location, Size); } }
+        internal Rectangle Bounds { get { return new Rectangle(Location, Size); } }
 
         internal LayoutControl Owner
         {
@@ -102,8 +101,6 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
     }
 
     public class LayoutGroupItemCollection : CollectionBase
@@ -157,13 +154,6 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
 
         internal LayoutControl LayoutControl { get; set; }
-
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var item = new LayoutControlItem { Text = text, Control = control };
-            Items.Add(item);
-            return item;
-        }
     }
 
     /// <summary>Lays out its controls by the items of its Root group.</summary>

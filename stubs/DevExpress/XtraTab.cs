@@ -16,7 +16,6 @@ namespace DevExpress.XtraTab
     public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
     public enum PinPageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageHeaderAndOnMouseHover }
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
 
     /// <summary>A tab page of a tab control or of the tabbed MDI manager.</summary>
     public interface IXtraTabPage
@@ -36,17 +35,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage Page { get; private set; }
     }
 
-    public class TabPageChangingEventArgs : TabPageChangedEventArgs
-    {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page)
-        {
-        }
-
-        public bool Cancel { get; set; }
-    }
-
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
-    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
     public class XtraTabPage : TabPage, IXtraTabPage
     {
@@ -57,11 +46,7 @@ namespace DevExpress.XtraTab
             UseVisualStyleBackColor = true;
         }
 
-        public XtraTabControl TabControl { get; internal set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool PageEnabled { get; set; } = true;
-        public bool ShowCloseButton { get; set; }
-        public Image Image { get; set; }
+        internal XtraTabControl TabControl { get; set; }
 
         public bool PageVisible
         {
@@ -86,13 +71,6 @@ namespace DevExpress.XtraTab
         }
 
         public XtraTabPage this[int index] { get { return (XtraTabPage)List[index]; } }
-
-        public XtraTabPage Add(string text)
-        {
-            var page = new XtraTabPage { Text = text };
-            List.Add(page);
-            return page;
-        }
 
         public int Add(XtraTabPage page)
         {
@@ -157,7 +135,6 @@ namespace DevExpress.XtraTab
         private int syncing;
 
         public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangingEventHandler SelectedPageChanging;
 
         public XtraTabControl()
         {
@@ -166,16 +143,6 @@ namespace DevExpress.XtraTab
 
         public new XtraTabPageCollection TabPages { get { return pages; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabButtons HeaderButtons { get; set; } = TabButtons.Default;
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
-
-        public TabHeaderLocation HeaderLocation
-        {
-            get { return (TabHeaderLocation)(int)Alignment; }
-            set { Alignment = (TabAlignment)(int)value; }
-        }
 
         public XtraTabPage SelectedTabPage
         {
@@ -198,16 +165,6 @@ namespace DevExpress.XtraTab
             {
                 if (value >= 0 && value < pages.Count) SelectedTabPage = pages[value];
             }
-        }
-
-        /// <summary>The page whose header is at a point (client coordinates).</summary>
-        public ViewInfo.BaseTabHitInfo CalcHitInfo(Point point)
-        {
-            for (int i = 0; i < base.TabPages.Count; i++)
-            {
-                if (GetTabRect(i).Contains(point)) return new ViewInfo.BaseTabHitInfo((XtraTabPage)base.TabPages[i]);
-            }
-            return new ViewInfo.BaseTabHitInfo(null);
         }
 
         public void BeginInit()
@@ -271,16 +228,6 @@ namespace DevExpress.XtraTab
             base.OnControlRemoved(e);
             var page = e.Control as XtraTabPage;
             if (syncing == 0 && page != null && page.PageVisible && pages.Contains(page)) pages.Remove(page);
-        }
-
-        protected override void OnSelecting(TabControlCancelEventArgs e)
-        {
-            base.OnSelecting(e);
-            if (syncing > 0 || e.Cancel) return;
-            var args = new TabPageChangingEventArgs(lastSelected, e.TabPage as XtraTabPage);
-            SelectedPageChanging?.Invoke(this, args);
-            var page = e.TabPage as XtraTabPage;
-            e.Cancel = args.Cancel || (page != null && !page.PageEnabled);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
