@@ -101,5 +101,21 @@ namespace ZalbeRio.Common
             }
             return false;
         }
+
+        /// <summary>
+        /// 按名称取配置项的值，没有该项时为 null
+        /// </summary>
+        public static string Get(this List<ZalbeRio.Data.CacheSettingItem> items, string name)
+        {
+            return items.Where(e => e.Name == name).Select(e => e.Value).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 按名称取名称值对的值，没有该项时为 null
+        /// </summary>
+        public static string GetValue(this List<ZalbeRio.Data.NameValueItem> items, string name)
+        {
+            return items.Where(e => e.Name == name).Select(e => e.Value).FirstOrDefault();
+        }
     }
 }
