@@ -16,6 +16,104 @@ namespace ZalbeRio.BLL
         static RepairState CurrentState = RepairState.Repairing;
 
         /// <summary>
+        /// 自修单列表（自修单 + 产品 + 当前状态 + 最近一次客户返修单）
+        /// </summary>
+        public static IQueryable<VUserRepairOrderList> ToTable
+        {
+            get
+            {
+                var db = DbContextHelper.InsDbContext;
+                var lastCustomerDetails = from d in db.TCustomerReturnOrderDetails
+                                          where !d.Deleted
+                                          group d by d.SerialNumber into g
+                                          select g.Max(e => e.DetailsId);
+                return from u in db.TUserRepairOrder
+                       join s in db.TStockDetails on u.SerialNumber equals s.SerialNumber
+                       join ps0 in db.TProductState on u.SerialNumber equals ps0.SerialNumber into psG
+                       from ps in psG.DefaultIfEmpty()
+                       join crd0 in db.TCustomerReturnOrderDetails.Where(d => lastCustomerDetails.Contains(d.DetailsId)) on u.SerialNumber equals crd0.SerialNumber into crdG
+                       from crd in crdG.DefaultIfEmpty()
+                       join cr0 in db.TCustomerReturnOrder on crd.OrderId equals cr0.OrderId into crG
+                       from cr in crG.DefaultIfEmpty()
+                       join sh0 in db.TShop on s.ShopId equals sh0.ShopId into shG
+                       from sh in shG.DefaultIfEmpty()
+                       join p0 in db.TProduct on s.ProductId equals p0.ProductId into pG
+                       from p in pG.DefaultIfEmpty()
+                       join cat0 in db.TBaseCategoryInfo on p.CategoryId equals cat0.CategoryId into catG
+                       from cat in catG.DefaultIfEmpty()
+                       join wa0 in db.TBaseInfo on crd.WarrantyId equals wa0.InfoId into waG
+                       from wa in waG.DefaultIfEmpty()
+                       select new VUserRepairOrderList
+                       {
+                           TestContent = u.TestContent,
+                           ReasonContent = u.ReasonContent,
+                           ResolventContent = u.ResolventContent,
+                           CategoryName = cat.CategoryName,
+                           ModelName = p.ModelName,
+                           OrderGuid = u.OrderGuid,
+                           RepairSelfTimes = u.RepairSelfTimes,
+                           OrderStateId = u.StateId,
+                           OrderNextStateId = u.NextStateId,
+                           ShopName = sh.ShopName,
+                           ReturnCreatedDt = (DateTime?)cr.CreatedDt ?? u.CreatedDt,
+                           ReturnCreatedUser = cr.CreatedUser,
+                           OrderDt = (DateTime?)cr.OrderDt,
+                           CustomerName = cr.CustomerName,
+                           CustomerUser = cr.CustomerUser,
+                           CustomerMobile = cr.CustomerMobile,
+                           CustomerAddress = cr.CustomerAddress,
+                           CustomerId = (int?)cr.CustomerId,
+                           CreatedDt = u.CreatedDt,
+                           CreatedUser = u.CreatedUser,
+                           CreatedUserId = u.CreatedUserId,
+                           CheckState = u.CheckState,
+                           CheckDt = u.CheckDt,
+                           CheckUser = u.CheckUser,
+                           SerialNumber = u.SerialNumber,
+                           ProductGuid = s.ProductGuid,
+                           ProductId = s.ProductId,
+                           ProductName = s.ProductName,
+                           StockQuantity = s.StockQuantity,
+                           Quantity = s.Quantity,
+                           Price = s.Price,
+                           ShopId = s.ShopId,
+                           WarehouseId = s.WarehouseId,
+                           GoodType = s.GoodType,
+                           SendTimes = s.SendTimes,
+                           ReturnTimes = s.ReturnTimes,
+                           BuyDt = s.BuyDt,
+                           SaleDt = s.SaleDt,
+                           InvoiceNo = s.InvoiceNo,
+                           BarCode = s.BarCode,
+                           ExpirationDate = s.ExpirationDate,
+                           CommodityType = s.CommodityType,
+                           WarrantyName = wa.InfoName,
+                           OrderId = u.OrderId,
+                           OrderCode = u.OrderCode,
+                           DetailsIndex = (int?)crd.DetailsIndex ?? 0,
+                           ReceiveUser = crd.ReceiveUser,
+                           ReceiveDt = (DateTime?)crd.ReceiveDt ?? u.CreatedDt,
+                           WarrantyId = (int?)crd.WarrantyId ?? 0,
+                           ServiceLevel = (int?)crd.ServiceLevel ?? 0,
+                           ReceiveModeId = (int?)crd.ReceiveModeId ?? 0,
+                           DetailsRemark = crd.DetailsRemark,
+                           ProductConfig = crd.ProductConfig,
+                           ProductAddend = crd.ProductAddend,
+                           ProductProblems = crd.ProductProblems,
+                           ProductStateId = (int?)ps.ProductStateId ?? 0,
+                           StateId = (int?)ps.StateId ?? u.StateId,
+                           IsRemind = (bool?)ps.IsRemind ?? false,
+                           IsCancel = (bool?)ps.IsCancel ?? false,
+                           NextStateId = ps.NextStateId,
+                           NextStateName = ps.NextStateName,
+                           ObjectType = ps.ObjectType,
+                           ObjectId = ps.ObjectId,
+                           PlanCompleteDt = ps.PlanCompleteDt,
+                       };
+            }
+        }
+
+        /// <summary>
         /// 根据条码号 获得单据内容
         /// </summary>
         /// <param name="serialNumber"></param>

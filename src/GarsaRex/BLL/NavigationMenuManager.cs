@@ -4,6 +4,7 @@ using System.Linq;
 using System.Web;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
+using ZalbeRio.Caching;
 
 namespace ZalbeRio.BLL
 {
@@ -68,6 +69,25 @@ namespace ZalbeRio.BLL
                         SelectImageKey = d.SelectImageKey,
                     })
                     .ToList();
+        }
+        /// <summary>
+        /// 取得导航栏任务列表（getCache 为真时先取缓存）
+        /// </summary>
+        /// <param name="getCache">是否使用缓存</param>
+        /// <returns></returns>
+        public static List<MyTreeItem> GetNavListByCache(bool getCache)
+        {
+            if (getCache)
+            {
+                var data = MyCache.Get(CacheKey_NavigationMenu) as List<MyTreeItem>;
+                if (data != null)
+                {
+                    return data;
+                }
+            }
+            List<MyTreeItem> list = GetTaskDataList();
+            MyCache.Add(CacheKey_NavigationMenu, list);
+            return list;
         }
         /// <summary>
         /// 更新任务数量

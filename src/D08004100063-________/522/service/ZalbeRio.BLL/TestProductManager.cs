@@ -34,6 +34,14 @@ namespace ZalbeRio.BLL
             }
         }
 
+        /// <summary>
+        /// 产品当前的维修状态
+        /// </summary>
+        public static RepairState CheckRepairState(string serialNumber)
+        {
+            return ProductStateManager.GetRepairState(serialNumber);
+        }
+
         public static List<VProductProblemsList> GetTestList(string serialNumber)
         {
             return ToTable
