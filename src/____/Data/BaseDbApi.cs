@@ -13,6 +13,16 @@ namespace ZalbeRio.Api.Data
             InitializeAccount(this);
         }
 
+        /// <summary>
+        /// 带上本软件的注册用户（编号与注册代码）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void InitializeAccount(BaseDBApi item)
+        {
+            item.SoftwareCustomerId = RaldeRel.ProductItem.RegeditCustomerID;
+            item.SoftwareCustomerKey = RaldeRel.ProductItem.CustomerKey;
+        }
+
         public int SoftwareCustomerId
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
