@@ -52,7 +52,7 @@ namespace RaldeRel
             item.SoftwareCustomerKey = ProductItem.CustomerKey;
             item.SoftwareCustomerId = ProductItem.RegeditCustomerID;
             item.UserId = ZalbeRio.BLL.UserManager.CurrentUser.UserId;
-            var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
+            var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
             RemoteService(url, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11722), item.SoftwareCustomerId, json);
         }
         /// <summary>
@@ -99,7 +99,7 @@ namespace RaldeRel
             item.OSpath = ospath;
 
             item.DogId = DogHelper.GetID();
-            var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
+            var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
             RemoteService(url, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11738), item.SoftwareCustomerId, json);
         }
         #endregion
@@ -121,7 +121,7 @@ namespace RaldeRel
                 Content = content,
                 UserName = ZalbeRio.BLL.UserManager.CurrentUser.UserName
             };
-            var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), -1);
+            var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), -1);
 
             var ret = ZalbeRio.BLL.BaseManager.GetReturnInfo(ZalbeRio.Common.WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11774), item.SoftwareCustomerId, json));
             if (ret.Code == 0) return false;
@@ -147,12 +147,12 @@ namespace RaldeRel
                     TopCount = topCount,
                     TypeId = formTypeId
                 };
-                var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), -1);
+                var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), -1);
                 string method = newType == 1 ? ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11844) : ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11824);
                 Object obj = WebServiceHelper.InvokeWebService(url, method, item.SoftwareCustomerId, json);
                 if (obj.HasValue() == false) return list;
 
-                string result = ZalbeRio.Api.Data.APIHelper.GetDecodeJson(obj.ObjToString(""), item.SoftwareCustomerId);
+                string result = APIHelper.GetDecodeJson(obj.ObjToString(""), item.SoftwareCustomerId);
                 if (obj.HasValue() == false) return list;
 
                 return JsonHelper.Deserialize<List<DBTopic>>(result);
@@ -192,7 +192,7 @@ namespace RaldeRel
             try
             {
                 string url = GetApiUrl(ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11698));
-                var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), -1);
+                var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), -1);
                 var ret = ZalbeRio.BLL.BaseManager.GetReturnInfo(ZalbeRio.Common.WebServiceHelper.InvokeWebService(url, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11862), json));
                 var code = ret.Code;
                 return true;
@@ -223,7 +223,7 @@ namespace RaldeRel
                 };
                 item.SoftwareCustomerKey = ProductItem.CustomerKey;
                 item.SoftwareCustomerId = ProductItem.RegeditCustomerID;
-                var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
+                var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
                 return (ReturnInfo)BaseManager.GetReturnInfo(ZalbeRio.Common.WebServiceHelper.InvokeWebService(url, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11884), item.SoftwareCustomerId, json));
             }
             catch (Exception ex)
@@ -255,7 +255,7 @@ namespace RaldeRel
                 item.DogId = DogHelper.GetID();
                 item.DogInfo = dogInfo;
 
-                var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
+                var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
                 var retobj = ZalbeRio.Common.WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11932), item.SoftwareCustomerId, json);
                 if (ZalbeRio.Common.StrExt.HasValue(retobj) == false)
                 {
@@ -271,7 +271,7 @@ namespace RaldeRel
                 int state = all[0].ToInt(0);
                 if (state > 0)
                 {
-                    return ZalbeRio.Common.JsonHelper.Deserialize<DBInfo>(ZalbeRio.Api.Data.APIHelper.GetDecodeJson(all[1], item.SoftwareCustomerId));
+                    return ZalbeRio.Common.JsonHelper.Deserialize<DBInfo>(APIHelper.GetDecodeJson(all[1], item.SoftwareCustomerId));
                 }
 
                 msg = all[1];
@@ -297,7 +297,7 @@ namespace RaldeRel
                 var customer = (DBBXCustomer)item;
                 customer.SoftwareCustomerKey = ProductItem.CustomerKey;
                 var cstId = ProductItem.RegeditCustomerID;
-                var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(customer), cstId);
+                var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(customer), cstId);
                 var info = BaseManager.GetReturnInfo(WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12136), cstId, json));
                 if (info.Code == 1)
                 {
@@ -356,8 +356,8 @@ namespace RaldeRel
                     SoftwareCustomerKey = ProductItem.CustomerKey,
                     SoftwareCustomerId = ProductItem.RegeditCustomerID
                 };
-                var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
-                var jsonResult = ZalbeRio.Api.Data.APIHelper.GetDecodeJson(ZalbeRio.Common.ObjectExt.ObjToString(WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12172), item.SoftwareCustomerId, json), ""), item.SoftwareCustomerId);
+                var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
+                var jsonResult = APIHelper.GetDecodeJson(ZalbeRio.Common.ObjectExt.ObjToString(WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12172), item.SoftwareCustomerId, json), ""), item.SoftwareCustomerId);
                 if (jsonResult != string.Empty && jsonResult != ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12206))
                 {
                     var orders = JsonHelper.Deserialize<List<DBBXCustomerRepairOrder>>(jsonResult);
@@ -396,7 +396,7 @@ namespace RaldeRel
             item.SoftwareCustomerId = ProductItem.RegeditCustomerID;
             item.SoftwareCustomerKey = ProductItem.CustomerKey;
             item.OrderGuids = orderGuids;
-            var json = ZalbeRio.Api.Data.APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
+            var json = APIHelper.GetEncodeJson(ZalbeRio.Common.JsonHelper.Serialize(item), item.SoftwareCustomerId);
             return BaseManager.GetReturnInfo(WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12246), item.SoftwareCustomerId, json));
         }
 
