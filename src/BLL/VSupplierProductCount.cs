@@ -48,7 +48,6 @@ namespace ZalbeRio.BLL
 
         public VSupplierProductCount(){
             //构建实体
-            InitializeEntity(this);
         }
 
 	}

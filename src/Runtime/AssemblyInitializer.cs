@@ -19,7 +19,6 @@ namespace RuntimeInit
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AssemblyInitializer()
 		{
-			AssemblyInitializer.L9ZD3dHrHeOrDx0bnCYW(this);
 		}
 	}
 }

@@ -59,7 +59,6 @@ namespace RuntimeTokens
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ModuleTokenResolver()
 		{
-			ModuleTokenResolver.vbc0kpHrt8nDabbBHU6D(this);
 		}
 	}
 }

@@ -10,7 +10,6 @@ namespace ZalbeRio.Api.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BaseDBApi()
         {
-            InitializeAccount(this);
         }
 
         public int SoftwareCustomerId

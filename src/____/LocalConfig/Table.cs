@@ -9,7 +9,6 @@ namespace RaldeRel
     {
         public Table()
         {
-            Table.AddTable(this);
         }
         public string name { get; set; }
 

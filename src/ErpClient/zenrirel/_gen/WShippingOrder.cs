@@ -119,7 +119,6 @@ namespace ZalbeRio.BLL {
         }
         
         public WShippingOrder() {
-            InitializeInstance(this);
         }
     }
 }
