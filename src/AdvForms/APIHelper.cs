@@ -4,7 +4,6 @@ using System.Web.Services;
 using DevExpress.XtraEditors;
 using ZalbeRio.Common;
 using DevExpress.XtraCharts;
-using DevExpress.XtraNavBar;
 
 using System.Transactions;
 using DevExpress.XtraBars.Helpers;

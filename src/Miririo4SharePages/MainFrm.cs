@@ -6,7 +6,6 @@ using ZalbeRio;
 using ZalbeRio.BLL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Navigation;
 
 namespace RaldeRel
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using ZalbeRio.Data;
 using ZalbeRio.Common;

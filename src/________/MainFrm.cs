@@ -5,15 +5,12 @@ namespace RaldeRel
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
     using DevExpress.XtraBars.Ribbon;
-    using DevExpress.XtraBars.Ribbon.Accessible;
     using ZalbeRio.BLL;
     using ZalbeRio.Config;
     using ZalbeRio.Data;
     using DevExpress.Utils;
-    using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Popup;
-    using DevExpress.XtraPrintingLinks;
     using DevExpress.XtraTabbedMdi;
     using DevExpress.Utils.Menu;
     using DevExpress.XtraTab.Drawing;
@@ -23,7 +20,6 @@ namespace RaldeRel
     using ZalbeRio.Api;
     using System.Timers;
     using Timer = System.Timers.Timer;
-    using DevExpress.XtraBars.Ribbon.Internal;
     using ZalbeRio.Common;
     using ZalbeRio.Api.Data;
 

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.Helpers;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTabbedMdi;
-using DevExpress.XtraBars.Ribbon.Customization;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -320,6 +320,9 @@ namespace DevExpress.XtraBars
 
         public BarItemCaptionAlignment CaptionAlignment { get { return captionAlignment; } set { captionAlignment = value; Refresh(); } }
 
+        /// <summary>The caption (a designer of the program sets both).</summary>
+        public string Text { get { return Caption; } set { Caption = value; } }
+
         internal override bool IsLargeOnToolBar { get { return true; } }
 
         internal override TextImageRelation LargeTextImageRelation
@@ -342,8 +345,12 @@ namespace DevExpress.XtraBars
     {
         private StringAlignment textAlignment = StringAlignment.Center;
 
+        private int width;
+
         public StringAlignment TextAlignment { get { return textAlignment; } set { textAlignment = value; Refresh(); } }
-        public bool AutoSize { get; set; } = true;
+
+        /// <summary>A fixed width of the item (0: as wide as its text).</summary>
+        public int Width { get { return width; } set { width = value; Refresh(); } }
 
         internal override ToolStripItem CreateStripItem(BarItemLink link)
         {
@@ -358,6 +365,8 @@ namespace DevExpress.XtraBars
             item.DisplayStyle = item.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
             item.TextAlign = textAlignment == StringAlignment.Near ? ContentAlignment.MiddleLeft
                 : textAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
+            item.AutoSize = width <= 0;
+            if (width > 0) item.Width = width;
         }
     }
 
@@ -1008,6 +1017,7 @@ namespace DevExpress.XtraBars
 
         public string Name { get; set; } = string.Empty;
         public BarManager Manager { get; set; }
+        public object ImageList { get; set; }
         public BarItemLinkCollection ItemLinks { get { return itemLinks; } }
         public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
         public bool Visible { get { return menu.Visible; } }

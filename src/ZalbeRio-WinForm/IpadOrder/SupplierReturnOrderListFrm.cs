@@ -16,11 +16,9 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Data;
 using System.Reflection;
-using DevExpress.XtraRichEdit.Commands;
 using System.Data.OleDb;
 using grproLib;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraRichEdit.API.Native;
 
 namespace RaldeRel {
     public class SupplierReturnOrderListFrm : BaseListFrm {

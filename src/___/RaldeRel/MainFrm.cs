@@ -12,14 +12,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraSplashScreen;
-using DevExpress.XtraNavBar.ViewInfo;
 
 using log4net;
 using ZalbeRio.Common;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using log4net;
-using DevExpress.XtraNavBar;
 
 using ZalbeRio.Common;
 using ZalbeRio.BLL;

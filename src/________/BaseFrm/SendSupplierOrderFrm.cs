@@ -13,7 +13,6 @@ using ZalbeRio.BLL;
 using ZalbeRio.DevControlEx;
 using DevExpress.Utils.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraPrinting;
 
 namespace RaldeRel

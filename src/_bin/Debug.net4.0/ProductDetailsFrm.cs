@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZalbeRio.BLL;
-using DevExpress.XtraNavBar;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
 using DevExpress.XtraGrid.Views.Grid;

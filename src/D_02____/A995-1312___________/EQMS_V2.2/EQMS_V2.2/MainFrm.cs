@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraNavBar;
 using ZalbeRio.BLL;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
@@ -16,7 +15,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 using ZalbeRio.Data;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;
 using System.Threading;
 

@@ -14,8 +14,6 @@ using ZalbeRio.DevControlEx;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.API.Word;
 using RaldeRel;
 using DevExpress.XtraGrid.Views.Grid;
 using DataTable = System.Data.DataTable;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZalbeRio.Data;
 using ZalbeRio.BLL;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using ZalbeRio.DevControlEx;
 using System.Linq;
