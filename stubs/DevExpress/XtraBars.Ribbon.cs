@@ -388,7 +388,7 @@ namespace DevExpress.XtraBars.Ribbon
             var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, AutoSize = false, ShowItemToolTips = true, CanOverflow = false };
             group.ItemLinks.Fill(strip.Items);
             var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = CaptionHeight, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
-            var preferred = strip.GetPreferredSize(Size.Empty);
+            var preferred = StripSize.Of(strip);
             int height = Math.Max(preferred.Height, 64);
             var panel = new Panel { BorderStyle = BorderStyle.FixedSingle, Margin = new Padding(1) };
             panel.Size = new Size(Math.Max(preferred.Width, caption.PreferredWidth + 8) + 2, height + CaptionHeight + 2);
@@ -401,7 +401,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             int groups = content.Controls.Count == 0 ? 0 : content.Controls.Cast<Control>().Max(c => c.Height) + content.Padding.Vertical + 2;
             content.Visible = groups > 0;
-            int height = header.GetPreferredSize(Size.Empty).Height + groups;
+            int height = StripSize.Of(header).Height + groups;
             if (Height != height) Height = height;
         }
     }
@@ -417,7 +417,7 @@ namespace DevExpress.XtraBars.Ribbon
             ItemLinks = new BarItemLinkCollection(this, LinkHost.StatusBar);
             Controls.Add(strip);
             Dock = DockStyle.Bottom;
-            Height = strip.GetPreferredSize(Size.Empty).Height;
+            Height = StripSize.Of(strip).Height;
         }
 
         public BarItemLinkCollection ItemLinks { get; private set; }
@@ -437,6 +437,7 @@ namespace DevExpress.XtraBars.Ribbon
             strip.SuspendLayout();
             ItemLinks.Fill(strip.Items);
             strip.ResumeLayout();
+            Height = StripSize.Of(strip).Height;
         }
     }
 

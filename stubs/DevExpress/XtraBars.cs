@@ -34,6 +34,24 @@ namespace DevExpress.XtraBars
     /// <summary>Where a link is shown: the kind of strip item its item makes for it.</summary>
     internal enum LinkHost { ToolBar, Menu, StatusBar, Ribbon }
 
+    /// <summary>The size a tool strip needs for its items (Mono's own preferred height ignores large images).</summary>
+    internal static class StripSize
+    {
+        internal static Size Of(ToolStrip strip)
+        {
+            var size = strip.GetPreferredSize(Size.Empty);
+            int width = strip.Padding.Horizontal + (strip.GripStyle == ToolStripGripStyle.Visible ? 8 : 2), height = 0;
+            foreach (ToolStripItem item in strip.Items)
+            {
+                if (!item.Available) continue;
+                var preferred = item.AutoSize ? item.GetPreferredSize(Size.Empty) : item.Size;
+                width += preferred.Width + item.Margin.Horizontal;
+                height = Math.Max(height, preferred.Height + item.Margin.Vertical);
+            }
+            return new Size(Math.Max(size.Width, width), Math.Max(size.Height, height + strip.Padding.Vertical + 2));
+        }
+    }
+
     /// <summary>Something that shows a list of links (a bar, a popup menu, a ribbon group ...).</summary>
     internal interface ILinksOwner
     {
@@ -1155,7 +1173,7 @@ namespace DevExpress.XtraBars
             foreach (var bar in bars)
             {
                 var strip = bar.Strip;
-                var preferred = strip.GetPreferredSize(Size.Empty);
+                var preferred = StripSize.Of(strip);
                 if (vertical)
                 {
                     strip.SetBounds(offset, 0, preferred.Width, ClientSize.Height);

@@ -108,14 +108,16 @@ namespace DevExpress.XtraTabbedMdi
         public XtraMdiTabPageCollection Pages { get { return pages; } }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public CloseTabOnMiddleClick CloseTabOnMiddleClick { get; set; }
-        public DefaultBoolean FloatOnDoubleClick { get; set; }
-        public DefaultBoolean FloatOnDrag { get; set; }
+        public DefaultBoolean FloatOnDoubleClick { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean FloatOnDrag { get; set; } = DefaultBoolean.Default;
         public FloatPageDragMode FloatPageDragMode { get; set; }
         public TabButtons HeaderButtons { get; set; } = TabButtons.Default;
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
         public PinPageButtonShowMode PinPageButtonShowMode { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
-        public DefaultBoolean UseFormIconAsPageImage { get; set; }
+        public DefaultBoolean ShowHeaderFocus { get; set; } = DefaultBoolean.Default;
+
+        /// <summary>Whether a tab shows its form's icon (Default: yes).</summary>
+        public DefaultBoolean UseFormIconAsPageImage { get; set; } = DefaultBoolean.Default;
 
         internal MdiTabStrip Strip { get; private set; }
 
@@ -206,7 +208,7 @@ namespace DevExpress.XtraTabbedMdi
             child.FormBorderStyle = FormBorderStyle.None;
             child.Dock = DockStyle.Fill;
             var page = new XtraMdiTabPage(this, child);
-            if (UseFormIconAsPageImage == DefaultBoolean.True && child.Icon != null) page.Image = IconImage(child.Icon);
+            if (UseFormIconAsPageImage != DefaultBoolean.False && child.Icon != null) page.Image = IconImage(child.Icon);
             child.TextChanged += OnChildTextChanged;
             child.Disposed += OnChildDisposed;
             pages.Add(page);
