@@ -35,7 +35,6 @@ namespace DevExpress.XtraBars.Docking
         public bool Cancel { get; set; }
     }
 
-    public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
     public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
 
     /// <summary>The panels of a dock manager.</summary>
@@ -85,8 +84,6 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection RootPanels { get; private set; }
         public StringUniqueCollection TopZIndexControls { get; } = new StringUniqueCollection();
 
-        public DockPanel[] Panels { get { return RootPanels.Cast<DockPanel>().ToArray(); } }
-
         public void BeginInit()
         {
         }
@@ -115,8 +112,6 @@ namespace DevExpress.XtraBars.Docking
         private bool expanded;
 
         public event DockPanelCancelEventHandler ClosingPanel;
-        public event DockPanelEventHandler ClosedPanel;
-        public event DockPanelEventHandler VisibilityChanged;
 
         public DockPanel()
         {
@@ -167,7 +162,6 @@ namespace DevExpress.XtraBars.Docking
                 expanded = false;
                 Visible = value != DockVisibility.Hidden;
                 ApplySize();
-                VisibilityChanged?.Invoke(this, new DockPanelEventArgs(this));
             }
         }
 
@@ -178,7 +172,6 @@ namespace DevExpress.XtraBars.Docking
             ClosingPanel?.Invoke(this, e);
             if (e.Cancel) return;
             Visibility = DockVisibility.Hidden;
-            ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
         }
 
         private bool Collapsed { get { return visibility == DockVisibility.AutoHide && !expanded; } }
@@ -253,9 +246,5 @@ namespace DevExpress.XtraBars.Docking.Helpers
             foreach (var value in values) Add(value);
         }
 
-        public bool Contains(string value)
-        {
-            return List.Contains(value);
-        }
     }
 }

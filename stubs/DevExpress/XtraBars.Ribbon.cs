@@ -59,11 +59,6 @@ namespace DevExpress.XtraBars.Ribbon
             ItemLinks = new BarItemLinkCollection(this, LinkHost.Ribbon);
         }
 
-        public RibbonPageGroup(string text) : this()
-        {
-            this.text = text ?? string.Empty;
-        }
-
         public string Name { get; set; } = string.Empty;
         public object Tag { get; set; }
         public bool AllowMinimize { get; set; } = true;
@@ -96,7 +91,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonPageGroup this[int index] { get { return (RibbonPageGroup)List[index]; } }
-        public RibbonPageGroup this[string text] { get { return InnerList.Cast<RibbonPageGroup>().FirstOrDefault(g => g.Text == text); } }
 
         public int Add(RibbonPageGroup group)
         {
@@ -112,11 +106,6 @@ namespace DevExpress.XtraBars.Ribbon
         public void Remove(RibbonPageGroup group)
         {
             if (List.Contains(group)) List.Remove(group);
-        }
-
-        public bool Contains(RibbonPageGroup group)
-        {
-            return List.Contains(group);
         }
 
         protected override void OnInsertComplete(int index, object value)
@@ -150,11 +139,6 @@ namespace DevExpress.XtraBars.Ribbon
             Groups = new RibbonPageGroupCollection(this);
         }
 
-        public RibbonPage(string text) : this()
-        {
-            this.text = text ?? string.Empty;
-        }
-
         public string Name { get; set; } = string.Empty;
         public object Tag { get; set; }
         public RibbonPageGroupCollection Groups { get; private set; }
@@ -180,7 +164,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonPage this[int index] { get { return (RibbonPage)List[index]; } }
-        public RibbonPage this[string text] { get { return InnerList.Cast<RibbonPage>().FirstOrDefault(p => p.Text == text); } }
 
         public int Add(RibbonPage page)
         {
@@ -193,24 +176,14 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (var page in pages) Add(page);
         }
 
-        public void Insert(int index, RibbonPage page)
-        {
-            if (!List.Contains(page)) List.Insert(Math.Min(index, Count), page);
-        }
-
         public void Remove(RibbonPage page)
         {
             if (List.Contains(page)) List.Remove(page);
         }
 
-        public bool Contains(RibbonPage page)
+        internal bool Contains(RibbonPage page)
         {
             return List.Contains(page);
-        }
-
-        public int IndexOf(RibbonPage page)
-        {
-            return List.IndexOf(page);
         }
 
         protected override void OnInsertComplete(int index, object value)
@@ -252,7 +225,6 @@ namespace DevExpress.XtraBars.Ribbon
         private int initCount;
 
         public event EventHandler ApplicationButtonClick;
-        public event EventHandler SelectedPageChanged;
 
         public RibbonControl()
         {
@@ -280,7 +252,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowToolbarCustomizeItem { get; set; } = true;
         public bool AutoHideEmptyItems { get; set; }
         public object Images { get { return manager.Images; } set { manager.Images = value; } }
-        public object LargeImages { get { return manager.LargeImages; } set { manager.LargeImages = value; } }
 
         public RibbonStatusBar StatusBar
         {
@@ -301,7 +272,6 @@ namespace DevExpress.XtraBars.Ribbon
                 selectedPage = value;
                 UpdateHeader();
                 UpdateContent();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -444,23 +414,9 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>An item of a gallery; its Tag is what a click hands on (the skin name in the skin gallery).</summary>
     public class GalleryItem
     {
-        public GalleryItem()
-        {
-        }
-
-        public GalleryItem(Image image, string caption, string description)
-        {
-            Image = image;
-            Caption = caption;
-            Description = description;
-        }
-
         public string Caption { get; set; } = string.Empty;
-        public string Description { get; set; } = string.Empty;
-        public string Hint { get; set; } = string.Empty;
-        public Image Image { get; set; }
         public object Tag { get; set; }
-        public bool Checked { get; set; }
+        internal bool Checked { get; set; }
     }
 
     public class GalleryItemEventArgs : EventArgs
@@ -509,7 +465,7 @@ namespace DevExpress.XtraBars
             foreach (var galleryItem in GalleryItems)
             {
                 var chosen = galleryItem;
-                var menuItem = new ToolStripMenuItem(galleryItem.Caption, galleryItem.Image) { Checked = galleryItem.Checked, ToolTipText = galleryItem.Hint };
+                var menuItem = new ToolStripMenuItem(galleryItem.Caption) { Checked = galleryItem.Checked };
                 menuItem.Click += (s, e) => OnGalleryItemClick(chosen);
                 item.DropDownItems.Add(menuItem);
             }
@@ -534,7 +490,7 @@ namespace DevExpress.XtraBars.Helpers
             galleryItem.GalleryItems.Clear();
             foreach (var name in Skins.SkinManager.SkinNames)
             {
-                galleryItem.GalleryItems.Add(new GalleryItem { Caption = name, Hint = name, Tag = name, Checked = name == UserLookAndFeel.Default.SkinName });
+                galleryItem.GalleryItems.Add(new GalleryItem { Caption = name, Tag = name, Checked = name == UserLookAndFeel.Default.SkinName });
             }
             galleryItem.ItemChosen = item => UserLookAndFeel.Default.SetSkinStyle((string)item.Tag);
         }

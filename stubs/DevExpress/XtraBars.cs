@@ -60,14 +60,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-        public BarItemLink Link { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -95,8 +93,6 @@ namespace DevExpress.XtraBars
 
         public AppearanceObject Normal { get; } = new AppearanceObject();
         public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     /// <summary>The small and the large image of a bar item, given directly or by index into the manager's images.</summary>
@@ -158,9 +154,6 @@ namespace DevExpress.XtraBars
         public Image Glyph { get { return imageOptions.Image; } set { imageOptions.Image = value; } }
         public Image LargeGlyph { get { return imageOptions.LargeImage; } set { imageOptions.LargeImage = value; } }
 
-        /// <summary>The links of this item in bars, menus and ribbon groups.</summary>
-        public BarItemLink[] Links { get { return links.ToArray(); } }
-
         internal bool IsShown { get { return visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime; } }
 
         /// <summary>Shows the item's current state on all of its links.</summary>
@@ -172,16 +165,10 @@ namespace DevExpress.XtraBars
             }
         }
 
-        /// <summary>Raises ItemClick as a click on the item would.</summary>
-        public void PerformClick()
-        {
-            OnClick(links.Count > 0 ? links[0] : null);
-        }
-
         protected virtual void OnClick(BarItemLink link)
         {
             if (!enabled) return;
-            ItemClick?.Invoke((object)Manager ?? this, new ItemClickEventArgs(this, link));
+            ItemClick?.Invoke((object)Manager ?? this, new ItemClickEventArgs(this));
         }
 
         internal void RaiseClick(BarItemLink link)
@@ -242,7 +229,7 @@ namespace DevExpress.XtraBars
 
         internal Image GetLargeImage()
         {
-            return imageOptions.LargeImage ?? ImageCollection.GetImageListImage(Manager?.LargeImages, imageOptions.LargeImageIndex);
+            return imageOptions.LargeImage ?? ImageCollection.GetImageListImage(Manager?.Images, imageOptions.LargeImageIndex);
         }
 
         internal string GetToolTipText()
@@ -284,8 +271,6 @@ namespace DevExpress.XtraBars
         public PopupMenu DropDownControl { get { return dropDownControl; } set { dropDownControl = value; OnLinksLookChanged(); } }
         public bool ActAsDropDown { get { return actAsDropDown; } set { actAsDropDown = value; OnLinksLookChanged(); } }
 
-        /// <summary>Whether a check button is pressed.</summary>
-        public bool Down { get { return down; } set { down = value; Refresh(); } }
 
         private bool HasDropDown { get { return dropDownControl != null && (buttonStyle == BarButtonStyle.DropDown || buttonStyle == BarButtonStyle.CheckDropDown || actAsDropDown); } }
 
@@ -297,7 +282,11 @@ namespace DevExpress.XtraBars
 
         protected override void OnClick(BarItemLink link)
         {
-            if (buttonStyle == BarButtonStyle.Check || buttonStyle == BarButtonStyle.CheckDropDown) Down = !down;
+            if (buttonStyle == BarButtonStyle.Check || buttonStyle == BarButtonStyle.CheckDropDown)
+            {
+                down = !down;
+                Refresh();
+            }
             base.OnClick(link);
         }
 
@@ -408,13 +397,12 @@ namespace DevExpress.XtraBars
     {
         private RepositoryItem edit;
         private object editValue;
-        private int editWidth = 100;
+        private const int EditWidth = 100;
         private bool syncing;
 
         public event EventHandler EditValueChanged;
 
         public RepositoryItem Edit { get { return edit; } set { edit = value; foreach (var link in links) link.Collection?.Owner?.OnLinksChanged(); } }
-        public int EditWidth { get { return editWidth; } set { editWidth = value; Refresh(); } }
 
         public object EditValue
         {
@@ -471,7 +459,7 @@ namespace DevExpress.XtraBars
             item.Enabled = Enabled;
             item.Available = IsShown;
             item.ToolTipText = GetToolTipText();
-            item.Size = new Size(editWidth + (label.Visible ? label.PreferredWidth : 0), 22);
+            item.Size = new Size(EditWidth + (label.Visible ? label.PreferredWidth : 0), 22);
         }
     }
 
@@ -486,8 +474,6 @@ namespace DevExpress.XtraBars
 
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
-        public bool Visible { get { return Item.IsShown; } }
 
         internal BarItemLinkCollection Collection { get; set; }
         internal LinkHost Host { get { return Collection == null ? LinkHost.ToolBar : Collection.Host; } }
@@ -515,13 +501,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            return Insert(InnerList.Count, item, beginGroup);
-        }
-
-        public BarItemLink Insert(int index, BarItem item, bool beginGroup = false)
-        {
             var link = new BarItemLink(item, beginGroup) { Collection = this };
-            InnerList.Insert(Math.Max(0, Math.Min(index, InnerList.Count)), link);
+            InnerList.Add(link);
             item.links.Add(link);
             Owner?.OnLinksChanged();
             return link;
@@ -540,11 +521,6 @@ namespace DevExpress.XtraBars
             foreach (BarItemLink link in InnerList) Detach(link);
             InnerList.Clear();
             Owner?.OnLinksChanged();
-        }
-
-        public bool Contains(BarItem item)
-        {
-            return InnerList.Cast<BarItemLink>().Any(l => l.Item == item);
         }
 
         private static void Detach(BarItemLink link)
@@ -641,17 +617,6 @@ namespace DevExpress.XtraBars
             linksPersistInfo = new LinksInfo(itemLinks);
         }
 
-        public Bar(BarManager manager) : this()
-        {
-            manager?.Bars.Add(this);
-        }
-
-        public Bar(BarManager manager, string name) : this(manager)
-        {
-            BarName = name;
-            Text = name;
-        }
-
         public string BarName { get; set; } = string.Empty;
         public int DockCol { get; set; }
         public int DockRow { get; set; }
@@ -685,18 +650,7 @@ namespace DevExpress.XtraBars
             set { visible = value; Manager?.UpdateDocking(); }
         }
 
-        public bool IsStatusBar { get { return Manager != null && Manager.StatusBar == this; } }
-        public bool IsMainMenu { get { return Manager != null && Manager.MainMenu == this; } }
-
-        public BarItemLink AddItem(BarItem item)
-        {
-            return itemLinks.Add(item);
-        }
-
-        public void AddItems(BarItem[] items)
-        {
-            foreach (var item in items) itemLinks.Add(item);
-        }
+        private bool IsStatusBar { get { return Manager != null && Manager.StatusBar == this; } }
 
         /// <summary>Removes all links from the bar.</summary>
         public void ClearLinks()
@@ -770,7 +724,6 @@ namespace DevExpress.XtraBars
         }
 
         public Bar this[int index] { get { return (Bar)List[index]; } }
-        public Bar this[string name] { get { return InnerList.Cast<Bar>().FirstOrDefault(b => b.BarName == name); } }
 
         public int Add(Bar bar)
         {
@@ -832,16 +785,6 @@ namespace DevExpress.XtraBars
             if (List.Contains(item)) List.Remove(item);
         }
 
-        public bool Contains(BarItem item)
-        {
-            return List.Contains(item);
-        }
-
-        public int IndexOf(BarItem item)
-        {
-            return List.IndexOf(item);
-        }
-
         protected override void OnInsertComplete(int index, object value)
         {
             ((BarItem)value).Manager = manager;
@@ -895,7 +838,6 @@ namespace DevExpress.XtraBars
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public DockManager DockManager { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
@@ -1006,9 +948,6 @@ namespace DevExpress.XtraBars
         private bool dirty = true;
         private int minWidth;
 
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-
         public PopupMenu()
         {
             itemLinks = new BarItemLinkCollection(this, LinkHost.Menu);
@@ -1017,20 +956,13 @@ namespace DevExpress.XtraBars
             menu.Opening += (s, e) =>
             {
                 Rebuild();
-                Popup?.Invoke(this, EventArgs.Empty);
                 e.Cancel = menu.Items.Count == 0;
             };
-            menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
         }
 
         public PopupMenu(IContainer container) : this()
         {
             container?.Add(this);
-        }
-
-        public PopupMenu(BarManager manager) : this()
-        {
-            Manager = manager;
         }
 
         public string Name { get; set; } = string.Empty;
@@ -1057,11 +989,6 @@ namespace DevExpress.XtraBars
             return itemLinks.Add(item);
         }
 
-        public void AddItems(BarItem[] items)
-        {
-            foreach (var item in items) itemLinks.Add(item);
-        }
-
         public void ClearLinks()
         {
             linksPersistInfo.ClearInfos();
@@ -1082,11 +1009,6 @@ namespace DevExpress.XtraBars
             ShowPopup(screenPoint);
         }
 
-        public void HidePopup()
-        {
-            menu.Close();
-        }
-
         void IDXDropDownControl.Show(IDXMenuManager manager, Point showPoint)
         {
             ShowPopup(showPoint);
@@ -1094,7 +1016,7 @@ namespace DevExpress.XtraBars
 
         void IDXDropDownControl.Hide()
         {
-            HidePopup();
+            menu.Close();
         }
 
         public void BeginInit()

@@ -11,8 +11,6 @@ namespace DevExpress.XtraCharts
     public class ChartTitle
     {
         public string Text { get; set; } = string.Empty;
-        public Font Font { get; set; }
-        public Color TextColor { get; set; } = Color.Empty;
     }
 
     public class ChartTitleCollection : CollectionBase
@@ -65,10 +63,9 @@ namespace DevExpress.XtraCharts
             int y = 4;
             foreach (ChartTitle title in Titles)
             {
-                var font = title.Font ?? new Font(Font.FontFamily, 14f, FontStyle.Bold);
+                var font = new Font(Font.FontFamily, 14f, FontStyle.Bold);
                 var size = TextRenderer.MeasureText(title.Text, font);
-                var color = title.TextColor.IsEmpty ? ForeColor : title.TextColor;
-                TextRenderer.DrawText(e.Graphics, title.Text, font, new Rectangle(0, y, Width, size.Height), color, TextFormatFlags.HorizontalCenter);
+                TextRenderer.DrawText(e.Graphics, title.Text, font, new Rectangle(0, y, Width, size.Height), ForeColor, TextFormatFlags.HorizontalCenter);
                 y += size.Height + 2;
             }
         }

@@ -48,7 +48,6 @@ namespace DevExpress.XtraTabbedMdi
         public Form MdiChild { get; private set; }
         public DefaultBoolean ShowCloseButton { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowGlyphSkinning { get; set; } = DefaultBoolean.Default;
-        public string Tooltip { get; set; } = string.Empty;
         public string Text { get { return text; } set { text = value ?? string.Empty; Update(); } }
         public Image Image { get { return image; } set { image = value; Update(); } }
         public bool PageVisible { get { return pageVisible; } set { pageVisible = value; Update(); } }
@@ -92,7 +91,6 @@ namespace DevExpress.XtraTabbedMdi
 
         public event EventHandler SelectedPageChanged;
         public event MdiTabPageEventHandler PageAdded;
-        public event MdiTabPageEventHandler PageRemoved;
         public event MouseEventHandler MouseDown;
 
         public XtraTabbedMdiManager()
@@ -244,7 +242,6 @@ namespace DevExpress.XtraTabbedMdi
                 else SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
             Strip.Invalidate();
-            PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
         }
 
         private void OnChildTextChanged(object sender, EventArgs e)
