@@ -459,7 +459,10 @@ namespace DevExpress.XtraBars
             item.Enabled = Enabled;
             item.Available = IsShown;
             item.ToolTipText = GetToolTipText();
-            item.Size = new Size(EditWidth + (label.Visible ? label.PreferredWidth : 0), 22);
+            var size = new Size(EditWidth + (label.Visible ? label.PreferredWidth + 4 : 0), 22);
+            panel.MinimumSize = size;
+            panel.Size = size;
+            item.Size = size;
         }
     }
 
