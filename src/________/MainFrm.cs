@@ -10,10 +10,8 @@ namespace RaldeRel
     using ZalbeRio.Data;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Popup;
     using DevExpress.XtraTabbedMdi;
     using DevExpress.Utils.Menu;
-    using DevExpress.XtraTab.Drawing;
     using DevExpress.XtraTab;
     using DevExpress.XtraTab.ViewInfo;
     using System.Threading;

@@ -11,7 +11,6 @@ using ZalbeRio.Data;
 using ZalbeRio;
 using ZalbeRio.BLL;
 using ZalbeRio.DevControlEx;
-using DevExpress.Utils.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 

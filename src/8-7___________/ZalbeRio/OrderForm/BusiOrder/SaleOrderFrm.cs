@@ -1,4 +1,3 @@
-using DevExpress.Tutorials.Controls;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
