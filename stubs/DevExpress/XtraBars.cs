@@ -200,10 +200,8 @@ namespace DevExpress.XtraBars
             item.ImageScaling = large ? ToolStripItemImageScaling.None : ToolStripItemImageScaling.SizeToFit;
             item.DisplayStyle = GetDisplayStyle(host, image != null);
             item.TextImageRelation = large ? LargeTextImageRelation : TextImageRelation.ImageBeforeText;
-            var normal = itemAppearance.Normal;
-            item.ForeColor = normal.GetForeColor(SystemColors.ControlText);
-            var back = normal.GetBackColor(Color.Empty);
-            if (back != Color.Empty || item.BackColor != SystemColors.Control) item.BackColor = back == Color.Empty ? SystemColors.Control : back;
+            item.ForeColor = itemAppearance.Normal.GetForeColor(Color.Empty);
+            item.BackColor = itemAppearance.Normal.GetBackColor(Color.Empty);
         }
 
         internal virtual bool IsLargeOnToolBar { get { return false; } }
