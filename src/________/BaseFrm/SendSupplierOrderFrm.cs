@@ -11,9 +11,7 @@ using ZalbeRio.Data;
 using ZalbeRio;
 using ZalbeRio.BLL;
 using ZalbeRio.DevControlEx;
-using DevExpress.Utils.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraPrinting;
 
 namespace RaldeRel
