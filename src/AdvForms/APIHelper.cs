@@ -11,7 +11,6 @@ using DevExpress.XtraBars.Helpers;
 
 using System.IO.Compression;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
 
 
 namespace RaldeRel

@@ -13,7 +13,6 @@ namespace RaldeRel
     using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Popup;
-    using DevExpress.XtraPrintingLinks;
     using DevExpress.XtraTabbedMdi;
     using DevExpress.Utils.Menu;
     using DevExpress.XtraTab.Drawing;

@@ -245,6 +245,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual object DataSource { get { return gridControl == null ? null : gridControl.DataSource; } }
 
         public bool IsLoading { get { return initCount > 0; } }
+        public virtual int RowCount { get { return 0; } }
         public bool IsFocusedView { get { return gridControl != null && gridControl.MainView == this && gridControl.ContainsFocus; } }
 
         public event EventHandler Click { add { Events.AddHandler(click, value); } remove { Events.RemoveHandler(click, value); } }
@@ -434,7 +435,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public int RowCount { get { return rows.Count; } }
+        public override int RowCount { get { return rows.Count; } }
         public int DataRowCount { get { return rows.Count; } }
 
         public int FocusedRowHandle

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using DevExpress.XtraPrinting.Preview;
 
 namespace RaldeRel
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Selection;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Repository;
 using System.Data.SqlClient;

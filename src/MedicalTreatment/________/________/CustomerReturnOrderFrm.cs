@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Repository;
 using RaldeRel;
 using System.Windows.Threading;
 

@@ -7,13 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.WinExplorer;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraGrid.Views.Card.ViewInfo;
-using DevExpress.XtraGrid.Views.Tile;
-using DevExpress.XtraGrid.Localization;
-using DevExpress.XtraGrid.Registrator;
 
 namespace ZalbeRio.BLL
 {

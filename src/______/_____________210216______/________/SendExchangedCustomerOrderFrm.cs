@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Tile;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Helpers;
 
 
 namespace RaldeRel

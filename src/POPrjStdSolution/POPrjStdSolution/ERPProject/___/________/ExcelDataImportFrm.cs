@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
-using DevExpress.XtraTreeList.Nodes.Operations;
 
 namespace RaldeRel
 {
