@@ -513,6 +513,7 @@ namespace DevExpress.XtraGrid.Views.Base
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
             unboundValues.Clear();
+            layoutPending = true;
             if (columns.Count == 0 && optionsBehavior.AutoPopulateColumns && props.Count > 0) PopulateColumns();
             ((EventHandler)Events[dataSourceChanged])?.Invoke(this, EventArgs.Empty);
             RefreshRows(false);
@@ -554,10 +555,20 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Orders the rows again and shows them, keeping the focused data row where it can.</summary>
         private void RefreshRows(bool keepFocus)
         {
+            RefreshRows(keepFocus, keepFocus ? FocusedListRow() : null);
+        }
+
+        /// <summary>The focused data row, read safely while the list may have changed under the row order.</summary>
+        private object FocusedListRow()
+        {
+            return IsDataRow(focusedHandle) && list != null && rows[focusedHandle] < list.Count ? list[rows[focusedHandle]] : null;
+        }
+
+        private void RefreshRows(bool keepFocus, object focusedRow)
+        {
             if (IsLocked) { dataPending = true; return; }
             dataPending = false;
             HideEditor();
-            object focusedRow = keepFocus ? GetRow(focusedHandle) : null;
             int oldFocus = focusedHandle;
             BuildRowOrder();
             CalculateSummaries();
@@ -584,12 +595,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 int i = focusedRow == null ? -1 : IndexOfRow(focusedRow);
                 newFocus = i >= 0 ? i : keepFocus && oldFocus >= 0 ? Math.Min(oldFocus, rows.Count - 1) : 0;
             }
-            focusedHandle = GridControl.InvalidRowHandle;
-            SetFocusedRow(newFocus, true);
-            if (newFocus == oldFocus && newFocus != GridControl.InvalidRowHandle && focusedRow == null)
-                OnFocusedRowChanged(new FocusedRowChangedEventArgs(GridControl.InvalidRowHandle, newFocus));
-            if (newFocus == GridControl.InvalidRowHandle && oldFocus != newFocus)
-                OnFocusedRowChanged(new FocusedRowChangedEventArgs(oldFocus, newFocus));
+            focusedHandle = newFocus;
+            MoveGridCurrentCell();
+            bool sameRow = newFocus == oldFocus && focusedRow != null && ReferenceEquals(GetRow(newFocus), focusedRow);
+            if (!sameRow && !(newFocus == oldFocus && newFocus == GridControl.InvalidRowHandle))
+                OnFocusedRowChanged(new FocusedRowChangedEventArgs(newFocus == oldFocus ? GridControl.InvalidRowHandle : oldFocus, newFocus));
         }
 
         private int IndexOfRow(object row)
@@ -952,15 +962,18 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!IsDataRow(rowHandle)) return;
             HideEditor();
+            var keep = rowHandle == focusedHandle ? null : FocusedListRow();
             RemoveListRows(new[] { rows[rowHandle] });
-            RefreshRows(true);
+            RefreshRows(true, keep);
         }
 
         public void DeleteSelectedRows()
         {
             HideEditor();
-            RemoveListRows(GetSelectedRows().Where(IsDataRow).Select(h => rows[h]).ToArray());
-            RefreshRows(true);
+            var selected = GetSelectedRows().Where(IsDataRow).ToArray();
+            var keep = selected.Contains(focusedHandle) ? null : FocusedListRow();
+            RemoveListRows(selected.Select(h => rows[h]).ToArray());
+            RefreshRows(true, keep);
         }
 
         private void RemoveListRows(int[] listIndexes)
@@ -1229,7 +1242,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     dc.Resizable = column.OptionsColumn.AllowSize && !column.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                     dc.Frozen = column.Fixed == FixedStyle.Left;
                     var header = column.AppearanceHeader;
-                    dc.HeaderCell.Style.Alignment = ToAlignment(header.TextOptions.HAlignment == HorzAlignment.Default ? HorzAlignment.Center : header.TextOptions.HAlignment);
+                    dc.HeaderCell.Style.Alignment = ToAlignment(header.TextOptions.HAlignment == HorzAlignment.Default ? HorzAlignment.Near : header.TextOptions.HAlignment);
                     dc.HeaderCell.Style.ForeColor = header.ForeColor;
                     dc.DefaultCellStyle.Alignment = ToAlignment(column.AppearanceCell.TextOptions.HAlignment != HorzAlignment.Default ? column.AppearanceCell.TextOptions.HAlignment
                         : IsNumeric(GetColumnType(column)) ? HorzAlignment.Far : HorzAlignment.Near);
@@ -1615,6 +1628,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (appearance.ForeColor != Color.Empty) { e.CellStyle.ForeColor = appearance.ForeColor; e.CellStyle.SelectionForeColor = appearance.ForeColor; }
             if (appearance.Options.UseFont && appearance.Font != null) e.CellStyle.Font = appearance.Font;
             if (appearance.TextOptions.HAlignment != HorzAlignment.Default) e.CellStyle.Alignment = ToAlignment(appearance.TextOptions.HAlignment);
+            if (appearance.TextOptions.WordWrap == WordWrap.Wrap) e.CellStyle.WrapMode = DataGridViewTriState.True;
         }
 
         internal virtual void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -1759,6 +1773,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private bool OnGridDialogKey(Keys keyData)
         {
+            if (activeEditor != null && (keyData == Keys.Enter || keyData == Keys.Escape))
+            {
+                if (keyData == Keys.Enter) CloseEditor();
+                else HideEditor();
+                if (activeEditor == null) Grid.Focus();
+                return true;
+            }
             if (keyData != Keys.Enter || activeEditor != null || !CanEditCell(focusedHandle, focusedColumn)) return false;
             ShowEditor();
             return activeEditor != null;

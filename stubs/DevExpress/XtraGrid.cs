@@ -139,15 +139,20 @@ namespace DevExpress.XtraGrid
             return items;
         }
 
-        /// <summary>The properties of the data source's rows (the fields the columns show).</summary>
-        internal PropertyDescriptorCollection GetItemProperties(IList list)
+        /// <summary>The properties of a list's rows (the fields the columns show).</summary>
+        internal static PropertyDescriptorCollection GetItemProperties(IList list)
         {
-            PropertyDescriptorCollection props = null;
-            try { props = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null); }
-            catch (ArgumentException) { }
-            if ((props == null || props.Count == 0) && list != null && list.Count > 0 && list[0] != null)
-                props = TypeDescriptor.GetProperties(list[0]);
-            return props ?? new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+            var typed = list as ITypedList;
+            if (typed != null) return typed.GetItemProperties(null);
+            Type itemType = null;
+            if (list != null)
+            {
+                foreach (var type in list.GetType().GetInterfaces())
+                    if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IList<>)) itemType = type.GetGenericArguments()[0];
+            }
+            if (itemType != null && itemType != typeof(object)) return TypeDescriptor.GetProperties(itemType);
+            if (list != null && list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
         }
 
         private void OnDataSourceChanged()

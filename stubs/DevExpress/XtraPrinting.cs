@@ -107,7 +107,7 @@ namespace DevExpress.XtraPrinting
             if (footer != null && footer.Any(t => t.Length > 0)) all.Add(footer);
             int n = captions.Length;
             var widths = new float[n];
-            for (int c = 0; c < n; c++) widths[c] = Math.Max(TextWidth(captions[c]), all.Count == 0 ? 0 : all.Max(r => TextWidth(r[c]))) + 2;
+            for (int c = 0; c < n; c++) widths[c] = Math.Max(TextWidth(captions[c]), all.Count == 0 ? 0 : all.Max(r => TextWidth(r[c]))) * 1.2f + 2;
             float total = Math.Max(1f, widths.Sum()), usable = PageWidth - 2 * Margin;
             for (int c = 0; c < n; c++) widths[c] = widths[c] / total * usable;
             int perPage = (int)((PageHeight - 2 * Margin) / RowHeight) - 1;
@@ -136,21 +136,42 @@ namespace DevExpress.XtraPrinting
             for (int c = 0; c < texts.Length; c++)
             {
                 var text = Fit(texts[c], widths[c] - 4);
-                if (text.Length > 0)
-                    content.AppendFormat(CultureInfo.InvariantCulture, "BT /F1 {0:0.#} Tf {1:0.##} {2:0.##} Td <{3}> Tj ET\n", FontSize, x + 2, top - RowHeight + 4, Hex(text));
+                float cx = x + 2;
+                // runs of half-width characters in Courier (0.6 em each), the others in STSong-Light (1 em each)
+                for (int i = 0; i < text.Length;)
+                {
+                    bool ascii = IsAscii(text[i]);
+                    int j = i;
+                    while (j < text.Length && IsAscii(text[j]) == ascii) j++;
+                    var run = text.Substring(i, j - i);
+                    var shown = ascii ? "(" + run.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ")" : "<" + Hex(run) + ">";
+                    content.AppendFormat(CultureInfo.InvariantCulture, "BT /{0} {1:0.#} Tf {2:0.##} {3:0.##} Td {4} Tj ET\n", ascii ? "F2" : "F1", FontSize, cx, top - RowHeight + 4, shown);
+                    cx += run.Length * CharWidth(text[i]);
+                    i = j;
+                }
                 x += widths[c];
             }
         }
 
-        /// <summary>The part of a text that fits a width (half-width characters are half a font size wide).</summary>
+        private static bool IsAscii(char ch)
+        {
+            return ch >= 0x20 && ch < 0x7F;
+        }
+
+        private static float CharWidth(char ch)
+        {
+            return IsAscii(ch) ? FontSize * 0.6f : FontSize;
+        }
+
+        /// <summary>The part of a text that fits a width.</summary>
         private static string Fit(string text, float width)
         {
             float used = 0;
             var fitted = new StringBuilder();
             foreach (char ch in text.Replace('\r', ' ').Replace('\n', ' '))
             {
-                if (char.IsSurrogate(ch)) continue;
-                used += ch < 0x2E80 ? FontSize / 2 : FontSize;
+                if (char.IsSurrogate(ch) || ch < 0x20) continue;
+                used += CharWidth(ch);
                 if (used > width) break;
                 fitted.Append(ch);
             }
@@ -169,14 +190,15 @@ namespace DevExpress.XtraPrinting
             var objects = new List<string>
             {
                 "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [" + string.Join(" ", pages.Select((p, i) => (6 + 2 * i) + " 0 R")) + "] /Count " + pages.Count + " >>",
+                "<< /Type /Pages /Kids [" + string.Join(" ", pages.Select((p, i) => (7 + 2 * i) + " 0 R")) + "] /Count " + pages.Count + " >>",
                 "<< /Type /Font /Subtype /Type0 /BaseFont /STSong-Light /Encoding /UniGB-UCS2-H /DescendantFonts [4 0 R] >>",
-                "<< /Type /Font /Subtype /CIDFontType0 /BaseFont /STSong-Light /CIDSystemInfo << /Registry (Adobe) /Ordering (GB1) /Supplement 2 >> /FontDescriptor 5 0 R /DW 1000 /W [1 95 500] >>",
+                "<< /Type /Font /Subtype /CIDFontType0 /BaseFont /STSong-Light /CIDSystemInfo << /Registry (Adobe) /Ordering (GB1) /Supplement 2 >> /FontDescriptor 5 0 R /DW 1000 >>",
                 "<< /Type /FontDescriptor /FontName /STSong-Light /Flags 6 /FontBBox [-25 -254 1000 880] /ItalicAngle 0 /Ascent 880 /Descent -120 /CapHeight 880 /StemV 93 >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier /Encoding /WinAnsiEncoding >>",
             };
             for (int i = 0; i < pages.Count; i++)
             {
-                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 842 595] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (7 + 2 * i) + " 0 R >>");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 842 595] /Resources << /Font << /F1 3 0 R /F2 6 0 R >> >> /Contents " + (8 + 2 * i) + " 0 R >>");
                 objects.Add("<< /Length " + Encoding.ASCII.GetByteCount(pages[i]) + " >>\nstream\n" + pages[i] + "endstream");
             }
             using (var stream = new FileStream(path, FileMode.Create, FileAccess.Write))

@@ -193,7 +193,7 @@ namespace DevExpress.XtraTreeList
                 var rows = list.Cast<object>().ToList();
                 if (columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && rows.Count > 0)
                 {
-                    foreach (PropertyDescriptor prop in ListBindingHelper.GetListItemProperties(dataSource))
+                    foreach (PropertyDescriptor prop in DevExpress.XtraGrid.GridControl.GetItemProperties(rows))
                     {
                         if (prop.Name == KeyFieldName || prop.Name == ParentFieldName) continue;
                         columns.Add(new TreeListColumn { FieldName = prop.Name, Caption = prop.DisplayName, Visible = true });
