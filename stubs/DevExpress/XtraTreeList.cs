@@ -169,7 +169,7 @@ namespace DevExpress.XtraTreeList
             {
                 if (value == focusedNode) return;
                 if (value != null && value.TreeNode != null) tree.SelectedNode = value.TreeNode;
-                else SetFocusedNode(value);
+                SetFocusedNode(value);
             }
         }
 
