@@ -68,6 +68,12 @@ namespace RaldeRel
       InitializeComponent();
     }
 
+    public GridFrm(TModule moduleItem)
+      : this()
+    {
+      ModuleItem = moduleItem;
+    }
+
     protected override int PrimaryKeyValue
     {
       get { return dgv.GetIntValue("GridId", 0); }

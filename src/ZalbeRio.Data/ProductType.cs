@@ -16,6 +16,18 @@ namespace ZalbeRio.Data
         [ListItem(2, "云版")]
         Cloud = 2,
 
+        [ListItem(3, "客户端版")]
+        Client = 3,
+
+        [ListItem(4, "网络版")]
+        Web = 4,
+
+        [ListItem(5, "SaaS版")]
+        Sass = 5,
+
+        [ListItem(6, "正式版")]
+        正式版 = 6,
+
         [ListItem(98,"测试版")]
         Beta = 98,
 
