@@ -90,7 +90,7 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ReturnInfo DeleteOrder(int orderId)
         {
-            ServiceDBEntities me = (ServiceDBEntities) GetContext();
+            ServiceDBEntities me = DbContextHelper.InsDbContext;
             TransactionScope scope = new TransactionScope();
             try
             {
