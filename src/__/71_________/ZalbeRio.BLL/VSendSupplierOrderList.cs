@@ -136,11 +136,11 @@ namespace ZalbeRio.BLL
                             if (IsReturn)
                             {
 
-                                nextStreamNameStr = RepairState.已汇总待返厂.GetStreamName();
+                                nextStreamNameStr = RepairState.SendSupplier.GetStreamName();
                             }
                             else
                             {
-                                nextStreamNameStr = RepairState.已客户签收.GetStreamName();
+                                nextStreamNameStr = RepairState.SendCust.GetStreamName();
                             }
                         }
                         else
@@ -169,10 +169,10 @@ namespace ZalbeRio.BLL
                         switch (IsReturn)
                         {
                             case true:
-                                nextStateNameStr = RepairState.已汇总待返厂.GetStateName();
+                                nextStateNameStr = RepairState.SendSupplier.GetStateName();
                                 break;
                             case false: 
-                                nextStateNameStr = RepairState.已客户签收.GetStateName();
+                                nextStateNameStr = RepairState.SendCust.GetStateName();
                                 break;
                         }
                         
@@ -202,11 +202,11 @@ namespace ZalbeRio.BLL
                     {
                         if (IsReturn)
                         {
-                            stateNameStr = RepairState.已汇总待返厂.GetStateName();
+                            stateNameStr = RepairState.SendSupplier.GetStateName();
                         }
                         else
                         {
-                            stateNameStr = RepairState.已客户签收.GetStateName();
+                            stateNameStr = RepairState.SendCust.GetStateName();
                         }
                     }
                 }

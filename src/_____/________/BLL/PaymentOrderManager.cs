@@ -76,6 +76,53 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
+        /// 结算单列表（单头 + 明细 + 库存产品）
+        /// </summary>
+        private static IQueryable<VPaymentOrderList> OrderListQuery
+        {
+            get
+            {
+                ServiceDBEntities context = DbContextHelper.InsDbContext;
+
+                return from o in context.TPaymentOrder
+                       join d in context.TPaymentOrderDetails on o.OrderId equals d.OrderId
+                       join s in context.TStockDetails on d.SerialNumber equals s.SerialNumber
+                       join sh in context.TShop on s.ShopId equals sh.ShopId into shGroup
+                       from sh2 in shGroup.DefaultIfEmpty()
+                       where !o.Deleted && !d.Deleted
+                       select new VPaymentOrderList()
+                       {
+                           OrderId = o.OrderId,
+                           OrderDt = o.OrderDt,
+                           Summary = o.Summary,
+                           OrderCode = o.OrderCode,
+                           ObjectName = o.ObjectName,
+                           ObjectId = o.ObjectId,
+                           ObjectType = o.ObjectType,
+                           BusinessType = o.BusinessType,
+                           TotalMoney = d.TotalMoney,
+                           PayUser = o.PayUser,
+                           ReceiveUser = o.ReceiveUser,
+                           CreatedDt = o.CreatedDt,
+                           CreatedUser = o.CreatedUser,
+                           Remark = o.Remark,
+                           PaymentMode = o.PaymentMode,
+                           CheckState = o.CheckState,
+                           CheckUser = o.CheckUser,
+                           CheckDt = o.CheckDt,
+                           ShopId = s.ShopId,
+                           ShopName = sh2.ShopName,
+                           Quantity = s.Quantity,
+                           SerialNumber = d.SerialNumber,
+                           ProductGuid = d.ProductGuid,
+                           ProductName = d.ProductName,
+                           BarCode = s.BarCode,
+                           DetailsRemark = d.DetailsRemark,
+                       };
+            }
+        }
+
+        /// <summary>
         /// 获取订单信息
         /// </summary>
         /// <param name="orderId"></param>
@@ -546,6 +593,22 @@ namespace ZalbeRio.BLL
 
             return new ReturnInfo(1, "");
 
+        }
+
+        /// <summary>
+        /// 审核订单：收款单按已收、付款单按已付记账
+        /// </summary>
+        /// <param name="orderId"></param>
+        /// <returns></returns>
+        public static ReturnInfo CheckYesOrder(int orderId)
+        {
+            TPaymentOrder order = DbContextHelper.InsDbContext.TPaymentOrder.Where(u => u.OrderId == orderId).FirstOrDefault();
+
+            if (order != null && order.BusinessType == EnumExtensions.GetValue(BusinessType.Expenses))
+            {
+                return CheckYesPay(orderId);
+            }
+            return CheckYesReceive(orderId);
         }
 
         /// <summary>

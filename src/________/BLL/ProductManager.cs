@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZalbeRio.Data;
+using ZalbeRio.Common;
+
+namespace ZalbeRio.BLL
+{
+    /// <summary>
+    /// 产品资料管理
+    /// </summary>
+    public class ProductManager : BaseManager
+    {
+        /// <summary>
+        /// 产品视图（含类别、厂商名称）
+        /// </summary>
+        private static IQueryable<VProduct> ToQuery
+        {
+            get
+            {
+                var db = DbContextHelper.InsDbContext;
+                return from p in db.TProduct
+                       join c in db.TBaseCategoryInfo on p.CategoryId equals c.CategoryId into cGroup
+                       from c2 in cGroup.DefaultIfEmpty()
+                       join s in db.TSupplier on p.SupplierId equals s.SupplierId into sGroup
+                       from s2 in sGroup.DefaultIfEmpty()
+                       select new VProduct
+                       {
+                           ProductId = p.ProductId,
+                           ProductCode = p.ProductCode,
+                           ProductName = p.ProductName,
+                           Spec = p.Spec,
+                           ProductUnitName = p.ProductUnitName,
+                           BarCode = p.BarCode,
+                           BuyPrice = p.BuyPrice,
+                           TradePrice = p.TradePrice,
+                           RetailPrice = p.RetailPrice,
+                           IsStocksAlarm = p.IsStocksAlarm,
+                           AlarmQuantity = p.AlarmQuantity,
+                           Enabled = p.Enabled,
+                           Remark = p.Remark,
+                           CategoryId = p.CategoryId,
+                           CategoryName = c2.CategoryName,
+                           DisplayOrder = p.DisplayOrder,
+                           CreatedDt = p.CreatedDt,
+                           UpdatedDt = p.UpdatedDt,
+                           CreatedUser = p.CreatedUser,
+                           UpdatedUser = p.UpdatedUser,
+                           WarrantyDays = p.WarrantyDays,
+                           SupplierId = p.SupplierId,
+                           SupplierName = s2.SupplierName,
+                           Place = p.Place,
+                           ModelId = p.ModelId,
+                           ModelName = p.ModelName,
+                           ColorId = p.ColorId,
+                           ColorName = p.ColorName,
+                           BrandId = p.BrandId,
+                           BrandName = p.BrandName
+                       };
+            }
+        }
+
+        /// <summary>
+        /// 查询产品（类别为空时查全部）
+        /// </summary>
+        public static List<VProduct> GetQueryList(List<int> categoryId, string searchValue)
+        {
+            var q = ToQuery;
+            if (categoryId != null && categoryId.Count > 0)
+            {
+                q = q.Where(p => categoryId.Contains(p.CategoryId));
+            }
+            if (searchValue.HasValue())
+            {
+                q = q.Where(p => p.ProductCode.Contains(searchValue)
+                    || p.ProductName.Contains(searchValue)
+                    || p.BarCode.Contains(searchValue)
+                    || p.Spec.Contains(searchValue)
+                    || p.BrandName.Contains(searchValue)
+                    || p.ModelName.Contains(searchValue));
+            }
+            return q.OrderByDescending(p => p.DisplayOrder).ThenBy(p => p.ProductCode).ToList();
+        }
+
+        /// <summary>
+        /// 选择助手：启用的产品，按类别（含下级类别）与关键字查询
+        /// </summary>
+        public static List<VProduct> GetHelperDataList(int categoryId, string searchValue)
+        {
+            List<int> categoryIds = categoryId > 0 ? GetChildCategory(categoryId, ModuleID.ProductCategory) : new List<int>();
+            return GetQueryList(categoryIds, searchValue).Where(p => p.Enabled).ToList();
+        }
+
+        /// <summary>
+        /// 品牌下拉列表
+        /// </summary>
+        public static List<MyListItem> GetBrandListItem()
+        {
+            return BaseInfoManager.GetListItem(ModuleID.Brand, true);
+        }
+
+        /// <summary>
+        /// 删除
+        /// </summary>
+        public static int Delete(List<int> productId)
+        {
+            return BaseManager.Delete("TProduct", "ProductId", productId);
+        }
+    }
+}
