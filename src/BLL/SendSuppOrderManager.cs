@@ -67,6 +67,7 @@ namespace ZalbeRio.BLL
                            CheckState = o.CheckState,
                            CheckDt = o.CheckDt,
                            CheckUser = o.CheckUser,
+                           Deleted = o.Deleted,
                            DeletedDt = o.DeletedDt,
                            DeletedUser = o.DeletedUser,
                            ShippingCompanyId = o.ShippingCompanyId,
@@ -203,6 +204,7 @@ namespace ZalbeRio.BLL
                            CheckDt = o.CheckDt,
                            CheckUser = o.CheckUser,
                            IsDeleted = o.Deleted,
+                           Deleted = o.Deleted,
                            DeletedDt = o.DeletedDt,
                            DeletedUser = o.DeletedUser,
                            DetailsId = d.DetailsId,
@@ -410,10 +412,8 @@ namespace ZalbeRio.BLL
             ServiceDBEntities db = DbContextHelper.InsDbContext;
             List<string> serialNumbers = details.Select(d => d.SerialNumber).ToList();
             var products = (from s in db.TStockDetails
-                            join ps in db.TProductState on s.SerialNumber equals ps.SerialNumber into psGroup
-                            from ps2 in psGroup.DefaultIfEmpty()
                             where serialNumbers.Contains(s.SerialNumber)
-                            select new { s.SerialNumber, s.ProductGuid, s.StockQuantity, StateId = (int?)ps2.StateId, StateCheck = ps2.CheckState }).ToList();
+                            select new { s.SerialNumber, s.ProductGuid, s.StockQuantity }).ToList();
             StringBuilder sb = new StringBuilder();
             foreach (var d in details)
             {
@@ -425,10 +425,6 @@ namespace ZalbeRio.BLL
                 else if (p.StockQuantity <= 0)
                 {
                     sb.AppendFormat("商品{0}不在库，不允许送修。\r\n", p.ProductGuid);
-                }
-                else if (p.StateId.HasValue && p.StateCheck != true)
-                {
-                    sb.AppendFormat("商品{0}当前状态 {1} 未审核，不允许送修。\r\n", p.ProductGuid, ((RepairState)p.StateId.Value).GetStreamName());
                 }
             }
             if (sb.Length > 0)

@@ -108,6 +108,7 @@ namespace ZalbeRio.BLL
                            CheckDt = o.CheckDt,
                            CheckUser = o.CheckUser,
                            IsDeleted = o.Deleted,
+                           Deleted = o.Deleted,
                            DeletedDt = o.DeletedDt,
                            DeletedUser = o.DeletedUser,
                            InWarehouseId = o.InWarehouseId,

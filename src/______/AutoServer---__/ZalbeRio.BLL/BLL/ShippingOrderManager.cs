@@ -61,6 +61,7 @@ namespace ZalbeRio.BLL
                            CreatedUser = o.CreatedUser,
                            UpdatedUser = o.UpdatedUser,
                            Remark = o.Remark,
+                           Deleted = o.Deleted,
                            DeletedDt = o.DeletedDt,
                            DeletedUser = o.DeletedUser
                        };
@@ -109,6 +110,7 @@ namespace ZalbeRio.BLL
                            CreatedUser = o.CreatedUser,
                            UpdatedUser = o.UpdatedUser,
                            Remark = o.Remark,
+                           Deleted = o.Deleted,
                            DetailsId = d.DetailsId,
                            DetailsIndex = d.DetailsIndex,
                            SerialNumber = d.SerialNumber,
