@@ -36,6 +36,62 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
+        /// 已送修（送修单已审核）且尚未返回的产品，供厂商返修单选择
+        /// </summary>
+        public static List<VFullOrderList> GetForCommodity()
+        {
+            var db = DbContextHelper.InsDbContext;
+            var q = from d in db.TSendSupplierOrderDetails
+                    join o in db.TSendSupplierOrder on d.OrderId equals o.OrderId
+                    join s in db.TStockDetails on d.SerialNumber equals s.SerialNumber
+                    join ps in db.TProductState on d.SerialNumber equals ps.SerialNumber into psGroup
+                    from ps2 in psGroup.DefaultIfEmpty()
+                    where !o.Deleted && !d.Deleted && o.CheckState == true && !d.IsReturn
+                    orderby o.OrderId, d.DetailsIndex
+                    select new VFullOrderList
+                    {
+                        OrderId = o.OrderId,
+                        OrderCode = o.OrderCode,
+                        OrderDt = o.OrderDt,
+                        SupplierId = o.SupplierId,
+                        SupplierName = o.SupplierName,
+                        SupplierUser = o.SupplierUser,
+                        SupplierMobile = o.SupplierMobile,
+                        SupplierAddress = o.SupplierAddress,
+                        WarehouseId = o.WarehouseId,
+                        WarehouseName = o.WarehouseName,
+                        DetailsIndex = d.DetailsIndex,
+                        DetailsRemark = d.DetailsRemark,
+                        SendDt = d.SendDt,
+                        WarrantyId = d.WarrantyId,
+                        ServiceLevel = d.ServiceLevel,
+                        ProductConfig = d.ProductConfig,
+                        ProductAddend = d.ProductAddend,
+                        ProductProblems = d.ProductProblems,
+                        ReceiveModeId = d.ReceiveModeId,
+                        SendTimes = d.SendTimes,
+                        StateId = ps2.StateId,
+                        NextStateId = ps2.NextStateId,
+                        PlanCompleteDt = ps2.PlanCompleteDt,
+                        SerialNumber = s.SerialNumber,
+                        ProductGuid = s.ProductGuid,
+                        ProductId = s.ProductId,
+                        ProductName = s.ProductName,
+                        StockQuantity = s.StockQuantity,
+                        Quantity = s.Quantity,
+                        Price = s.Price,
+                        BuyDt = s.BuyDt,
+                        SaleDt = s.SaleDt,
+                        InvoiceNo = s.InvoiceNo,
+                        BarCode = s.BarCode,
+                        GoodType = s.GoodType,
+                        CommodityType = s.CommodityType ?? 1,
+                        ShopId = s.ShopId
+                    };
+            return q.ToList();
+        }
+
+        /// <summary>
         /// 返修单对应的产品列表
         /// </summary>
         public static List<VSupplierReturnOrderList> GetDteailsListByOrderId(int orderId)
