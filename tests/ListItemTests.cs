@@ -17,8 +17,8 @@ namespace Tests
             Assert.Equal("测试版", ProductType.Beta.GetName());
             Assert.Equal(3, VersionType.Advanced.GetValue());
             Assert.Equal("高级版", VersionType.Advanced.GetName());
-            Assert.Equal(-1, ((ProductType)5).GetValue());
-            Assert.Equal("", ((ProductType)5).GetName());
+            Assert.Equal(-1, ((ProductType)50).GetValue());
+            Assert.Equal("", ((ProductType)50).GetName());
         }
 
         [Fact]
@@ -28,7 +28,7 @@ namespace Tests
             Assert.Equal(new[] { 1, 2, 3 }, items.Select(e => e.Value).ToArray());
             Assert.Equal(new[] { "精简版", "标准版", "高级版" }, items.Select(e => e.Name).ToArray());
             Assert.Equal("标准版", items[1].ToString());
-            Assert.Equal(5, ProductType.Trial.GetListItem().Count);
+            Assert.Equal(9, ProductType.Trial.GetListItem().Count);
         }
     }
 }
