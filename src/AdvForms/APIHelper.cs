@@ -4,14 +4,12 @@ using System.Web.Services;
 using DevExpress.XtraEditors;
 using ZalbeRio.Common;
 using DevExpress.XtraCharts;
-using DevExpress.XtraNavBar;
 
 using System.Transactions;
 using DevExpress.XtraBars.Helpers;
 
 using System.IO.Compression;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
 
 
 namespace RaldeRel

@@ -1,13 +1,10 @@
-using DevExpress.Tutorials.Controls;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraRichEdit.API.Native;
 using NPOI.HSSF.Util;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
