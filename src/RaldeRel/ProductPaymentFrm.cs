@@ -12,6 +12,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {

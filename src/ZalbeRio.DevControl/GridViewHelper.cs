@@ -17,7 +17,7 @@ namespace ZalbeRio.DevControlEx
     /// <summary>
     /// 表格控件辅助类
     /// </summary>
-    public static class GridViewHelper
+    public static partial class GridViewHelper
     {
 
         private static void ComboBoxEdit_ParseEditValue(object sender, ConvertEditValueEventArgs e)

@@ -7,13 +7,14 @@ using ZalbeRio.DevControlEx;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
+using RaldeRel;
 
-namespace RaldeRel
+namespace ZalbeRio.DevControlEx
 {
     /// <summary>
     /// 让GridView支持常见的控件模式
     /// </summary>
-    public static class GridViewHelper
+    public static partial class GridViewHelper
     {
         /// <summary>
         /// 将GridView指定列设为文本框，模糊查找

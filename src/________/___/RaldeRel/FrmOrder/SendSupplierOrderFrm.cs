@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Controls;
 
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
 
 
 
