@@ -19,6 +19,15 @@ namespace RaldeRel
 {
     public class CommonHelper
     {
+        /// <summary>
+        /// 权限树中菜单节点的图标（CtrlHelper.IcoImages中的键）
+        /// </summary>
+        public const string EyeImage = nameof(ResImage.view);
+
+        /// <summary>
+        /// 权限树中模块（窗体）节点的图标（CtrlHelper.IcoImages中的键）
+        /// </summary>
+        public const string FormImage = nameof(ResImage.Note);
 
         #region 数据库操作
 

@@ -25,6 +25,17 @@ namespace RaldeRel
 		private DevExpress.XtraEditors.LabelControl lblEnabled;
 		private DevExpress.XtraEditors.LabelControl lblRole;
 
+		public RoleEditFrm()
+		{
+			InitializeComponent();
+		}
+
+		public RoleEditFrm(int id)
+			: base(id)
+		{
+			InitializeComponent();
+		}
+
         protected override string CurrentModuleId 
         {
             get 

@@ -50,6 +50,17 @@ namespace RaldeRel
 
         public event OrderDetailsEditEventHandler DataChanged;
 
+        public SaleOrderSelectSingleHelperFrm()
+        {
+            InitializeComponent();
+        }
+
+        public SaleOrderSelectSingleHelperFrm(Form owner)
+            : this()
+        {
+            Owner = owner;
+        }
+
         protected override string CurrentModuleId
         {
             get
@@ -438,6 +449,7 @@ namespace RaldeRel
             this.tcMain.Size = new System.Drawing.Size(180, 0x1ce);
             this.tcMain.TabIndex = 0;
             this.tcMain.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.tpCategory });
+            this.tcMain.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.tab_SelectedPageChanged);
             this.tpCategory.Controls.Add(this.tvw);
             this.tpCategory.Name = "tpCategory";
             this.tpCategory.Size = new System.Drawing.Size(0xae, 0x1b1);
@@ -449,6 +461,7 @@ namespace RaldeRel
             this.tvw.Name = "tvw";
             this.tvw.Size = new System.Drawing.Size(0xae, 0x1b1);
             this.tvw.TabIndex = 2;
+            this.tvw.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvwLeft_NodeMouseClick);
             this.gc.Cursor = System.Windows.Forms.Cursors.Default;
             this.gc.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gc.Location = new System.Drawing.Point(0, 0x26);

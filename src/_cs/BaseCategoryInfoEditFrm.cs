@@ -17,6 +17,18 @@ namespace RaldeRel
     /// </summary>
     public partial class BaseCategoryInfoEditFrm : BaseSharpCategoryEditFrm
     {
+        public BaseCategoryInfoEditFrm(string moduleId)
+            : base(moduleId)
+        {
+            InitializeComponent();
+        }
+
+        public BaseCategoryInfoEditFrm(string moduleId, int id, int parentId)
+            : base(moduleId, id, parentId)
+        {
+            InitializeComponent();
+        }
+
         #region 事件处理
 
         /// <summary>

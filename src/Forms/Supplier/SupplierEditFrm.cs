@@ -13,6 +13,17 @@ namespace RaldeRel
 {
     public partial class SupplierEditFrm : BaseCommonEditFrm
     {
+        public SupplierEditFrm()
+        {
+            InitializeComponent();
+        }
+
+        public SupplierEditFrm(int id)
+            : base(id)
+        {
+            InitializeComponent();
+        }
+
         protected override string CurrentModuleId
         {
             get

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace RaldeRel
 {
-    public class UserEditFrm : ZalbeRio.BaseCommonEditFrm 
+    public class UserEditFrm : BaseCommonEditFrm 
     {
 
         public UserEditFrm()
@@ -22,6 +22,12 @@ namespace RaldeRel
  
             // 窗体控件初始配置
             EditFrmHelper.InitForm(this);
+        }
+
+        public UserEditFrm(int id)
+            : this()
+        {
+            PrimaryKeyValue = id;
         }
 
         protected override string CurrentModuleId => ModuleID.User;

@@ -31,6 +31,13 @@ namespace RaldeRel
         private DevExpress.XtraEditors.GroupControl gpAll;
         private System.Windows.Forms.TreeView tvwAll;
 
+        public RoleModuleActionEditFrm(TRole roleItem)
+            : base(roleItem.RoleId)
+        {
+            RoleItem = roleItem;
+            InitializeComponent();
+        }
+
         protected override string CurrentModuleId
         {
             get
@@ -40,7 +47,7 @@ namespace RaldeRel
         }
         private void RoleModuleActionEditFrm_Load(object sender, EventArgs e)
         {
-            this.SetFromInfo("角色定义", ResImage.UserGroup32);
+            this.SetFromInfo(this, "角色定义", ResImage.UserGroup32);
         }
 
         private void tvwAll_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -80,7 +87,7 @@ namespace RaldeRel
         {
             this.txtRoleName.Text = RoleItem.RoleName;
             this.tvwAll.Nodes.Clear();
-            this.tvwAll.ImageList = ZalbeRio.Common.CtrlHelper.IcoImages;
+            this.tvwAll.ImageList = CtrlHelper.IcoImages;
             this.tvwAll.CheckBoxes = true;
             this.tvwAll.Nodes.Add("0", "测试用户组", "administartor", "administartor");
 
@@ -223,7 +230,7 @@ namespace RaldeRel
         private void ClickCheckbox()
         {
             this.tvwSelect.Nodes.Clear();
-            this.tvwSelect.ImageList = ZalbeRio.Common.CtrlHelper.IcoImages;
+            this.tvwSelect.ImageList = CtrlHelper.IcoImages;
             this.tvwSelect.Nodes.Add("0", this.RoleItem.RoleName + "(已选权限)", "usergroup", "usergroup");
             UpdateTvwSelectNode(tvwAll.Nodes[0], tvwSelect.Nodes[0]);
             tvwSelect.Nodes[0].Expand();
@@ -279,7 +286,7 @@ namespace RaldeRel
                 }
                 LoadData();
                 string msg = string.Format("内容:{0}/数量：{1}", this.RoleItem.RoleName, count);
-                this.LogWrite(System.Reflection.MethodBase.GetCurrentMethod(), ZalbeRio.BLL.ActionType.Authorize, msg);
+                this.LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ZalbeRio.BLL.ActionType.Authorize, msg);
             }
             catch (Exception ex)
             {

@@ -11,6 +11,16 @@ namespace RaldeRel
 {
     public class CustomerEditFrm : BaseCommonEditFrm
     {
+        public CustomerEditFrm()
+        {
+            InitializeComponent();
+        }
+
+        public CustomerEditFrm(int id)
+            : base(id)
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         ///  当前模块Id

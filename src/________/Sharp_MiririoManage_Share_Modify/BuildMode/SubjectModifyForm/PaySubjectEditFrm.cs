@@ -29,6 +29,14 @@ namespace RaldeRel
         private DevExpress.XtraEditors.LabelControl lblSubject;
         private DevExpress.XtraEditors.CheckEdit chkIsDefault;
 
+        public PaySubjectEditFrm(Subject subject, int id)
+            : base(id)
+        {
+            CurrentSubject = subject;
+            CurrModuleItem = CurrentModuleItem;
+            InitializeComponent();
+        }
+
         #region pInherit
 
         protected override string CurrentModuleId

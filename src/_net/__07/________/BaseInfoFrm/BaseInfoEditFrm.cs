@@ -10,6 +10,18 @@ namespace RaldeRel
     /// </summary>
     public class BaseInfoEditFrm : BaseSharpEditFrm
     {
+        public BaseInfoEditFrm(string moduleId)
+            : base(moduleId)
+        {
+            InitializeComponent();
+        }
+
+        public BaseInfoEditFrm(string moduleId, int id)
+            : base(moduleId, id)
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 设置数据表的主键字段名称
         /// </summary>

@@ -21,6 +21,13 @@ namespace RaldeRel
             InitializeComponent();
         }
 
+        public UserRoleEditFrm(TUser userItem)
+            : base(userItem.UserId)
+        {
+            UserItem = userItem;
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 系统账户
         /// </summary>
