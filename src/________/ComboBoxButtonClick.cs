@@ -1,4 +1,3 @@
-using ZalbeRio.UI.XtraFormBasex;
 using ZalbeRio.Common;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,7 +1,7 @@
 namespace RaldeRel
 {
     /// <summary>
-    /// 授权检查的提示文字
+    /// 授权检查和工具栏按钮的提示文字
     /// </summary>
     public static class GlobalStrings
     {
@@ -19,5 +19,10 @@ namespace RaldeRel
         /// 授权文件无效
         /// </summary>
         public const string LicenseNotValid = "授权文件无效。";
+
+        /// <summary>
+        /// 工具栏按钮没有对应的事件方法
+        /// </summary>
+        public const string NoMethod = " 方法不存在";
     }
 }

@@ -84,7 +84,7 @@ namespace RaldeRel
                         }
                         catch
                         {
-                            sb.AppendLine(method + Global.NoMethod);
+                            sb.AppendLine(method + GlobalStrings.NoMethod);
                         }
                     }
 
