@@ -29,12 +29,17 @@ namespace RaldeRel
         private DevExpress.XtraEditors.LabelControl lblSubject;
         private DevExpress.XtraEditors.CheckEdit chkIsDefault;
 
-        public PaySubjectEditFrm(Subject subject, int id)
-            : base(id)
+        public PaySubjectEditFrm()
         {
-            CurrentSubject = subject;
             CurrModuleItem = CurrentModuleItem;
             InitializeComponent();
+        }
+
+        public PaySubjectEditFrm(Subject subject, int id)
+            : this()
+        {
+            CurrentSubject = subject;
+            PrimaryKeyValue = id;
         }
 
         #region pInherit
