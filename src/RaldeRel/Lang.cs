@@ -24,5 +24,25 @@ namespace RaldeRel
         /// 自动编号
         /// </summary>
         public const string AutoCode = "自动编号";
+
+        /// <summary>
+        /// 客户密码：{0}密码
+        /// </summary>
+        public const string GetLang_1001 = "客户的网站登录密码：{0}";
+
+        /// <summary>
+        /// 客户没有密码
+        /// </summary>
+        public const string GetLang_1002 = "客户还没有设置网站登录密码。";
+
+        /// <summary>
+        /// 密码修改成功
+        /// </summary>
+        public const string GetLang_1003 = "密码修改成功。";
+
+        /// <summary>
+        /// 密码修改失败
+        /// </summary>
+        public const string GetLang_1004 = "密码修改失败。";
     }
 }
