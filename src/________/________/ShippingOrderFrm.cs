@@ -170,7 +170,7 @@ namespace RaldeRel
             {
                 Frm = new DataHelperFrm(ModuleID.SupplierHelper, "");
             }
-            Frm.SelectItemChanged += new DataSelectEventHandler(GetData);
+            Frm.OnSelectChanged += new DataSelectEventHandler(GetData);
             Frm.ShowDialog();
 
             LoadReceiveCompanyData(CurrentObjectType);
@@ -195,7 +195,7 @@ namespace RaldeRel
             {
                 Frm = new DataHelperFrm(ModuleID.SupplierHelper, "");
             }
-            Frm.SelectItemChanged += new DataSelectEventHandler(GetData);
+            Frm.OnSelectChanged += new DataSelectEventHandler(GetData);
             Frm.ShowDialog();
 
             LoadSendCompanyData(CurrentObjectType);
