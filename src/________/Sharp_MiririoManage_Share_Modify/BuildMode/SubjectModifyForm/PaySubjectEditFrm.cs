@@ -29,6 +29,19 @@ namespace RaldeRel
         private DevExpress.XtraEditors.LabelControl lblSubject;
         private DevExpress.XtraEditors.CheckEdit chkIsDefault;
 
+        public PaySubjectEditFrm()
+        {
+            CurrModuleItem = CurrentModuleItem;
+            InitializeComponent();
+        }
+
+        public PaySubjectEditFrm(Subject subject, int id)
+            : this()
+        {
+            CurrentSubject = subject;
+            PrimaryKeyValue = id;
+        }
+
         #region pInherit
 
         protected override string CurrentModuleId
