@@ -59,6 +59,11 @@ namespace RaldeRel
         }
         #endregion
         #region 窗体加载
+        public BaseListFrm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 窗体加载
         /// </summary>

@@ -20,6 +20,11 @@ namespace RaldeRel
     /// </summary>
     public class BaseQueryFrm : BaseFrm
     {
+        public BaseQueryFrm()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         protected DevExpress.XtraEditors.GroupControl gpMain;
         protected DevExpress.XtraEditors.SimpleButton btnClear;

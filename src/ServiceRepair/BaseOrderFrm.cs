@@ -7,11 +7,36 @@ using ZalbeRio.DevControlEx;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using DevExpress.XtraGrid.Views.Grid;
+using CheckState = System.Windows.Forms.CheckState;
 namespace RaldeRel {
     public class BaseOrderFrm : BaseListFrm {
         protected string SerialNumber;
         protected CRKType _CRKType;
         protected RepairState State;
+
+        //工具栏按钮名称（由TToolBar生成的按钮名为 barItem_+名称）
+        protected const string btnFind = "barItem_Query";
+        protected const string btnCheck = "barItem_CheckYes";
+        protected const string btnRegulate = "barItem_Modify";
+        protected const string btnSave = "barItem_Update";
+        protected const string btnEdit = "barItem_Cancel";
+        protected const string btBill = "barItem_Add";
+        protected const string btnDelete = "barItem_Delete";
+        protected const string btnCopyLast = "barItem_CheckNo";
+        protected const string btnChangeProduct = "barItem_Exchange";
+        protected const string btnImport = "barItem_Import";
+        protected const string btnExit = "barItem_Close";
+        protected const string btnPrint = "barItem_Print";
+        protected const string btnBillDelete = "barItem_DeleteRow";
+        protected const string btnProductDetails = "barItem_ProductDetails";
+        protected const string btnComplete = "barItem_Complete";
+        protected const string btnBillPrint = "barItem_PrintProductGuid";
+        protected const string btnNotRepair = "barItem_NotRepair";
+        protected const string btnRepair = "barItem_AddRepairItem";
+
+        public BaseOrderFrm() {
+            InitializeComponent();
+        }
 
         private void BaseOrderFrm_Load(object sender, EventArgs e) {
         }

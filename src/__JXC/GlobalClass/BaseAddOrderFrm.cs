@@ -13,6 +13,11 @@ namespace RaldeRel
 
     public class BaseAddOrderFrm : BaseOrderFrm
     {
+        public BaseAddOrderFrm()
+        {
+            InitializeComponent();
+        }
+
         protected List<VCRKOrderList> ExchangeItems;
 
         protected List<VProductFee> FeeOrderItems;

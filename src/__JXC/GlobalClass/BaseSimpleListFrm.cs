@@ -5,6 +5,11 @@ namespace RaldeRel
 {
     public class BaseSimpleListFrm : BaseListFrm
     {
+        public BaseSimpleListFrm()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
 
         private void BaseSimpleListFrm_Load(object sender, System.EventArgs e)

@@ -20,6 +20,12 @@ namespace RaldeRel
             InitializeComponent();
         }
 
+        public ReportViewerFrm(ZalbeRio.Data.TModule moduleItem)
+            : this()
+        {
+            ModuleItem = moduleItem;
+        }
+
         private void ReportViewerFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, ModuleItem.Title + "管理", null);

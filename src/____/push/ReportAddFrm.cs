@@ -14,6 +14,20 @@ namespace RaldeRel
         private string SourceFileName = "";
         private ZalbeRio.Data.TModule CurrentModuleItem = null;
         private int? ReportId = null; //如果为null则是增加，不为null则为修改
+
+        public ReportAddFrm(ZalbeRio.Data.TModule moduleItem, string sourceFileName)
+        {
+            InitializeComponent();
+            CurrentModuleItem = moduleItem;
+            SourceFileName = sourceFileName;
+        }
+
+        public ReportAddFrm(ZalbeRio.Data.TModule moduleItem, int reportId)
+        {
+            InitializeComponent();
+            CurrentModuleItem = moduleItem;
+            ReportId = reportId;
+        }
         private DataChangedEventHandler bak;
         public event DataChangedEventHandler DataChanged
         {

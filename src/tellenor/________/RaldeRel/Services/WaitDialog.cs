@@ -6,7 +6,7 @@ namespace RaldeRel
     /// <summary>
     /// 等待对话框
     /// </summary>
-    public class WaitDialog
+    public class WaitDialog : System.IDisposable
     {
         private WaitDialogForm dlg;
 
@@ -67,6 +67,14 @@ namespace RaldeRel
         {
             dlg.Close();
             dlg.Dispose();
+        }
+
+        /// <summary>
+        /// 用完即关闭对话框
+        /// </summary>
+        public void Dispose()
+        {
+            Close();
         }
     }
 }
