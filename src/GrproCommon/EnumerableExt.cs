@@ -103,6 +103,25 @@ namespace ZalbeRio.Common
         }
 
         /// <summary>
+        /// 查询是否有任何记录
+        /// </summary>
+        public static bool AnyExt<T>(this IQueryable<T> src)
+        {
+            return src.Any();
+        }
+
+        /// <summary>
+        /// 对每一项执行操作
+        /// </summary>
+        public static void ForEachExt<T>(this IEnumerable<T> src, Action<T> action)
+        {
+            foreach (var item in src.ToList())
+            {
+                action(item);
+            }
+        }
+
+        /// <summary>
         /// 按名称取配置项的值，没有该项时为 null
         /// </summary>
         public static string Get(this List<ZalbeRio.Data.CacheSettingItem> items, string name)

@@ -44,6 +44,10 @@ namespace ZalbeRio.Data
         public string ShopName { get; set; }
         public int ShopId { get; set; }
         public bool IsRepairUser { get; set; }
+        public string RoleIds { get; set; }
+        public double DepartmentCode { get; set; }
+        public string RankCode { get; set; }
+        public Nullable<int> UserManager { get; set; }
     
         public virtual TBaseCategoryInfo TBaseCategoryInfo { get; set; }
         public virtual ICollection<TUserImageMapping> TUserImageMapping { get; set; }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Data.Entity.Migrations;
 using System.Web;
 
 namespace ZalbeRio.BLL
@@ -84,6 +85,24 @@ namespace ZalbeRio.BLL
                 return (from l in db.TUser
                         where user.Select(e => e.Value).Contains(l.UserId)
                         select new MyListItem(l.UserId, l.UserName)).ToList();
+            }
+        }
+
+        /// <summary>
+        /// 取得某结构中用户的下属（Value 为下属的用户ID）
+        /// </summary>
+        /// <param name="superiorTypeId">结构类型</param>
+        /// <param name="userId">上级用户ID</param>
+        private static List<MyListItem> GetStructureList(int superiorTypeId, int userId)
+        {
+            using (var db = new MyEntities(true))
+            {
+                return (from s in db.TUserSuperior
+                        join u in db.TUser on s.UserId equals u.UserId
+                        where s.SuperiorTypeId == superiorTypeId && s.SuperiorId == userId
+                        orderby s.Level
+                        select new { u.UserId, u.UserName }).ToList()
+                        .Select(e => new MyListItem(e.UserId, e.UserName)).ToList();
             }
         }
 
@@ -174,14 +193,14 @@ namespace ZalbeRio.BLL
                 if (item.UserId == 0) item.UserId = db.TUser.AnyExt() ? db.TUser.Max(e => e.UserId) + 1 : 1101;
                 db.TUser.AddOrUpdate(item);
 
-                var usRs = db.TUserRoleShip.Where(a => a.UserId == item.UserId).ToList();
-                db.TUserRoleShip.RemoveRange(usRs);
+                var usRs = db.TUserRoleMapping.Where(a => a.UserId == item.UserId).ToList();
+                db.TUserRoleMapping.RemoveRange(usRs);
                 if (roleId != null)
                 {
                     foreach (var id in roleId)
                     {
-                        var ship = new TUserRoleShip() { RoleId = id, UserId = item.UserId };
-                        db.TUserRoleShip.Add(ship);
+                        var ship = new TUserRoleMapping() { RoleId = id, UserId = item.UserId };
+                        db.TUserRoleMapping.Add(ship);
                     }
                 }
 

@@ -11,6 +11,7 @@ namespace ZalbeRio.Data
         public string Remark { get; set; }
         public bool Enabled { get; set; }
         public bool IsSystem { get; set; }
+        public bool IsTop { get; set; }
     
         public virtual ICollection<TRoleModuleActionMapping> TRoleModuleActionMapping { get; set; }
         public virtual ICollection<TUserRoleMapping> TUserRoleMapping { get; set; }

@@ -17,5 +17,6 @@ namespace ZalbeRio.Data
         public int LoginTimes { get; set; }
         public int ActionTypeId { get; set; }
         public System.DateTime LastWorkDt { get; set; }
+        public string UserCode { get; set; }
     }
 }
