@@ -10,6 +10,16 @@ namespace RaldeRel
         /// </summary>
         public static bool IsCurrentStartPage = true;
 
+        /// <summary>
+        /// 取得显示的标签文字：有标签时用标签，否则用标签编号
+        /// </summary>
+        /// <param name="labelId">标签编号</param>
+        /// <param name="label">标签</param>
+        public static string GetLabelText(string labelId, string label)
+        {
+            return StrExt.HasValue(label) ? label : labelId;
+        }
+
 
         /// <summary>
         /// 稍后制作返修报价单时间（秒）

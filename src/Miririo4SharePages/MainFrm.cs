@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZalbeRio;
@@ -14,6 +15,7 @@ namespace RaldeRel
     /// </summary>
     public partial class MainFrm : DevExpress.XtraBars.Ribbon.RibbonForm 
     {
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(MainFrm));
         private XtraForm StartFrm;
         private DateTime TB_OrderState_LastDateTime;
         private DateTime TB_CustomerInfo_LastDateTime;
@@ -102,9 +104,9 @@ namespace RaldeRel
             dockNav.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
             tsStockAlarm.Visibility = BarItemVisibility.Never;
             BarHelper.SetToolTipText(tsStockAlarm, ExStr.Get("Stock_Alarm"), ExStr.Get("Commodity_Stock"));
-            tsShopInfo.Caption = PosInfo.WebDataBase.Replace(".com", "");
-            tsDatabaseInfo.Caption = DataLoader.ConnectionString.GetDictItem("Data Source");
-            tsLoginInfo.Caption = StaffCache.Instance.LoginStaffNamesForDisplay();
+            tsShopInfo.Caption = ProductItem.DatabaseName.Replace(".com", "");
+            tsDatabaseInfo.Caption = new System.Data.SqlClient.SqlConnectionStringBuilder(ZalbeRio.Data.DbContextHelper.InsDbContext.Database.Connection.ConnectionString).DataSource;
+            tsLoginInfo.Caption = UserManager.CurrentUser.UserName;
         }
 
         private void MainFrm_Load(object sender, EventArgs e)
@@ -113,7 +115,7 @@ namespace RaldeRel
             try
             {
                 string sMsg = string.Empty;
-                if (ProductType == ZalbeRio.Data.ProductType.Beta)
+                if (ProductItem.Type == ZalbeRio.Data.ProductType.Beta)
                 {
                     sMsg = ExStr.Get("Test_Version");
                 }
@@ -137,15 +139,15 @@ namespace RaldeRel
                     return;
                 }
                 CreatedMainMenu();
-                tsLoginInfo.Caption = ExStr.Get("Login_Info") + StaffCache.Instance.LoginStaffNamesForDisplay();
-                tsShopInfo.Caption = ExStr.Get("Data_Shop") + StaffCache.Instance.GetShopName();
+                tsLoginInfo.Caption = ExStr.Get("Login_Info") + UserManager.CurrentUser.UserName;
+                tsShopInfo.Caption = ExStr.Get("Data_Shop") + UserManager.CurrentUser.ShopName;
                 LoadLeftNavbar(true, false);
 
             }
             finally
             {
                 wd.Close();
-                if (SettingCache.Instance.GetSetting<bool>(LoginFrm.ShowTipSettingName, true))
+                if (ZalbeRio.Common.Utils.ToBool(JsonConfigType.Setting.Get(LoginFrm.ShowTipSettingName), true))
                     ShowStartPage();
                 ShowTip();
                 ShowUseTimes();
@@ -182,8 +184,52 @@ namespace RaldeRel
             {
                 return;
             }
-            SynCache.Instance.SetSetting(SettingName.TB_OrderState_LastDateTime, DateTime.Now);
+            JsonConfigType.Setting.Update(SettingName.TB_OrderState_LastDateTime, DateTime.Now.ToString());
             DoSynProduct();
+        }
+
+        /// <summary>
+        /// 是否同步商品的维修状态（系统设置中启用了同步）
+        /// </summary>
+        private bool CanSynRemindProductState()
+        {
+            return ZalbeRio.Common.Utils.ToBool(JsonConfigType.Setting.Get(SettingName.TB_OrderState_Enabled), false);
+        }
+
+        /// <summary>
+        /// 检查登录的数据库：连接不上或还没有建好（没有菜单数据）时返回 true，需要创建并升级数据库
+        /// </summary>
+        private bool InitLogonDatabase()
+        {
+            try
+            {
+                return !MenuManager.GetMenu().Any();
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex.Message, ex);
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 加载基础配置：系统参数、模块、当前门店的导航任务数据；失败时提示并返回 false
+        /// </summary>
+        private bool LoadBaseConfig()
+        {
+            try
+            {
+                ZalbeRio.Config.ConfigManager.GetAllSettingFromCache();
+                ModuleManager.GetCacheList();
+                SystemManager.InitUpdateData();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex.Message, ex);
+                ZalbeRio.Common.Utils.MsgBox("加载基础配置失败：" + ex.Message, ZalbeRio.Common.MsgType.Error);
+                return false;
+            }
         }
 
         private void DoSynProduct()
@@ -235,7 +281,7 @@ namespace RaldeRel
 
         private void SetSynInfo()
         {
-            bool syn = SettingCache.Instance.GetSetting<bool>(SettingName.TB_OrderState_Enabled, false);
+            bool syn = ZalbeRio.Common.Utils.ToBool(JsonConfigType.Setting.Get(SettingName.TB_OrderState_Enabled), false);
             int OrderCount;
             int ProductCount;
             SynManager.GetSynInfo(out OrderCount, out ProductCount);
@@ -250,7 +296,7 @@ namespace RaldeRel
                 return;
             }
             TB_CustomerInfo_LastDateTime = DateTime.Now;
-            SynCache.Instance.SetSetting(SettingName.TB_CustomerInfo_LastDateTime, DateTime.Now);
+            JsonConfigType.Setting.Update(SettingName.TB_CustomerInfo_LastDateTime, DateTime.Now.ToString());
             DoSynCustomer();
         }
 
@@ -288,7 +334,7 @@ namespace RaldeRel
                 List<Guid> SynList = CustomerManager.GetNotSynList(10);
                 foreach (var info in SynList)
                 {
-                    SynCustomerByGuid(info);
+                    DataServiceHelper.BXCustomerInfo(info);
                 }
             }
             catch
@@ -307,7 +353,7 @@ namespace RaldeRel
                 return;
             }
             TB_BXOrder_LastDateTime = DateTime.Now;
-            SynCache.Instance.SetSetting(SettingName.TB_BXOrder_LastDateTime, DateTime.Now);
+            JsonConfigType.Setting.Update(SettingName.TB_BXOrder_LastDateTime, DateTime.Now.ToString());
             DoSynCustomerBXOrder();
         }
 
@@ -342,7 +388,7 @@ namespace RaldeRel
         {
             try
             {
-                SynBXManager.SynALLBXRepairOrder();
+                DataServiceHelper.SynCustomerRepairOrderList();
             }
             catch
             {

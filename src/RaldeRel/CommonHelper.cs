@@ -274,6 +274,20 @@ namespace RaldeRel
         }
 
         /// <summary>
+        /// 把已创建的窗体作为主窗体的选项卡打开（没有主窗体时直接显示）
+        /// </summary>
+        /// <param name="frm">要打开的窗体</param>
+        public static void CreateMDIForm(Form frm)
+        {
+            Form parentFrm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsMdiContainer);
+            if (parentFrm != null && parentFrm != frm)
+            {
+                frm.MdiParent = parentFrm;
+            }
+            frm.Show();
+        }
+
+        /// <summary>
         /// 创建主窗体
         /// </summary>
         /// <param name="frmName">窗体名称</param>

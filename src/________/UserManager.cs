@@ -42,7 +42,7 @@ namespace ZalbeRio.BLL
         {
             using (var db = new MyEntities(true))
             {
-                var isTop = (from r in db.TRole where r.RoleId == roleId select r.IsTop).Cast<bool?>().FirstOrDefault();
+                var isTop = (from r in db.TRole where r.RoleId == roleId select r.IsSystem).Cast<bool?>().FirstOrDefault();
                 if (isTop == true)
                 {
                     return (from l in db.TUser
@@ -63,7 +63,7 @@ namespace ZalbeRio.BLL
             if (roleId.Count == 0) return new List<MyListItem>();
             using (var db = new MyEntities(true))
             {
-                var isTop = (from r in db.TRole where roleId.Contains(r.RoleId) select r.IsTop).Cast<bool?>().FirstOrDefault();
+                var isTop = (from r in db.TRole where roleId.Contains(r.RoleId) select r.IsSystem).Cast<bool?>().FirstOrDefault();
                 if (isTop == true)
                 {
                     return (from l in db.TUser

@@ -94,6 +94,23 @@ namespace RaldeRel
             this.tmrSynCustomer = new System.Windows.Forms.Timer(this.components);
             this.tmrSynBXRepairOrder = new System.Windows.Forms.Timer(this.components);
             this.tmrTaskCount = new System.Windows.Forms.Timer(this.components);
+            this.btn_XFG = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_BDCX = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_CGDD = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_LYSD = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_SkinImagePicker = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_DCGL = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_XSCK = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_BigIconList = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_ManageMore = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_SchedulingMore = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_StaffPerformance = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_IQC = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_LYTJ = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_BGLRJL = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_DouBao = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_StandardSetting = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_OrderPage = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.ribMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tpMdiMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barMain)).BeginInit();
@@ -674,6 +691,74 @@ namespace RaldeRel
             this.tmrTaskCount.Interval = 30000;
             this.tmrTaskCount.Tick += new System.EventHandler(this.tmrTaskCount_Tick);
             // 
+            // btn_XFG
+            // 
+            this.btn_XFG.Name = "btn_XFG";
+            // 
+            // btn_BDCX
+            // 
+            this.btn_BDCX.Name = "btn_BDCX";
+            // 
+            // btn_CGDD
+            // 
+            this.btn_CGDD.Name = "btn_CGDD";
+            // 
+            // btn_LYSD
+            // 
+            this.btn_LYSD.Name = "btn_LYSD";
+            // 
+            // btn_SkinImagePicker
+            // 
+            this.btn_SkinImagePicker.Name = "btn_SkinImagePicker";
+            // 
+            // btn_DCGL
+            // 
+            this.btn_DCGL.Name = "btn_DCGL";
+            // 
+            // btn_XSCK
+            // 
+            this.btn_XSCK.Name = "btn_XSCK";
+            // 
+            // btn_BigIconList
+            // 
+            this.btn_BigIconList.Name = "btn_BigIconList";
+            // 
+            // btn_ManageMore
+            // 
+            this.btn_ManageMore.Name = "btn_ManageMore";
+            // 
+            // btn_SchedulingMore
+            // 
+            this.btn_SchedulingMore.Name = "btn_SchedulingMore";
+            // 
+            // btn_StaffPerformance
+            // 
+            this.btn_StaffPerformance.Name = "btn_StaffPerformance";
+            // 
+            // btn_IQC
+            // 
+            this.btn_IQC.Name = "btn_IQC";
+            // 
+            // btn_LYTJ
+            // 
+            this.btn_LYTJ.Name = "btn_LYTJ";
+            // 
+            // btn_BGLRJL
+            // 
+            this.btn_BGLRJL.Name = "btn_BGLRJL";
+            // 
+            // btn_DouBao
+            // 
+            this.btn_DouBao.Name = "btn_DouBao";
+            // 
+            // btn_StandardSetting
+            // 
+            this.btn_StandardSetting.Name = "btn_StandardSetting";
+            // 
+            // btn_OrderPage
+            // 
+            this.btn_OrderPage.Name = "btn_OrderPage";
+            // 
             // MainFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -710,5 +795,23 @@ namespace RaldeRel
         }
 
         #endregion
+
+        private DevExpress.XtraBars.BarButtonItem btn_XFG;
+        private DevExpress.XtraBars.BarButtonItem btn_BDCX;
+        private DevExpress.XtraBars.BarButtonItem btn_CGDD;
+        private DevExpress.XtraBars.BarButtonItem btn_LYSD;
+        private DevExpress.XtraBars.BarButtonItem btn_SkinImagePicker;
+        private DevExpress.XtraBars.BarButtonItem btn_DCGL;
+        private DevExpress.XtraBars.BarButtonItem btn_XSCK;
+        private DevExpress.XtraBars.BarButtonItem btn_BigIconList;
+        private DevExpress.XtraBars.BarButtonItem btn_ManageMore;
+        private DevExpress.XtraBars.BarButtonItem btn_SchedulingMore;
+        private DevExpress.XtraBars.BarButtonItem btn_StaffPerformance;
+        private DevExpress.XtraBars.BarButtonItem btn_IQC;
+        private DevExpress.XtraBars.BarButtonItem btn_LYTJ;
+        private DevExpress.XtraBars.BarButtonItem btn_BGLRJL;
+        private DevExpress.XtraBars.BarButtonItem btn_DouBao;
+        private DevExpress.XtraBars.BarButtonItem btn_StandardSetting;
+        private DevExpress.XtraBars.BarButtonItem btn_OrderPage;
     }
 }

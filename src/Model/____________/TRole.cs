@@ -11,7 +11,6 @@ namespace ZalbeRio.Data
         public string Remark { get; set; }
         public bool Enabled { get; set; }
         public bool IsSystem { get; set; }
-        public bool IsTop { get; set; }
     
         public virtual ICollection<TRoleModuleActionMapping> TRoleModuleActionMapping { get; set; }
         public virtual ICollection<TUserRoleMapping> TUserRoleMapping { get; set; }

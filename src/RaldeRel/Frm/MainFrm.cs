@@ -137,7 +137,7 @@ namespace RaldeRel
             StartFrm.MdiParent = this;
             StartFrm.Show();
             StartFrm.BringToFront();
-            ShowTabTitle("33660", Resources.start);
+            ShowTabTitle(ExStr.Get("Start_Page"), Properties.Resources.start);
             page = tpMdiMain.Pages[StartFrm];
             if (page != null)
             {
@@ -145,7 +145,7 @@ namespace RaldeRel
                 page.AllowGlyphSkinning = DefaultBoolean.False;
                 page.PageVisible = false;
             }
-            if (BaseFrm.CurrentProductType == ZalbeRio.Data.ProductType.Development || BaseFrm.IsDeveloper)
+            if (ProductItem.Type == ZalbeRio.Data.ProductType.Development || BaseFrm.IsDeveloper)
             {
                 ShowDevPage();
             }
@@ -171,7 +171,7 @@ namespace RaldeRel
         /// </summary>
         private void ShowTip()
         {
-            if (BaseFrm.CurrentProductType == ZalbeRio.Data.ProductType.Web)
+            if (ProductItem.Type == ZalbeRio.Data.ProductType.Web)
             {
                 FormUtil.ShowFormWithFadeEffect(new WebVersionFrm(), this);
             }
@@ -197,29 +197,45 @@ namespace RaldeRel
             ribMain.Pages.Clear();
             foreach (TMainMenu item in MenuManager.GetMenu())
             {
-                if (!GetPageEnabled(item.ListClass) || !HideGroup(item.ListClass))
+                if (!GetPageEnabled(item.MenuId) || !HideGroup(item.MenuId))
                 {
                     continue;
                 }
                 page = new RibbonPage();
-                page.Text = FormItem.GetLabelText("33672", item.Label);
+                page.Text = FormItem.GetLabelText("33672", item.Title);
                 page.Name = item.Name;
-                page.Tag = item.ListClass;
+                page.Tag = item.MenuId;
                 ribMain.Pages.Add(page);
                 CreateMenuGroup(page);
             }
             ribMain.AutoHideEmptyItems = true;
         }
 
+        /// <summary>
+        /// 主菜单页在当前版本中是否可用
+        /// </summary>
+        private bool GetPageEnabled(int menuId)
+        {
+            return CommonHelper.IsMappingVersionType(menuId);
+        }
+
+        /// <summary>
+        /// 是否显示主菜单页的分组：页下有当前用户可以查看的模块
+        /// </summary>
+        private bool HideGroup(int menuId)
+        {
+            return MenuManager.GetModuleByCacheMenuId(menuId).Any(e => UserManager.IsAuthority(e.ModuleId, ActionType.View));
+        }
+
         private void CreateMenuGroup(RibbonPage page)
         {
             RibbonPageGroup group = null;
-            foreach (TMenuGroup item in MenuManager.GetGroup(page.Text.Substring(0)))
+            foreach (TMenuGroup item in MenuManager.GetGroup((int)page.Tag))
             {
                 group = new RibbonPageGroup();
-                group.Text = FormItem.GetLabelText("33684", item.Label);
+                group.Text = FormItem.GetLabelText("33684", item.Title);
                 group.Name = item.Name;
-                group.Tag = item.ListClass;
+                group.Tag = item.GroupId;
                 group.AllowMinimize = false;
                 page.Groups.Add(group);
                 CreateMenuBarItem(group);

@@ -45,12 +45,11 @@ namespace RaldeRel
                         }
                         else
                         {
-                            MsgHelper.ShowMsg("未找到相关程序！", MsgType.Error);
+                            Utils.MsgBox("未找到相关程序！", MsgType.Error);
                         }
                         break;
                     case "SelfRepairOrderExpress":                  //重新登录
                         LoginFrm f = new LoginFrm();
-                        CommonHelper.CreateMDIForm(f);
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             ModuleManager.ClearCache();
@@ -59,25 +58,25 @@ namespace RaldeRel
                         }
                         break;
                     case "ViewUpdateHistory":                       //查看更新历史
-                        OpenUrl(ProductItem.WebVersionUrl);
+                        Utils.OpenBrowser(ProductItem.WebVersionUrl);
                         break;
                     case "UpdateHelp":                              //更新帮助
-                        OpenUrl(ProductItem.WebQueryOrderUrl);
+                        Utils.OpenBrowser(ProductItem.WebQueryOrderUrl);
                         break;
                     case "UpdateNewVersion":                        //检查更新
-                        OpenUrl(ProductItem.WebSite);
+                        Utils.OpenBrowser(ProductItem.WebSite);
                         break;
                     case "Undef":                                   //未定义的
-                        MsgHelper.ShowMsg("该功能尚未开放，期待您的使用！");
+                        Utils.MsgBox("该功能尚未开放，期待您的使用！");
                         break;
                     case "Help":                                    //帮助
-                        OpenUrl(ProductItem.HelpUrl);
+                        Utils.OpenBrowser(ProductItem.HelpUrl);
                         break;
                     case "QQ":                                      //问题反馈
                         Process.Start(ProductItem.QQ);
                         break;
                     case "Start":                                   //起始页
-                        CommonHelper.CreateMDIForm(new StartBetaFrm());
+                        ShowStartPage();
                         break;
                     case "LoginOut":                            //退出系统
                         ExitSystem();
@@ -108,7 +107,7 @@ namespace RaldeRel
                     XtraMdiTabPage curPage = (XtraMdiTabPage)tpMdiMain.Pages[i];
 
                     //检查是否有相同的Form
-                    string tagName = (string)CommonHelper.GetTag(curPage.MdiChild.Tag, "");
+                    string tagName = Utils.ObjectToString(curPage.MdiChild.Tag, "");
 
                     //菜单下的特定窗体
                     if (tagName == "MenuAppConfig" && menuName == "AppConfig")
@@ -157,22 +156,22 @@ namespace RaldeRel
                     CommonHelper.CreateMDIForm(moduleId, this);
                 }
 
-                TModule module = ModuleManager.GetCacheList().Where(item => item.ModuleOID == moduleId).FirstOrDefault();
+                TModule module = ModuleManager.GetCacheList().Where(item => item.ModuleId == moduleId).FirstOrDefault();
                 if (module != null)
                 {
-                    ShowTabTitle(module.ModuleName, Properties.Resources.TabIcon);
+                    ShowTabTitle(module.Title, Properties.Resources.TabIcon);
                 }
             }
             catch (Exception ex)
             {
-                MsgHelper.ShowMsg("菜单配置错误，错误描述：" + Environment.NewLine + ex.Message, 
+                Utils.MsgBox("菜单配置错误，错误描述：" + Environment.NewLine + ex.Message, 
                     MsgType.Error);
             }
         }
 
         private void ExitSystem(FormClosingEventArgs e = null)
         {
-            if (MsgHelper.ShowMsg("您确定要退出吗？", MsgType.Ask))
+            if (Utils.MsgBox("您确定要退出吗？", MsgType.Ask))
             {
                 if (e != null)
                 {
@@ -190,10 +189,10 @@ namespace RaldeRel
 
         private void btnSkins_GalleryItemClick(object sender, GalleryItemClickEventArgs e)
         {
-            string skinName = (string)CommonHelper.GetTag(e.Item.Tag, string.Empty);
+            string skinName = Utils.ObjectToString(e.Item.Tag, string.Empty);
             if (!string.IsNullOrEmpty(skinName))
             {
-                JsonConfigHelper.UpdateProperty(
+                JsonExtensions.Update(
                     JsonConfigType.Setting, SettingName.SkinName, 
                     skinName);
             }       
@@ -310,13 +309,13 @@ namespace RaldeRel
             string s = "";
             DateTime bd;
 
-            if (ConnectHelper.ProductType == ProductType.Beta)
+            if (ProductItem.Type == ProductType.Beta)
             {
-                if (ConnectHelper.GetBetaBeginDate() != null)
+                if (ProductItem.BetaInfo != null)
                 {
                     this.tsUseTimes.Visibility = BarItemVisibility.Always;
 
-                    bd = ConnectHelper.GetBetaBeginDate().Value;
+                    bd = ProductItem.BetaInfo.RegeDt;
                     bd = bd.AddDays(31);
 
                     TimeSpan outDate = bd.Subtract(DateTime.Now);

@@ -1,7 +1,9 @@
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using ZalbeRio.Api.Data;
 
 namespace ZalbeRio.BLL
 {
@@ -37,6 +39,47 @@ namespace ZalbeRio.BLL
         }
 
 
+
+        /// <summary>
+        /// 取得还没有上传的商品维修状态（最早的 topCount 条）
+        /// </summary>
+        public static List<DBSynProductState> GetNotSynProductList(int topCount)
+        {
+            var dbContext = (ServiceDBEntities)DbContextHelper.InsDbContext;
+            return dbContext.TProductRepairStateMapping
+                .Where(c => c.IsUpload != true && c.StateId > 0)
+                .OrderBy(c => c.StartWorkDt)
+                .Take(topCount)
+                .ToList()
+                .Select(c => new DBSynProductState
+                {
+                    PStateId = Guid.Parse(c.StateGuid),
+                    ProductGuid = c.SerialNumber,
+                    StateId = c.StateId,
+                    StateName = c.StateName,
+                    Remark = c.Remark,
+                    CreatedDt = c.StartWorkDt,
+                    UpdatedDt = c.StartWorkDt,
+                    UpdatedUser = c.CreatedUser,
+                    UploadDt = c.UploadDt,
+                    ShipCompanyCode = c.ShippingCompanyCode,
+                    ShippingOrderCode = c.ShippingOrderCode,
+                })
+                .ToList();
+        }
+
+        /// <summary>
+        /// 上传一条商品维修状态，成功后标记为已上传：成功返回 1，否则返回 0
+        /// </summary>
+        public static int SynDBProductState(DBSynProductState item)
+        {
+            var result = RaldeRel.DataServiceHelper.SynProductState(item);
+            if (result == null || result.Code != 1)
+            {
+                return 0;
+            }
+            return UpdateIsUpload(item.PStateId.ToString()).Code == 1 ? 1 : 0;
+        }
 
         public static ReturnInfo UpdateIsUpload(string stateGuid)
         {

@@ -9,8 +9,8 @@ namespace ZalbeRio.BLL
 {
     public class LoginUserManager : BaseManager
     {
-        static readonly string CacheName;
-        static string FileName;
+        static readonly string CacheName = "LoginUser_{0}";
+        static string FileName = "LoginUser";
         /// <summary>
         /// 缓存对象文件所在目录
         /// </summary>
@@ -18,7 +18,7 @@ namespace ZalbeRio.BLL
         {
             get
             {
-                return System.Windows.Forms.Application.StartupPath + "ConfigCache/";
+                return System.Windows.Forms.Application.StartupPath + "/ConfigCache/";
             }
         }
 

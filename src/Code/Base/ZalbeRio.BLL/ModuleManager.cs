@@ -65,6 +65,14 @@ namespace ZalbeRio.BLL
 
 
         /// <summary>
+        /// 清除模块缓存（重新登录后重新读取）
+        /// </summary>
+        public static void ClearCache()
+        {
+            MyCache.Remove(Cache_ALL_List);
+        }
+
+        /// <summary>
         /// 获取帮助文档地址URL
         /// </summary>
         public static string GetHelpUrl(string moduleId)

@@ -238,13 +238,13 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetTaskCountInterval()
         {
-            return SettingHelper.TaskCount_Interval;
+            return ZalbeRio.Common.Utils.ToInt(ZalbeRio.BLL.JsonConfigType.Setting.Get(ZalbeRio.BLL.SettingName.FastFreshTime), 10);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetTaskCountLastDateTime()
         {
-            return SettingHelper.TaskCount_LastDateTime;
+            return Convert.ToDateTime(ZalbeRio.BLL.JsonConfigType.Setting.Get(ZalbeRio.BLL.SettingName.TaskCount_LastDateTime));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -554,7 +554,10 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((XtraForm)form).Dispose(disposing);
+            if (disposing)
+            {
+                ((XtraForm)form).Dispose();
+            }
         }
 
         #endregion

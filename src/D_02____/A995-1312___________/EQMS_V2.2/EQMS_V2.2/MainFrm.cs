@@ -33,12 +33,12 @@ namespace RaldeRel{
             List<string> gs = new List<string>();
             foreach (TModule item in tlist)
             {
-                if (item.ModuleId.Equals(btn_BigIconList.Name) && PublicSettings.ProductType != ProductType.Sass)
+                if (item.ModuleId.Equals(btn_BigIconList.Name) && ProductItem.Type != ProductType.Sass)
                 {
                     continue;
                 }
 
-                if (PublicSettings.ProductType != ProductType.Local)
+                if (ProductItem.Type != ProductType.Local)
                 {
                     if (item.ModuleId.Equals(btn_ManageMore.Name) || item.ModuleId.Equals(btn_SchedulingMore.Name))
                     {
@@ -50,7 +50,7 @@ namespace RaldeRel{
                 {
                     RibbonGalleryBarItem skinItem = new RibbonGalleryBarItem();
                     skinItem.Name = "btn_" + item.ModuleId;
-                    skinItem.Caption = item.ModuleName;
+                    skinItem.Caption = item.Title;
                     skinItem.GalleryItemClick += new GalleryItemClickEventHandler(btnSkins_GalleryItemClick);
                     group.ItemLinks.Add(skinItem);
                     InitSkinGallery(skinItem);
@@ -65,16 +65,16 @@ namespace RaldeRel{
                 #region 设置图片
                 BarButtonItem btn = new BarButtonItem();
                 btn.Name = "btn_" + item.ModuleId;
-                if (!string.IsNullOrEmpty(item.ShortName))
+                if (!string.IsNullOrEmpty(item.MenuTitle))
                 {
-                    btn.Caption = item.ShortName;
+                    btn.Caption = item.MenuTitle;
                 }
                 else
                 {
-                    btn.Caption = item.ModuleName;
+                    btn.Caption = item.Title;
                 }
                 btn.Tag = item.ModuleId;
-                btn.Glyph = Image.FromStream(new System.IO.MemoryStream(item.BigImage));
+                btn.Glyph = ImageHelper.GetImage(item.Ico);
                 btn.ItemClick += new ItemClickEventHandler(btnCommon_ItemClick);
                 group.ItemLinks.Add(btn);
                 #endregion
@@ -138,12 +138,12 @@ namespace RaldeRel{
         #region 左侧导航栏
         private int IsShowMode
         {
-            get { return StringUtil.GetInt(LogicBase.GetSystemSetting(SettingName.NavigationShowMode), 1); }
+            get { return Utils.ToInt(JsonConfigType.Setting.Get(SettingName.NavigationShowMode), 1); }
         }
 
         private void LoadLeftNavbar(bool init,bool getCache)
         {
-            var imgs = ImageListHelper.GetImageList();
+            var imgs = CtrlHelper.IcoImages;
             var data = NavigationMenuManager.GetNavListByCache(getCache);
 
             if (init)
@@ -174,8 +174,8 @@ namespace RaldeRel{
 
                 if (node.HasChildren) //有二级菜单
                 {
-                    int autoId = node.GetValue("AutoId").ToInt(0);
-                    num = data.Where(p => p.ParentId == autoId).Sum(p => p.CountNum).ToString();
+                    int autoId = node.GetValue("ItemId").ToInt(0);
+                    num = data.Where(p => p.ParentId == autoId).Sum(p => p.Count).ToString();
                     node.SetValue("CountNum", num);
 
                     foreach (TreeListNode n in node.Nodes) //三级菜单
@@ -187,7 +187,7 @@ namespace RaldeRel{
                         }
                         else
                         {
-                            num = data.Where(p => p.ModuleId == moduleId).Select(p => p.CountNum).First().ToString();
+                            num = data.Where(p => p.ModuleId == moduleId).Select(p => p.Count).First().ToString();
                         }
                         n.SetValue("CountNum", num);
                     }
@@ -220,7 +220,19 @@ namespace RaldeRel{
             finally
             {
                 this.SetMdiChildForWaitDialog(frm);
-                WinFormHelper.CloseWaitDialog(dialog);
+                dialog.Close();
+            }
+        }
+
+        /// <summary>
+        /// 等待对话框显示期间：为 null 时显示等待光标，否则恢复光标并重新激活该子窗体
+        /// </summary>
+        private void SetMdiChildForWaitDialog(Form frm)
+        {
+            this.Cursor = frm == null ? Cursors.WaitCursor : Cursors.Default;
+            if (frm != null && !frm.IsDisposed)
+            {
+                frm.Activate();
             }
         }
 
@@ -245,10 +257,10 @@ namespace RaldeRel{
 
             var t = DateTime.Now;
             ts = t.Subtract(LastDBTaskCountDt);
-            if (ts.TotalMinutes >= StringUtil.GetInt(LogicBase.GetSystemSetting(SettingName.FastFreshTime), 10))  //用户设置的分钟数
+            if (ts.TotalMinutes >= Utils.ToInt(JsonConfigType.Setting.Get(SettingName.FastFreshTime), 10))  //用户设置的分钟数
             {
                 LastDBTaskCountDt = DateTime.Now;
-                LogicBase.SetSystemSetting(SettingName.TaskCount_LastDateTime, DateTime.Now);
+                JsonConfigType.Setting.Update(SettingName.TaskCount_LastDateTime, DateTime.Now.ToString());
 
                 Thread th = new Thread(TaskCounting);
                 th.IsBackground = true;
@@ -282,7 +294,7 @@ namespace RaldeRel{
                 tip = "单击打开或鼠标右击收藏";
             }
 
-            toolTipController1.ShowHint(tip, "", ToolTipIconType.Hand, ToolTipIconSize.Small);
+            toolTipController1.ShowToolTip(tip, "", ToolTipIconType.Hand, ToolTipIconSize.Small);
 
         }
 
@@ -325,12 +337,12 @@ namespace RaldeRel{
             BarButtonItem be = (BarButtonItem)e.Item;
             if (be == null)
             {
-                MessageHelper.ShowWarning("无效的菜单项");
+                Utils.MsgBox("无效的菜单项", MsgType.Alarm);
                 return;
             }
             if (string.IsNullOrEmpty(be.Tag.ObjToString("")))
             {
-                MessageHelper.ShowWarning("该菜单未关联功能模块");
+                Utils.MsgBox("该菜单未关联功能模块", MsgType.Alarm);
                 return;
             }
             string modId = be.Tag.ToString();

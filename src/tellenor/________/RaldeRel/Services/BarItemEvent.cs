@@ -41,7 +41,7 @@ namespace RaldeRel
             {
                 HelpUrl = ModuleManager.GetHelpUrl(CurrentModuleId);
                 if (string.IsNullOrWhiteSpace(HelpUrl))
-                    HelpUrl = string.Format(ZalbeRio.Common.Resources.GetString("UI_Module_HelpURL"), ProductItem.WebSite);
+                    HelpUrl = string.Format(ExStr.Get("UI_Module_HelpURL"), ProductItem.WebSite);
             }
             else
                 HelpUrl = ProductItem.WebSite;

@@ -19,12 +19,12 @@ namespace RaldeRel
         {
             if (string.IsNullOrEmpty(msg))
             {
-                msg = Resources.GetString("WaitDialog_Dealing");
+                msg = ExStr.Get("WaitDialog_Dealing");
             }
 
             if (string.IsNullOrEmpty(title))
             {
-                title = Resources.GetString("SysName");
+                title = ExStr.Get("SysName");
             }
             dlg = new WaitDialogForm(msg, title);
         }
@@ -38,22 +38,22 @@ namespace RaldeRel
             switch (dgt)
             {
                 case DialogType.Authorization:
-                    dlg = new WaitDialogForm(Resources.GetString("WaitDialog_Authorization"), Resources.GetString("SysName"));
+                    dlg = new WaitDialogForm(ExStr.Get("WaitDialog_Authorization"), ExStr.Get("SysName"));
                     break;
                 case DialogType.AutoCheck:
-                    dlg = new WaitDialogForm(Resources.GetString("WaitDialog_AutoCheckBegin"), Resources.GetString("SysName"));
+                    dlg = new WaitDialogForm(ExStr.Get("WaitDialog_AutoCheckBegin"), ExStr.Get("SysName"));
                     break;
                 case DialogType.Counting:
-                    dlg = new WaitDialogForm(Resources.GetString("WaitDialog_Counting"), Resources.GetString("SysName"));
+                    dlg = new WaitDialogForm(ExStr.Get("WaitDialog_Counting"), ExStr.Get("SysName"));
                     break;
                 case DialogType.NoCheck:
-                    dlg = new WaitDialogForm(Resources.GetString("WaitDialog_NoCheckBegin"), Resources.GetString("SysName"));
+                    dlg = new WaitDialogForm(ExStr.Get("WaitDialog_NoCheckBegin"), ExStr.Get("SysName"));
                     break;
                 case DialogType.QueryShippingOrder:
-                    dlg = new WaitDialogForm(Resources.GetString("WaitDialog_Query"), Resources.GetString("SysName"));
+                    dlg = new WaitDialogForm(ExStr.Get("WaitDialog_Query"), ExStr.Get("SysName"));
                     break;
                 case DialogType.Check:
-                    dlg = new WaitDialogForm(Resources.GetString("WaitDialog_CheckBegin"), Resources.GetString("SysName"));
+                    dlg = new WaitDialogForm(ExStr.Get("WaitDialog_CheckBegin"), ExStr.Get("SysName"));
                     break;
                 default:
                     break;
