@@ -46,7 +46,7 @@ namespace ZalbeRio.DevControlEx
             {
                 AppearanceHeader = {Options = {UseTextOptions = true}},
                 Caption = "权限名称",
-                FieldName = "Name",
+                FieldName = "ItemName",
                 MinWidth = 100,
                 Name = "Name",
                 Visible = true,
@@ -66,7 +66,7 @@ namespace ZalbeRio.DevControlEx
                 AppearanceHeader = {Options = {UseTextOptions = true}},
                 AppearanceCell = {Options = {UseTextOptions = true}},
                 Caption = "权限启用",
-                FieldName = "IsChecked",
+                FieldName = "CountNum",
                 MinWidth = 50,
                 Name = "IsChecked",
                 Visible = true,
@@ -85,7 +85,7 @@ namespace ZalbeRio.DevControlEx
             TreeListColumn treeListColumn3 = new TreeListColumn() { FieldName = "PsId", Name = "PsId", Visible = false };
             treeLeft.Columns.AddRange(new[] { treeListColumn1, treeListColumn2, treeListColumn3 });
             treeLeft.ParentFieldName = "ParentId";
-            treeLeft.KeyFieldName = "Id";
+            treeLeft.KeyFieldName = "ItemId";
             treeLeft.DataSource = data;
 
         }
