@@ -26,7 +26,6 @@ namespace RaldeRel
 
         private void LoginFrm_Load(object sender, EventArgs e)
         {
-            lblProduct.Text = ProductItem.FullName;
             var users = LoginUserManager.GetList(true);
             if (users != null)
             {
