@@ -213,7 +213,7 @@ namespace RaldeRel
         }
 
         /// <summary>
-        /// 加载基础配置：系统参数、模块、当前门店的导航任务数据；失败时提示并返回 false
+        /// 加载基础配置：系统参数、模块；失败时提示并返回 false
         /// </summary>
         private bool LoadBaseConfig()
         {
@@ -221,7 +221,6 @@ namespace RaldeRel
             {
                 ZalbeRio.Config.ConfigManager.GetAllSettingFromCache();
                 ModuleManager.GetCacheList();
-                SystemManager.InitUpdateData();
                 return true;
             }
             catch (Exception ex)
@@ -388,7 +387,7 @@ namespace RaldeRel
         {
             try
             {
-                DataServiceHelper.SynCustomerRepairOrderList();
+                SynBXManager.SynALLBXRepairOrder();
             }
             catch
             {

@@ -189,6 +189,7 @@ namespace RaldeRel
         public void CreatedMainMenu()
         {
             CreateMenuPage();
+            ribMain.Visible = true;
         }
 
         private void CreateMenuPage()

@@ -238,13 +238,13 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetTaskCountInterval()
         {
-            return ZalbeRio.Common.Utils.ToInt(ZalbeRio.BLL.JsonConfigType.Setting.Get(ZalbeRio.BLL.SettingName.FastFreshTime), 10);
+            return ZalbeRio.Common.Utils.ToInt(ZalbeRio.BLL.JsonExtensions.Get(ZalbeRio.BLL.JsonConfigType.Setting, ZalbeRio.BLL.SettingName.FastFreshTime), 10);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetTaskCountLastDateTime()
         {
-            return Convert.ToDateTime(ZalbeRio.BLL.JsonConfigType.Setting.Get(ZalbeRio.BLL.SettingName.TaskCount_LastDateTime));
+            return Convert.ToDateTime(ZalbeRio.BLL.JsonExtensions.Get(ZalbeRio.BLL.JsonConfigType.Setting, ZalbeRio.BLL.SettingName.TaskCount_LastDateTime));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
