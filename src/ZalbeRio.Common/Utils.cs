@@ -112,7 +112,7 @@ namespace ZalbeRio.Common
         /// <summary>
         /// 转换成可空bool（true/false、1/0），空值或无法转换则返回默认值
         /// </summary>
-        public static bool? ToNullBool(object obj, bool? defaultValue = null)
+        public static bool? ToNullBool(this object obj, bool? defaultValue = null)
         {
             if (obj is bool)
             {

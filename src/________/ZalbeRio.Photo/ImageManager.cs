@@ -130,7 +130,7 @@ namespace ZalbeRio.Photo
                     return string.Empty;
                 }
 
-                return String.Format(Data.ConstValue.THUMB_IMAGE_FORMAT2, fileName, sizeType.Description(), fileExt);
+                return String.Format(Data.ConstValue.THUMB_IMAGE_FORMAT, fileName, sizeType.Description(), fileExt);
             }
         }
 

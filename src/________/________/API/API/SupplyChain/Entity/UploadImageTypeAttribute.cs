@@ -22,4 +22,17 @@ namespace ZalbeRio.Photo
             this.ImageFolderPath = imageFolderPath;
         }
     }
+
+    /// <summary>
+    /// 图片类型的上传页
+    /// </summary>
+    public static class UploadImageTypeExtensions
+    {
+        public static string GetUploadPage(this UploadImageType value)
+        {
+            var field = typeof(UploadImageType).GetField(value.ToString());
+            var attr = field == null ? null : (UploadImageTypeAttribute)Attribute.GetCustomAttribute(field, typeof(UploadImageTypeAttribute));
+            return attr == null ? string.Empty : attr.UploadPage;
+        }
+    }
 }
