@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
+using RaldeRel.Properties;
 
 namespace RaldeRel
 {

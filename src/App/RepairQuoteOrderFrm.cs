@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
+using ZalbeRio.Config;
 using ZalbeRio.Data;
 using ZalbeRio.DevControlEx;
 
@@ -21,13 +22,13 @@ namespace RaldeRel
         //更新数据
         private bool UpdateData()
         {
-            if (cboCustomer.IsEmpty(lblCustomer))
+            if (cboCustomer.IsNullOrEmpty(lblCustomer))
                 return false;
-            if (cboWarehouse.IsEmpty(lblWarehouse))
+            if (cboWarehouse.IsNullOrEmpty(lblWarehouse))
                 return false;
-            if (txtOrderDt.IsEmpty(lblOrderDt))
+            if (txtOrderDt.IsNullOrEmpty(lblOrderDt))
                 return false;
-            if (txtOrderCode.IsEmpty(lblOrderCode))
+            if (txtOrderCode.IsNullOrEmpty(lblOrderCode))
                 return false;
 
             int? nextState = ComboBoxEditHelper.GetValueToInt(cboNextState, 0);
@@ -38,7 +39,7 @@ namespace RaldeRel
                 return false;
             }
 
-            if (dgvRepairInfo.GetCount() <= 0)
+            if (dgvRepairInfo.RowCount <= 0)
             {
                 BaseFrm.MsgBox(Properties.Resources.DETAILSEMPTY);
                 return false;
@@ -46,16 +47,16 @@ namespace RaldeRel
             dgvRepairInfo.CloseEditor();
 
             VRepairQuoteOrderHeader order = new VRepairQuoteOrderHeader();
-            order.ID = txtOrderCode.Value().ToInt(0);
+            order.OrderId = txtOrderCode.Tag.ToInt(0);
             order.OrderCode = txtOrderCode.Text;//单号 
-            order.Customer = cboCustomer.Value().ToInt(0);
+            order.CustomerId = cboCustomer.Tag.ToInt(0);
             order.CustomerName = cboCustomer.Text;
             order.CustomerUser = txtCustomerUser.Text;
-            order.CustomerTel = txtCustomerTel.Text;
+            order.CustomerMobile = txtCustomerTel.Text;
             order.CustomerAddress = txtCustomerAddress.Text;
-            order.Warehouse = cboWarehouse.Value().ToInt(0);//仓库
+            order.WarehouseId = cboWarehouse.Tag.ToInt(0);//仓库
             order.WarehouseName = cboWarehouse.Text;
-            order.OrderUserName = cboOrderUser.Text;
+            order.OrderUser = cboOrderUser.Text;
             order.OrderDt = txtOrderDt.DateTime;
             order.Remark = txtDetailsRemark.Text;
             order.PlanCompleteDt = txtPlanCompletedDt.Text.ToDateAndTime();
@@ -64,9 +65,9 @@ namespace RaldeRel
             order.ProductProblems = txtProductProblems.Text;
             order.TestContent = txtTestContent.Text;//检查内容
             order.ResolventContent = txtResolventContent.Text;//解决方案
-            order.DetailsRemark = txtDetailsRemark.Text;
-            order.Product = cboProduct.Value().ToStr("");
-            order.State = state;
+            order.DetailRemark = txtDetailsRemark.Text;
+            order.SerialNumber = cboProduct.Tag.ObjToString("");
+            order.NextStateId = state;
 
             if (!IsVaildDetails())
                 return false;
@@ -76,17 +77,17 @@ namespace RaldeRel
             if (CurrentEditState == EditStatus.New)
             {
                 details = GetDetails();
-                order.TotalMoney = details.Sum(M => M.Money) ?? 0;
+                order.TotalMoney = details.Sum(M => M.SubTotalMoney) ?? 0;
                 result = RepairQuoteOrderManager.AddOrder(order, details);
             }
 
-            if (result.State != 1)
+            if (result.Code != 1)
             {
                 BaseFrm.MsgBox(result.Message);
                 return false;
             }
 
-            txtOrderCode.EditValue = order.ID;
+            txtOrderCode.Tag = order.OrderId;
             SetEditState(EditStatus.View);
             BaseFrm.MsgBox(string.Format(Properties.Resources.INSERTStream, order.OrderCode));
             OnChanged(new DataEventArgs(true, (WBaseEntity)null));
@@ -101,7 +102,7 @@ namespace RaldeRel
         {
             #region 验证明细
             //验证明细
-            if (dgvRepairInfo.GetCount() <= 0)
+            if (dgvRepairInfo.RowCount <= 0)
             {
                 BaseFrm.MsgBox(Properties.Resources.NOTFOUNDDETAILSDATA);
                 return false;
@@ -144,7 +145,7 @@ namespace RaldeRel
         #region 设置控件的状态
         protected override void SetEditState(EditStatus state)
         {
-            if (!IsRunMode())
+            if (DesignMode)
                 return;
 
             bool? checkState = null;
@@ -160,8 +161,8 @@ namespace RaldeRel
                 case EditStatus.View:
                     pnlTitle.Visible = true;
                     gpProduct.Enabled = true;
-                    txtOrderDt.SetReadOnly();
-                    txtDetailsRemark.SetReadOnly();
+                    txtOrderDt.SetReadonlyOn();
+                    txtDetailsRemark.SetReadonlyOn();
                     break;
                 #endregion
 
@@ -170,11 +171,11 @@ namespace RaldeRel
                     pnlTitle.Visible = true;
                     //序列号
                     gpProduct.Enabled = true;
-                    txtOrderDt.SetEditable();
-                    txtDetailsRemark.SetReadOnly();
+                    txtOrderDt.SetReadonlyOff();
+                    txtDetailsRemark.SetReadonlyOn();
                     txtTestContent.ReadOnly = true;
                     txtResolventContent.ReadOnly = true;
-                    txtPlanCompletedDt.ReadOnly = CanEditPlanCompleteDt();
+                    txtPlanCompletedDt.ReadOnly = !CanEditPlanCompleteDt();
                     Add();
                     break;
                 #endregion
@@ -184,15 +185,23 @@ namespace RaldeRel
                     pnlTitle.Visible = true;
                     //序列号
                     gpProduct.Enabled = true;
-                    txtOrderDt.SetEditable();
-                    txtDetailsRemark.SetReadOnly();
+                    txtOrderDt.SetReadonlyOff();
+                    txtDetailsRemark.SetReadonlyOn();
                     txtTestContent.ReadOnly = true;
                     txtResolventContent.ReadOnly = true;
-                    txtPlanCompletedDt.ReadOnly = CanEditPlanCompleteDt();
+                    txtPlanCompletedDt.ReadOnly = !CanEditPlanCompleteDt();
                     break;
                 #endregion
             }
-            txtOrderCode.SetReadOnly();//单号 始终只读
+            txtOrderCode.SetReadonlyOn();//单号 始终只读
+        }
+
+        /// <summary>
+        /// 期望完成日期是否可直接输入（按自定时间倒计时提醒时才用到期望完成日期）
+        /// </summary>
+        bool CanEditPlanCompleteDt()
+        {
+            return ConfigManager.RemindType == (int)RemindType.Custom;
         }
         #endregion
 
@@ -224,7 +233,7 @@ namespace RaldeRel
             if (!BaseFrm.MsgBox(Properties.Resources.DELFilm, MsgType.Ask, null))
                 return;
 
-            dgvRepairInfo.DeleteRow();
+            dgvRepairInfo.DeleteRow(dgvRepairInfo.FocusedRowHandle);
         }
         #endregion
 
@@ -232,7 +241,7 @@ namespace RaldeRel
         #region 添加不良信息
         private void AddRepairRow(DataProblemEventArgs e)
         {
-            if (e.DataChanged)//装载数据
+            if (e.Changed)//装载数据
                 LoadData();
         }
         #endregion
@@ -266,11 +275,11 @@ namespace RaldeRel
         /// <param name="e"></param>
         private void cboProduct_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            int warehouse = cboWarehouse.Value().ToInt(0);
-            int? Customer = cboCustomer.Value().ToInt(0);
+            int warehouse = cboWarehouse.Tag.ToInt(0);
+            int? Customer = cboCustomer.Tag.ToInt(0);
             OrderSelectHelperFrm form = new OrderSelectHelperFrm(ModuleID.NotRepairQuoteOrderList, warehouse
                 , ObjectType.Customer, Customer, null);
-            form.OrderDetailsEdit += AddRow;
+            form.DataChanged += AddRow;
             form.Show(this);
         }
 
@@ -290,7 +299,7 @@ namespace RaldeRel
             foreach (var item in items)
             {
                 //添加产品
-                cboProduct.EditValue = item.CustomerCode;
+                cboProduct.Tag = item.SerialNumber;
                 cboProduct.Text = item.ProductName;//[产品]
                 txtProductProblems.Text = item.ProductProblems;//产品问题
 
@@ -298,7 +307,7 @@ namespace RaldeRel
                 txtBarCode.Text = item.BarCode;
 
                 txtDetailsRemark.Text = item.Remark;
-                List<VProductProblemsList> problems = TestProductManager.GetList((string)item.CustomerCode
+                List<VProductProblemsList> problems = TestProductManager.GetList(item.SerialNumber
                     , new[] { RepairState.CustomerReturn });
                 if (problems != null && problems.Count() > 0)
                 {
@@ -308,15 +317,15 @@ namespace RaldeRel
                     {
                         sb.Append(Environment.NewLine + "【" + p.TestContent + "】");
                     }
-                    txtTestContent.Text = sb.ToStr("");
+                    txtTestContent.Text = sb.ToString();
 
                     sb = new StringBuilder();
                     //解决方案
                     foreach (var p in problems)
                     {
-                        sb.Append(Environment.NewLine + "【" + p.Resolvent + "】");
+                        sb.Append(Environment.NewLine + "【" + p.ResolventContent + "】");
                     }
-                    txtResolventContent.Text = sb.ToStr("");
+                    txtResolventContent.Text = sb.ToString();
                 }
             }
         }
@@ -331,7 +340,7 @@ namespace RaldeRel
         {
             DateTimeHelperFrm DateTimeHelperFrm = new DateTimeHelperFrm((txtPlanCompletedDt).Text.ToDateAndTime());
 
-            DateTimeHelperFrm.DataSelect += SetPlanCompletedDt;
+            DateTimeHelperFrm.OnSelectChanged += SetPlanCompletedDt;
 
             DateTimeHelperFrm.Show();
         }
@@ -352,7 +361,7 @@ namespace RaldeRel
         /// </summary>
         protected override void LoadRptData()
         {
-            ReportHelper.LoadReportFile(Report, CurrentModuleID);//返修-主表
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);//返修-主表
         }
         #endregion
 
@@ -362,7 +371,7 @@ namespace RaldeRel
         #region 主打印
         protected override void ReportFetchRecord()
         {
-            var list = RepairQuoteOrderManager.GetList(txtOrderCode.Value().ToInt(0));
+            var list = RepairQuoteOrderManager.GetList(PrimaryKeyValue);
             DataTable dt = list.ToDataTable();
             Report.RepairGood = dt;
         }
@@ -373,7 +382,7 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable dt =(DataTable) dgvRepairInfo.GetRowValue("Guid", false);
+            DataTable dt = GetProductGuidTable();
             ReportProductGuid.RepairGood= dt ;
         }
         #endregion
@@ -381,6 +390,31 @@ namespace RaldeRel
         private void LoadReportProductGuidData()
         {
             ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);//产品
+        }
+
+        private void LoadReportAllProductGuidData()
+        {
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);//产品
+        }
+
+        /// <summary>
+        /// 打印全部产品标识码（报价单只有一件产品）
+        /// </summary>
+        private void ReportFetchAllRecordGuid()
+        {
+            ReportAllProductGuid.RepairGood = GetProductGuidTable();
+        }
+
+        /// <summary>
+        /// 报价单产品的标识码
+        /// </summary>
+        private DataTable GetProductGuidTable()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ProductGuid", typeof(string));
+            if (txtProductGuid.Text.HasValue())
+                dt.Rows.Add(txtProductGuid.Text);
+            return dt;
         }
         #endregion
         #endregion

@@ -564,7 +564,7 @@ namespace RaldeRel
             this.ResolventContent.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.ResolventContent.Caption = "解决方法";
             this.ResolventContent.ColumnEdit = this.repositoryItemMemoEdit3;
-            this.ResolventContent.FieldName = "ResolventContent";
+            this.ResolventContent.FieldName = "RepairContent";
             this.ResolventContent.Name = "ResolventContent";
             this.ResolventContent.Visible = true;
             this.ResolventContent.VisibleIndex = 0;
@@ -608,7 +608,7 @@ namespace RaldeRel
             this.gridColumn4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gridColumn4.Caption = "备注";
             this.gridColumn4.ColumnEdit = this.repositoryItemMemoEdit2;
-            this.gridColumn4.FieldName = "Remark";
+            this.gridColumn4.FieldName = "DetailsRemark";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
             this.gridColumn4.VisibleIndex = 2;
@@ -645,7 +645,7 @@ namespace RaldeRel
             this.FeeMoney.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.FeeMoney.Caption = "费用";
             this.FeeMoney.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.FeeMoney.FieldName = "FeeMoney";
+            this.FeeMoney.FieldName = "SubTotalMoney";
             this.FeeMoney.Name = "FeeMoney";
             this.FeeMoney.OptionsColumn.FixedWidth = true;
             this.FeeMoney.Visible = true;

@@ -144,6 +144,9 @@ namespace DevExpress.XtraTab
         public new XtraTabPageCollection TabPages { get { return pages; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
+        /// <summary>The space around the pages (a look: kept, changes nothing).</summary>
+        public new Padding Padding { get; set; }
+
         public XtraTabPage SelectedTabPage
         {
             get

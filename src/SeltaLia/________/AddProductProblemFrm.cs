@@ -13,7 +13,22 @@ namespace RaldeRel
         public DataProblemChangedEventHandler DataChanged;
         private int ProblemId = 0;
         private string SerialNumber;
+        private RepairState State;
         #endregion
+
+        /// <summary>
+        /// 添加、修改测试问题
+        /// </summary>
+        /// <param name="state">问题所在的流程</param>
+        /// <param name="serialNumber">产品流水号</param>
+        /// <param name="problemId">问题编号，0为新增</param>
+        public AddProductProblemFrm(RepairState state, string serialNumber, int problemId = 0)
+        {
+            InitializeComponent();
+            State = state;
+            SerialNumber = serialNumber;
+            ProblemId = problemId;
+        }
 
         #region AddProductProblems
         private void AddProductProblemFrm_Load(object sender, EventArgs e)
@@ -41,7 +56,7 @@ namespace RaldeRel
                         if (ProblemId == 0)
                         {
                             DataProblemEventArgs m_e = new DataProblemEventArgs(true, null);
-                            TestProductManager.Add(LoginInfo.UserID, SerialNumber, cboProductProblems.Tag.ToInt(), cboProductProblems.Text, txtReasonContent.Text, txtResolventContent.Text,txtFeeMoney.Value, "", "");
+                            TestProductManager.Add(State, SerialNumber, cboProductProblems.Tag.ToInt(), cboProductProblems.Text, txtReasonContent.Text, txtResolventContent.Text,txtFeeMoney.Value, "", "");
                             OnChanged(m_e);
                             this.Close();
                         }

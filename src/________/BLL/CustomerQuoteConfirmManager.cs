@@ -25,7 +25,7 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static List<VRepairQuoteConfirmOrderList> GetQueryList(List<int> shopId, DateTime? startDt, DateTime? endDt, int? stateId, string searchValue, int pageIndex, int pageSize, out int totalCount)
         {
-            var ToTable = DbContext.VRepairQuoteConfirmOrderList.AsQueryable();
+            var ToTable = ConfirmTable;
 
             if (!UserManager.IsAdmin)
             {

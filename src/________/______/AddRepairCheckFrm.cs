@@ -16,6 +16,23 @@ namespace RaldeRel
         public DataProblemChangedEventHandler DataChanged;
 
         int ProblemId = 0; string SerialNumber, OrderGuid;
+        RepairState State;
+
+        /// <summary>
+        /// 新增、修改返修检测信息
+        /// </summary>
+        /// <param name="state">检测所在的流程</param>
+        /// <param name="serialNumber">产品流水号</param>
+        /// <param name="problemId">检测信息编号，0为新增</param>
+        /// <param name="orderGuid">单据标识</param>
+        public AddRepairCheckFrm(RepairState state, string serialNumber, int problemId, string orderGuid)
+        {
+            InitializeComponent();
+            State = state;
+            SerialNumber = serialNumber;
+            ProblemId = problemId;
+            OrderGuid = orderGuid;
+        }
 
         private void AddRepairCheckFrm_Load(object sender, EventArgs e)
         {
@@ -49,7 +66,7 @@ namespace RaldeRel
                 {
                     //新增
                     TestProductManager.Add(
-                        aul, SerialNumber,
+                        State, SerialNumber,
                         cboProductProblems.Tag.ToInt(0), cboProductProblems.Text,
                         txtReasonContent.Text, txtResolventContent.Text,
                         txtFeeMoney.Value,

@@ -4,6 +4,8 @@ using System.Reflection;
 using DevExpress.XtraGrid.Views.Base;
 using grproLib;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -34,7 +36,7 @@ namespace RaldeRel
         }
         protected override int PrimaryKeyValue
         {
-            get { return txtOrderCode.Text.ToInt(0); }
+            get { return txtOrderCode.Tag.ToInt(0); }
         }
 
         protected override string CurrentModuleId
@@ -51,6 +53,13 @@ namespace RaldeRel
         }
 
         /// <summary>
+        /// 新建报价单（菜单打开）
+        /// </summary>
+        public RepairQuoteOrderFrm() : this(EditStatus.New, null)
+        {
+        }
+
+        /// <summary>
         /// 报价单
         /// </summary>
         /// <param name="state">编辑状态</param>
@@ -64,6 +73,10 @@ namespace RaldeRel
             this.dgvRepairInfo.CustomDrawRowIndicator += dgv_CustomDrawRowIndicator;
             this.btnAddDetails.Image = ResImage.AddRow;
             this.btnDeleteDetails.Image = ResImage.DeleteRow;
+            this.Report = new GridppReportClass();
+            this.Report.FetchRecord += ReportFetchRecord;
+            this.ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            this.ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
 
             //在内存中加载当前状态查询条件
             this.State = ZalbeRio.BLL.RepairState.RepairQuote;
@@ -86,8 +99,8 @@ namespace RaldeRel
         /// </summary>
         private void RepairQuoteOrderFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, ZalbeRio.BLL.ModuleName.RepairQuoteOrder);
-            Edit(this.CurrentEditState);
+            SetFromInfo(this, CurrentModuleItem);
+            SetEditState(this.CurrentEditState);
         }
 
         /// <summary>
@@ -95,7 +108,7 @@ namespace RaldeRel
         /// </summary>
         private void tabQuote_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            btnAddDetails.Visible = ZalbeRio.BLL.ModuleName.RepairQuoteOrder.Equals(e.Page.Text);
+            btnAddDetails.Visible = tpRepairInfo.Equals(e.Page);
         }
 
         /// <summary>
@@ -105,7 +118,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.New))
                 return;
-            Edit(EditStatus.New);
+            SetEditState(EditStatus.New);
 
         }
         /// <summary>
@@ -113,7 +126,7 @@ namespace RaldeRel
         /// </summary>
         protected override void Modify_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Edit(EditStatus.Modify);
+            SetEditState(EditStatus.Modify);
         }
 
         /// <summary>
@@ -121,7 +134,7 @@ namespace RaldeRel
         /// </summary>
         protected override void Cancel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Edit(EditStatus.View);
+            SetEditState(EditStatus.View);
         }
 
         /// <summary>
@@ -141,8 +154,8 @@ namespace RaldeRel
 
             try
             {
-                ZalbeRio.Common.ReturnInfo Rvalue = ZalbeRio.BLL.RepairQuoteOrderManager.Delete(PrimaryKeyValue);
-                if (Rvalue.Successed > 0)
+                ZalbeRio.Common.ReturnInfo Rvalue = ZalbeRio.BLL.RepairQuoteOrderManager.DeleteOrder(PrimaryKeyValue);
+                if (Rvalue.Code > 0)
                 {
                     de = new DataEventArgs(true);
                     OnChanged(de);
@@ -155,7 +168,7 @@ namespace RaldeRel
             }
             catch (Exception ex)
             {
-                DataControlHelper.ExceptionHanding(ex);
+                BaseFrm.MsgBox(ex);
             }
         }
 
@@ -166,7 +179,7 @@ namespace RaldeRel
         {
             if (!UpdateData())
                 return;
-            var update = ZalbeRio.BLL.XmlConfiger.UpdateLaterEvent;
+            var update = FormItem.UpdateLaterRepairQuoteOrder;
             switch (update)
             {
                 case ZalbeRio.Common.UpdateLaterEvent.CheckAndStop: CheckYes(false); break;
@@ -230,13 +243,13 @@ namespace RaldeRel
             {
                 //更新报价单状态为已经存在的前上一个状态，撤销复合
                 ZalbeRio.Common.ReturnInfo Rvalue = ZalbeRio.BLL.RepairQuoteOrderManager.CheckNo(PrimaryKeyValue);
-                if (Rvalue.Successed == 1)
+                if (Rvalue.Code == 1)
                 {
                     this.LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckNo, ModuleID.RepairQuoteOrder + ":" + txtOrderCode.Text);
                     LoadOrderItem();
                     this.Refresh();
 
-                    Edit(EditStatus.View);
+                    SetEditState(EditStatus.View);
                     de = new DataEventArgs(true);
                     OnChanged(de);
                 }
@@ -256,7 +269,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.Print))
                 return;
-            Print(CurrentModuleId, Report, LoadRptData, true, dgvRepairInfo.FocusedRowHandle, txtOrderCode.Text.ToInt(0));
+            Print(CurrentModuleId, Report, LoadRptData, true, dgvRepairInfo.RowCount, PrimaryKeyValue);
         }
 
         /// <summary>
@@ -266,7 +279,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.Print))
                 return;
-            Print(CurrentModuleId, Report, LoadRptData, false, dgvRepairInfo.FocusedRowHandle, txtOrderCode.Text.ToInt(0));
+            Print(CurrentModuleId, Report, LoadRptData, false, dgvRepairInfo.RowCount, PrimaryKeyValue);
         }
 
         /// <summary>
@@ -276,7 +289,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.PrintProductGuid))
                 return;
-            Print(ModuleID.ProductGuid, ReportProductGuid, LoadReportProductGuidData, true, dgvRepairInfo.FocusedRowHandle, -1);
+            Print(ModuleID.ProductGuid, ReportProductGuid, LoadReportProductGuidData, true, dgvRepairInfo.RowCount, -1);
         }
         /// <summary>
         /// 打印产品标识码全部
@@ -285,7 +298,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.CurrentModuleId, ZalbeRio.BLL.ActionType.PrintAllProductGuid))
                 return;
-            Print(ModuleID.ProductGuid, ReportAllProductGuid, LoadReportAllProductGuidData, true, dgvRepairInfo.FocusedRowHandle, -1);
+            Print(ModuleID.ProductGuid, ReportAllProductGuid, LoadReportAllProductGuidData, true, dgvRepairInfo.RowCount, -1);
         }
 
         /// <summary>
@@ -357,11 +370,11 @@ namespace RaldeRel
             DataControlHelper.SetDataGrid(cboOrderUser, ZalbeRio.BLL.ModuleID.UserHelper);
             DataControlHelper.SetDataGrid(cboWarehouse, ZalbeRio.BLL.ModuleID.WarehouseHelper);
 
-            DataControlHelper.InitControls(txtOrderDt, ZalbeRio.Common.InputType.Date);
-            txtOrderCode.SetReadOnlyText(DevExpress.Utils.HorzAlignment.Center);
-            txtCreatedUser.SetDefaultUser();
-            txtOrderCode.SetDefaultUser();
-            DataControlHelper.SetComboBoxType(cboNextState, this.State); // 下拉选择框赋值
+            txtOrderDt.SetFormatDate();
+            txtOrderCode.SetTextAlignment(DevExpress.Utils.HorzAlignment.Center);
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
+            txtOrderCode.Text = UserManager.CurrentUser.UserName;
+            cboNextState.LoadData(RepairStateManager.GetChildrenStreamListItem(this.State.GetValue(), true), true); // 下拉选择框赋值
         }
     }
 }

@@ -25,34 +25,34 @@ namespace RaldeRel
         protected override void LoadData()
         {
             ZalbeRio.BLL.VCustomerReturnOrderList line = null;
-            dgvRepairInfo.SetColumnsVisible(40);
+            dgvRepairInfo.SetIndicatorWidth(40);
             if (CurrentEditState == EditStatus.New)
             {
-                line = (ZalbeRio.BLL.VCustomerReturnOrderList)GetParentEntity(SerialNumber);
+                line = CustomerReturnOrderManager.GetList(SerialNumber);
                 if (line == null)
                 {
                     return;
                 }
-                SetComboBoxValue(cboCustomer, (ObjectType)line.ClientClass, line.ClientID);
-                txtCustomerTel.Text = line.CustomerUserTEL;
+                cboCustomer.SetTextValue(line.CustomerName, line.CustomerId);
+                txtCustomerTel.Text = line.CustomerMobile;
                 txtCustomerAddress.Text = line.CustomerAddress;
                 txtCustomerUser.Text = line.CustomerUser;
-                SetComboBoxValue(cboWarehouse, line.WarehouseType, line.WarehouseID);
-                txtProductGuid.Text = line.GuID;
+                cboWarehouse.SetTextValue(line.WarehouseName, line.WarehouseId);
+                txtProductGuid.Text = line.ProductGuid;
                 txtBarCode.Text = line.BarCode;
-                SetComboBoxValue(cboProduct, line.ProductID);
+                cboProduct.Tag = line.SerialNumber;
                 cboProduct.Text = line.ProductName;
-                txtProductProblems.Text = line.ReturnProblem;
+                txtProductProblems.Text = line.ProductProblems;
                 txtDetailsRemark.Text = line.DetailsRemark;
-                if (CurrentPageName.EqualsEx("RepairQuoteFrm_New"))
+                if (CurrentPageName.Equals(tpRepairInfo.Name))
                 {
                     //返修信息表格
-                    gcRepairInfo.SetDataSource(new List<VRepairQuoteOrderDetails>());
+                    gcRepairInfo.DataSource = new List<VRepairQuoteOrderDetails>();
                 }
-                else if (CurrentPageName.EqualsEx("RepairQuoteFrm_RepairSelect"))
+                else if (CurrentPageName.Equals(tpProducts.Name))
                 {
                     //程序产品表格
-                    gcProduct.SetDataSource(new List<VRepairProductPartsList>());
+                    gcProduct.DataSource = new List<VRepairProductPartsList>();
                 }
             }
             else
@@ -61,16 +61,16 @@ namespace RaldeRel
                 if (OrderItem != null)
                 {
                     txtOrderCode.Text = OrderItem.OrderCode;
-                    txtOrderDt.SetTextValue(OrderItem.OrderDt);
-                    ButtonEditHelper.SetTextValue(cboOrderUser, OrderItem.MakedUser, null);
-                    SetComboBoxValue(cboCustomer, OrderItem.ObjectType, OrderItem.ObjectID);
-                    txtCustomerTel.Text = OrderItem.CustomerUserTEL;
+                    txtOrderDt.DateTime = OrderItem.OrderDt;
+                    cboOrderUser.Text = OrderItem.OrderUser;
+                    cboCustomer.SetTextValue(OrderItem.CustomerName, OrderItem.CustomerId);
+                    txtCustomerTel.Text = OrderItem.CustomerMobile;
                     txtCustomerAddress.Text = OrderItem.CustomerAddress;
                     txtCustomerUser.Text = OrderItem.CustomerUser;
-                    SetComboBoxValue(cboWarehouse, OrderItem.WarehouseType, OrderItem.WarehouseID);
-                    txtProductGuid.Text = OrderItem.GuID;
+                    cboWarehouse.SetTextValue(OrderItem.WarehouseName, OrderItem.WarehouseId);
+                    txtProductGuid.Text = OrderItem.ProductGuid;
                     txtBarCode.Text = OrderItem.BarCode;
-                    SetComboBoxValue(cboProduct, OrderItem.ProductID);
+                    cboProduct.Tag = OrderItem.SerialNumber;
                     cboProduct.Text = OrderItem.ProductName;
                     txtProductProblems.Text = OrderItem.ProductProblems;
                     txtRemark.Text = OrderItem.Remark;
@@ -82,10 +82,10 @@ namespace RaldeRel
                         txtPlanCompletedDt.Text = dt.Value.ToString("yyyy-MM-dd");
 
                     }
-                    if (CurrentPageName.EqualsEx("RepairQuoteFrm_New"))
+                    if (CurrentPageName.Equals(tpRepairInfo.Name))
                     {
                         //返修信息表格
-                        gcRepairInfo.SetDataSource(OrderDetails);
+                        gcRepairInfo.DataSource = OrderDetails;
                     }
                 }
             }
@@ -95,9 +95,9 @@ namespace RaldeRel
         #region 加载包含改变事件
         private void LoadData(DataProblemEventArgs e)
         {
-            if (e.IsChanged && e.Entity != null)
+            if (e.Changed && e.QuoteDetail != null)
             {
-                (gcRepairInfo.DataSource as List<VRepairQuoteOrderDetails>).Add((VRepairQuoteOrderDetails)e.Entity);
+                (gcRepairInfo.DataSource as List<VRepairQuoteOrderDetails>).Add(e.QuoteDetail);
                 gcRepairInfo.RefreshDataSource();
             }
         }
@@ -107,16 +107,16 @@ namespace RaldeRel
         /// </summary>
         protected override void Edit(int primaryKeyValue = 0)
         {
-            if (IsAuthority(this.GetType().Name, ActionType.New, true))
+            if (IsAuthority(this.CurrentModuleId, ActionType.New, true))
             {
-                if (CurrentPageName.EqualsEx("RepairQuoteFrm_New"))
+                if (CurrentPageName.Equals(tpRepairInfo.Name))
                 {
-                    AddRepairCheckFrm fm2 = new AddRepairCheckFrm(AdditionalUserLimit, SerialNumber, 0, "");
+                    AddRepairCheckFrm fm2 = new AddRepairCheckFrm(State, SerialNumber, 0, "");
                     fm2.DataChanged += AddRepairRow;
                     fm2.Show(this);
                     return;
                 }
-                if (CurrentPageName.EqualsEx("RepairQuoteFrm_RepairSelect"))
+                if (CurrentPageName.Equals(tpProducts.Name))
                 {
                     OrderSelectHelperFrm fm1 = new OrderSelectHelperFrm(ModuleID.RepairQuoteOrder, -1, ObjectType.Customer, cboCustomer.EditValue.ToInt(0), GridViewHelper.GetStringList(dgvProduct, "ProductID"));
                     fm1.DataChanged += AddProductRow;
@@ -130,12 +130,12 @@ namespace RaldeRel
         private void Delete()
         {
             RepairState repairState;
-            if (IsAuthority(this.GetType().Name, ActionType.Delete, true))
+            if (IsAuthority(this.CurrentModuleId, ActionType.Delete, true))
             {
                 repairState = TestProductManager.CheckRepairState(SerialNumber);
                 if (repairState == RepairState.RepairQuote)
                 {
-                    ShowMsg("订单已经报价，无法修改" + repairState.ToString());
+                    MsgBox("订单已经报价，无法修改" + repairState.ToString());
                     return;
                 }
                 if (!MsgBox("确认报价单已经确认，是否删除报价单？", MsgType.Alarm))
@@ -143,21 +143,21 @@ namespace RaldeRel
                     return;
                 }
                 ReturnInfo info = new ReturnInfo(1, "");
-                if (CurrentPageName.EqualsEx("RepairQuoteFrm_New"))
+                if (CurrentPageName.Equals(tpRepairInfo.Name))
                 {
-                    info = (ReturnInfo)vRepairQuoteOrderDetailsManager.Delete(GridViewHelper.GetFocusedValue(dgvRepairInfo, "GuID", 0));
+                    info = TestProductManager.Delete(GridViewHelper.GetIntValue(dgvRepairInfo, "PId", 0));
                 }
-                else if (CurrentPageName.EqualsEx("RepairQuoteFrm_RepairSelect"))
+                else if (CurrentPageName.Equals(tpProducts.Name))
                 {
-                    info = (ReturnInfo)VRepairProductPartsManager.Delete(GridViewHelper.GetFocusedValue(dgvRepairInfo, "PartsGuID", 0));
+                    info = RepairProductPartsManager.Delete(GridViewHelper.GetIntValue(dgvProduct, "PartsId", 0));
                 }
-                if (info.State == 1)
+                if (info.Code == 1)
                 {
                     LoadData();
                 }
                 else
                 {
-                    ShowMsg("删除失败！");
+                    MsgBox("删除失败！");
                 }
             }
         }
@@ -165,9 +165,9 @@ namespace RaldeRel
         private void CheckYes(bool allowMsgbox = true)
         {
 
-            if (IsAuthorityAndList(this.GetType().Name, ActionType.CheckYes, true))
+            if (IsAuthorityAndList(this.CurrentModuleId, ActionType.CheckYes, true))
             { 
-                if (CheckRepairRow() > 0)
+                if (PrimaryKeyValue > 0)
                 {
                     if (allowMsgbox)
                     {
@@ -180,14 +180,14 @@ namespace RaldeRel
                     WaitDialog dlg = new WaitDialog(DialogType.Check);
                     try
                     { 
-                        ReturnInfo info = (ReturnInfo)BaoJiaCommonSer.CheckRepairOrdYes(CheckRepairRow());
-                        if (info.State == 1)
+                        ReturnInfo info = RepairQuoteOrderManager.CheckYes(PrimaryKeyValue);
+                        if (info.Code == 1)
                         {
                             LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckYes, "返修报价单" + txtOrderCode.Text);
                         }
                         else
                         {
-                            MsgBox(info.Description, MsgType.Msg);
+                            MsgBox(info.Message, MsgType.Msg);
                             return;
                         }
                         LoadOrderItem();
@@ -214,20 +214,20 @@ namespace RaldeRel
         {
            
 
-            if (IsAuthority(this.GetType().Name, ActionType.CheckNo, true))
+            if (IsAuthority(this.CurrentModuleId, ActionType.CheckNo, true))
             {
-                var Id = txtOrderCode.EditValue.ToInt(0);
+                var Id = txtOrderCode.Tag.ToInt(0);
                 if (Id > 0)
                 {
-                    ReturnInfo info = (ReturnInfo)BaoJiaCommonSer.CheckRepairOrdNo(Id);
-                    if (info.State != 1)
+                    ReturnInfo info = RepairQuoteOrderManager.CheckNo(Id);
+                    if (info.Code != 1)
                     {
-                        ShowMsg(info.Description);
+                        MsgBox(info.Message);
                     }
                 }
                 else
                 {
-                    ShowMsg("单据未保存！");
+                    MsgBox("单据未保存！");
                 }
             }
         }
@@ -238,15 +238,15 @@ namespace RaldeRel
         /// </summary>
         private void Add()
         {
-            VUser user = VUserManager.GetCurrentUser();
-            txtOrderDt.SetServerDate();
-            SetComboBoxValue(cboOrderUser, user.UserID);
-            cboOrderUser.Text = user.Name;
-            SetComboBoxValue(cboWarehouse, VWarehouseManager.GetDefault().GuID);
-            cboWarehouse.Text = VWarehouseManager.GetDefault().Name;
+            VUser user = UserManager.CurrentUser;
+            txtOrderDt.SetNow();
+            cboOrderUser.Tag = user.UserId;
+            cboOrderUser.Text = user.UserName;
+            cboWarehouse.Tag = UserManager.CurrentWarehouse.WarehouseId;
+            cboWarehouse.Text = UserManager.CurrentWarehouse.WarehouseName;
 
-            txtOrderCode.Text = (-1).ToString();
-            txtCreatedUser.Text = VUserManager.GetCurrentUser().Name;
+            txtOrderCode.Text = RepairQuoteOrderManager.GetNewOrderCode(-1);
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 
             List<VProductProblemsList> lineList = TestProductManager.GetList(SerialNumber, new RepairState[0]);
             if (lineList != null)
