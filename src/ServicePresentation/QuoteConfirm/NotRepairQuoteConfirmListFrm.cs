@@ -56,7 +56,7 @@ namespace RaldeRel
         private DevExpress.XtraEditors.ComboBoxEdit cboCustomerArea;
         private DevExpress.XtraEditors.CheckedComboBoxEdit cboShop;
 
-        protected override string PrimaryKeyName { get { return "OrderID"; } }
+        protected override string PrimaryKeyName { get { return "OrderId"; } }
         protected override int PrimaryKeyValue { get { return GridViewHelper.GetIntValue(dgv, PrimaryKeyName); } }
         private string OrderCode
         {
@@ -85,12 +85,27 @@ namespace RaldeRel
         {
             get
             {
-                return GridViewHelper.GetBoolValue(dgv, NotRepairQuoteConfirmColumnName.IsCheck);
+                return GridViewHelper.GetBoolValue(dgv, "CheckState");
             }
         } 
         public NotRepairQuoteConfirmListFrm()
         {
             InitializeComponent();
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            btnQuery.Click += btnQuery_Click;
+            gcMain.DoubleClick += gcMain_DoubleClick;
+            dgv.MouseDown += dgv_MouseDown;
+            dgv.TopRowChanged += dgv_TopRowChanged;
+            dgv.ColumnWidthChanged += dgv_ColumnWidthChanged;
+            dgv.CustomDrawRowIndicator += dgv_CustomDrawRowIndicator;
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new grproLib.GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new grproLib.GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
         }
 
         #region 窗体事件
@@ -165,7 +180,7 @@ namespace RaldeRel
 
         protected override void ToNextStream_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormHelper.ShowToStreamForm(dgv, RepairState.CustomerQuoteConfirm, LoadData);
+            FormHelper.ShowToStreamForm(dgv, RepairState.QuoteConfirming, LoadData);
         }
 
         protected override void AddRepairItem_ItemClick(object sender, ItemClickEventArgs e)
@@ -192,7 +207,7 @@ namespace RaldeRel
                 {
                     BaseFrm.MsgBox("单号:" + this.OrderCode + "已经删除", MsgType.Msg);
                     this.LoadData();
-                    this.LogWrite(MethodBase.GetCurrentMethod(), ActionType.Delete, "单号:" + orderCode);
+                    this.LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "单号:" + orderCode);
                     this.SetOrderListToolBarState(this.bmMain, EditStatus.View, this.CurrentCheck);
                 }
                 else
@@ -202,7 +217,7 @@ namespace RaldeRel
             }
             catch (Exception exp)
             {
-                exp.Message.ShowErrorMsg();
+                CommonHelper.ShowErrorMsg(exp.Message);
             }
         }
 
@@ -410,7 +425,7 @@ namespace RaldeRel
             {
                 int rowHandle = selRows[i];
                 serialNumber = this.dgv.GetRowCellValue(rowHandle, "SerialNumber").ObjToString();
-                serialNumberGuid = this.dgv.GetRowCellValue(rowHandle, "SerialNumberGuid").ObjToString();
+                serialNumberGuid = this.dgv.GetRowCellValue(rowHandle, "ProductGuid").ObjToString();
                 if (serialNumber.HasValue() == false) continue;
                 if (serialNumberGuid.HasValue() == false) continue;
                 pParames.Add(serialNumber, serialNumberGuid);
@@ -430,7 +445,7 @@ namespace RaldeRel
             }
            
             List<int> shopIdList = cboShop.GetCheckedValueList();
-            List<int> areaIdList = this.cboCustomerArea.Tag.ConvertObjectToList(CommonFieldName.IntId, -1);
+            List<int> areaIdList = Utils.ConvertObjectToList(this.cboCustomerArea.Tag, ",", new int[] { -1 });
             string keyword = txtSearch.Text.Trim();
             int warehouseid = UserManager.CurrentWarehouse.WarehouseId;
             return OrderHelperManager.GetCanQuoteConfirmedOrderList(shopIdList, areaIdList, keyword,
@@ -457,7 +472,7 @@ namespace RaldeRel
 
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable dt = GridViewHelper.GetDataTableSelectRowsList(this.dgv, "SerialNumberGuid", false);
+            DataTable dt = GridViewHelper.GetDataTableSelectRowsList(this.dgv, "ProductGuid", false);
             Utility.FillRecordToReport(this.ReportProductGuid, dt);
         }
 
@@ -468,7 +483,7 @@ namespace RaldeRel
 
         private void ReportFetchAllRecordGuid()
         {
-            DataTable dt = GridViewHelper.GetDataTableSelectRowsList(dgv, "SerialNumberGuid", true);
+            DataTable dt = GridViewHelper.GetDataTableSelectRowsList(dgv, "ProductGuid", true);
             Utility.FillRecordToReport(this.ReportAllProductGuid, dt);
         }
 
@@ -501,7 +516,7 @@ namespace RaldeRel
             }
             try
             {
-                FormHelper.SetCountDownTime(this.dgv, this.DJSItems, new int[] { RepairState.CustomerQuoteConfirm.GetValue() });
+                FormHelper.SetCountDownTime(this.dgv, this.DJSItems, new int[] { RepairState.QuoteConfirming.GetValue() });
             }
             catch { }
 

@@ -30,6 +30,18 @@ namespace RaldeRel
         public RepairQuoteOrderListFrm()
         {
             InitializeComponent();
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            btnQuery.Click += btnQuery_Click;
+            gcMain.DoubleClick += gcMain_DoubleClick;
+            dgv.MouseDown += dgv_MouseDown;
+            dgv.TopRowChanged += dgv_TopRowChanged;
+            dgv.FocusedRowChanged += dgv_FocusedRowChanged;
+            dgv.ColumnWidthChanged += dgv_ColumnWidthChanged;
+            dgv.CustomDrawRowIndicator += dgv_CustomDrawRowIndicator;
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
         }
 
         /// <summary>
@@ -85,6 +97,7 @@ namespace RaldeRel
             SetFromInfo(this, CurrentModuleItem);
 
             InitGridView(dgv,this.CurrentModuleId,true);
+            LoadRemind();
         }
 
         /// <summary>
@@ -307,7 +320,7 @@ namespace RaldeRel
             WaitDialog wd = new WaitDialog(DialogType.NoCheck);
             try
             {
-                ReturnInfo ri = SendSuppOrderManager.CheckNo(this.PrimaryKeyValue);
+                ReturnInfo ri = RepairQuoteOrderManager.CheckNo(this.PrimaryKeyValue);
                 if (ri.Code == 1)
                 {
                     //审核成功后，重新加载列表
@@ -528,8 +541,8 @@ namespace RaldeRel
         {
             if (pageSize == -1) { pageSize = PageSize; }
             return RepairQuoteOrderManager.GetQueryList(
-                cboShop.GetCheckedValueList(false), dtBegin: txtStartDt.DateTime, dtEnd: txtEndDt.DateTime
-                , keyWord: txtSearch.Text.Trim(), pageIndex: PageIndex, pageSize: pageSize, recordCount: out TotalCount);
+                cboShop.GetCheckedValueList(false), startDt: txtStartDt.DateTime, endDt: txtEndDt.DateTime, stateId: null
+                , searchValue: txtSearch.Text.Trim(), pageIndex: PageIndex, pageSize: pageSize, totalCount: out TotalCount);
         }
 
         #region 报表开始
@@ -641,9 +654,9 @@ namespace RaldeRel
                 {
                     case (int)RemindType.Close://不显示
                         d.PlanCompleteDt = null; break;
-                    case (int)RemindType.BeginOrder://以开始维修为计时依据
+                    case (int)RemindType.Default://以开始维修为计时依据
                         d.PlanCompleteDt = item.CheckDt; break;
-                    case (int)RemindType.PlanCompleteDt://以要求完成时间为计时依据
+                    case (int)RemindType.Custom://以要求完成时间为计时依据
                         d.PlanCompleteDt = item.PlanCompleteDt; break;
                 }
                 rv.Add(d);

@@ -25,17 +25,41 @@ namespace RaldeRel
     public partial class NotRepairQuoteOrderListFrm : BaseListFrm
     {
 
-        protected override string PrimaryKeyName { get { return VCustomerReturnOrderHeader.ColumnNames.OrderCode; } }
+        protected override string PrimaryKeyName { get { return "OrderId"; } }
         protected override int PrimaryKeyValue { get { return dgv.GetIntValue(PrimaryKeyName, 0); } }
-        private string OrderCode { get { return dgv.GetStringValue("单号"); } }
+        private string OrderCode { get { return dgv.GetStringValue("OrderCode"); } }
 
         protected override string CurrentModuleId { get { return ModuleID.NotRepairQuoteOrderList; } }
 
         private List<DJSItem> DJSItems;
-        private string SerialNumber { get { return dgv.GetStringValue("序列号"); } }
-        private bool? CurrentCheck { get { return dgv.GetBoolValue(VPartInfo.ColumnNames.IsNeedRepair); } }
+        private string SerialNumber { get { return dgv.GetStringValue("SerialNumber"); } }
+        private bool? CurrentCheck { get { return dgv.GetBoolValue("CheckState"); } }
         protected GridppReport ReportProductGuid;
         protected GridppReport ReportAllProductGuid;
+
+        /// <summary>
+        /// 未完成报价的订单列表
+        /// </summary>
+        public NotRepairQuoteOrderListFrm()
+        {
+            InitializeComponent();
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            btnQuery.Click += btnQuery_Click;
+            gcMain.DoubleClick += gcMain_DoubleClick;
+            dgv.MouseDown += dgv_MouseDown;
+            dgv.TopRowChanged += dgv_TopRowChanged;
+            dgv.ColumnWidthChanged += dgv_ColumnWidthChanged;
+            dgv.CustomDrawRowIndicator += dgv_CustomDrawRowIndicator;
+            Report = new GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+        }
+
         private void NotRepairQuoteOrderListFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, "未完成报价的订单列表");
@@ -43,7 +67,7 @@ namespace RaldeRel
         }
         private void txtSearch_KeyDown(object sender, KeyEventArgs e)
         {
-            ExecuteKeyDownEvent(new ButtonClickEventHandler(btnQuery_Click), e);
+            ExecuteKeyDownEvent(new ButtonClickEventHandler(btnQuery_Click), e, Keys.Enter);
         }
         protected override void ViewToday_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -100,13 +124,13 @@ namespace RaldeRel
         {
             if (!IsAuthority(CurrentModuleId, ActionType.Modify)) return;
 
-            dgv.ShowToStreamForm(RepairState.ReadyQuoteBefore, LoadData);
+            FormHelper.ShowToStreamForm(dgv, RepairState.RepairQuote, LoadData);
         }
         protected override void AddRepairItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!IsAuthority(CurrentModuleId, ActionType.Modify)) return;
 
-            SerialNumber.ShowProductProblem(RepairState.CustomerReturn, LoadData);
+            FormHelper.ShowProductProblem(SerialNumber, RepairState.CustomerReturn, LoadData);
         }
 
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
@@ -130,7 +154,7 @@ namespace RaldeRel
             }
             catch (Exception ex)
             {
-                ex.Message.ShowErrorMsg();
+                CommonHelper.ShowErrorMsg(ex.Message);
             }
         }
         protected override void ExportXls_ItemClick(object sender, ItemClickEventArgs e)
@@ -165,11 +189,11 @@ namespace RaldeRel
 
         protected override void AddFee_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ShowOrderFeeForm(dgv, ObjectType.Customer);
+            FormHelper.ShowOrderFeeForm(this, dgv, ObjectType.Customer);
         }
         protected override void AddLog_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.ShowRepairLogForm(SerialNumber, RefreshData);
+            FormHelper.ShowRepairLogForm(this, SerialNumber, RefreshData);
         }
         protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -251,11 +275,11 @@ namespace RaldeRel
                 Invoke(new MethodInvoker(() => DJS()));
                 return;
             }
-            if (!dgv.Contains(VFullOrderList.Columns.PlanCompleteDt)) return;
+            if (!dgv.Contains("PlanCompleteDt")) return;
 
             try
             {
-                dgv.SetCountDownTime(DJSItems, RepairState.ReadyQuoteBefore.GetValue());
+                FormHelper.SetCountDownTime(dgv, DJSItems, RepairState.RepairQuote.GetValue());
             }
             catch { }
         }
@@ -277,7 +301,7 @@ namespace RaldeRel
         /// </summary>
         protected override void gcMain_DoubleClick(object sender, EventArgs e)
         {
-            ViewOrder_ItemClick(null, null);
+            Add_ItemClick(null, null);
         }
 
         /// <summary>
@@ -367,7 +391,7 @@ namespace RaldeRel
                 pageSize = PageSize;
             }
             List<int> shopIds = cboShop.GetCheckedValueList(false);
-            List<int> areaIds = cboCustomerArea.Tag.ConvertObjectToList("CustomerArea", new int[] { -1 });
+            List<int> areaIds = Utils.ConvertObjectToList(cboCustomerArea.Tag, ",", new int[] { -1 });
 
             string searchText = txtSearch.Text.Trim();
             int warehouseId = UserManager.CurrentWarehouse.WarehouseId;
@@ -386,7 +410,7 @@ namespace RaldeRel
 
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable dt = (DataTable)dgv.GetDataTableSelectRowsList("返修编码", false);
+            DataTable dt = (DataTable)dgv.GetDataTableSelectRowsList("ProductGuid", false);
             Utility.FillRecordToReport(ReportProductGuid, dt);
         }
         private void LoadReportProductGuidData()
@@ -395,7 +419,7 @@ namespace RaldeRel
         }
         private void ReportFetchAllRecordGuid()
         {
-            DataTable dt = (DataTable)dgv.GetDataTableSelectRowsList("返修编码", true);
+            DataTable dt = (DataTable)dgv.GetDataTableSelectRowsList("ProductGuid", true);
             Utility.FillRecordToReport(ReportAllProductGuid, dt);
         }
         private void LoadReportAllProductGuidData()
