@@ -20,11 +20,6 @@ namespace RaldeRel
     public partial class RepairQuoteOrderFrm : BaseOrderFrm
     {
 
-        public RepairQuoteOrderFrm()
-        {
-            InitializeComponent();
-        }
-
 
 
         /// <summary>
