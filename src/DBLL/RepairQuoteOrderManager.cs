@@ -255,7 +255,7 @@ namespace ZalbeRio.BLL
                     tOrder.NextStateId = RepairState.QuoteConfirmed_Success.GetValue();
                     tOrder.TestContent = order.TestContent.ObjToString();
                     tOrder.ResolventContent = order.ResolventContent.ObjToString();
-                    tOrder.TotalMoney = 0;
+                    tOrder.TotalMoney = order.TotalMoney ?? 0;
                     tOrder.IsConfirm = false;
 
                     context.TRepairQuoteOrder.Add(tOrder);
@@ -334,7 +334,7 @@ namespace ZalbeRio.BLL
             ServiceDBEntities context = DbContextHelper.InsDbContext;
             TRepairQuoteOrder tOrder = context.TRepairQuoteOrder.Where(u => u.OrderId == orderId).FirstOrDefault();
             bool? checkState = tOrder.CheckState;
-            if (checkState != true)
+            if (checkState == true)
             {
                 return new ReturnInfo(-1, "该报价单已经审批过了，不能修改！");
             }

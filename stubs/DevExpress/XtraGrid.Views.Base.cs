@@ -1254,7 +1254,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 syncing = wasSyncing;
             }
-            if (g.RowCount != rows.Count)
+            //a DataGridView without columns holds no rows: they come back with the columns
+            if (g.RowCount != rows.Count && (g.ColumnCount > 0 || rows.Count == 0))
             {
                 g.RowCount = 0;
                 g.RowCount = rows.Count;

@@ -41,7 +41,9 @@ namespace RaldeRel
             txtOrderDt.SetFormatDate();
             txtOrderDt.SetNow();
             txtPlanCompleteDt.SetFormatDate();
-            cboResult.LoadData(RepairStateManager.GetChildrenStreamListItem(RepairState.QuoteConfirming.GetValue(), true), true);
+            //确认结果：报价确认中之后的状态（报价通过、报价拒绝），按状态名显示
+            cboResult.LoadData(RepairStateManager.GetChildrenList(RepairState.QuoteConfirming.GetValue(), true)
+                .Select(m => new MyListItem(m.StateId, m.StateName)).ToList(), true);
             LoadNextState();
         }
 

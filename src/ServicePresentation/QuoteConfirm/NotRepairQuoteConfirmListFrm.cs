@@ -757,7 +757,7 @@ namespace RaldeRel
             this.btnQuickQuery.Size = new System.Drawing.Size(100, 23);
             this.btnQuickQuery.TabIndex = 6;
             this.btnQuickQuery.TabStop = false;
-            this.btnQuickQuery.Text = "btnQuickQuery";
+            this.btnQuickQuery.Text = "快速查询";
             // 
             // popQuickQuery
             // 
@@ -780,7 +780,7 @@ namespace RaldeRel
             this.btnQuery.Name = "btnQuery";
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
-            this.btnQuery.Text = "btnQuery";
+            this.btnQuery.Text = "查询";
             // 
             // lblTo
             // 
@@ -788,7 +788,7 @@ namespace RaldeRel
             this.lblTo.Name = "lblTo";
             this.lblTo.Size = new System.Drawing.Size(8, 14);
             this.lblTo.TabIndex = 2;
-            this.lblTo.Text = "lblTo";
+            this.lblTo.Text = "到";
             // 
             // lblDt
             // 
@@ -796,7 +796,7 @@ namespace RaldeRel
             this.lblDt.Name = "lblDt";
             this.lblDt.Size = new System.Drawing.Size(48, 14);
             this.lblDt.TabIndex = 2;
-            this.lblDt.Text = "lblDt";
+            this.lblDt.Text = "退货日期";
             // 
             // txtEndDt
             // 

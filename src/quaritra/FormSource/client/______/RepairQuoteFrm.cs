@@ -192,7 +192,7 @@ namespace RaldeRel
                         }
                         LoadOrderItem();
                         LoadData();
-                        CurrentEditState = EditStatus.View;
+                        SetEditState(EditStatus.View);
                         DataEventArgs e = new DataEventArgs(true, null);
                         OnChanged(e);
                     }
