@@ -54,5 +54,31 @@ namespace ZalbeRio.DBM
             }
         }
 
+        /// <summary>
+        /// 客户全部信息视图（客户 + 类别名称 + 地区名称）
+        /// </summary>
+        public static string View_Allinfo_Customers
+        {
+            get
+            {
+                return "CREATE VIEW [dbo].[Allinfo_Customers] AS SELECT e.*, c.[CategoryName], a.[CategoryName] AS [AreaName]"
+                    + " FROM [dbo].[TCustomer] e LEFT JOIN [dbo].[TBaseCategoryInfo] c ON e.[CategoryId] = c.[CategoryId]"
+                    + " LEFT JOIN [dbo].[TBaseCategoryInfo] a ON e.[AreaId] = a.[CategoryId]";
+            }
+        }
+
+        /// <summary>
+        /// 客户应收款视图（按客户汇总应收、已收，同 AccountManager.GetCustomerAccountList）
+        /// </summary>
+        public static string View_Allinfo_CustomerReceivables
+        {
+            get
+            {
+                return "CREATE VIEW [dbo].[Allinfo_CustomerReceivables] AS SELECT f.[ObjectId] AS [CustomerId], e.[CustomerCode], e.[CustomerName],"
+                    + " SUM(f.[ReceivablePayable]) AS [ReceivablePayable], SUM(f.[ReceivedPaid]) AS [ReceivedPaid]"
+                    + " FROM [dbo].[TProductFee] f JOIN [dbo].[TCustomer] e ON f.[ObjectId] = e.[CustomerId]"
+                    + " WHERE f.[ObjectType] = 2 GROUP BY f.[ObjectId], e.[CustomerCode], e.[CustomerName]";
+            }
+        }
     }
 }

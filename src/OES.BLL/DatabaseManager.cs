@@ -64,18 +64,18 @@ namespace ZalbeRio.BLL
             foreach (var tNavigationMenuT in tNavigationMenusT)
             {
                 var tNavigationMenu = context.TNavigationMenu.Create();
-                tNavigationMenu.MenuId = tNavigationMenuT.MenuId;
-                tNavigationMenu.MenuName = tNavigationMenuT.MenuName;
-                tNavigationMenu.ImageIndex = tNavigationMenuT.ImageIndex;
-                tNavigationMenu.MenuIconName = tNavigationMenuT.MenuIconName;
-                tNavigationMenu.ParentMenu = tNavigationMenuT.ParentMenu;
-                tNavigationMenu.TextLocation = tNavigationMenuT.TextLocation;
-                tNavigationMenu.Url = tNavigationMenuT.Url;
-                tNavigationMenu.CreateOper = tNavigationMenuT.CreateOper;
-                tNavigationMenu.CreateTime = tNavigationMenuT.CreateTime;
-                tNavigationMenu.ModifyOper = tNavigationMenuT.ModifyOper;
-                tNavigationMenu.Modifytime = tNavigationMenuT.Modifytime;
-                tNavigationMenu.Status = tNavigationMenuT.Status;
+                tNavigationMenu.Id = tNavigationMenuT.Id;
+                tNavigationMenu.Name = tNavigationMenuT.Name;
+                tNavigationMenu.Title = tNavigationMenuT.Title;
+                tNavigationMenu.Image = tNavigationMenuT.Image;
+                tNavigationMenu.ParentId = tNavigationMenuT.ParentId;
+                tNavigationMenu.SelectedImage = tNavigationMenuT.SelectedImage;
+                tNavigationMenu.ModuleId = tNavigationMenuT.ModuleId;
+                tNavigationMenu.Code = tNavigationMenuT.Code;
+                tNavigationMenu.DisplayOrder = tNavigationMenuT.DisplayOrder;
+                tNavigationMenu.SubCount = tNavigationMenuT.SubCount;
+                tNavigationMenu.IsTotal = tNavigationMenuT.IsTotal;
+                tNavigationMenu.Enabled = tNavigationMenuT.Enabled;
                 context.TNavigationMenu.Add(tNavigationMenu);
             }
             try
@@ -134,21 +134,18 @@ namespace ZalbeRio.BLL
             {
                 var tWarehouse = context.TWarehouse.Create();
                 tWarehouse.ShopId = ShopId;
-                tWarehouse.WarehouseType = WarehouseType;
+                tWarehouse.WarehouseTypeId = WarehouseType;
                 tWarehouse.WarehouseName = "总部仓";
                 tWarehouse.AreaId = WarehouseArea;
                 tWarehouse.Tel = Tel;
                 tWarehouse.Email = Email;
                 tWarehouse.QQ = QQ;
                 tWarehouse.Fax = "";
-                tWarehouse.IsChildRepair = false;
-                tWarehouse.CreateOper = CurrentUserName;
-                tWarehouse.CreateTime = DateTime.Now;
-                tWarehouse.ModifyOper = CurrentUserName;
-                tWarehouse.Modifytime = DateTime.Now;
-                tWarehouse.IsAutoWaybill = false;
-                tWarehouse.IsAutoImpStoragePlan = true;
-                tWarehouse.Status = 0;
+                tWarehouse.CreatedUser = CurrentUserName;
+                tWarehouse.CreatedDt = DateTime.Now;
+                tWarehouse.UpdatedUser = CurrentUserName;
+                tWarehouse.UpdatedDt = DateTime.Now;
+                tWarehouse.Enabled = true;
                 context.TWarehouse.Add(tWarehouse);
                 if (context.SaveChanges() > 0)
                 {

@@ -27,7 +27,7 @@ namespace ZalbeRio.Common
         /// <summary>
         /// 转换成日期时间，空值或无法转换则返回默认值
         /// </summary>
-        public static DateTime? ToDateTime(object value, DateTime? defaultValue)
+        public static DateTime? ToDateTime(this object value, DateTime? defaultValue)
         {
             if (value is DateTime)
             {

@@ -103,7 +103,7 @@ namespace ZalbeRio.Common
         /// <summary>
         /// 转换成bool（true/false、1/0），无法转换则返回默认值
         /// </summary>
-        public static bool ToBool(object obj, bool defaultValue = false)
+        public static bool ToBool(this object obj, bool defaultValue = false)
         {
             bool? result = ToNullBool(obj, null);
             return result.HasValue ? result.Value : defaultValue;

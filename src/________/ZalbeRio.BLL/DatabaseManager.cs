@@ -25,19 +25,16 @@ namespace ZalbeRio.BLL
                                             select p).ToList();
             foreach (TToolBarFormMapping t in ts)
             {
-                string str = t.FormName;
-                string str1 = t.Class;
-                string str2 = t.Text;
-                int? nullable = t.TypeId;
-                int? nullable1 = t.SeriesNo;
-                int? nullable2 = t.ControlId;
                 TToolBarFormMapping tToolBarFormMapping = context.TToolBarFormMapping.Create();
-                tToolBarFormMapping.FormName = str;
-                tToolBarFormMapping.Class = str1;
-                tToolBarFormMapping.Text = str2;
-                tToolBarFormMapping.TypeId = nullable;
-                tToolBarFormMapping.SeriesNo = nullable1;
-                tToolBarFormMapping.ControlId = nullable2;
+                tToolBarFormMapping.ModuleId = t.ModuleId;
+                tToolBarFormMapping.Title = t.Title;
+                tToolBarFormMapping.DTip = t.DTip;
+                tToolBarFormMapping.BarType = t.BarType;
+                tToolBarFormMapping.ColIndex = t.ColIndex;
+                tToolBarFormMapping.TId = t.TId;
+                tToolBarFormMapping.BeginGroup = t.BeginGroup;
+                tToolBarFormMapping.ParentId = t.ParentId;
+                tToolBarFormMapping.Alignment = t.Alignment;
                 context.TToolBarFormMapping.Add(tToolBarFormMapping);
             }
             try
@@ -65,10 +62,10 @@ namespace ZalbeRio.BLL
             try
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Append("TRUNCATE TABLE [t_User_Message]"); //截断表
+                sb.Append("TRUNCATE TABLE [TUserMessage]"); //截断表
 
                 Helper dBM = new Helper(server);
-                dBM.ExecuteSql(dbName, sb.ToString());
+                dBM.ExecSql(dbName, sb.ToString());
                 return new ReturnInfo(1, "");
             }
             catch (Exception exception)
@@ -87,10 +84,10 @@ namespace ZalbeRio.BLL
             try
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Append("TRUNCATE TABLE [t_ProductGuid]"); //截断表
+                sb.Append("TRUNCATE TABLE [TProductGuid]"); //截断表
 
                 Helper dBM = new Helper(server);
-                dBM.ExecuteSql(dbName, sb.ToString());
+                dBM.ExecSql(dbName, sb.ToString());
                 return new ReturnInfo(1, "");
             }
             catch (Exception exception)
@@ -116,13 +113,11 @@ namespace ZalbeRio.BLL
                     var t = path.Current;
                     TMainMenu tMainMenu = context.TMainMenu.Create();
                     tMainMenu.MenuId = t.MenuId;
-                    tMainMenu.MenuGroupId = t.MenuGroupId;
-                    tMainMenu.Caption = t.Caption;
-                    tMainMenu.ClassName = t.ClassName;
-                    tMainMenu.Ord = t.Ord;
-                    tMainMenu.Enable = t.Enable;
-                    tMainMenu.DepartId = t.DepartId;
-                    tMainMenu.UseType = t.UseType;
+                    tMainMenu.Title = t.Title;
+                    tMainMenu.Name = t.Name;
+                    tMainMenu.DisplayOrder = t.DisplayOrder;
+                    tMainMenu.Enabled = t.Enabled;
+                    tMainMenu.SubCount = t.SubCount;
                     context.TMainMenu.Add(tMainMenu);
                 }
             }
@@ -158,10 +153,11 @@ namespace ZalbeRio.BLL
                     var t = path.Current;
                     TMenuGroup tMainMenu = context.TMenuGroup.Create();
                     tMainMenu.MenuId = t.MenuId;
-                    tMainMenu.Caption = t.Caption;
-                    tMainMenu.IconPath = t.IconPath;
-                    tMainMenu.Ord = t.Ord;
-                    tMainMenu.Enable = t.Enable;
+                    tMainMenu.Title = t.Title;
+                    tMainMenu.Name = t.Name;
+                    tMainMenu.DisplayOrder = t.DisplayOrder;
+                    tMainMenu.Enabled = t.Enabled;
+                    tMainMenu.SubCount = t.SubCount;
                     tMainMenu.GroupId = t.GroupId;
                     context.TMenuGroup.Add(tMainMenu);
                 }

@@ -27,25 +27,22 @@ namespace ZalbeRio.BLL
                 DateTime currentTime = DateTime.Now;
                 TShop shop = context.TShop.Create();
 
-                shop.Name = Constants.DefaultValue;
+                shop.ShopName = Constants.DefaultValue;
                 shop.Tel = Tel;
                 shop.Email = Email;
                 shop.QQ = QQ;
                 shop.Mobile = Mobile;
                 shop.PostNo = PostNo;
                 shop.WebSite = WebSite;
-                shop.EntryUserName = CurrentUserName;
-                shop.EntryDt = currentTime;
-                shop.LastEditUserName = CurrentUserName;
-                shop.LastEditDt = currentTime;
-                shop.IPAddress = IPAddress;
+                shop.CreatedUser = CurrentUserName;
+                shop.CreatedDt = currentTime;
+                shop.UpdatedUser = CurrentUserName;
+                shop.UpdatedDt = currentTime;
                 shop.AreaId = ShopArea;
 
-                shop.IsActivated = true;
-                shop.Editable = true;
+                shop.Enabled = true;
                 shop.Remark = string.Empty;
                 shop.Address = string.Empty;
-                shop.FullName = string.Empty;
 
                 if (context.TShop.ToList<TShop>().Count > 0)
                 {
@@ -54,12 +51,11 @@ namespace ZalbeRio.BLL
                 else
                 {
                     //如果这是商店的第一个记录那么作为商店的根节点，不允许删除
-                    shop.Editable = false;
                     context.TShop.Add(shop);
                 }
                 if (context.SaveChanges() > 0)
                 {
-                    ShopId = shop.Id;
+                    ShopId = shop.ShopId;
                 }
 
                 return new ReturnInfo(1, "");
@@ -77,35 +73,28 @@ namespace ZalbeRio.BLL
                 DateTime currentTime = DateTime.Now;
                 TUser user = context.TUser.Create();
                 
-                user.LoginName = Constants.LoginName;
-                user.RealName = Constants.DefaultValue;
-                user.EntryUserName = CurrentUserName;
-                user.EntryDt = currentTime;
-                user.LastEditUserName = CurrentUserName;
-                user.LastEditDt = currentTime;
+                user.UserCode = Constants.LoginName;
+                user.UserName = Constants.DefaultValue;
+                user.CreatedUser = CurrentUserName;
+                user.CreatedDt = currentTime;
+                user.UpdatedUser = CurrentUserName;
+                user.UpdatedDt = currentTime;
                 user.IPAddress = IPAddress;
                 user.Tel = Tel;
                 user.Email = Email;
                 user.QQ = QQ;
                 user.Mobile = Mobile;
-                user.PostNo = PostNo;
+                user.PostNO = PostNo;
                 user.Birthday = Convert.ToDateTime(Constants.DefaultTime);
-                user.Sex = Convert.ToInt32(Gender.Man).ToString();
+                user.Gender = (byte)Gender.Man;
                 user.DepartmentId = Department;
                 user.Password = Constants.MD5slat;
 
                 user.DimissionDt = null; 
                 user.Remark = string.Empty;
-                user.PaymentPassword = string.Empty;
-                user.IsActivated = true;
-                //只告诉已被激活的用户
-                user.SendRpt = false;
-                user.Editable = true;
-                user.ShowInDepartment = false;
-                user.Hobby = string.Empty;
-                user.Education = string.Empty;
+                user.Enabled = true;
                 //用户类型为0，手动创建的用户可以编辑和删除,开发人员创建的账号不允许删除，比如初始化第一个用户
-                user.Type = 0;
+                user.IsSystem = false;
                 if (context.TUser.ToList<TUser>().Count > 0)
                 {
                     context.TUser.Add(user);
@@ -113,12 +102,12 @@ namespace ZalbeRio.BLL
                 else
                 {
                     //如果这是第一个记录那么作为根节点，不允许删除
-                    user.Editable = false;
+                    user.IsSystem = true;
                     context.TUser.Add(user);
                 }
                 if (context.SaveChanges() > 0)
                 {
-                    UserId = user.Id;
+                    UserId = user.UserId;
                 }
 
                 return new ReturnInfo(1, "");
@@ -178,30 +167,24 @@ namespace ZalbeRio.BLL
                 DateTime currentTime = DateTime.Now;
                 TSupplier supplier = context.TSupplier.Create();
 
-                supplier.Name = Constants.DefaultValue;
-                supplier.BriefName = string.Empty;
-                supplier.EntryUserName = CurrentUserName;
-                supplier.EntryDt = currentTime;
-                supplier.LastEditUserName = CurrentUserName;
-                supplier.LastEditDt = currentTime;
-                supplier.IPAddress = IPAddress;
+                supplier.SupplierName = Constants.DefaultValue;
+                supplier.CreatedUser = CurrentUserName;
+                supplier.CreatedDt = currentTime;
+                supplier.UpdatedUser = CurrentUserName;
+                supplier.UpdatedDt = currentTime;
                 supplier.TypeId = SupplierType;
                 supplier.CategoryId = SupplierCategory;
                 supplier.Tel = Tel;
                 supplier.Email = Email;
-                supplier.Website = WebSite;
-                supplier.ManagerId = "";
+                supplier.WebSite = WebSite;
                 supplier.Fax = "";
                 supplier.Mobile = Mobile;
                 supplier.PostNo = PostNo;
                 supplier.QQ = QQ;
-                supplier.I1 = 0;
-                supplier.IsActivated = true;
+                supplier.Enabled = true;
                 supplier.AreaId = SupplierArea;
 
-                supplier.Editable = true;
                 supplier.Remark = string.Empty;
-                supplier.Introduction = string.Empty;
                 supplier.Address = string.Empty;
                 
                 if (context.TSupplier.ToList<TSupplier>().Count > 0)
@@ -211,12 +194,11 @@ namespace ZalbeRio.BLL
                 else
                 {
                     //如果这是供应商的第一个记录那么作为供应商的根节点，不允许删除
-                    supplier.Editable = false;
                     context.TSupplier.Add(supplier);
                 }
                 if (context.SaveChanges() > 0)
                 {
-                    SupplierId = supplier.Id;
+                    SupplierId = supplier.SupplierId;
                 }
 
                 return new ReturnInfo(1, "");
@@ -234,44 +216,32 @@ namespace ZalbeRio.BLL
                 DateTime currentTime = DateTime.Now;
                 TCustomer customer = context.TCustomer.Create();
 
-                customer.Name = Constants.DefaultValue;
-                customer.BriefName = string.Empty;
-                customer.EntryUserName = CurrentUserName;
-                customer.EntryDt = currentTime;
-                customer.LastEditUserName = CurrentUserName;
-                customer.LastEditDt = currentTime;
-                customer.IPAddress = IPAddress;
+                customer.CustomerName = Constants.DefaultValue;
+                customer.CreatedUser = CurrentUserName;
+                customer.CreatedDt = currentTime;
+                customer.UpdatedUser = CurrentUserName;
+                customer.UpdatedDt = currentTime;
                 customer.TypeId = CustomerType;
                 customer.SourceId = CustomerSource;
                 customer.CategoryId = CustomerCategory;
-                customer.RespectName = Constants.DefaultTime;
                 customer.Email = Email;
-                customer.Website = WebSite;
-                customer.ManagerId = Constants.DefaultValue;
+                customer.WebSite = WebSite;
                 customer.Tel = Tel;
                 customer.Mobile = Mobile;
                 customer.Fax = string.Empty;
                 customer.PostNo = PostNo;
                 customer.QQ = QQ;
-                customer.Industry = string.Empty;
 
-                customer.IsBlackList = false;
-                customer.IsActivated = true;
-                customer.Editable = true;
-                customer.IsPotential = false;
+                customer.Enabled = true;
                 customer.AreaId = CustomerArea;
 
                 customer.Remark = "";
-                customer.CustomerLevel = 0;
-                customer.Intervater1 = 0;
-                customer.Intervater2 = "";
-                customer.Intervater3 = true;
 
                 context.TCustomer.Add(customer);
 
                 if (context.SaveChanges() > 0)
                 {
-                    CustomerId = customer.Id;
+                    CustomerId = customer.CustomerId;
                 }
 
                 return new ReturnInfo(1, "");

@@ -3,7 +3,7 @@ using Microsoft.SqlServer.Management.Smo;
 using ZalbeRio.Common;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.IO;
 using System.Text;
 

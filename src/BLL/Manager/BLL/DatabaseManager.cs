@@ -9,6 +9,11 @@ namespace ZalbeRio.BLL
 {
     public partial class DatabaseManager : BaseManager
     {
+        /// <summary>
+        /// 目标数据库未全部添加时的提示
+        /// </summary>
+        private const string strNoData = "数据未全部添加成功";
+
         #region 移植原始库数据
 
         #region 故障状态
@@ -25,17 +30,21 @@ namespace ZalbeRio.BLL
             {
                 var tobj = context.TRepairState.Create();
 
-                tobj.SubjectId = item.SubjectId;
-                tobj.SubjectName = item.SubjectName;
-                tobj.Note = item.Note;
-                tobj.FormId = item.FormId;
-				tobj.PID = item.PID;
-				tobj.Visible = item.Visible;
-                tobj.SortIndex = item.SortIndex;
-                tobj.AddBy = item.AddBy;
-				tobj.AddTime = date;
-                tobj.UpdateBy = item.UpdateBy;
-                tobj.SubjectId = item.SubjectId;
+                tobj.StateId = item.StateId;
+                tobj.StateName = item.StateName;
+                tobj.CustomInfo = item.CustomInfo;
+                tobj.ObjectType = item.ObjectType;
+				tobj.ParentId = item.ParentId;
+				tobj.Enabled = item.Enabled;
+                tobj.DisplayOrder = item.DisplayOrder;
+                tobj.StateCode = item.StateCode;
+				tobj.UpdatedDt = date;
+                tobj.UpdatedUser = item.UpdatedUser;
+                tobj.IsSystem = item.IsSystem;
+                tobj.StreamId = item.StreamId;
+                tobj.StreamName = item.StreamName;
+                tobj.ShortStreamName = item.ShortStreamName;
+                tobj.CheckCRK = item.CheckCRK;
 
                 context.TRepairState.Add(tobj);
             }
@@ -44,16 +53,16 @@ namespace ZalbeRio.BLL
             {
                 if (context.SaveChanges() == items.Count)
                 {
-                    return new ReturnInfo(ReturnState.Success, string.Empty);
+                    return new ReturnInfo((int)ReturnState.Success, string.Empty);
                 }
                 else
                 {                    
-                    return new ReturnInfo(ReturnState.Fail, strNoData);
+                    return new ReturnInfo((int)ReturnState.Fail, strNoData);
                 }
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(ReturnState.Fail, ex.Message);
+                return new ReturnInfo((int)ReturnState.Fail, ex.Message);
             }
         }
 
@@ -69,17 +78,13 @@ namespace ZalbeRio.BLL
             {
                 var tobj = context.TRepairStateCustom.Create();
 
-                tobj.SubjectId = item.SubjectId;
-                tobj.CustomerId = item.CustomerId;
-                tobj.Note = item.Note;
-                tobj.IsDisabled = item.IsDisabled;
-                tobj.OrderCode = item.OrderCode;
-                tobj.CreateBy = item.CreateBy;
-                tobj.CreateByName = item.CreateByName;
-                tobj.CreateDate = item.CreateDate;
-                tobj.LastEditBy = item.LastEditBy;
-                tobj.LastEditByName = item.LastEditByName;
-                tobj.LastEditDate = item.LastEditDate;
+                tobj.CurrentStateId = item.CurrentStateId;
+                tobj.NextStateId = item.NextStateId;
+                tobj.IsDefault = item.IsDefault;
+                tobj.Enabled = item.Enabled;
+                tobj.DisplayOrder = item.DisplayOrder;
+                tobj.RemindHours = item.RemindHours;
+                tobj.IsRemind = item.IsRemind;
 
                 context.TRepairStateCustom.Add(tobj);
             }
@@ -88,16 +93,16 @@ namespace ZalbeRio.BLL
             {
                 if (context.SaveChanges() == items.Count)
                 {
-                    return new ReturnInfo(ReturnState.Success, string.Empty);
+                    return new ReturnInfo((int)ReturnState.Success, string.Empty);
                 }
                 else
                 {
-                    return new ReturnInfo(ReturnState.Fail, strNoData);
+                    return new ReturnInfo((int)ReturnState.Fail, strNoData);
                 }
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(ReturnState.Fail, ex.Message);
+                return new ReturnInfo((int)ReturnState.Fail, ex.Message);
             }
         }
         #endregion
@@ -119,21 +124,39 @@ namespace ZalbeRio.BLL
             {
                 var tobj = context.TGrid.Create();
 
-                tobj.SubjectId = item.SubjectId;
-                tobj.SubjectName = item.SubjectName;
-                tobj.SortIndex = item.SortIndex;
+                tobj.ModuleId = item.ModuleId;
+                tobj.Title = item.Title;
+                tobj.ColIndex = item.ColIndex;
                 tobj.GridId = item.GridId;
-                tobj.OutOfOrder = item.OutOfOrder;
-
-                tobj.UseStateId = item.UseStateId.HasValue ? item.UseStateId : null;
-
-                tobj.SubjectId = item.SubjectId;
-
-				tobj.BugTypeId = item.BugTypeId.HasValue ? item.BugTypeId : null;
-
-                tobj.StartTime = item.StartTime;
-                tobj.ActionCombine = item.ActionCombine;
-                tobj.FissionRadius = item.FissionRadius;
+                tobj.IsAllSetting = item.IsAllSetting;
+                tobj.CustomTitle = item.CustomTitle;
+                tobj.FieldsName = item.FieldsName;
+                tobj.AliasesFieldsName = item.AliasesFieldsName;
+                tobj.ColWidth = item.ColWidth;
+                tobj.DefaultColWidth = item.DefaultColWidth;
+                tobj.ColumnHeaderHAlignment = item.ColumnHeaderHAlignment;
+                tobj.ColumnCellHAlignment = item.ColumnCellHAlignment;
+                tobj.ColFormat = item.ColFormat;
+                tobj.ColVisible = item.ColVisible;
+                tobj.ColAllowEdit = item.ColAllowEdit;
+                tobj.Readonly = item.Readonly;
+                tobj.IsHelp = item.IsHelp;
+                tobj.HelpType = item.HelpType;
+                tobj.AllowEmpty = item.AllowEmpty;
+                tobj.EmptyMessage = item.EmptyMessage;
+                tobj.Stoped = item.Stoped;
+                tobj.Frozen = item.Frozen;
+                tobj.ColDataType = item.ColDataType;
+                tobj.SumTitle = item.SumTitle;
+                tobj.AllowShowSumRow = item.AllowShowSumRow;
+                tobj.ColSortMode = item.ColSortMode;
+                tobj.Editable = item.Editable;
+                tobj.MultiSelect = item.MultiSelect;
+                tobj.MultiSelectMode = item.MultiSelectMode;
+                tobj.EditorShowMode = item.EditorShowMode;
+                tobj.EditingMode = item.EditingMode;
+                tobj.AllowSort = item.AllowSort;
+                tobj.CreatedDt = date;
 
                 context.TGrid.Add(tobj);
             }
@@ -142,16 +165,16 @@ namespace ZalbeRio.BLL
             {
                 if (context.SaveChanges() == items.Count)
                 {
-                    return new ReturnInfo(ReturnState.Success, string.Empty);
+                    return new ReturnInfo((int)ReturnState.Success, string.Empty);
                 }
                 else
                 {
-                    return new ReturnInfo(ReturnState.Fail, strNoData);
+                    return new ReturnInfo((int)ReturnState.Fail, strNoData);
                 }
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(ReturnState.Fail, ex.Message);
+                return new ReturnInfo((int)ReturnState.Fail, ex.Message);
             }
         }
         #endregion
@@ -169,12 +192,12 @@ namespace ZalbeRio.BLL
             {
                 var tobj = context.TAction.Create();
 
-                tobj.SubjectId = item.SubjectId;
-                tobj.ActionCode = item.ActionCode;
+                tobj.ActionId = item.ActionId;
                 tobj.ActionName = item.ActionName;
-                tobj.SortIndex = item.SortIndex;
-                tobj.Visible = item.Visible;
-                tobj.IsSystem = item.IsSystem;
+                tobj.DisplayOrder = item.DisplayOrder;
+                tobj.Enabled = item.Enabled;
+                tobj.Remark = item.Remark;
+                tobj.Image = item.Image;
 
                 context.TAction.Add(tobj);
             }
@@ -183,16 +206,16 @@ namespace ZalbeRio.BLL
             {
                 if (context.SaveChanges() == items.Count)
                 {
-                    return new ReturnInfo(ReturnState.Success, string.Empty);
+                    return new ReturnInfo((int)ReturnState.Success, string.Empty);
                 }
                 else
                 {
-                    return new ReturnInfo(ReturnState.Fail, strNoData);
+                    return new ReturnInfo((int)ReturnState.Fail, strNoData);
                 }
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(ReturnState.Fail, ex.Message);
+                return new ReturnInfo((int)ReturnState.Fail, ex.Message);
             }
         }
         #endregion

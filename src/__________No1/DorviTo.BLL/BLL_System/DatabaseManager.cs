@@ -30,8 +30,11 @@ namespace ZalbeRio.BLL
             {
                 TModuleItemCode entity = context.TModuleItemCode.Create();
                 entity.ModuleId=item.ModuleId;
-                entity.ItemCode=item.ItemCode;
-                entity.ItemName=item.ItemName;
+                entity.Title=item.Title;
+                entity.FixNo=item.FixNo;
+                entity.Length=item.Length;
+                entity.NewNo=item.NewNo;
+                entity.UpdatedDt=item.UpdatedDt;
                 context.TModuleItemCode.Add(entity);
             }
 
@@ -48,7 +51,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.GetExceptionMessage());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 
@@ -72,9 +75,8 @@ namespace ZalbeRio.BLL
             foreach (var item in entityList)
             {
                 TSetting entity = context.TSetting.Create();
-                entity.cGroup=item.cGroup;
-                entity.cItem=item.cItem;
-                entity.cValue=item.cValue;
+                entity.Name=item.Name;
+                entity.Value=item.Value;
                 context.TSetting.Add(entity);
             }
 
@@ -91,7 +93,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.GetExceptionMessage());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 
@@ -115,9 +117,8 @@ namespace ZalbeRio.BLL
             foreach (var item in entityList)
             {
                 TModuleAction entity = context.TModuleAction.Create();
-                entity.ModuleId=item.ModuleId;
-                entity.ActionCode=item.ActionCode;
-                entity.ActionName=item.ActionName;
+                entity.MId=item.MId;
+                entity.ActionId=item.ActionId;
                 context.TModuleAction.Add(entity);
             }
 
@@ -134,7 +135,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.GetExceptionMessage());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 
@@ -152,24 +153,23 @@ namespace ZalbeRio.BLL
             try
             {
                 TRole entity = context.TRole.Create();
-                entity.RoleNo="1";
                 entity.RoleName="超级管理员";
-                entity.cFlag = true;
-                entity.cDefaultRole = true;
+                entity.Enabled = true;
+                entity.IsSystem = true;
                 context.TRole.Add(entity);
                 int i = context.SaveChanges();
-                RoleId = entity.Id;
+                RoleId = entity.RoleId;
                 if(i>0){ return new ReturnInfo(1, ""); }
                 else
                 {
-                    RoleId = entity.Id;
+                    RoleId = entity.RoleId;
                     return new ReturnInfo(1, "");
                 }
 
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.GetExceptionMessage());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 
@@ -193,7 +193,7 @@ namespace ZalbeRio.BLL
             foreach (var item in entityList)
             {
                 TRoleModuleActionMapping entity = context.TRoleModuleActionMapping.Create();
-                entity.cFlag = true;
+                entity.RoleId = RoleId;
                 entity.ModuleActionId=item.ModuleActionId;
                 context.TRoleModuleActionMapping.Add(entity);
             }
@@ -211,7 +211,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.GetExceptionMessage());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 
@@ -235,10 +235,11 @@ namespace ZalbeRio.BLL
             foreach (var item in entityList)
             {
                 TToolBar entity = context.TToolBar.Create();
-                entity.ModuleId=item.ModuleId;
-                entity.Command=item.Command;
-                entity.CommandName=item.CommandName;
-                entity.DisplayOrder=item.DisplayOrder;
+                entity.Name=item.Name;
+                entity.Title=item.Title;
+                entity.SmallImage=item.SmallImage;
+                entity.LargeImage=item.LargeImage;
+                entity.Tip=item.Tip;
                 context.TToolBar.Add(entity);
             }
 
@@ -255,7 +256,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.GetExceptionMessage());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 

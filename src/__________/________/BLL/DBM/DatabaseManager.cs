@@ -434,7 +434,7 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetGroupModuleEntryCount(object obj)
         {
-            return ((List<nc<string, int, int, int>>)obj).Count;
+            return ((System.Collections.IList)obj).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
