@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ZalbeRio.Common;
-using ZalbeRio.Common.BaseFrm;
 namespace RaldeRel
 {
     public partial class StartFrm : BaseFrm
@@ -17,7 +16,7 @@ namespace RaldeRel
 
         private bool IsImageFile(string e)
         {
-            return IsImageFile(e, picMain.Tag.ToString());
+            return Utils.IsImageFilename(e);
         }
     }
 }

@@ -32,55 +32,53 @@ namespace RaldeRel
         {
             if (CurrentTId <= 0)
             {
-                MsgBox.ShowDialog("请先在模块维护页面，保存模块后再添加命令按钮！");
+                MsgBox("请先在模块维护页面，保存模块后再添加命令按钮！");
                 return;
             }
 
             if (string.IsNullOrWhiteSpace(CurrentModuleId))
             {
-                MsgBox.ShowDialog("请选择模块！");
+                MsgBox("请选择模块！");
                 return;
             }
 
             int? id = CurrentBarType;
             if (id <= 0)
             {
-                MsgBox.ShowDialog("请选择菜单位置！");
+                MsgBox("请选择菜单位置！");
                 return;
             }
 
-            List<int> IntSelectRows = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvAction, "BarId");
+            List<int> IntSelectRows = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvAction, "TId");
             if (IntSelectRows.Count <= 0)
             {
-                MsgBox.ShowDialog("请先选择选项！");
+                MsgBox("请先选择选项！");
                 return;
             }
 
-            List<VToolBarList> VModelList = (gcAction.DataSource as List<VToolBarList>).Where(x => IntSelectRows.Contains(x.BarId)).ToList();
+            List<VToolBarList> VModelList = (gcAction.DataSource as List<VToolBarList>).Where(x => IntSelectRows.Contains(x.TId)).ToList();
 
-            List<int> ExistRows = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvSelect, "BarId");
+            List<int> ExistRows = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvSelect, "TId");
 
             List<TToolBarFormMapping> tmodel = new List<TToolBarFormMapping>();
             foreach (var item in VModelList)
             {
-                if (!ExistRows.Contains(item.BarId))
+                if (!ExistRows.Contains(item.TId))
                 {
                     TToolBarFormMapping model = new TToolBarFormMapping();
-                    model.Caption = item.Caption;
-                    model.BarId = item.BarId;
-                    model.IsDelete = false;
+                    model.Title = item.Title;
+                    model.TId = item.TId;
                     model.BarType = CurrentBarType.Value;
-                    model.Sort = 0;
+                    model.ColIndex = 0;
                     model.ParentId = 0;
-                    model.Module = CurrentModuleId;
-                    model.ActionTag = string.Empty;
+                    model.ModuleId = CurrentModuleId;
 
                     tmodel.Add(model);
                 }
             }
-            if (ToolBarManager.Add(CurrentModuleId, CurrentBarType.Value, tmodel) != 1)
+            if (ToolBarManager.Add(CurrentModuleId, CurrentBarType.Value, tmodel).Code != 1)
             {
-                MsgBox.ShowDialog("添加失败！");
+                MsgBox("添加失败！");
             }
             LoadSelect(null);
 
@@ -92,7 +90,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         private void 移除行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            List<int> ids = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvSelect, "ToolBarFormMappingId");
+            List<int> ids = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvSelect, "MId");
             if (ids.Count > 0)
             {
                 ToolBarManager.Delete(ids);
@@ -100,7 +98,7 @@ namespace RaldeRel
             }
             else
             {
-                MsgBox.ShowDialog("请先选择选项！");
+                MsgBox("请先选择选项！");
                 return;
             }
         }
@@ -149,14 +147,14 @@ namespace RaldeRel
 
             List<VToolBarList> ParentList = ToolBarManager.GetList(CurrentModuleId, CurrentBarType);
             VToolBarList EmptyModel = new VToolBarList();
-            EmptyModel.BarId = 0;
-            EmptyModel.Caption = "";
+            EmptyModel.TId = 0;
+            EmptyModel.Title = "";
             ParentList.Add(EmptyModel);
 
             var ParentModel = ParentList.Select(x => new
             {
-                ParentId = x.BarId,
-                ItemName = x.Caption
+                ParentId = x.TId,
+                ItemName = x.Title
             }).ToList();
             LookUpColumnInfo ParentLookupColumn = new LookUpColumnInfo("ParentId", "菜单位置");
             ParentLookupColumn.Visible = false;
@@ -164,7 +162,7 @@ namespace RaldeRel
             ParentLookup.Columns.Add(new LookUpColumnInfo("ItemName", "位置"));
             ParentLookup.DataSource = ParentModel;
 
-            dgvSelect.SetColumnRepositoryItem("ParentId", ParentLookup, "ItemName", "ParentId");
+            dgvSelect.SetRepositoryItemLookUpEdit("ParentId", ParentLookup, "ItemName", "ParentId");
         }
         /// <summary>
         /// 各种下拉菜单加载
@@ -183,7 +181,7 @@ namespace RaldeRel
             var BarTypeModel = BarTypelist.Select(x => new
             {
                 BarType = x.Value,
-                ItemName = x.ItemName
+                ItemName = x.Name
             }).ToList();
 
             LookUpColumnInfo BarTypeLookupInfo = new LookUpColumnInfo("BarType", "菜单位置");
@@ -192,7 +190,7 @@ namespace RaldeRel
             BarTypeLookup.Columns.Add(new LookUpColumnInfo("ItemName", "位置"));
             BarTypeLookup.DataSource = BarTypeModel;
 
-            dgvSelect.SetColumnRepositoryItem("BarType", BarTypeLookup, "ItemName", "BarType");
+            dgvSelect.SetRepositoryItemLookUpEdit("BarType", BarTypeLookup, "ItemName", "BarType");
 
             RepositoryItemLookUpEdit AlignmentLookup = new RepositoryItemLookUpEdit();
             List<MyListItem> Alignmentlist = new List<MyListItem>();
@@ -206,7 +204,7 @@ namespace RaldeRel
             var AlignmentModel = Alignmentlist.Select(x => new
             {
                 Alignment = x.Value,
-                ItemName = x.ItemName
+                ItemName = x.Name
             }).ToList();
 
             LookUpColumnInfo AlignmentLookupInfo = new LookUpColumnInfo("Alignment", "菜单位置");
@@ -215,7 +213,7 @@ namespace RaldeRel
             AlignmentLookup.Columns.Add(new LookUpColumnInfo("ItemName", "位置"));
             AlignmentLookup.DataSource = AlignmentModel;
 
-            dgvSelect.SetColumnRepositoryItem("Alignment", AlignmentLookup, "ItemName", "Alignment");
+            dgvSelect.SetRepositoryItemLookUpEdit("Alignment", AlignmentLookup, "ItemName", "Alignment");
         }
         #endregion
 
@@ -314,6 +312,115 @@ namespace RaldeRel
                     return;
                 }
 
+            }
+        }
+        #endregion
+
+        #region 窗体与数据
+        private GridHitInfo hitInfo = null;
+
+        /// <summary>
+        /// 自定义工具栏：为模块选择顶部、右边、快捷工具栏的按钮
+        /// </summary>
+        public BarHelperFrm()
+        {
+            InitializeComponent();
+        }
+
+        private void BarHelperFrm_Load(object sender, EventArgs e)
+        {
+            SetFromInfo(this, "自定义工具栏", null);
+            cboBarType.Properties.Items.Add(new MyListItem((int)BarType.Top, "顶部"));
+            cboBarType.Properties.Items.Add(new MyListItem((int)BarType.Right, "右边"));
+            cboBarType.Properties.Items.Add(new MyListItem((int)BarType.Quick, "快捷"));
+            cboBarType.SelectedIndex = 0;
+            LoadLookup();
+            LoadDefaultData();
+        }
+
+        /// <summary>
+        /// 当前选择的模块
+        /// </summary>
+        private TModule CurrentModule
+        {
+            get { return dgvModule.GetFocusedRow() as TModule; }
+        }
+
+        protected override string CurrentModuleId
+        {
+            get { return CurrentModule == null ? string.Empty : CurrentModule.ModuleId; }
+        }
+
+        /// <summary>
+        /// 当前选择模块的ID
+        /// </summary>
+        private int CurrentTId
+        {
+            get { return CurrentModule == null ? 0 : CurrentModule.MId; }
+        }
+
+        /// <summary>
+        /// 当前选择的菜单位置
+        /// </summary>
+        private int? CurrentBarType
+        {
+            get
+            {
+                MyListItem item = cboBarType.SelectedItem as MyListItem;
+                return item == null ? (int?)null : item.Value;
+            }
+        }
+
+        /// <summary>
+        /// 加载模块列表与全部按钮
+        /// </summary>
+        private void LoadDefaultData()
+        {
+            gcModule.DataSource = ModuleManager.GetList(true);
+            gcModule.RefreshDataSource();
+            gcAction.DataSource = ToolBarManager.GetAll();
+            gcAction.RefreshDataSource();
+            LoadSelect(null);
+        }
+
+        /// <summary>
+        /// 加载当前模块与菜单位置已选的按钮（为 null 时从数据库读取）
+        /// </summary>
+        private void LoadSelect(List<VToolBarList> items)
+        {
+            if (items == null)
+            {
+                items = string.IsNullOrEmpty(CurrentModuleId) ? new List<VToolBarList>() : ToolBarManager.GetList(CurrentModuleId, CurrentBarType);
+            }
+            gcSelect.DataSource = items;
+            gcSelect.RefreshDataSource();
+            if (!string.IsNullOrEmpty(CurrentModuleId))
+            {
+                LoadParentLookup();
+            }
+        }
+
+        /// <summary>
+        /// 保存已选按钮的顺序与设置
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            dgvSelect.CloseEditor();
+            if (string.IsNullOrEmpty(CurrentModuleId) || CurrentBarType == null)
+            {
+                MsgBox("请选择模块与菜单位置！");
+                return;
+            }
+            List<VToolBarList> items = gcSelect.DataSource as List<VToolBarList> ?? new List<VToolBarList>();
+            ReturnInfo result = ToolBarManager.Update(CurrentModuleId, CurrentBarType.Value, items);
+            if (result.Code == 1)
+            {
+                MsgBox("保存成功！");
+                LoadSelect(null);
+            }
+            else
+            {
+                MsgBox("保存失败：" + result.Message);
             }
         }
         #endregion

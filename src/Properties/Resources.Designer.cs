@@ -263,6 +263,16 @@ namespace RaldeRel.Properties {
         /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
+        internal static System.Drawing.Bitmap 登录界面 {
+            get {
+                object obj = ResourceManager.GetObject("登录界面", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
         internal static System.Drawing.Bitmap General {
             get {
                 object obj = ResourceManager.GetObject("General", resourceCulture);

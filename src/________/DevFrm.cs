@@ -32,6 +32,11 @@ namespace RaldeRel
         private DevExpress.XtraEditors.SimpleButton btnExecSql;
         private DevExpress.XtraEditors.MemoEdit txtSQL;
 
+        public DevFrm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         ///     窗体加载处理
         /// </summary>

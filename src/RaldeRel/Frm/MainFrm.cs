@@ -192,6 +192,14 @@ namespace RaldeRel
             ribMain.Visible = true;
         }
 
+        /// <summary>
+        /// 切换版本后按新版本重建主菜单
+        /// </summary>
+        public void ChangeVerType()
+        {
+            CreatedMainMenu();
+        }
+
         private void CreateMenuPage()
         {
             RibbonPage page = null;

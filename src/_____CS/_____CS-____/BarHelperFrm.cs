@@ -96,8 +96,8 @@ namespace RaldeRel
 
         private void 复制行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            List<int> sourceList = GridViewHelper.GetIntSelectRowsList(dgvSelect, BDQHelper.FieldName_VBarID);
-            this.OpenPopFrm(new GridModuleIdFrm(MType.Bar, sourceList, CurrentModuleId));
+            List<int> sourceList = GridViewHelper.GetIntSelectRowsList(dgvSelect, "MId");
+            new GridModuleIdFrm(MType.Bar, sourceList, CurrentModuleId).ShowDialog(this);
         }
 
         /// <summary>

@@ -22,6 +22,18 @@ namespace RaldeRel
         private ComboBoxEdit txtPath;
         private Label lblTip;
 
+        /// <summary>
+        /// 更换开始页背景图片
+        /// </summary>
+        /// <param name="width">图片区域宽度</param>
+        /// <param name="height">图片区域高度</param>
+        public ChangeBackPicFrm(int width, int height)
+        {
+            InitializeComponent();
+            Width = width;
+            Height = height;
+        }
+
         public event DataChangedEventHandler DataChanged;
         private void OnChanged(DataEventArgs e)
         {

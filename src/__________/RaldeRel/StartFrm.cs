@@ -21,7 +21,7 @@ namespace RaldeRel
         private void simpleButton1_Click_1(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            OpenForm(new StartBetaFrm());
+            CommonHelper.CreateMDIForm(new StartFrm());
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace RaldeRel
             if (txt == null)
                 return;
 
-            string verType = (string)txt.Tag ?? "";
+            string verType = Convert.ToString(txt.Value);
             ProductItem.VerType = (ZalbeRio.Data.VersionType)Enum.Parse(typeof(ZalbeRio.Data.VersionType), verType);
 
             MainFrm main =(MainFrm) this.Parent.Parent.Parent;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.Api.Data;
 using ZalbeRio.BLL;
+using ZalbeRio.Common;
 
 namespace RaldeRel
 {
@@ -34,11 +35,11 @@ namespace RaldeRel
                     foreach (var no in NewsItems)
                     {
                         lNews = new LinkLabel();
-                        lNews.Name = "lNews" + no.Id;
+                        lNews.Name = "lNews" + no.Tid;
                         lNews.Text = (h + 1) + "." + no.Title;
-                        lNews.Tag = no.Id;
+                        lNews.Tag = no.Tid;
                         lNews.AutoSize = true;
-                        lNews.LinkColor = no.Type == 3 ? Color.Red : Color.Blue;
+                        lNews.LinkColor = no.Digest == 3 ? Color.Red : Color.Blue;
                         lNews.LinkBehavior = LinkBehavior.HoverUnderline;
                         ly = jj + h * jj;
                         lNews.Location = new Point(lx, ly);
@@ -76,7 +77,7 @@ namespace RaldeRel
 
         private void LinkMoreNewsClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            OpenFile(ProductItem.NewsUrl);
+            Utils.OpenBrowser(ProductItem.NewsUrl);
         }
 
         private void LinkNewsClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -84,29 +85,32 @@ namespace RaldeRel
             var id = ((LinkLabel) sender).Tag.ToInt(-1);
             if (id <= 0)
                 return;
-            OpenFile(ProductItem.WebSite + "/Web/Topic.aspx?id=" + id);
+            Utils.OpenBrowser(ProductItem.WebSite + "/Web/Topic.aspx?id=" + id);
         }
 
         private void SetNewsLoading()
         {
             if (picNewsLoading != null)
-                picNewsLoading.SetVisible(Properties.Resources.Loading);
+            {
+                picNewsLoading.Image = Properties.Resources.Loading;
+                picNewsLoading.Visible = true;
+            }
         }
 
         private void LoadBackgroundImage()
         {
-            var value = JsonConfigHelper.GetValue(JsonConfigType.Setting, SettingName.BackgroundMainImage);
+            var value = JsonExtensions.Get(JsonConfigType.Setting, SettingName.BackgroundMainImage);
             var type = ProductItem.CurrentIndustryType;
             var img = Properties.Resources.ResourceManager.GetObject(type.ToString()) as Image;
 
-            picMain.SetImageUrl(value, img);
+            picMain.SetPicture(value, img);
             picMain.Tag = value;
             picMain.Visible = true;
         }
 
         private void LoadBackgroundImage(DataEventArgs e)
         {
-            if (e.Result)
+            if (e.Changed)
                 LoadBackgroundImage();
         }
 
@@ -119,14 +123,14 @@ namespace RaldeRel
 
         private void picMain_DoubleClick(object sender, EventArgs e)
         {
-            var img = GetBackImage(picMain.GetTagString());
+            var img = GetBackImage(Utils.ObjectToString(picMain.Tag, ""));
 
             if (img == null)
                 LoadBackgroundImage();
             else
-                picMain.SetImageUrl(string.Empty, img);
+                picMain.SetPicture(string.Empty, img);
 
-            CommonHelper.SetDefaultValue(SettingName.BackgroundMainImage, picMain.GetTagString(), SettingDefaultValue.Empty);
+            CommonHelper.SetDefaultValue(SettingName.BackgroundMainImage, Utils.ObjectToString(picMain.Tag, ""), string.Empty);
         }
 
         private void gpNav_DoubleClick(object sender, EventArgs e)
@@ -162,7 +166,7 @@ namespace RaldeRel
             SetFromInfo(this, Text, null);
             ThreadLoadHelp();
             ThreadLoadNews();
-            picLogo.SetImageUrl(ProductItem.IndustryUrl + "/Logo.png");
+            picLogo.SetPicture(ProductItem.IndustryUrl + "/Logo.png", null);
             picHelpLoading.Parent = gbHelp;
             picHelpNumber.Parent = gbHelp;
             picNewsLoading.Parent = gbNews;
@@ -220,7 +224,7 @@ namespace RaldeRel
 
         private void picMain_Resize(object sender, EventArgs e)
         {
-            var loc = JsonConfigHelper.GetValue(JsonConfigType.Setting, SettingName.BackgroundMainLogoLocation).ToInt(1);
+            var loc = JsonExtensions.Get(JsonConfigType.Setting, SettingName.BackgroundMainLogoLocation).ToInt(1);
             SetLogoLocation(loc);
             AutoNavigationPicture();
         }
@@ -231,31 +235,31 @@ namespace RaldeRel
 
         private void 左上ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, GlobalConst.Left_Top_LocValue, "");
+            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, "1", "");
             SetLogoLocation(1);
         }
 
         private void 右上ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, GlobalConst.Right_Top_LocValue, "");
+            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, "2", "");
             SetLogoLocation(2);
         }
 
         private void 左下ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, GlobalConst.Left_Bottom_LocValue, "");
+            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, "3", "");
             SetLogoLocation(3);
         }
 
         private void 右下ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, GlobalConst.Right_Bottom_LocValue, "");
+            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, "4", "");
             SetLogoLocation(4);
         }
 
         private void 中心ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, GlobalConst.Center_LocValue, "");
+            CommonHelper.SetDefaultValue(SettingName.BackgroundMainLogoLocation, "0", "");
             SetLogoLocation(0);
         }
 
@@ -275,16 +279,16 @@ namespace RaldeRel
             if (e.Button == MouseButtons.Left)
                 if (pp != null)
                 {
-                    var key = pp.GetTagString();
-                    if (key.IsNullOrEmpty())
+                    var key = Utils.ObjectToString(pp.Tag, "");
+                    if (string.IsNullOrEmpty(key))
                         return;
-                    ((MainFrm) ParentForm).AddTabForm(key);
+                    ((MainFrm) ParentForm).ItemClick(key);
                 }
         }
 
         private void ShowFrm(BaseFrm frm)
         {
-            frm.InitWindow();
+            SetFromInfo(frm, frm.Text, null);
             frm.ShowDialog();
         }
 

@@ -10,6 +10,7 @@ using DevExpress.XtraTab;
 using ZalbeRio.BLL;
 using ZalbeRio.Api.Data;
 using ZalbeRio.Data;
+using ZalbeRio.Common;
 
 namespace RaldeRel
 {
@@ -18,12 +19,24 @@ namespace RaldeRel
         #region 参数
 
         private int VersionId; //用于登记的版本(一个程序用户要开通多个版本，可能是与以前的程序兼容，帮助新客户，快速安装原来的程序)
-        RepairState CustomStream = null;//当前维修流程 
+        RepairState? CustomStream = null;//当前维修流程 
 
         #endregion
 
         #region 控件
 
+        /// <summary>
+        /// 开始页：流程图片打开对应的模块，右侧显示帮助与新闻
+        /// </summary>
+        public StartFrm()
+        {
+            InitializeComponent();
+            LoadPictureModule();
+            foreach (PictureBox pic in new[] { picSLDJ, picWXBJ, picSXCS, picNBZX, picCSHH, picKHQH })
+            {
+                pic.MouseClick += picProcess_MouseClick;
+            }
+        }
 
         #endregion
 
@@ -61,7 +74,7 @@ namespace RaldeRel
 
         private void RefreshHelp(DataEventArgs e)
         {
-            if (e.Force)
+            if (e.Changed)
             {
                 gbHelp.Controls.Clear();
                 picRefreshHelp.Enabled = false;
@@ -87,7 +100,7 @@ namespace RaldeRel
         {
             try
             {
-                int loadHelpCount = (int)ClientSettingDAL.GetObject(JsonConfigType.Setting, SettingName.LoadHelpCount).OrLongTag(6);
+                int loadHelpCount = Utils.ToInt(JsonExtensions.Get(JsonConfigType.Setting, SettingName.LoadHelpCount), 6);
                 if (loadHelpCount < 6)
                     loadHelpCount = 6;
                 if (loadHelpCount > 12)
@@ -102,17 +115,17 @@ namespace RaldeRel
         private void GetTopicTypeId(string moduleId)
         {
             int id = 5;
-            if (moduleId == EnumModuleId.售后受理管理)
+            if (moduleId == ModuleID.CustomerReturnOrder)
                 id = 5;
-            else if (moduleId == EnumModuleId.维修报价管理)
+            else if (moduleId == ModuleID.RepairQuoteOrder)
                 id = 6;
-            else if (moduleId == EnumModuleId.客户签回)
+            else if (moduleId == ModuleID.SendCustomerOrder)
                 id = 7;
-            else if (moduleId == EnumModuleId.超市换货)
+            else if (moduleId == ModuleID.SupplierReturnOrder)
                 id = 8;
-            else if (moduleId == EnumModuleId.来电取消)
+            else if (moduleId == ModuleID.NotRepairSelfOrderList)
                 id = 9;
-            else if (moduleId == EnumModuleId.内部转寄)
+            else if (moduleId == ModuleID.SendSupplierOrder)
                 id = 10;
             TopicsTypeId = id;
         }
@@ -147,26 +160,26 @@ namespace RaldeRel
                         foreach (DBTopic item in HelpItems)
                         {
                             link = new LinkLabel();
-                            link.Name = "link" + item.Id;
-                            if (item.Id > 0)
+                            link.Name = "link" + item.Tid;
+                            if (item.Tid > 0)
                             {
-                                link.Text = StringEx.Format("{0}.{1}", htop + 1, item.Title);
+                                link.Text = string.Format("{0}.{1}", htop + 1, item.Title);
                             }
                             else
                             {
                                 link.Text = item.Title;
                             }
 
-                            link.Tag = item.Id;
+                            link.Tag = item.Tid;
                             link.TabStop = true;
 
-                            if (item.JumpMode == 3)
+                            if (item.Digest == 3)
                             {
-                                link.LinkColor = CacheData.HighlightColor;
+                                link.LinkColor = Color.Red;
                             }
                             else
                             {
-                                link.LinkColor = CacheData.LinkColor;
+                                link.LinkColor = Color.Blue;
                             }
 
                             link.LinkBehavior = LinkBehavior.HoverUnderline;
@@ -184,7 +197,7 @@ namespace RaldeRel
                         link.Text = "更多帮助>>";
                     else
                         link.Text = "暂无帮助信息";
-                    link.LinkColor = CacheData.RedColor;
+                    link.LinkColor = Color.Red;
                     link.TabStop = true;
                     link.LinkBehavior = LinkBehavior.HoverUnderline;
 
@@ -212,17 +225,17 @@ namespace RaldeRel
         // 更多帮助
         private void LinkMoreHelpClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            LauncherProcess.Open(ProductItem.HelpUrl);
+            Utils.OpenBrowser(ProductItem.HelpUrl);
         }
 
         //链接文章
         private void LinkHelpClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             int intValue;
-            intValue = ((LinkLabel)sender).Tag.OrTo(-1);
+            intValue = ((LinkLabel)sender).Tag.ToInt(-1);
             if (intValue <= 0)
                 return;
-            LauncherProcess.Open(StringEx.Format("{0}?id={1}", ProductItem.WebSite, intValue));
+            Utils.OpenBrowser(string.Format("{0}?id={1}", ProductItem.WebSite, intValue));
             return;
         }
 
@@ -268,7 +281,7 @@ namespace RaldeRel
 
         private void RefreshNews(DataEventArgs e)
         {
-            if (e.Force)
+            if (e.Changed)
             {
                 gbNews.Controls.Clear();
                 picRefreshNews.Enabled = false;
@@ -295,7 +308,7 @@ namespace RaldeRel
         {
             try
             {
-                int loadNewsCount = (int)ClientSettingDAL.GetObject(JsonConfigType.Setting, SettingName.LoadNewsCount).OrLongTag(6);
+                int loadNewsCount = Utils.ToInt(JsonExtensions.Get(JsonConfigType.Setting, SettingName.LoadNewsCount), 6);
                 if (loadNewsCount < 6)
                     loadNewsCount = 6;
                 if (loadNewsCount > 12)

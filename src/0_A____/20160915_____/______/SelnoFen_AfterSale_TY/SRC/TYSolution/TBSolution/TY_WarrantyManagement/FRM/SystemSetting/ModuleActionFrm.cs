@@ -11,6 +11,14 @@ namespace RaldeRel
     public partial class ModuleActionFrm : BaseFrm
     {
         /// <summary>
+        /// 功能操作维护
+        /// </summary>
+        public ModuleActionFrm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
         /// 当前选择的行ID
         /// </summary>
         private int CurrentRowMID
@@ -67,12 +75,12 @@ namespace RaldeRel
                 rowCount++;
                 count += this.UpdateData(mid);
             }
-            BaseFrm.MsgBox("选择模块维护有{0}个。成功操作{1}条数据".FormatWith(rowCount, count));
+            BaseFrm.MsgBox(string.Format("选择模块维护有{0}个。成功操作{1}条数据", rowCount, count));
         }
 
         private void clstAction_SelectedValueChanged(object sender, EventArgs e)
         {
-            lblSelects.Text = "当前选择有{0}个".FormatWith(clstAction.CheckedItems.Count);
+            lblSelects.Text = string.Format("当前选择有{0}个", clstAction.CheckedItems.Count);
         }
         #endregion
         #region 业务逻辑
@@ -86,7 +94,7 @@ namespace RaldeRel
             this.dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             var list = ZalbeRio.BLL.ModuleManager.GetAuthorityModuleList().Where(e => e.MId > 0).OrderBy(e => e.MId).ToList();
             this.dgv.DataSource = list;
-            this.lblDataCount.Text = "一共有{0}条数据".FormatWith(this.dgv.Rows.Count);
+            this.lblDataCount.Text = string.Format("一共有{0}条数据", this.dgv.Rows.Count);
         }
         /// <summary>
         /// 设置CheckedListBox为选择或取消
@@ -132,7 +140,7 @@ namespace RaldeRel
                 }
             }
             this.clstAction_SelectedValueChanged(null, null);
-            lblDataCount.Text = "当前选择模块：{0} 一共有{1}条数据".FormatWith(dgv.CurrentRow.Index+1,this.dgv.Rows.Count);
+            lblDataCount.Text = string.Format("当前选择模块：{0} 一共有{1}条数据", dgv.CurrentRow.Index+1,this.dgv.Rows.Count);
         }
         #endregion
         /// <summary>
