@@ -25,33 +25,27 @@ namespace ZalbeRio.BLL
             try
             {
                 var item = context.TProduct.Create();
-                item.Title = "";
-                item.Code = string.Empty;
-                item.Name = "";
-                item.Abbreviation = string.Empty;
+                item.ProductCode = string.Empty;
+                item.ProductName = "";
                 item.Spec = "";
-                item.Price = decimal.Zero;
-                item.Cost = decimal.Zero;
-                item.Retail = decimal.Zero;
-                item.IsFirstStockInThisYear = true;
-                item.WarehouseTypeId = 0;
+                item.TradePrice = decimal.Zero;
+                item.BuyPrice = decimal.Zero;
+                item.RetailPrice = decimal.Zero;
                 item.Enabled = true;
-                item.Packing = string.Empty;
                 item.CategoryId = ProductCategory;
-                item.Hot = 0;
-                item.CreateDt = DateTime.Now;
-                item.UpdateDt = DateTime.Now;
-                item.CreateUser = CurrentUserName;
-                item.UpdateUser = CurrentUserName;
-                item.MinNum = 10;
+                item.CreatedDt = DateTime.Now;
+                item.UpdatedDt = DateTime.Now;
+                item.CreatedUser = CurrentUserName;
+                item.UpdatedUser = CurrentUserName;
+                item.AlarmQuantity = 10;
                 item.SupplierId = SupplierId;
-                item.Unit = "";
+                item.ProductUnitName = "";
                 item.ModelId = ProductModel;
-                item.Barcode = "";
+                item.BarCode = "";
                 item.ColorId = ProductColor;
                 item.Place = "";
                 item.BrandId = ProductBrand;
-                item.Remarks = "";
+                item.Remark = "";
                 context.TProduct.Add(item);
                 if (context.SaveChanges() > 0)
                 {
@@ -61,7 +55,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return new ReturnInfo(-1, ex.LogString());
+                return new ReturnInfo(-1, ex.GetError());
             }
         }
 
@@ -73,14 +67,14 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static ReturnInfo UpdateSetting(ServiceDBEntities context, DBSoftwareCustomer item)
         {
-            context.Database.ExecuteSqlCommand("", item.Name);
-            context.Database.ExecuteSqlCommand("", item.Name);
-            context.Database.ExecuteSqlCommand("", item.Abbreviation);
-            context.Database.ExecuteSqlCommand("", item.Abbreviation);
-            context.Database.ExecuteSqlCommand("", item.SupCustTypeId);
-            context.Database.ExecuteSqlCommand("", item.Tel);
-            context.Database.ExecuteSqlCommand("", item.Address);
-            context.Database.ExecuteSqlCommand("", item.PostNo);
+            context.Database.ExecuteSqlCommand("", item.CustomerName);
+            context.Database.ExecuteSqlCommand("", item.CustomerName);
+            context.Database.ExecuteSqlCommand("", item.CustomerName);
+            context.Database.ExecuteSqlCommand("", item.CustomerName);
+            context.Database.ExecuteSqlCommand("", item.CustomerID);
+            context.Database.ExecuteSqlCommand("", item.CustomerTel);
+            context.Database.ExecuteSqlCommand("", item.CustomerAddress);
+            context.Database.ExecuteSqlCommand("", item.CustomerKey);
             return new ReturnInfo(1, "");
         }
 
@@ -103,7 +97,7 @@ namespace ZalbeRio.BLL
             }
             catch (Exception ex)
             {
-                return ex.LogString();
+                return ex.GetError();
             }
         }
     }

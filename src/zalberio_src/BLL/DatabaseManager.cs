@@ -108,10 +108,9 @@ namespace ZalbeRio.BLL
             ServiceDBEntities db = new ServiceDBEntities();
             TDatabaseBackUpFile backupFile = db.TDatabaseBackUpFile.Create();
             backupFile.FileName = fileName;
-            backupFile.UserId = StaticData.CurrentUserInfo.UserId;
+            backupFile.UserName = UserManager.CurrentUser.UserName;
             backupFile.Remark = remark;
             backupFile.WorkStation = workStation;
-            backupFile.TotalCust =10601;
             backupFile.CreatedDt = DateTime.Now;
             db.TDatabaseBackUpFile.Add(backupFile);
             return db.SaveChanges();
@@ -127,24 +126,26 @@ namespace ZalbeRio.BLL
                 #region 更新数据
                 var obj = context.TModule.Create();
                 obj.ModuleId = item.ModuleId;
-                obj.IsActive = item.IsActive;
-                obj.IsVisable = item.IsVisable;
+                obj.Enabled = item.Enabled;
+                obj.IsMenu = item.IsMenu;
                 obj.Level = item.Level;
-                obj.OrderId = item.OrderId;
+                obj.DisplayOrder = item.DisplayOrder;
                 obj.ParentId = item.ParentId;
-                obj.Pic = item.Pic;
-                obj.Remark = item.Remark;
-                obj.RequestPath = item.RequestPath;
-                obj.ShortCut = item.ShortCut;
-                obj.XtraFormName = item.XtraFormName;
-                obj.ModuleName = item.ModuleName;
-                obj.ModuleName_en = item.ModuleName_en;
-                obj.ModuleName_zht = item.ModuleName_zht;
-                obj.ModulePower = item.ModulePower;
-                obj.Reserved = item.Reserved;
-                obj.AccessoryName = item.AccessoryName;
-                obj.CreatedDt = item.CreatedDt;
-                obj.UpdatedDt = item.UpdatedDt;
+                obj.Ico = item.Ico;
+                obj.HelpUrl = item.HelpUrl;
+                obj.FormName = item.FormName;
+                obj.Title = item.Title;
+                obj.AuthorityTitle = item.AuthorityTitle;
+                obj.MenuTitle = item.MenuTitle;
+                obj.AliasTitle = item.AliasTitle;
+                obj.ModuleType = item.ModuleType;
+                obj.ShowModel = item.ShowModel;
+                obj.DataSQL = item.DataSQL;
+                obj.FormParameters = item.FormParameters;
+                obj.EditFlag = item.EditFlag;
+                obj.IsCenter = item.IsCenter;
+                obj.MenuId = item.MenuId;
+                obj.IsAuthority = item.IsAuthority;
                 #endregion
                 context.TModule.Add(obj);
             }
@@ -174,12 +175,19 @@ namespace ZalbeRio.BLL
             {
                 #region 更新数据
                 var obj = context.TReport.Create();
-                obj.BriefName = item.BriefName;
-                obj.ClassId = item.ClassId;
-                obj.Content = item.Content;
+                obj.ModuleId = item.ModuleId;
                 obj.ReportName = item.ReportName;
-                obj.Template = item.Template;
-                obj.TemplateId = item.TemplateId;
+                obj.Title = item.Title;
+                obj.DisplayOrder = item.DisplayOrder;
+                obj.CreatedDt = item.CreatedDt;
+                obj.UpdatedDt = item.UpdatedDt;
+                obj.CreatedUser = item.CreatedUser;
+                obj.UpdatedUser = item.UpdatedUser;
+                obj.Default = item.Default;
+                obj.Enabled = item.Enabled;
+                obj.IsSystem = item.IsSystem;
+                obj.IsDefaultPrinter = item.IsDefaultPrinter;
+                obj.PrinterName = item.PrinterName;
                 #endregion
                 context.TReport.Add(obj);
             }
@@ -210,9 +218,9 @@ namespace ZalbeRio.BLL
             {
                 #region 更新数据
                 var obj = context.TShippingCompany.Create();
-                obj.ShippingCompanyId = item.ShippingCompanyId;
-                obj.ShippingCompanyCode = item.ShippingCompanyCode;
-                obj.ShippingCompanyName = item.ShippingCompanyName;
+                obj.CompanyId = item.CompanyId;
+                obj.CompanyCode = item.CompanyCode;
+                obj.CompanyName = item.CompanyName;
                 obj.Remark = null;
                 obj.CreatedDt = NowDt;
                 obj.UpdatedDt = NowDt;
