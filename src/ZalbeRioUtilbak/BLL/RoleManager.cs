@@ -89,7 +89,7 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int UpdateEnabled(List<int> roleId, bool enabled)
         {
-            return BaseManager.UpdateEnabled("T_Role", "RoleId", roleId, enabled);
+            return BaseManager.UpdateEnabled("TRole", "RoleId", roleId, enabled);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace ZalbeRio.BLL
                 try
                 {
                     ServiceDBEntities serviceDBEntities = DbContextHelper.InsDbContext;
-                    String sql = "Delete T_RoleModuleActionMapping where roleId={0}";
+                    String sql = "Delete TRoleModuleActionMapping where roleId={0}";
                     serviceDBEntities.Database.ExecuteSqlCommand(sql, roleId);
                     foreach (int id in actionId)
                     {
@@ -165,7 +165,7 @@ namespace ZalbeRio.BLL
         public static void DeleteRoleModuleActionMapping(int roleId)
         {
             ServiceDBEntities serviceDBEntities = DbContextHelper.InsDbContext;
-            string sql = "Delete T_RoleModuleActionMapping where roleId={0}";
+            string sql = "Delete TRoleModuleActionMapping where roleId={0}";
             serviceDBEntities.Database.ExecuteSqlCommand(sql, roleId);
         }
 
@@ -208,7 +208,7 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int Delete(List<int> roleId)
         {
-            return BaseManager.Delete("T_Role", "RoleId", roleId);
+            return BaseManager.Delete("TRole", "RoleId", roleId);
         }
 
         /// <summary>

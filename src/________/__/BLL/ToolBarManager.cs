@@ -115,7 +115,7 @@ namespace ZalbeRio.BLL
                try
                {
                    StringBuilder sql = new StringBuilder();
-                   sql.Append("Delete  from dbo.T_ToolBarFormMapping   where ModuleId={0} and BarType={1} ");
+                   sql.Append("Delete  from dbo.TToolBarFormMapping   where ModuleId={0} and BarType={1} ");
                    qinEFModel.Database.ExecuteSqlCommand(sql.ToString(), moduleId ?? string.Empty, barType);
 
                    int colIndex = 0;

@@ -136,7 +136,7 @@ namespace ZalbeRio.BLL
                 int count = 0;
                 //首先删除该用户下的所有授权
                 ServiceDBEntities db = DbContextHelper.InsDbContext;
-                string sql = "delete T_UserRoleMapping where UserId ={0}";
+                string sql = "delete TUserRoleMapping where UserId ={0}";
                 db.Database.ExecuteSqlCommand(sql, userId);
                 //重新进行授权
                 foreach (var r in roleIds)
