@@ -1,3 +1,4 @@
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System.Collections.Generic;
 using System.Linq.Expressions;
@@ -160,5 +161,29 @@ namespace ZalbeRio.BLL
             details = OrderDetailsQuery.Where(p => p.OrderId == orderId).ToList();
         }
 
+        /// <summary>
+        /// 仓库中可出库（有库存）的产品，供出库选择窗体使用
+        /// </summary>
+        /// <param name="warehouseId">仓库ID，0为全部仓库</param>
+        /// <param name="searchValue">关键字（商品号、条码、序列号、商品名称）</param>
+        /// <param name="barCode">指定条码，空为不限</param>
+        public static List<VFullOrderList> GetOutDataOrderHelperList(int warehouseId, string searchValue, string barCode)
+        {
+            var query = OrderHelperManager.FullOrderQuery(DbContextHelper.InsDbContext).Where(e => e.StockQuantity > 0);
+            if (warehouseId > 0)
+            {
+                query = query.Where(e => e.WarehouseId == warehouseId);
+            }
+            if (searchValue.HasValue())
+            {
+                query = query.Where(e => e.ProductGuid.Contains(searchValue) || e.BarCode.Contains(searchValue)
+                    || e.SerialNumber.Contains(searchValue) || e.ProductName.Contains(searchValue));
+            }
+            if (barCode.HasValue())
+            {
+                query = query.Where(e => e.BarCode == barCode || e.ProductGuid == barCode);
+            }
+            return query.OrderByDescending(e => e.SerialNumber).ToList();
+        }
     }
 }

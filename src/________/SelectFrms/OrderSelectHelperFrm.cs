@@ -46,7 +46,7 @@ namespace RaldeRel
             this.dgvAll.TopRowChanged += new EventHandler(dgvAll_TopRowChanged);
             this.dgvSelected.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(dgv_CustomDrawRowIndicator);
             SetMoreInit();
-            this.CurrentModuleId = moduleId;
+            this.currentModuleId = moduleId;
             this.CurrentWarehouseId = warehouseId;
             this.ObjectId = objectId;
             this.CurrentObjectType = objectType;
@@ -220,6 +220,7 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetCanSendSupplierList(CurrentWarehouseId, _CommodityType, query, 1, pageSize, out _TotalCount);
                     break;
                 case ModuleID.CustomerSendOrder:
+                case ModuleID.SendCustomerOrderHelper:
                     btnQueryAll.Visible = false;
                     ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
@@ -263,10 +264,12 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, PageIndex, pageSize, out this.TotalCount);
                     break;
                 case ModuleID.CanSendCustomerHelper:
+                case ModuleID.CustomerExchangeInProductHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject); SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, PageIndex, pageSize, out this.TotalCount);
                     break;
                 case ModuleID.CanSupplierReturnHelper:
+                case ModuleID.CustomerExchangeOutProductHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject); SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetMySelfProductList(CurrentWarehouseId, query, PageIndex, pageSize, out this.TotalCount);
                     break;
@@ -342,9 +345,11 @@ namespace RaldeRel
             switch (CurrentModuleId)//按输入类型进行检索
             {
                 case ModuleID.CanSendCustomerHelper:
+                case ModuleID.CustomerExchangeInProductHelper:
                     cboReturnType.SetSelectItem(RepairState.SendCust_ExChanged.GetValue());
                     break;
                 case ModuleID.CustomerSendOrder:
+                case ModuleID.SendCustomerOrderHelper:
                     cboReturnType.SetSelectItem(RepairState.SendCust.GetValue());
                     break;
                 case ModuleID.SendSuppOrder:
