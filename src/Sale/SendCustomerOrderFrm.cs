@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
-using ZalbeRio.AppFrmEx;
 using ZalbeRio.DevControlEx;
 using grproLib;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -27,34 +26,33 @@ namespace RaldeRel
         /// <param name="e">ItemClickEventArgs</param>
         protected override void CheckNo_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (OrderPrimaryKeyValue <= 0)
+            if (PrimaryKeyValue <= 0)
             {
                 return;
             }
-            if (!BaseFrm.MsgBox(LocalCommon.AT.T("Do you cancel checked this order?"),
+            if (!BaseFrm.MsgBox("是否确认要执行反审核操作?",
                 MsgType.Ask))
             {
                 return;
             }
             using (WaitDialog wait = new WaitDialog(DialogType.NoCheck))
             {
-                if (!IsAuthorityAndList((string)ModuleID, ActionType.CheckNo, true))
+                if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckNo, true))
                 {
                     return;
                 }
                 try
                 {
-                    ReturnInfo ri = OrderCheckNo(OrderPrimaryKeyValue);
-                    if (!ri.Success)
+                    ReturnInfo ri = SendCustOrderManager.CheckNo(PrimaryKeyValue);
+                    if (ri.Code != 1)
                     {
                         BaseFrm.MsgBox(ri.Message.ToString(), MsgType.Msg);
                         return;
                     }
-                    if (ri.RecordCount == 1)
+                    if (ri.Code == 1)
                     {
                         LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckNo,
-                            LocalCommon.AT.P("Cancel checked order:{0}",
-                                txtOrderCode.Text));
+                            "反审客户取回单:" + txtOrderCode.Text);
                     }
                     LoadOrderItem();
                     SetEditState(EditStatus.View);
@@ -62,12 +60,12 @@ namespace RaldeRel
                 }
                 catch (System.Data.Entity.Validation.DbEntityValidationException vEx)
                 {
-                    LogWrite(this, MethodInfo.GetCurrentMethod(), vEx);
+                    BaseFrm.MsgBox(vEx);
                     return;
                 }
                 catch (Exception eX)
                 {
-                    LogWrite(this, MethodInfo.GetCurrentMethod(), eX);
+                    BaseFrm.MsgBox(eX);
                     return;
                 }
             }
@@ -76,28 +74,28 @@ namespace RaldeRel
         #region protected override void PrintView_ItemClick(object sender, ItemClickEventArgs e)
         protected override void PrintView_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList((string)ModuleID, ActionType.Print, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print, true))
             {
                 return;
             }
-            Print((string)ModuleID, LoadRptData, true, dgv.RowCount);
+            Print(CurrentModuleId, LoadRptData, true, dgv.RowCount);
         }
         #endregion
         #region protected override void Print_ItemClick(object sender, ItemClickEventArgs e)
         protected override void Print_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList((string)ModuleID, ActionType.Print, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print, true))
             {
                 return;
             }
-            Print((string)ModuleID, LoadRptData, false, dgv.RowCount);
+            Print(CurrentModuleId, LoadRptData, false, dgv.RowCount);
         }
         #endregion
 
         #region protected override void PrintProductGuid_ItemClick(object sender, ItemClickEventArgs e)
         protected override void PrintProductGuid_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList((string)ModuleID, ActionType.PrintProductGuid, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.PrintProductGuid, true))
             {
                 return;
             }
@@ -108,7 +106,7 @@ namespace RaldeRel
         #region protected override void PrintAllProductGuid_ItemClick(object sender, ItemClickEventArgs e)
         protected override void PrintAllProductGuid_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList((string)ModuleID, ActionType.PrintAllProductGuid, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.PrintAllProductGuid, true))
             {
                 return;
             }
@@ -135,13 +133,13 @@ namespace RaldeRel
         /// <param name="e">ItemClickEventArgs</param>
         private void DeleteRow_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string ids = GridViewHelper.GetStringSelectRowsList(dgv,"BarCode");
+            List<string> ids = GridViewHelper.GetStringSelectRowsList(dgv,"SerialNumber");
 
-            foreach (VSendCustomerOrderDetails item in DetailItems.Where(d=>ids.Contains(d.BarCode.ToString())).ToList())
+            foreach (VSendCustomerOrderDetails item in DetailItems.Where(d=>ids.Contains(d.SerialNumber)).ToList())
             {
                 DetailItems.Remove(item);
             }
-            gcMain.SetDataSource(DetailItems);
+            gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
         }
         #endregion
@@ -154,7 +152,7 @@ namespace RaldeRel
         #region protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
         protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GridViewExHelper.SaveColumnWidth(dgv, (string)ModuleID);
+            GridViewHelper.UpdateColumnWidth(dgv, this.Name);
         }
         #endregion
 
@@ -165,7 +163,7 @@ namespace RaldeRel
             string val;
             for (int i = 0; i <= dgv.RowCount - 1; i++)
             {
-                if (!IsAuthority((string)ModuleID, ActionType.SavePack, true) && fieldName == "CtnNoStart")
+                if (!IsAuthority(CurrentModuleId, ActionType.Modify, true) && fieldName == "CtnNoStart")
                 {
                     return;
                 }
@@ -190,7 +188,7 @@ namespace RaldeRel
             if (IsLoadDefaultData)
             {
                 DetailItems.Clear();
-                gcMain.SetDataSource(DetailItems);
+                gcMain.DataSource = DetailItems;
                 gcMain.RefreshDataSource();
             }
         }
@@ -198,9 +196,9 @@ namespace RaldeRel
         #region private void LoadOrderItem()
         private void LoadOrderItem()
         {
-            if (OrderPrimaryKeyValue > 0)
+            if (PrimaryKeyValue > 0)
             {
-                SendCustOrderManager.GetOrder(OrderPrimaryKeyValue, out OrderItem, out DetailItems);
+                SendCustOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
             }
         } 
         #endregion
@@ -208,11 +206,11 @@ namespace RaldeRel
         #region private void CheckYes(bool allowMsgbox = true)
         private void CheckYes(bool allowMsgbox = true)
         {
-            if (IsAuthorityAndList((string)ModuleID, ActionType.CheckYes, true) == false)
+            if (IsAuthorityAndList(CurrentModuleId, ActionType.CheckYes, true) == false)
             {
                 return;
             }
-            if (OrderPrimaryKeyValue <= 0)
+            if (PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -224,16 +222,16 @@ namespace RaldeRel
                     {
                         return;
                     }
-                    ReturnInfo ri = OrderCheckYes(OrderPrimaryKeyValue);
-                    if (!ri.Success)
+                    ReturnInfo ri = SendCustOrderManager.CheckYes(PrimaryKeyValue);
+                    if (ri.Code != 1)
                     {
                         BaseFrm.MsgBox(ri.Message.ToString(), MsgType.Msg);
                         return;
                     }
-                    if (ri.RecordCount == 1)
+                    if (ri.Code == 1)
                     {
                         LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckYes,
-                            LocalCommon.AT.P("Order:{0}({1} detail) had been checked", txtOrderCode.Text,
+                            string.Format("审核客户取回单:{0}({1}个产品)", txtOrderCode.Text,
                                 dgv.RowCount));
                     }
                     LoadOrderItem();
@@ -242,12 +240,12 @@ namespace RaldeRel
                 }
                 catch (System.Data.Entity.Validation.DbEntityValidationException vEx)
                 {
-                    LogWrite(this, MethodInfo.GetCurrentMethod(), vEx);
+                    BaseFrm.MsgBox(vEx);
                     return;
                 }
                 catch (Exception eX)
                 {
-                    LogWrite(this, MethodInfo.GetCurrentMethod(), eX);
+                    BaseFrm.MsgBox(eX);
                     return;
                 }
             }
@@ -262,20 +260,20 @@ namespace RaldeRel
             int? WarehouseID;
             if (cboCustomer.IsNullOrEmpty())
             {
-                BaseFrm.MsgBox(LocalCommon.AT.P("{0}cannot empty", lblCustomer.Text, Environment.NewLine)
+                BaseFrm.MsgBox(lblCustomer.Text + "不能为空"
                     , MsgType.Msg);
                 cboCustomer.Focus();
                 return;
             }
             if (cboOutWarehouse.IsNullOrEmpty())
             {
-                BaseFrm.MsgBox(LocalCommon.AT.P("{0}cannot empty", lblWarehouse.Text, Environment.NewLine)
+                BaseFrm.MsgBox(lblWarehouse.Text + "不能为空"
                     , MsgType.Msg);
                 cboOutWarehouse.Focus();
                 return;
             }
-            CustomerID = cboCustomer.SelectedValue.ToNullInt();
-            WarehouseID = cboOutWarehouse.SelectedValue.ToNullInt();
+            CustomerID = cboCustomer.Tag.ToNullInt();
+            WarehouseID = cboOutWarehouse.Tag.ToNullInt();
 
             ItemCodeList = GridViewHelper.GetStringList(dgv, "ItemCode");
 
@@ -284,7 +282,7 @@ namespace RaldeRel
                ObjectType.Customer,
                WarehouseID,
                ItemCodeList);
-            frm.DataHasChanged += new OrderDetailsEditEventHandler(AddRow);
+            frm.DataChanged += new OrderDetailsEditEventHandler(AddRow);
             frm.ShowDialog(this);
         }
 
@@ -293,8 +291,8 @@ namespace RaldeRel
         #region private void OnChanged(DataEventArgs e)
         private void OnChanged(DataEventArgs e)
         {
-            if (awz != null)
-                awz(e);
+            if (DataChanged != null)
+                DataChanged(e);
         } 
         #endregion
 

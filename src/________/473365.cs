@@ -11,6 +11,7 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using DevExpress.XtraEditors;
+using ZalbeRio.DevControlEx;
 using System.Transactions;
 
 namespace RaldeRel
@@ -112,6 +113,32 @@ namespace RaldeRel
 
         #region 控件初始化
 
+        /// <summary>
+        /// 客户取回单
+        /// </summary>
+        /// <param name="orderId">单据ID，0为新增</param>
+        /// <param name="serialNumber">新增时带入的待取回产品序列号</param>
+        public SendCustomerOrderFrm(int orderId, string serialNumber)
+        {
+            InitializeComponent();
+            this.txtOrderCode.Tag = orderId;
+            this.SelectSerialNumber = serialNumber;
+            this.DetailItems = new List<VSendCustomerOrderDetails>();
+            this.Report = new GridppReportClass();
+            this.Report.FetchRecord += ReportFetchRecord;
+            this.ReportProductGuid = new GridppReportClass();
+            this.ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            this.ReportAllProductGuid = new GridppReportClass();
+            this.ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+            this.ReportExpressOrder = new GridppReportClass();
+            this.ReportExpressOrder.FetchRecord += ReportFetchExpressOrder;
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
+            LoadOrderItem();
+            CurrentEditState = orderId > 0 ? EditStatus.View : EditStatus.New;
+        }
+
         private void SendCustomerOrderFrm_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode)
@@ -120,14 +147,15 @@ namespace RaldeRel
                 base.InitGridView(dgv,this.Name,true,true);
 
                 LoadCombobox();
-                this.ShowEditStatus(CurrentEditState);
+                this.SetEditState(CurrentEditState);
 
-                if (!String.IsNullOrEmpty(SelectSerialNumber))
+                if (!String.IsNullOrEmpty(SelectSerialNumber) && CurrentEditState == EditStatus.New)
                 {
-                    TCustomer customer = GetTCustomer(SelectSerialNumber);
-                    if (customer == null) return;
-                    this.cboCustomer.SetValue(customer.SerialNumber);
+                    VFullOrderList order = OrderHelperManager.GetCanSendCustomerByCode(0, null, SelectSerialNumber);
+                    if (order == null) return;
+                    this.cboCustomer.SetTextValue(order.CustomerName, order.CustomerId ?? 0);
                     this.LoadCustomerData();
+                    this.LoadProduct(order);
                 }
             }
 
@@ -149,7 +177,7 @@ namespace RaldeRel
         {
             if (txtBarCode.Focused && keyData == Keys.Return)
             {
-                if (txtBarCode.Text.IsNullOrEmpty())//如果条码为空
+                if (String.IsNullOrEmpty(txtBarCode.Text))//如果条码为空
                 {
                     lblBarCodeTip.Text = "条码不能为空";
                     return false;
@@ -159,16 +187,16 @@ namespace RaldeRel
                 {
                     return false;
                 }
-                VFullOrderList order = OrderHelperManager.GetCanSendCustomerByCode(Convert.ToInt32(cboOutWarehouse.GetValue(0)), cboCustomer.GetValue().ToNullInt(), strUniqeCode);
+                VFullOrderList order = OrderHelperManager.GetCanSendCustomerByCode(cboOutWarehouse.Tag.ToInt(0), cboCustomer.Tag.ToNullInt(), strUniqeCode);
                 if (order == null)
                 {
                     lblBarCodeTip.Text = "条码不存在或者出库仓库不存在";
                     return false;
                 }
 
-                if (!String.IsNullOrEmpty(Convert.ToString(cboCustomer.GetValue())) && !String.IsNullOrEmpty(cboCustomer.Text))
+                if (!String.IsNullOrEmpty(Convert.ToString(cboCustomer.Tag)) && !String.IsNullOrEmpty(cboCustomer.Text))
                 {
-                    if ((int)cboCustomer.GetValue().ToNullInt(0) != order.CustomerId)
+                    if ((int)cboCustomer.Tag.ToNullInt(0) != order.CustomerId)
                     {
                         lblBarCodeTip.Text = "条码：" + order.BarCode + "，不是客户：" + cboCustomer.Text + "的产品";
                         txtBarCode.Focus();
@@ -177,8 +205,7 @@ namespace RaldeRel
                 }
                 else
                 {
-                    cboCustomer.SetValue(order.CustomerId);
-                    cboCustomer.Text = order.CustomerSerialNumber;
+                    cboCustomer.SetTextValue(order.CustomerName, order.CustomerId ?? 0);
                     LoadCustomerData();
                 }
 
@@ -247,7 +274,7 @@ namespace RaldeRel
             {
                 return;
             }
-            this.ShowEditStatus(EditStatus.New);
+            this.SetEditState(EditStatus.New);
 
         }
 
@@ -259,7 +286,7 @@ namespace RaldeRel
                 return;
             }
 
-            if (this.CurrentID <= 0)
+            if (this.PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -272,11 +299,11 @@ namespace RaldeRel
 
             try
             {
-                ReturnInfo info = DeleteData(this.CurrentID);
-                if (info.Return > 0)
+                ReturnInfo info = SendCustOrderManager.DeleteOrder(this.PrimaryKeyValue);
+                if (info.Code > 0)
                 {
                     DataEventArgs data = new DataEventArgs(true, null);
-                    base.OnChanged(data);
+                    this.OnChanged(data);
                     BaseFrm.MsgBox("订单" + this.txtOrderCode.Text + "已成功删除!", ZalbeRio.Common.MsgType.Msg, null);
                     LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.Delete, "订单" + this.txtOrderCode.Text);
 
@@ -300,7 +327,7 @@ namespace RaldeRel
 
             if (UpdateData())
             {
-                UpdateLaterOperate = EditLaterFrm.SelectUpdateLaterEvent();
+                UpdateLaterOperate = FormItem.UpdateLaterSendCustomerOrder;
                 switch (UpdateLaterOperate)
                 {
                     case UpdateLaterEvent.CheckAndNew:
@@ -315,7 +342,7 @@ namespace RaldeRel
                         if (this.IsAuthorityAndList(this.Name, ActionType.Print, true))//判断列表权限
                         {
                             SendCustomerOrderFrm_Load(null, null);
-                            OK_ItemClick(null, null);
+                            Print_ItemClick(null, null);
                         }
                         break;
                     case UpdateLaterEvent.CheckAndClose:
@@ -343,7 +370,7 @@ namespace RaldeRel
             }
             finally
             {
-                frm.CloseDialog();
+                frm.Close();
             }
         }
         #endregion

@@ -50,8 +50,7 @@ namespace RaldeRel
                         state = ZalbeRio.BLL.RepairState.SendCust;
                         break;
                     }
-                case ZalbeRio.BLL.OrderReturnType.ReleaseReturn:
-                case ZalbeRio.BLL.OrderReturnType.SendReturn:
+                case ZalbeRio.BLL.OrderReturnType.Return:
                     {
                         state = ZalbeRio.BLL.RepairState.SendCust_Return;
                         break;

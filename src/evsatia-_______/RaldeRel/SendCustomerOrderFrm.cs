@@ -12,24 +12,24 @@ namespace RaldeRel
 	{
 		private void Add()
 		{
-			var user=(ZalbeRio.Data.VUser)GlobalSetting.CurrentUser;
-			cboCustomer.EditValue=null;
+			var user=(ZalbeRio.Data.VUser)UserManager.CurrentUser;
+			cboCustomer.Tag=null;
 			cboCustomer.Text="";
 			txtCustomerUser.Text="";
 			txtCustomerTel.Text="";
-			cboCustomerWebType.EditValue=null;
+			cboCustomerWebType.Tag=null;
 			cboCustomerWebType.Text="";
 			txtCustomerWebId.Text="";
 			txtCustomerAddress.Text="";
 			txtOrderDt.Text=DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-			cboOrderUser.EditValue=user.UserId;
+			cboOrderUser.Tag=user.UserId;
 			cboOrderUser.Text=user.UserName;
 			txtRemark.Text="";
-			txtOrderCode.EditValue=null;
-			txtOrderCode.Text=OrderCodeHelper.GetOrderCode(-1);
-			txtCreatedUser.Text=GlobalSetting.CurrentUser.UserName; 
-			ButtonEditHelper.SetTextValue(cboOutWarehouse, GlobalSetting.DefaultWarehouse.WarehouseName, GlobalSetting.DefaultWarehouse.WarehouseCode);
-			BarCodeHelper.SetBarCodeScanner(txtBarCode, true);
+			txtOrderCode.Tag=null;
+			txtOrderCode.Text=SendCustOrderManager.GetNewOrderCode(-1);
+			txtCreatedUser.Text=user.UserName; 
+			ButtonEditHelper.SetTextValue(cboOutWarehouse, UserManager.GetCurrentDefaultWarehouse().WarehouseName, UserManager.GetCurrentDefaultWarehouse().WarehouseId);
+			txtBarCode.Enabled=true;
 			
 			DetailItems.Clear();
 			gcMain.DataSource=DetailItems;
@@ -47,20 +47,20 @@ namespace RaldeRel
 					MsgBox("单据不存在。");
 					return;
 				}
-				txtOrderCode.EditValue=OrderItem.OrderId;
+				txtOrderCode.Tag=OrderItem.OrderId;
 				txtOrderCode.Text=OrderItem.OrderCode;
-				cboOrderUser.Text=OrderItem.UserName;
-				ButtonEditHelper.SetTextValue(cboCustomer, OrderItem.CustomerDealerName, OrderItem.CustomerDealerCode);
+				cboOrderUser.Text=OrderItem.OrderUser;
+				ButtonEditHelper.SetTextValue(cboCustomer, OrderItem.CustomerName, OrderItem.CustomerId);
 				txtCustomerUser.Text=OrderItem.CustomerUser;
-				txtCustomerTel.Text=OrderItem.CustomerTel;
+				txtCustomerTel.Text=OrderItem.CustomerMobile;
 				cboCustomerWebType.Text=OrderItem.CustomerWebType;
 				txtCustomerWebId.Text=OrderItem.CustomerWebId;
 				txtCustomerAddress.Text=OrderItem.CustomerAddress;
 				txtOrderDt.Text=OrderItem.OrderDt.ToString("yyyy-MM-dd HH:mm");
-				txtCreatedUser.Text=OrderItem.CreatedSimpleUser;
+				txtCreatedUser.Text=OrderItem.CreatedUser;
 				txtRemark.Text=OrderItem.Remark;
                 ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboShippingCompany, OrderItem.ShippingCompanyName, OrderItem.ShippingCompanyId);
-				ButtonEditHelper.SetTextValue(cboOutWarehouse, OrderItem.WarehouseName, OrderItem.WarehouseCode);
+				ButtonEditHelper.SetTextValue(cboOutWarehouse, OrderItem.OutWarehouseName, OrderItem.OutWarehouseId);
 				txtShippingOrderCode.Text=OrderItem.ShippingOrderCode;
 				gcMain.DataSource=DetailItems;
 				gcMain.RefreshDataSource();
@@ -85,18 +85,18 @@ namespace RaldeRel
             DataControlHelper.SetDataGrid(this.cboCustomerWebType, ModuleID.WebTypeHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.Redo);
 			DataControlHelper.SetDataGrid(this.cboOrderUser, ModuleID.UserHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.Redo);
 			DataControlHelper.SetDataGrid(this.cboShippingCompany, ModuleID.ShippingCompanyHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.Redo);
-			txtOrderDt.SetDateFormatEditDefault();
-			txtOrderDt.SetDateFormat("yyyy-MM-dd HH:mm");
-			txtOrderCode.SetTextAlign(DevExpress.Utils.HorzAlignment.Center);
-			txtCreatedUser.SetReadOnly();
-			txtOrderCode.SetReadOnly();
+			txtOrderDt.SetFormatDate();
+			txtOrderDt.SetFormatDate("yyyy-MM-dd HH:mm");
+			txtOrderCode.SetTextAlignment(DevExpress.Utils.HorzAlignment.Center);
+			txtCreatedUser.SetReadonlyOn();
+			txtOrderCode.SetReadonlyOn();
 			dgv.IndicatorWidth=30;
 			pnlButtom.Visible=true;
 		}
 		
 		protected override void RefreshGrid(DataEventArgs  e)
 		{			
-			if(!NeedSetData(e))
+			if(!e.Changed)
 				return;
 			InitGridView(dgv,this.Name,true,true);
 			if(CurrentEditState!=EditStatus.New)
@@ -115,7 +115,7 @@ namespace RaldeRel
 			if(FullOrderList.Count==0)
 				return;
 			var SN=new List<string>();
-			var CustomerGetType=ComboBoxHelper.GetMyComboBoxItem(ModuleID.CustomerGetType);
+			var CustomerGetType=BaseInfoManager.GetDefaultItem(ModuleID.CustomerGetType);
 			foreach(VFullOrderList line in FullOrderList)
 			{
 				if(DetailItems.Count>=ProductItem.OrderMaxProductCount)
@@ -125,54 +125,55 @@ namespace RaldeRel
 					return;
 				}
 				//查询该订单，是否已存在，如果已存在，跳过
-				if(DetailItems.Count(axb=>axb.OrderDetailId==line.OrderDetailId)>0)
+				if(DetailItems.Count(axb=>axb.SerialNumber==line.SerialNumber)>0)
 				{
-					SN.Add(line.IMEI);
+					SN.Add(line.ProductGuid);
 					continue;
 				}
 				VSendCustomerOrderDetails t=new VSendCustomerOrderDetails();
-				t.OrderReturnTypeCode=(int)OrderReturnType.Default;
-				t.StateId=(int)ReturnTypeToRepairState(t.OrderReturnTypeCode);
-				var item=VUnitEx.RepairState.VGetModelByState(t.StateId);
+				t.ReturnType=(int)OrderReturnType.Default;
+				t.StateId=(int)ReturnTypeToRepairState(t.ReturnType);
+				var item=RepairStateManager.GetChildrenDefaultState(t.StateId);
 				if(item==null)
 				{
 					var state=(RepairState)line.StateId.Value;
 					MsgBox("维修状态【" + state.ToString() + "】未设置。");
 					return;
 				}
-				t.OrderDetailId=line.OrderDetailId;
-				t.IMEI=line.IMEI;
-				t.ProductCode=line.ProductCode;
-				t.WarrantyMonth=line.WarrantyMonth;
+				t.SerialNumber=line.SerialNumber;
+				t.ProductGuid=line.ProductGuid;
+				t.ProductId=line.ProductId;
+				t.WarrantyId=line.WarrantyId;
 				if(CustomerGetType!=null)
 				{
-					t.GetTypeCode=CustomerGetType.Value;
+					t.RetrievalMode=CustomerGetType.Value;
 				}
 				t.CreatedDt=DateTime.Now;
 				t.Quantity=1;
 				t.Price=line.Price;
 				t.SaleDt=line.SaleDt;
-				t.SaleCode=line.SaleCode;
-				t.SaleBarCode=line.SaleBarCode;
+				t.InvoiceNo=line.InvoiceNo;
+				t.BarCode=line.BarCode;
 				t.ServiceLevel=line.ServiceLevel;
 				t.SaleDt=line.SaleDt;
                 t.ReceiveDt=line.ReceiveDt;
 				t.NextStateId=item.StateId;
-				t.IsFinished=item.IsFinished;
-				t.PlanCompleteDt=DateTime.Now.AddHours((double)item.PlanTimeConsume);
-				t.WaybillCode="";
-				t.ServiceBarCode=line.ServiceBarCode;
-				t.BindingCode=line.BindingCode;
-				t.PackTypeId=line.PackTypeId;
-				t.PackCode=line.PackCode;
+				t.IsRemind=item.IsRemind;
+				t.PlanCompleteDt=DateTime.Now.AddHours((double)item.RemindHours);
+				t.ProductName=line.ProductName;
+				t.RetrieveDt=DateTime.Now;
+				t.GoodType=line.GoodType;
+				t.CommodityType=line.CommodityType;
+				t.WarehouseId=line.WarehouseId;
+				t.WarehouseName=line.WarehouseName;
 				t.RepairUserId=0;
-				t.CustomerComponentCode="";
+				t.BuyDt=line.BuyDt;
 				t.HasWarrantyCard=false;
 				DetailItems.Add(t);
 			}
 			gcMain.DataSource=null;
 			gcMain.DataSource=DetailItems;
-			LoadDataHelper.LoadNextState(dgv, NextStateItems, "NextStateId", "StateId", "State");
+			LoadDataHelper.LoadNextState(dgv, RepairState.SendCust, "NextStateId");
 			
 			if(SN.Count<=0)
 				return;

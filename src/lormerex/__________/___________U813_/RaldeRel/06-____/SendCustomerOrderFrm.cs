@@ -32,51 +32,51 @@ namespace RaldeRel
         /// <returns></returns>
         private bool UpdateData()
         {
-            if (!cboCustomer.CheckNotNull(lblCustomer)) return false;
-            if (!txtOrderDt.CheckNotNull(lblOrderDt)) return false;
-            if (!cboOutWarehouse.CheckNotNull(lblWarehouse)) return false;
+            if (cboCustomer.IsNullOrEmpty(lblCustomer)) return false;
+            if (txtOrderDt.IsNullOrEmpty(lblOrderDt)) return false;
+            if (cboOutWarehouse.IsNullOrEmpty(lblWarehouse)) return false;
 
             if (dgv.RowCount <= 0 || DetailItems == null || DetailItems.Count == 0)
             {
-                MsgHelper.ShowInfo("没有发货明细，不能保存");
+                BaseFrm.MsgBox("没有发货明细，不能保存");
                 return false;
             }
 
             dgv.PostEditor();
 
             var newItem = new TSendCustomerOrder();
-            newItem.OrderCode = txtOrderCode.GetStrValue();
-            newItem.CheckUserId = -1;
-            newItem.CheckUserName = string.Empty;
-            newItem.WarehouseId = cboOutWarehouse.GetIntValue(0);
-            newItem.WarehouseName = cboOutWarehouse.GetStrValue();
-            newItem.Id = txtOrderCode.GetIntValue(0);
-            newItem.CustomerId = cboCustomer.GetIntValue(0);
-            newItem.CustomerName = cboCustomer.GetStrValue();
-            newItem.CustomerUser = txtCustomerUser.GetStrValue();
-            newItem.CustomerTel = txtCustomerTel.GetStrValue();
-            newItem.CustomerWebType = cboCustomerWebType.GetStrValue();
-            newItem.CustomerWebId = txtCustomerWebId.GetStrValue();
-            newItem.CustomerAddress = txtCustomerAddress.GetStrValue();
-            newItem.OrderUser = cboOrderUser.GetStrValue();
+            newItem.OrderCode = txtOrderCode.Text;
+            newItem.CheckUser = string.Empty;
+            newItem.OutWarehouseId = cboOutWarehouse.Tag.ToInt(0);
+            newItem.OutWarehouseName = cboOutWarehouse.Text;
+            newItem.OrderId = txtOrderCode.Tag.ToInt(0);
+            newItem.CustomerId = cboCustomer.Tag.ToInt(0);
+            newItem.CustomerName = cboCustomer.Text;
+            newItem.CustomerUser = txtCustomerUser.Text;
+            newItem.CustomerMobile = txtCustomerTel.Text;
+            newItem.CustomerWebType = cboCustomerWebType.Text;
+            newItem.CustomerWebId = txtCustomerWebId.Text;
+            newItem.CustomerAddress = txtCustomerAddress.Text;
+            newItem.OrderUser = cboOrderUser.Text;
             newItem.OrderDt = txtOrderDt.DateTime;
-            newItem.Remark = txtRemark.GetStrValue();
-            newItem.ShippingCompanyId = cboShippingCompany.GetIntValue(0);
-            newItem.ShippingOrderCode = txtShippingOrderCode.GetStrValue().Trim();
+            newItem.Remark = txtRemark.Text;
+            newItem.ShippingCompanyId = cboShippingCompany.Tag.ToNullInt();
+            newItem.ShippingOrderCode = txtShippingOrderCode.Text.Trim();
 
             if (!IsVaildDetails()) return false;
 
             var details = GetDetails();
             ReturnInfo rtn = SendCustOrderManager.AddOrder(newItem, details);
-            if (rtn.ReturnState != ReturnState.Success)
+            if (rtn.Code != 1)
             {
-                MsgHelper.ShowInfo(rtn.Message);
+                BaseFrm.MsgBox(rtn.Message);
                 return false;
             }
 
-            txtOrderCode.SetEditValue(newItem.Id);
-            EditStatus = EditStatus.View;
-            MsgHelper.ShowInfo("保存成功，单号：" + newItem.OrderCode);
+            txtOrderCode.Tag = newItem.OrderId;
+            LoadOrderItem();
+            SetEditState(EditStatus.View);
+            BaseFrm.MsgBox("保存成功，单号：" + newItem.OrderCode);
             OnChanged(new DataEventArgs(true, (WBaseEntity)null));
             return true;
         }
@@ -91,24 +91,24 @@ namespace RaldeRel
             {
                 if (dgv.GetDecimalValue(i, GridViewColumnNames.colQuantity) <= 0)
                 {
-                    dgv.SetCellErrorText(i, GridViewColumnNames.colQuantity, "");
+                    dgv.MsgBox(i, GridViewColumnNames.colQuantity);
                     return false;
                 }
                 if (dgv.GetDecimalValue(i, GridViewColumnNames.colNextStateName) <= 0)
                 {
-                    dgv.SetCellErrorText(i, GridViewColumnNames.colNextStateName, "");
+                    dgv.MsgBox(i, GridViewColumnNames.colNextStateName);
                     return false;
                 }
                 if (dgv.GetDecimalValue(i, GridViewColumnNames.colRetrievalMode) <= 0)
                 {
-                    dgv.SetCellErrorText(i, GridViewColumnNames.colRetrievalMode, "");
+                    dgv.MsgBox(i, GridViewColumnNames.colRetrievalMode);
                     return false;
                 }
 
                 DateTime? saleDt = dgv.GetDateValue(i, GridViewColumnNames.colSaleDt);
                 if (!saleDt.HasValue)
                 {
-                    dgv.SetCellErrorText(i, GridViewColumnNames.colSaleDt, "必须输入销售日期");
+                    dgv.MsgBox(i, GridViewColumnNames.colSaleDt, "必须输入销售日期");
                     return false;
                 }
             }
@@ -161,7 +161,7 @@ namespace RaldeRel
                 {
                     newItem.CRK = CRK.Out.GetValue();
                 }
-                else if (returnType == OrderReturnType.Good || returnType == OrderReturnType.Return)
+                else if (returnType == OrderReturnType.Exchanged || returnType == OrderReturnType.Return)
                 {
                     newItem.CRK = CRK.In.GetValue();
                 }
@@ -190,33 +190,34 @@ namespace RaldeRel
                 return;
             }
 
-            int id = cboCustomer.GetIntValue(0);
+            int id = cboCustomer.Tag.ToInt(0);
 
             if (id <= 0)
             {
                 ClearCustomerInfo();
                 return;
             }
-            VCustomer item = (VCustomer)BaseDal.GetModelInfoById<VCustomer, int>(id);
+            VCustomer item = CustomerManager.Get(id);
             if (item == null)
             {
                 ClearCustomerInfo();
             }
             else
             {
-                cboCustomer.SetValue(item.CustomerName);
-                txtCustomerUser.SetValue(item.CustomerWebUser);
-                if (item.CustomerWebMobile.HasValue())
-                    txtCustomerTel.SetValue(item.CustomerWebMobile);
+                cboCustomer.Text = item.CustomerName;
+                txtCustomerUser.Text = item.ContactUser;
+                if (item.Mobile.HasValue())
+                    txtCustomerTel.Text = item.Mobile;
                 else
-                    txtCustomerTel.SetValue(item.CustomerWebTel);
-                cboCustomerWebType.SetValue(item.CustomerWebType);
-                txtCustomerWebId.SetValue(item.CustomerWebId);
-                txtCustomerAddress.SetValue(item.CustomerWebAddress);
+                    txtCustomerTel.Text = item.Tel;
+                cboCustomerWebType.Text = item.WebType;
+                txtCustomerWebId.Text = item.WebId;
+                txtCustomerAddress.Text = item.Address;
             }
 
             DetailItems.Clear();
-            gcMain.BindGridData(DetailItems);
+            gcMain.DataSource = DetailItems;
+            gcMain.RefreshDataSource();
 
             gcMain.Show();
         }
@@ -226,11 +227,11 @@ namespace RaldeRel
         /// </summary>
         private void ClearCustomerInfo()
         {
-            cboCustomerWebType.SetEditValue("");
-            txtCustomerWebId.SetValue("");
-            txtCustomerAddress.SetValue("");
-            txtCustomerTel.SetValue("");
-            txtCustomerUser.SetValue("");
+            cboCustomerWebType.Text = "";
+            txtCustomerWebId.Text = "";
+            txtCustomerAddress.Text = "";
+            txtCustomerTel.Text = "";
+            txtCustomerUser.Text = "";
         }
         #region - Printer -
         /// <summary>
@@ -238,14 +239,14 @@ namespace RaldeRel
         /// </summary>
         protected override void LoadRptData()
         {
-            GUITools.SetGridppReport(Report, GetExpressOrderFilePath);
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
 
         protected override void ReportFetchRecord()
         {
-            var lst = SendCustOrderManager.GetOrderList(OrderItem.Id);
+            var lst = SendCustOrderManager.GetOrderList(OrderItem.OrderId);
             var dt = Extensions.ToDataTable(lst);
-            GUITools.FetchGridppReport(Report, dt);
+            Utility.FillRecordToReport(Report, dt);
         }
 
         /// <summary>
@@ -253,13 +254,13 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchCurrentRecordGuid()
         {
-            var dt = dgv.GetFocusedRows(GridViewColumnNames.colSerialNumber, false);
-            GUITools.FetchGridppReport(ReportProductGuid, dt);
+            var dt = dgv.GetDataTableSelectRowsList(GridViewColumnNames.colSerialNumber, false);
+            Utility.FillRecordToReport(ReportProductGuid, dt);
         }
 
         private void LoadReportProductGuidData()
         {
-            GUITools.SetGridppReport(ReportProductGuid, ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);
         }
 
         /// <summary>
@@ -267,13 +268,13 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchAllRecordGuid()
         {
-            var dt = dgv.GetFocusedRows(GridViewColumnNames.colSerialNumber, true);
-            GUITools.FetchGridppReport(ReportAllProductGuid, dt);
+            var dt = dgv.GetDataTableSelectRowsList(GridViewColumnNames.colSerialNumber, true);
+            Utility.FillRecordToReport(ReportAllProductGuid, dt);
         }
 
         private void LoadReportAllProductGuidData()
         {
-            GUITools.SetGridppReport(ReportAllProductGuid, ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);
         }
 
         /// <summary>
@@ -282,15 +283,15 @@ namespace RaldeRel
         private void ReportFetchExpressOrder()
         {
             VSendCustomerOrderHeader vSendCustomerOrderHeader;
-            vSendCustomerOrderHeader = (VSendCustomerOrderHeader)BaseDal.GetModelInfoById<VSendCustomerOrderHeader, int>(OrderItem.Id.ObjToInt32(0));
-            IEnumerable<VSendCustomerOrderHeader> vSendCustomerOrderHeaders = new List<VSendCustomerOrderHeader>() { vSendCustomerOrderHeader };
+            vSendCustomerOrderHeader = SendCustOrderManager.GetOrderHeader(OrderItem.OrderId);
+            List<VSendCustomerOrderHeader> vSendCustomerOrderHeaders = new List<VSendCustomerOrderHeader>() { vSendCustomerOrderHeader };
             var dt = Extensions.ToDataTable(vSendCustomerOrderHeaders);
-            GUITools.FetchGridppReport(ReportExpressOrder, dt);
+            Utility.FillRecordToReport(ReportExpressOrder, dt);
         }
 
         private void LoadReportFetchExpressOrderData()
         {
-            GUITools.SetGridppReport(ReportExpressOrder, ModuleID.ExpressOrder);
+            ReportHelper.LoadReportFile(ReportExpressOrder, ModuleID.ExpressOrder);
         }
         #endregion
         #region -Report -
@@ -300,14 +301,14 @@ namespace RaldeRel
         private void LoadCombobox()
         {
             string reportHint;
-            LoadDataHelper.LoadServiceLevel(dgv, GridViewColumnNames.colServiceLevel, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
-            LoadDataHelper.LoadReturnType(dgv, GridViewColumnNames.colReturnType, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef, cbo_SelectedValueChanged);
-            LoadDataHelper.LoadRetrievalMode(dgv, GridViewColumnNames.colRetrievalMode, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
-            LoadDataHelper.LoadReceiveMode(dgv, GridViewColumnNames.colReceiveMode, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
-            LoadDataHelper.LoadWarranty(dgv, GridViewColumnNames.colHasWarrantyCard, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
-            LoadDataHelper.LoadNextState(dgv, this.nextStateFilter, GridViewColumnNames.colNextStateName, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
-            LoadDataHelper.LoadRepairUser(dgv, GridViewColumnNames.colRepairUserName, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
-            reportHint = dgv.FocusedValue.ObjToString("");
+            LoadDataHelper.LoadServiceLevel(dgv, GridViewColumnNames.colServiceLevel);
+            LoadDataHelper.LoadReturnType(dgv, GridViewColumnNames.colReturnType, selectValueChanged: cbo_SelectedValueChanged);
+            LoadDataHelper.LoadRetrievalMode(dgv, GridViewColumnNames.colRetrievalMode);
+            LoadDataHelper.LoadReceiveMode(dgv, GridViewColumnNames.colReceiveMode);
+            LoadDataHelper.LoadWarranty(dgv, GridViewColumnNames.colHasWarrantyCard);
+            LoadDataHelper.LoadNextState(dgv, RepairState.SendCust, GridViewColumnNames.colNextStateName);
+            LoadDataHelper.LoadRepairUser(dgv, GridViewColumnNames.colRepairUserName);
+            reportHint = GridViewColumnNames.colRetrieveDt;
             GridViewHelper.SetDateTime(dgv, GridViewColumnNames.colRetrieveDt, reportHint);
         }
         /// <summary>
@@ -321,10 +322,9 @@ namespace RaldeRel
             {
                 if (dgv.FocusedColumn.FieldName == GridViewColumnNames.colNextStateName)
                 {
-                    var returnType = dgv.GetStrValue(e.RowHandle, GridViewColumnNames.colReturnType).ObjToInt32(0);
-                    List<KeyValueItem<int, string>> stateName;
-                    stateName = RepairStateManager.GetChildrenStreamListItem(ReturnTypeToRepairState(returnType).GetValue(), true).Select((srateName) => new KeyValueItem<int, string> { Key = srateName.Id, Value = srateName.Name }).ToList();
-                    e.SetRepositoryItemComboBox(stateName, GridViewColumnNames.colNextStateName, LoadDataHelper.Data, LoadDataHelper.FitInstallStateRef);
+                    var returnType = dgv.GetIntValue(e.RowHandle, GridViewColumnNames.colReturnType);
+                    var stateName = RepairStateManager.GetChildrenStreamListItem(ReturnTypeToRepairState(returnType).GetValue(), true).Select((srateName) => new { NextStateId = srateName.Value, Name = srateName.Name }).ToList();
+                    e.LoadData(stateName, GridViewColumnNames.colNextStateName);
                     return;
                 }
             }
