@@ -124,7 +124,7 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetPanelReadonly(PanelControl panel, bool readOnly)
         {
-            PanelControlHelper.SetReadonly(panel, readOnly);
+            panel.Enabled = !readOnly;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,6 +16,7 @@ using grproLib;
 using ZalbeRio.Data;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
 
 
 namespace RaldeRel
@@ -102,27 +103,55 @@ namespace RaldeRel
         //单据主键字段名
         protected override string PrimaryKeyName { get { return "OrderId"; } }
         //单据主键值
-        protected override int PrimaryKeyValue { get { return txtOrderCode.Text.ToInt(0); } }
+        protected override int PrimaryKeyValue { get { return txtOrderCode.Tag.ToInt(0); } }
 
         //当前模块编号
         protected override string CurrentModuleId { get { return ModuleID.SendExchangedCustomerOrder; } }
 
+        /// <summary>
+        /// 客户换货单
+        /// </summary>
+        /// <param name="orderId">单据ID，0为新增</param>
+        /// <param name="serialNumber">新增时带入的待换货产品序列号</param>
+        public SendExchangedCustomerOrderFrm(int orderId, string serialNumber)
+        {
+            InitializeComponent();
+            this.txtOrderCode.Tag = orderId;
+            this.SelectSerialNumber = serialNumber;
+            this.InDetailItems = new List<VSendCustomerOrderDetails>();
+            this.OutDetailItems = new List<VSendCustomerOrderDetails>();
+            this.Report = new GridppReportClass();
+            this.Report.FetchRecord += ReportFetchRecord;
+            this.ReportProductGuid = new GridppReportClass();
+            this.ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            this.ReportAllProductGuid = new GridppReportClass();
+            this.ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+            this.ReportExpressOrder = new GridppReportClass();
+            this.ReportExpressOrder.FetchRecord += ReportFetchExpressOrder;
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popIn, bmMain, CurrentModuleId, BarType.Right);
+            LoadOrderItem();
+            CurrentEditState = orderId > 0 ? EditStatus.View : EditStatus.New;
+        }
+
         private void SendExchangedCustomerOrderFrm_Load(object sender, EventArgs e)
         {
-            SetEdit(CurrentEditState);
+            SetEditState(CurrentEditState);
             InitGridView(dgvIn, this.Name);
-            if (SetFromInfo(this, CurrentModuleItem))
+            SetFromInfo(this, CurrentModuleItem);
             {
                 LoadCombobox();
 
-                if (!string.IsNullOrEmpty(SelectSerialNumber))
+                if (!string.IsNullOrEmpty(SelectSerialNumber) && CurrentEditState == EditStatus.New)
                 {
-                    TCustomer tCustomer = null;
-                    tCustomer = DataManager.GetEntity<TCustomer>(SelectSerialNumber);
+                    VFullOrderList tCustomer = null;
+                    tCustomer = OrderHelperManager.GetCanSendCustomerByCode(0, null, SelectSerialNumber);
                     if (tCustomer != null)
                     {
-                        cboCustomer.SetSelectedItem(tCustomer.CustomerId);
+                        cboCustomer.SetTextValue(tCustomer.CustomerName, tCustomer.CustomerId ?? 0);
                         LoadCustomerData();
+                        LoadProduct(tCustomer);
                     }
                 }
             }
@@ -140,9 +169,9 @@ namespace RaldeRel
         {
             if (txtBarCode.Focused == true && keyData == Keys.Return)
             {
-                if (IsEmptyBarCode(txtBarCode, lblBarCodeTip))
+                if (string.IsNullOrEmpty(txtBarCode.Text))
                 {
-                    lblBarCodeTip.SetValue("条码不能为空！");
+                    lblBarCodeTip.Text = "条码不能为空！";
                     return false;
                 }
                 string code = txtBarCode.Text;
@@ -151,22 +180,22 @@ namespace RaldeRel
                     return false;
                 }
                 VFullOrderList item;
-                item = OrderHelperManager.GetCanSendCustomerByCode(cboOutWarehouse.GetSelectedIdValue(0), cboCustomer.GetSelectedIdValue(0), code);
+                item = OrderHelperManager.GetCanSendCustomerByCode(cboOutWarehouse.Tag.ToInt(0), cboCustomer.Tag.ToInt(0), code);
                 if (item == null)
                 {
-                    lblBarCodeTip.SetValue("返修授权单中未包含该条码的产品！");
+                    lblBarCodeTip.Text = "返修授权单中未包含该条码的产品！";
                     txtBarCode.SelectAll();
                     return false;
                 }
-                if (cboCustomer.GetSelectedIdValue(0) <= 0 || string.IsNullOrEmpty(cboCustomer.Text))
+                if (cboCustomer.Tag.ToInt(0) <= 0 || string.IsNullOrEmpty(cboCustomer.Text))
                 {
-                    cboCustomer.SetSelectedItem(item.CustomerId);
+                    cboCustomer.SetTextValue(item.CustomerName, item.CustomerId ?? 0);
                     LoadCustomerData();
                     LoadProduct(item);
                 }
-                else if (cboCustomer.GetSelectedIdValue(0) != item.CustomerId)
+                else if (cboCustomer.Tag.ToInt(0) != item.CustomerId)
                 {
-                    lblBarCodeTip.SetValue("客户“" + item.CustomerName + "”的返修授权单中未包含条码“" + cboCustomer.Text + "”的产品！");
+                    lblBarCodeTip.Text = ("客户“" + item.CustomerName + "”的返修授权单中未包含条码“" + cboCustomer.Text + "”的产品！");
                     txtBarCode.SelectAll();
                     return false;
                 }
@@ -174,7 +203,7 @@ namespace RaldeRel
                 {
                     LoadProduct(item);
                 }
-                lblBarCodeTip.SetValue("");
+                lblBarCodeTip.Text = "";
                 txtBarCode.SelectAll();
                 return false;
             }
@@ -236,7 +265,7 @@ namespace RaldeRel
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!IsAuthorityAndList(this.Name, ActionType.New, true)) return;
-            SetEdit(EditStatus.New);
+            SetEditState(EditStatus.New);
         }
 
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
@@ -247,8 +276,8 @@ namespace RaldeRel
             if (BaseFrm.MsgBox(txtOrderCode.Text, MsgType.AskDelete) == false) return;
             try
             {
-                ReturnInfo info = DataManager.Delete<VSendCustomerOrderHeader>(PrimaryKeyValue);
-                if (info.Result > 0)
+                ReturnInfo info = SendCustOrderManager.DeleteOrder(PrimaryKeyValue);
+                if (info.Code > 0)
                 {
                     BaseFrm.MsgBox("客户“" + txtOrderCode.Text + "”的返修单已成功删除。", MsgType.Msg);
                     this.Close();
@@ -258,12 +287,12 @@ namespace RaldeRel
                 }
                 else
                 {
-                    BaseFrm.MsgBox(info.Description, MsgType.Msg);
+                    BaseFrm.MsgBox(info.Message, MsgType.Msg);
                 }
             }
             catch (Exception ex)
             {
-                this.DataError(ex);
+                BaseFrm.MsgBox(ex);
             }
         }
         #region 保存 审核
@@ -273,14 +302,14 @@ namespace RaldeRel
             UpdateLaterEvent eventType;
             switch (CurrentEditState)
             {
-                case EditStatus.Browse:
+                case EditStatus.View:
                     return;
                 default:
                     if (!UpdateData())
                     {
                         return;
                     }
-                    eventType = GetUpdateLaterEvent();
+                    eventType = FormItem.UpdateLaterSendCustomerOrder;
                     switch (eventType)
                     {
                         case UpdateLaterEvent.Close:

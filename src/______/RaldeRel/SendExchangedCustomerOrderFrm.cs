@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
 using ZalbeRio.Data;
 
 namespace RaldeRel
@@ -18,10 +19,10 @@ namespace RaldeRel
             List<VFullOrderList> lst = e.FullOrderList;
             if (lst == null) return;
             if (lst.Count == 0) return;
-            VRepairState vState = (VRepairState)BLLHelper.GetModel(RepairState.Init);
+            VRepairState vState = RepairStateManager.GetChildrenDefaultState(RepairState.SendCust_ExChanged.GetValue());
             if (vState == null)
             {
-                MsgBox(string.Format("未定义“{0}”状态", RepairState.Init));
+                MsgBox(string.Format("未定义“{0}”状态", RepairState.SendCust_ExChanged.GetStreamName()));
                 return;
             }
             List<string> repeatCode = new List<string>();
@@ -33,36 +34,47 @@ namespace RaldeRel
                     MsgBox(string.Format("换机订单每次最多录入{0}行", ProductItem.OrderMaxProductCount));
                     return;
                 }
-                int cnt = InDetailItems.Where(x => x.OrderNo == p.OrderNo).Count();
+                int cnt = InDetailItems.Where(x => x.SerialNumber == p.SerialNumber).Count();
                 if (cnt > 0)
                 {
-                    repeatCode.Add(p.OrderNo);
+                    repeatCode.Add(p.ProductGuid);
                     continue;
                 }
                 VSendCustomerOrderDetails detail = new VSendCustomerOrderDetails();
-                detail.NextStateId = vState.ID;
+                detail.NextStateId = vState.StateId;
                 DateTime dt = Utils.GetCurrentTimeByOracle();
-                detail.PlanCompleteDt = dt.AddHours(vState.RequireHours);
-                detail.OrderNo = p.OrderNo;
+                detail.PlanCompleteDt = dt.AddHours(vState.RemindHours);
+                detail.StateId = RepairState.SendCust_ExChanged.GetValue();
+                detail.RetrieveDt = dt;
+                detail.SerialNumber = p.SerialNumber;
 
-                MyListItem t = (MyListItem)BLLHelper.GetModel(ModuleID.CustomerGetType);
+                MyListItem t = BaseInfoManager.GetDefaultItem(ModuleID.CustomerGetType);
                 if (t != null)
-                    detail.CustomerGetTypeId = t.Value;
+                    detail.RetrievalMode = t.Value;
 
                 detail.Quantity = 1;
                 detail.Price = p.Price;
                 detail.SaleDt = p.SaleDt;
                 detail.ServiceLevel = p.ServiceLevel;
                 detail.ReceiveDt = p.ReceiveDt;
-                detail.OrderReturnTypeId = (int)OrderReturnType.Exchanged;
+                detail.ReturnType = (int)OrderReturnType.Exchanged;
 
-                detail.SaleShop = p.SaleShop;
-                detail.DamageCategory = "";
+                detail.ShopName = p.ShopName;
+                detail.ProductName = p.ProductName;
+                detail.ProductGuid = p.ProductGuid;
+                detail.ProductId = p.ProductId;
+                detail.BarCode = p.BarCode;
+                detail.InvoiceNo = p.InvoiceNo;
+                detail.BuyDt = p.BuyDt;
+                detail.GoodType = p.GoodType;
+                detail.WarehouseId = p.WarehouseId;
+                detail.WarehouseName = p.WarehouseName;
+                detail.ReceiveModeId = p.ReceiveModeId;
                 InDetailItems.Add(detail);
             }
-            Utils.GridViewSetSource(gcIn, null);
-            Utils.GridViewSetSource(gcIn, InDetailItems);
-            Utils.GridViewAddOneRow(gcIn);
+            gcIn.DataSource = null;
+            gcIn.DataSource = InDetailItems;
+            gcIn.RefreshDataSource();
             if (repeatCode.Count > 0)
             {
                 string sCode = Utils.ConvertListToString(repeatCode, true);
@@ -86,17 +98,17 @@ namespace RaldeRel
                     MsgBox(string.Format("换机订单每次最多录入{0}行", ProductItem.OrderMaxProductCount));
                     return;
                 }
-                int cnt = OutDetailItems.Where(x => x.OrderNo == p.OrderNo).Count();
+                int cnt = OutDetailItems.Where(x => x.SerialNumber == p.SerialNumber).Count();
                 if (cnt > 0)
                 {
-                    repeatCode.Add(p.OrderNo);
+                    repeatCode.Add(p.ProductGuid);
                     continue;
                 }
                 VSendCustomerOrderDetails detail = new VSendCustomerOrderDetails();
-                detail.OrderNo = p.OrderNo;
-                MyListItem t = (MyListItem)BLLHelper.GetModel(ModuleID.CustomerGetType);
+                detail.SerialNumber = p.SerialNumber;
+                MyListItem t = BaseInfoManager.GetDefaultItem(ModuleID.CustomerGetType);
                 if (t != null)
-                    detail.CustomerGetTypeId = t.Value;
+                    detail.RetrievalMode = t.Value;
 
                 detail.Quantity = 1;
                 detail.Price = p.Price;
@@ -104,13 +116,22 @@ namespace RaldeRel
                 detail.ServiceLevel = p.ServiceLevel;
                 detail.ReceiveDt = p.ReceiveDt;
 
-                detail.SaleShop = p.SaleShop;
-                detail.DamageCategory = "";
+                detail.ShopName = p.ShopName;
+                detail.ProductName = p.ProductName;
+                detail.ProductGuid = p.ProductGuid;
+                detail.ProductId = p.ProductId;
+                detail.BarCode = p.BarCode;
+                detail.InvoiceNo = p.InvoiceNo;
+                detail.BuyDt = p.BuyDt;
+                detail.GoodType = p.GoodType;
+                detail.WarehouseId = p.WarehouseId;
+                detail.WarehouseName = p.WarehouseName;
+                detail.ReceiveModeId = p.ReceiveModeId;
                 OutDetailItems.Add(detail);
             }
-            Utils.GridViewSetSource(gcOut, null);
-            Utils.GridViewSetSource(gcOut, OutDetailItems);
-            Utils.GridViewAddOneRow(gcOut);
+            gcOut.DataSource = null;
+            gcOut.DataSource = OutDetailItems;
+            gcOut.RefreshDataSource();
             if (repeatCode.Count > 0)
             {
                 string sCode = Utils.ConvertListToString(repeatCode, true);
@@ -120,13 +141,13 @@ namespace RaldeRel
 
          private bool UpdateData()
         {
-            if (DataValidate(cboCustomer, lblCustomer)) return false;
+            if (cboCustomer.IsNullOrEmpty(lblCustomer)) return false;
 
-            if (DataValidate(txtOrderDt, lblOrderDt)) return false;
+            if (txtOrderDt.IsNullOrEmpty(lblOrderDt)) return false;
 
-            if (DataValidate(cboInWarehouse, lblInWarehouse)) return false;
+            if (cboInWarehouse.IsNullOrEmpty(lblInWarehouse)) return false;
 
-            if (DataValidate(cboOutWarehouse, lblOutWarehouse)) return false;
+            if (cboOutWarehouse.IsNullOrEmpty(lblOutWarehouse)) return false;
 
             if (dgvIn.RowCount <= 0 || InDetailItems == null || InDetailItems.Count == 0)
             {
@@ -142,36 +163,37 @@ namespace RaldeRel
             dgvOut.CloseEditor();
 
             TSendCustomerOrder order = new TSendCustomerOrder();
-            order.OrderNo = txtOrderCode.Text;
+            order.OrderCode = txtOrderCode.Text;
 
-            order.InWarehouseId = Utils.StrToInt(cboInWarehouse.EditValue, 0);
+            order.InWarehouseId = cboInWarehouse.Tag.ToInt(0);
             order.InWarehouseName = cboInWarehouse.Text;
-            order.OutWarehouseId = Utils.StrToInt(cboOutWarehouse.EditValue, 0);
+            order.OutWarehouseId = cboOutWarehouse.Tag.ToInt(0);
             order.OutWarehouseName = cboOutWarehouse.Text;
-            order.ID = Utils.StrToInt(txtOrderCode.EditValue, 0);
+            order.OrderId = txtOrderCode.Tag.ToInt(0);
 
-            order.CustomerId = Utils.StrToInt(cboCustomer.EditValue, 0);
-            order.CustomerCompany = cboCustomer.Text;
-            order.CustomerName = txtCustomerUser.Text;
-            order.CustomerTelNo = txtCustomerTel.Text;
-            order.ReceiveInfoWebsiteType = cboCustomerWebType.Text;
-            order.ReceiveInfoWebsiteId = txtCustomerWebId.Text;
+            order.CustomerId = cboCustomer.Tag.ToInt(0);
+            order.CustomerName = cboCustomer.Text;
+            order.CustomerUser = txtCustomerUser.Text;
+            order.CustomerMobile = txtCustomerTel.Text;
+            order.CustomerWebType = cboCustomerWebType.Text;
+            order.CustomerWebId = txtCustomerWebId.Text;
             order.CustomerAddress = txtCustomerAddress.Text;
-            order.OrderUserName = cboOrderUser.Text;
-            order.SaleDt = txtOrderDt.DateTime;
+            order.OrderUser = cboOrderUser.Text;
+            order.OrderDt = txtOrderDt.DateTime;
             order.Remark = txtRemark.Text;
-            order.ShippingCompanyId = Utils.StrToInt(cboShippingCompany.EditValue, 0);
+            order.ShippingCompanyId = cboShippingCompany.Tag.ToNullInt();
             order.ShippingOrderCode = txtShippingOrderCode.Text.Trim();
             if (!IsVaildDetails()) return false;
             List<VSendCustomerOrderDetails> details = GetAllDetails();
             ReturnInfo ret = SendCustOrderManager.AddOrder(order,details);
             if (ret.Code != 1)
             {
-                MsgBox(ret.Description); return false;
+                MsgBox(ret.Message); return false;
             }
-            txtOrderCode.EditValue = order.OrderNo;
-            Model_ReadOnlyChange(this, EditStatus.View);
-            MsgBox(string.Format("{0}", order.OrderNo));
+            txtOrderCode.Tag = order.OrderId;
+            LoadOrderItem();
+            SetEditState(EditStatus.View);
+            MsgBox(string.Format("保存成功，单号：{0}", order.OrderCode));
             OnChanged(new DataEventArgs(true, null));
             return true;
         }

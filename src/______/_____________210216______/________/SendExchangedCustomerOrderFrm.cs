@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using static TorleVan.CommonMethod;
 
 namespace RaldeRel
 {
@@ -19,14 +18,14 @@ namespace RaldeRel
         }
         private void LoadCustomerData()
         {
-            int cid = cboCustomer.EditValue.ObjToInt(0);
+            int cid = cboCustomer.Tag.ToInt(0);
             if (cid <= 0) return;
-            VCustomer ComData = ComboBoxHelper.GetComboBoxSelectItem(cboCustomer) as VCustomer;
+            VCustomer ComData = CustomerManager.Get(cid);
             if (ComData == null) return;
-            if (ComData.IsUnLocking)
+            if (ComData.Enabled)
             {
-                txtCustomerUser.Text = ComData.Linkman.ObjToString();
-                txtCustomerTel.Text = ComData.LinkmanTel.ObjToString();
+                txtCustomerUser.Text = ComData.ContactUser.ObjToString();
+                txtCustomerTel.Text = ComData.Mobile.ObjToString();
                 txtCustomerWebId.Text = ComData.WebId.ObjToString();
                 cboCustomerWebType.Text = ComData.WebType.ObjToString();
                 txtCustomerWebId.Text = ComData.WebId.ObjToString();
@@ -38,7 +37,7 @@ namespace RaldeRel
             }
 
             if (!IsLoadDefaultData) return;
-            gcIn.SetDataSource(InDetailItems);
+            gcIn.DataSource = InDetailItems;
         }
 
         private void ClearCustomerInfo()
@@ -54,14 +53,14 @@ namespace RaldeRel
         {
             if (dgvIn.RowCount <= 0 && dgvOut.RowCount <= 0)
             {
-                MessageForm.ShowError("请添加需要调换出入的产品");
+                BaseFrm.MsgBox("请添加需要调换出入的产品");
                 return false;
             }
             gcIn.Focus();
             dgvIn.FocusedRowHandle = 0;
             if (dgvIn.RowCount <= 0)
             {
-                MessageForm.ShowError("请添加需要调换入库的产品");
+                BaseFrm.MsgBox("请添加需要调换入库的产品");
                 return false;
             }
             if (dgvOut.RowCount > 0)
@@ -71,20 +70,20 @@ namespace RaldeRel
             }
             for (int i = 0; i < dgvIn.DataRowCount; i++)
             {
-                if (GridViewHelper.GetStringValue(dgvIn, i, "ProductId").IsBlank())
+                if (string.IsNullOrEmpty(GridViewHelper.GetStringValue(dgvIn, i, "ProductId")))
                 {
-                    MessageForm.ShowError("第" + (i + 1) + "行的产品不能为空(请输入条码并回车)");
+                    BaseFrm.MsgBox("第" + (i + 1) + "行的产品不能为空(请输入条码并回车)");
                     dgvIn.FocusedRowHandle = i;
                     return false;
                 }
-                if (GridViewHelper.GetDateValue(dgvIn, i, "RetrieveDt", null).IsNull())
+                if (GridViewHelper.GetDateValue(dgvIn, i, "RetrieveDt", null) == null)
                 {
-                    MessageForm.ShowError("第" + (i + 1) + "行的取回日期不能为空");
+                    BaseFrm.MsgBox("第" + (i + 1) + "行的取回日期不能为空");
                     return false;
                 }
-                if (GridViewHelper.GetIntValue(dgvIn, i, "ReceiveMode", 0) <= 0)
+                if (GridViewHelper.GetIntValue(dgvIn, i, "ReceiveModeId", 0) <= 0)
                 {
-                    MessageForm.ShowError("第" + (i + 1) + "行的收货方式不能为空");
+                    BaseFrm.MsgBox("第" + (i + 1) + "行的收货方式不能为空");
                     return false;
                 }
             }
@@ -94,9 +93,9 @@ namespace RaldeRel
                 dgvOut.FocusedRowHandle = 0;
                 for (int i = 0; i < dgvOut.DataRowCount; i++)
                 {
-                    if (GridViewHelper.GetStringValue(dgvOut, i, "ProductId").IsBlank())
+                    if (string.IsNullOrEmpty(GridViewHelper.GetStringValue(dgvOut, i, "ProductId")))
                     {
-                        MessageForm.ShowError("第" + (i + 1) + "行的产品不能为空(请输入条码并回车)");
+                        BaseFrm.MsgBox("第" + (i + 1) + "行的产品不能为空(请输入条码并回车)");
                         dgvOut.FocusedRowHandle = i;
                         return false;
                     }
@@ -192,7 +191,7 @@ namespace RaldeRel
         #region 报表数据
         protected override void LoadRptData()
         {
-            LoadReport(Report, ModuleId);
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
 
         protected override void ReportFetchRecord()
@@ -203,24 +202,24 @@ namespace RaldeRel
 
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable table = GridViewHelper.GetDataTable(dgvIn, "ProductGuid", false);
+            DataTable table = GridViewHelper.GetDataTableSelectRowsList(dgvIn, "ProductGuid", false);
             FillRecordToReport(ReportProductGuid, table);
         }
 
         private void LoadReportProductGuidData()
         {
-            LoadReport(ReportProductGuid, ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportProductGuid, ModuleID.ProductGuid);
         }
 
         private void ReportFetchAllRecordGuid()
         {
-            DataTable table = GridViewHelper.GetDataTable(dgvIn, "ProductGuid", true);
+            DataTable table = GridViewHelper.GetDataTableSelectRowsList(dgvIn, "ProductGuid", true);
             FillRecordToReport(ReportAllProductGuid, table);
         }
 
         private void LoadReportAllProductGuidData()
         {
-            LoadReport(ReportAllProductGuid, ModuleID.ProductGuid);
+            ReportHelper.LoadReportFile(ReportAllProductGuid, ModuleID.ProductGuid);
         }
 
         private void ReportFetchExpressOrder()
@@ -232,7 +231,7 @@ namespace RaldeRel
 
         private void LoadReportFetchExpressOrderData()
         {
-            LoadReport(ReportExpressOrder, ModuleID.ExpressOrder);
+            ReportHelper.LoadReportFile(ReportExpressOrder, ModuleID.ExpressOrder);
         }
         #endregion
 
@@ -240,10 +239,10 @@ namespace RaldeRel
         {
             LoadDataHelper.LoadServiceLevel(dgvIn, "ServiceLevel", "Name", "Id");
             LoadDataHelper.LoadRetrievalMode(dgvIn, "RetrievalMode", "Name", "Id");
-            LoadDataHelper.LoadUser(dgvIn, "UserId", null);
-            LoadDataHelper.LoadReceiveMode(dgvIn, "ReceiveMode", "Name", "Id");
+            LoadDataHelper.LoadUser(dgvIn, "RepairUserId", null);
+            LoadDataHelper.LoadReceiveMode(dgvIn, "ReceiveModeId", "Name", "Id");
             LoadDataHelper.LoadWarranty(dgvIn, "GoodType", "Name", "Id");
-            LoadDataHelper.LoadNextState(dgvIn, CurrentStateId, "NextStateId", "Name", "Id");
+            LoadDataHelper.LoadNextState(dgvIn, RepairState.SendCust_ExChanged, "NextStateId", "Name", "Id");
         }
 
         /// <summary>

@@ -27,19 +27,18 @@ namespace RaldeRel
             //是否有审核权限
             if (!IsAuthorityAndList(this.Name, ActionType.CheckNo))
                 return;
-            if (this.OrderID <= 0)
+            if (this.PrimaryKeyValue <= 0)
                 return;
             if (!BaseFrm.MsgBox("是否确认要执行反审核操作?", MsgType.Ask))
                 return;
             using (WaitDialog dialog = new WaitDialog(DialogType.NoCheck))
             {
-                ReturnInfo returnInfo = SendCustOrderManager.NoCheck(this.OrderID);
-                if (returnInfo.State == 1)
+                ReturnInfo returnInfo = SendCustOrderManager.NoCheck(this.PrimaryKeyValue);
+                if (returnInfo.Code == 1)
                 {
                     base.LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckNo, "反审售后返修单:订单编号为:" + this.txtOrderCode.Text);
                     this.LoadOrderItem();
-                    this.SetEditState();
-                    this.EditState = EditStatus.View;
+                    this.SetEditState(EditStatus.View);
 
                     DataEventArgs e1 = new DataEventArgs(true);
                     OnChanged(e1);
@@ -57,7 +56,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.Name, ActionType.Print))
                 return;
-            this.Print(this.Name, this.LoadRptData, true, dgvIn.RowCount);
+            this.Print(CurrentModuleId, this.LoadRptData, true, dgvIn.RowCount);
         }
 
         /// <summary>
@@ -68,7 +67,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.Name, ActionType.Print))
                 return;
-            this.Print(this.Name, this.LoadRptData, false, dgvIn.RowCount);
+            this.Print(CurrentModuleId, this.LoadRptData, false, dgvIn.RowCount);
         }
 
         /// <summary>
@@ -123,10 +122,10 @@ namespace RaldeRel
             if (!BaseFrm.MsgBox("确定要删除选中的行?", MsgType.Ask))
                 return;
 
-            string ids = DevControlEx.GridViewHelper.GetStringSelectRowsList(dgvIn, "Guid");
+            List<string> ids = DevControlEx.GridViewHelper.GetStringSelectRowsList(dgvIn, "SerialNumber");
 
             InDetailItems = this.gcIn.DataSource as List<VSendCustomerOrderDetails>;
-            List<VSendCustomerOrderDetails> items = (from d in InDetailItems where ids.IndexOf(d.Guid) > -1 select d).ToList();
+            List<VSendCustomerOrderDetails> items = (from d in InDetailItems where ids.IndexOf(d.SerialNumber) > -1 select d).ToList();
             foreach (VSendCustomerOrderDetails item in items)
             {
                 InDetailItems.Remove(item);
@@ -165,8 +164,8 @@ namespace RaldeRel
             int? CityID = this.cboOutWarehouse.EditValue.ToNullInt();
             List<string> selectItems = DevControlEx.GridViewHelper.GetStringList(this.dgvOut, "ProductID");
             OrderSelectHelperFrm frm = new OrderSelectHelperFrm(ModuleID.CustomerExchangeOutProductHelper, CityID.Value, ObjectType.Customer, this.cboCustomer.EditValue.ToNullInt(0),selectItems);
-            frm.SelectedRows += AddRowOut;
-            frm.ShowInTopFrm(this);
+            frm.DataChanged += AddRowOut;
+            frm.ShowDialog(this);
         }
 
         #region 工具栏菜单
@@ -224,10 +223,10 @@ namespace RaldeRel
             if (!BaseFrm.MsgBox("确定要删除选中的行?", MsgType.Ask))
                 return;
 
-            string ids = DevControlEx.GridViewHelper.GetStringSelectRowsList(dgvOut, "Guid");
+            List<string> ids = DevControlEx.GridViewHelper.GetStringSelectRowsList(dgvOut, "SerialNumber");
 
             OutDetailItems = this.gcOut.DataSource as List<VSendCustomerOrderDetails>;
-            List<VSendCustomerOrderDetails> items = (from d in OutDetailItems where ids.IndexOf(d.Guid) > -1 select d).ToList();
+            List<VSendCustomerOrderDetails> items = (from d in OutDetailItems where ids.IndexOf(d.SerialNumber) > -1 select d).ToList();
             foreach (VSendCustomerOrderDetails item in items)
             {
                 OutDetailItems.Remove(item);
@@ -257,12 +256,12 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOrderItem()
         {
-            if (this.OrderID <= 0)
+            if (this.PrimaryKeyValue <= 0)
                 return;
             List<VSendCustomerOrderDetails> items = new List<VSendCustomerOrderDetails>();
-            SendCustOrderManager.GetOrder(this.OrderID, out OrderItem, out items);
-            InDetailItems = items.Where(m => m.EnterStatus == ZalbeRio.Common.EnumExt.ExchangeOrderProductType.Exchange.ToIntString()).ToList();
-            OutDetailItems = items.Where(m => m.EnterStatus ==null || m.EnterStatus ==ZalbeRio.Common.EnumExt.ExchangeOrderProductType.OnlyOut.ToIntString() ).ToList();
+            SendCustOrderManager.GetOrder(this.PrimaryKeyValue, out OrderItem, out items);
+            InDetailItems = items.Where(m => m.CRK == CRK.In.GetValue()).ToList();
+            OutDetailItems = items.Where(m => m.CRK ==null || m.CRK == CRK.Out.GetValue() ).ToList();
         }
         #endregion
 
@@ -276,7 +275,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(this.Name, ActionType.CheckYes))
                 return;
-            if (this.OrderID <= 0)
+            if (this.PrimaryKeyValue <= 0)
                 return;
             bool isExecute = this.IsAskCheck();
             if (!isExecute)
@@ -284,13 +283,12 @@ namespace RaldeRel
 
             using (WaitDialog dialog = new WaitDialog(DialogType.AutoCheck))
             {
-                ReturnInfo returnInfo = SendCustOrderManager.Check(this.OrderID);
-                if (returnInfo.State == 1)
+                ReturnInfo returnInfo = SendCustOrderManager.Check(this.PrimaryKeyValue);
+                if (returnInfo.Code == 1)
                 {
                     base.LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckYes, "审核售后返修单:订单编号为:" + this.txtOrderCode.Text);
                     this.LoadOrderItem();
-                    this.SetEditState();
-                    this.EditState = EditStatus.View;
+                    this.SetEditState(EditStatus.View);
 
                     DataEventArgs e = new DataEventArgs(true);
                     OnChanged(e);

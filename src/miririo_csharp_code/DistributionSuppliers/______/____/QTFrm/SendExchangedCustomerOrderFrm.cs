@@ -5,9 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
-using ZalbeRio.BaseControls;
 using ZalbeRio.DevControlEx;
-using ZalbeRio.BaseFrmControls;
 using ZalbeRio.Data;
 
 namespace RaldeRel
@@ -18,36 +16,36 @@ namespace RaldeRel
 
         protected override void Edit(int primaryKeyValue = 0)
         {
-            var existKeyValues = GridViewHelper.GetStringList(dgvIn, BaseOrderDetailsData.FormPropertyName_No);
+            var existKeyValues = GridViewHelper.GetStringList(dgvIn, "SerialNumber");
 
-            var customerId = cboCustomer.EditValue.ToNullInt();
+            var customerId = cboCustomer.Tag.ToNullInt();
 
-            if (!customerId.IsNotNullOrEmpty() || !cboCustomer.Text.IsNotNullOrEmpty())
+            if (!customerId.HasValue || string.IsNullOrEmpty(cboCustomer.Text))
             {
                 BaseFrm.MsgBox(string.Format("{0}不能为空,请选择！", lblCustomer.Text), MsgType.Msg);
-                cboCustomer.GetFocus();
+                cboCustomer.Focus();
                 return;
             }
 
-            var warehouseId = cboInWarehouse.EditValue.ToNullInt();
+            var warehouseId = cboInWarehouse.Tag.ToNullInt();
 
-            if (!warehouseId.IsNotNullOrEmpty() || !cboInWarehouse.Text.IsNotNullOrEmpty())
+            if (!warehouseId.HasValue || string.IsNullOrEmpty(cboInWarehouse.Text))
             {
                 BaseFrm.MsgBox(string.Format("{0}不能为空,请选择！", lblInWarehouse.Text), MsgType.Msg);
-                cboInWarehouse.GetFocus();
+                cboInWarehouse.Focus();
                 return;
             }
 
             var frm = new OrderSelectHelperFrm(ModuleID.CustomerExchangeInProductHelper, warehouseId.Value, ObjectType.Customer, customerId, existKeyValues);
-            frm.DetailsEdit += AddRowIn;
-            frm.ShowFrmToClient(this);
+            frm.DataChanged += AddRowIn;
+            frm.ShowDialog(this);
         }
 
         private void OnChanged(DataEventArgs e)
         {
-            if (avj != null)
+            if (DataChanged != null)
             {
-                avj(e);
+                DataChanged(e);
             }
         }
 
@@ -65,7 +63,7 @@ namespace RaldeRel
 
             switch (state)
             {
-                case EditStatus.Browse:
+                case EditStatus.View:
 
                     gpTitle.Enabled = true;
                     dgvOut.OptionsBehavior.Editable = false;
@@ -87,7 +85,7 @@ namespace RaldeRel
                     break;
             }
 
-            txtOrderCode.SetReadOnly();
+            txtOrderCode.SetReadonlyOn();
         }
 
 
@@ -97,14 +95,14 @@ namespace RaldeRel
 
         private void Add()
         {
-            var user = (VUser)CurrentUser;
+            var user = (VUser)UserManager.CurrentUser;
 
             //客户档案
-            cboCustomer.EditValue = null;
+            cboCustomer.Tag = null;
             cboCustomer.Text = "";
             txtCustomerUser.Text = "";
             txtCustomerTel.Text = "";
-            cboCustomerWebType.EditValue = null;
+            cboCustomerWebType.Tag = null;
             cboCustomerWebType.Text = "";
             txtCustomerWebId.Text = "";
             txtCustomerAddress.Text = "";
@@ -113,20 +111,20 @@ namespace RaldeRel
             txtOrderDt.Text = DateTime.Today.ToString("yyyy-MM-dd");
 
             //客服
-            cboOrderUser.EditValue = user.UserId;
+            cboOrderUser.Tag = user.UserId;
             cboOrderUser.Text = user.UserName;
 
             //其他
             txtRemark.Text = "";
 
-            txtOrderCode.EditValue = null;
-            txtOrderCode.Text = GetNewOrderCode(-1);
+            txtOrderCode.Tag = null;
+            txtOrderCode.Text = SendCustOrderManager.GetNewOrderCode(-1);
             txtCreatedUser.Text = user.UserName;
 
             //出库仓库
-            ButtonEditHelper.SetTextValue(cboOutWarehouse, DefaultWarehouse.WarehouseName, DefaultWarehouse.WarehouseId);
+            ButtonEditHelper.SetTextValue(cboOutWarehouse, UserManager.GetCurrentDefaultWarehouse().WarehouseName, UserManager.GetCurrentDefaultWarehouse().WarehouseId);
             //入库仓库
-            ButtonEditHelper.SetTextValue(cboInWarehouse, DefaultWarehouse.WarehouseName, DefaultWarehouse.WarehouseId);
+            ButtonEditHelper.SetTextValue(cboInWarehouse, UserManager.GetCurrentDefaultWarehouse().WarehouseName, UserManager.GetCurrentDefaultWarehouse().WarehouseId);
 
             txtBarCode.Enabled = true;
 
@@ -147,18 +145,18 @@ namespace RaldeRel
 
                 if (OrderItem == null)
                 {
-                    BaseFrm.ShowMessage("没有相应销售单信息,请检查!");
+                    BaseFrm.MsgBox("没有相应销售单信息,请检查!");
                     return;
                 }
 
-                txtOrderCode.EditValue = OrderItem.Id;
+                txtOrderCode.Tag = OrderItem.OrderId;
                 txtOrderCode.Text = OrderItem.OrderCode;
 
                 cboOrderUser.Text = OrderItem.OrderUser;
 
-                ButtonEditHelper.SetTextValue(cboCustomer, OrderItem.Customer, OrderItem.CustomerId);
+                ButtonEditHelper.SetTextValue(cboCustomer, OrderItem.CustomerName, OrderItem.CustomerId);
                 txtCustomerUser.Text = OrderItem.CustomerUser;
-                txtCustomerTel.Text = OrderItem.CustomerTel;
+                txtCustomerTel.Text = OrderItem.CustomerMobile;
                 cboCustomerWebType.Text = OrderItem.CustomerWebType;
                 txtCustomerWebId.Text = OrderItem.CustomerWebId;
                 txtCustomerAddress.Text = OrderItem.CustomerAddress;
@@ -170,10 +168,10 @@ namespace RaldeRel
 
                 txtShippingOrderCode.Text = OrderItem.ShippingOrderCode;
 
-                ButtonEditHelper.SetTextValue(cboOutWarehouse, OrderItem.OutWarehouse, OrderItem.OutWarehouseId);
-                ButtonEditHelper.SetTextValue(cboInWarehouse, OrderItem.InWarehouse, OrderItem.InWarehouseId);
+                ButtonEditHelper.SetTextValue(cboOutWarehouse, OrderItem.OutWarehouseName, OrderItem.OutWarehouseId);
+                ButtonEditHelper.SetTextValue(cboInWarehouse, OrderItem.InWarehouseName, OrderItem.InWarehouseId);
 
-                ButtonEditHelper.SetTextValue(cboShippingCompany, OrderItem.ShippingCompany, OrderItem.ShippingCompanyId);
+                ButtonEditHelper.SetTextValue(cboShippingCompany, OrderItem.ShippingCompanyName, OrderItem.ShippingCompanyId);
                 txtShippingOrderCode.Text = OrderItem.ShippingOrderCode;
 
                 gcOut.DataSource = OutDetailItems;
@@ -219,12 +217,12 @@ namespace RaldeRel
             DataControlHelper.SetDataGrid(cboShippingCompany, ModuleID.ShippingCompanyHelper, ComboboxEditStyle.SelectOnly,
                 DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
 
-            txtOrderDt.SetDateStyle();
-            txtOrderDt.SetDisplayFormat("yyyy-MM-dd");
+            txtOrderDt.SetFormatDate();
+            txtOrderDt.SetFormatDate("yyyy-MM-dd");
 
             txtOrderCode.SetTextAlignment(HorzAlignment.Center);
-            txtCreatedUser.SetReadOnly();
-            txtOrderCode.SetReadOnly();
+            txtCreatedUser.SetReadonlyOn();
+            txtOrderCode.SetReadonlyOn();
 
             #endregion
 
@@ -235,7 +233,7 @@ namespace RaldeRel
 
         protected override void RefreshGrid(DataEventArgs e)
         {
-            if (!e.IsInitGrid)
+            if (!e.Changed)
             {
                 return;
             }
