@@ -15,7 +15,6 @@ using ZalbeRio.Common;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraBars;
-using ZalbeRio.HandHelpForm;
 using System.Reflection;
 using ZalbeRio.DevControlEx;
 
@@ -33,7 +32,7 @@ namespace RaldeRel
 
         protected override string PrimaryKeyName
         {
-            get { return dgv.GetPrimaryKeyName(); }
+            get { return "OrderId"; }
         }
         protected override int PrimaryKeyValue
         {
@@ -56,18 +55,23 @@ namespace RaldeRel
 
         private bool? CurrentCheck
         {
-            get { return dgv.GetBoolValue("AssessState"); }
+            get { return dgv.GetBoolValue("CheckState"); }
         }
         #endregion
         public SendCustomerOrderListFrm()
         {
             InitializeComponent();
+            this.Report = new grproLib.GridppReportClass();
+            this.Report.FetchRecord += ReportFetchRecord;
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
         }
         private void SendCustomerOrderListFrm_Load(object sender, EventArgs e)
         {
-            if (CommonHelper.IsDesignMode())
+            if (this.DesignMode)
                 return;
-            LoadDataHelper.LoadRepairUser(dgv, "BusEngineer", "ServiceEngineer", "ExChangeRequest");
+            LoadDataHelper.LoadRepairUser(dgv);
             this.InitGridView(dgv, this.CurrentModuleId);
             SetFromInfo(this, CurrentModuleItem);
         }
@@ -111,7 +115,7 @@ namespace RaldeRel
         /// </summary>
         protected override void RefreshGrid(DataEventArgs e)
         {
-            if (!CommonHelper.IsDesignMode())
+            if (!this.DesignMode)
             {
                 if (e.Changed)
                 {
@@ -356,7 +360,7 @@ namespace RaldeRel
             int? customerId = vList.CustomerId;
             if (customerId == null)
             {
-                CustomerReturnOrder cModel = CustomerReturnOrderManager.GetList(SerialNumber);
+                VCustomerReturnOrderList cModel = CustomerReturnOrderManager.GetList(SerialNumber);
                 if (cModel == null)
                 {
                     MsgBox("没有关联客户！");
@@ -717,6 +721,7 @@ namespace RaldeRel
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "刷新(&X)";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTo
             // 
@@ -795,6 +800,7 @@ namespace RaldeRel
             this.gcMain.TabIndex = 9;
             this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dgv});
+            this.gcMain.DoubleClick += new System.EventHandler(this.gcMain_DoubleClick);
             // 
             // dgv
             // 
@@ -802,6 +808,9 @@ namespace RaldeRel
             this.dgv.Name = "dgv";
             this.dgv.OptionsView.ShowGroupPanel = false;
             this.dgv.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.dgv_FocusedRowChanged);
+            this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
+            this.dgv.ColumnWidthChanged += new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(this.dgv_ColumnWidthChanged);
+            this.dgv.TopRowChanged += new System.EventHandler(this.dgv_TopRowChanged);
             // 
             // tmrDJS
             // 
