@@ -581,7 +581,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (layoutPending || g.ColumnCount != VisibleColumns.Count) SyncLayoutCore();
                     ApplyOptions();
                     g.RowCount = 0;
-                    g.RowCount = rows.Count;
+                    g.RowCount = g.ColumnCount == 0 ? 0 : rows.Count;
                 }
                 finally
                 {
@@ -1254,10 +1254,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 syncing = wasSyncing;
             }
-            if (g.RowCount != rows.Count)
+            // a DataGridView holds rows only while it has columns (the view's columns may be cleared and made anew)
+            int rowCount = g.ColumnCount == 0 ? 0 : rows.Count;
+            if (g.RowCount != rowCount)
             {
                 g.RowCount = 0;
-                g.RowCount = rows.Count;
+                g.RowCount = rowCount;
             }
             MoveGridCurrentCell();
         }
