@@ -68,6 +68,11 @@ namespace RaldeRel
             this.dgvIn = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcOut = new DevExpress.XtraGrid.GridControl();
             this.dgvOut = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gpTitle.SuspendLayout();
             this.pnlButtom.SuspendLayout();
             this.spcDetails.SuspendLayout();
@@ -467,9 +472,60 @@ namespace RaldeRel
             // 
             // dgvOut
             // 
+            this.dgvOut.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn1,
+            this.gridColumn2,
+            this.gridColumn5,
+            this.gridColumn3,
+            this.gridColumn4});
             this.dgvOut.GridControl = this.gcOut;
             this.dgvOut.Name = "dgvOut";
             this.dgvOut.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gcOut_MouseDown);
+            // 
+            // gridColumn1
+            // 
+            this.gridColumn1.Caption = "商品号";
+            this.gridColumn1.FieldName = "ProductGuid";
+            this.gridColumn1.Name = "gridColumn1";
+            this.gridColumn1.Visible = true;
+            this.gridColumn1.VisibleIndex = 0;
+            this.gridColumn1.Width = 110;
+            // 
+            // gridColumn2
+            // 
+            this.gridColumn2.Caption = "商品名称";
+            this.gridColumn2.FieldName = "ProductName";
+            this.gridColumn2.Name = "gridColumn2";
+            this.gridColumn2.Visible = true;
+            this.gridColumn2.VisibleIndex = 1;
+            this.gridColumn2.Width = 160;
+            // 
+            // gridColumn5
+            // 
+            this.gridColumn5.Caption = "条码";
+            this.gridColumn5.FieldName = "BarCode";
+            this.gridColumn5.Name = "gridColumn5";
+            this.gridColumn5.Visible = true;
+            this.gridColumn5.VisibleIndex = 2;
+            this.gridColumn5.Width = 110;
+            // 
+            // gridColumn3
+            // 
+            this.gridColumn3.Caption = "序列号";
+            this.gridColumn3.FieldName = "SerialNumber";
+            this.gridColumn3.Name = "gridColumn3";
+            this.gridColumn3.Visible = true;
+            this.gridColumn3.VisibleIndex = 3;
+            this.gridColumn3.Width = 130;
+            // 
+            // gridColumn4
+            // 
+            this.gridColumn4.Caption = "备注";
+            this.gridColumn4.FieldName = "DetailsRemark";
+            this.gridColumn4.Name = "gridColumn4";
+            this.gridColumn4.Visible = true;
+            this.gridColumn4.VisibleIndex = 4;
+            this.gridColumn4.Width = 200;
             // 
             // SendExchangedCustomerOrderFrm
             // 
