@@ -149,21 +149,21 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnNewProductOut_Click(object sender, EventArgs e)
         {
-            if (this.cboCustomer.EditValue.ToNullInt() == null || string.IsNullOrEmpty(this.cboCustomer.Text))
+            if (this.cboCustomer.Tag.ToNullInt() == null || string.IsNullOrEmpty(this.cboCustomer.Text))
             {
                 BaseFrm.MsgBox("[" + this.lblCustomer.Text + "] 不能为空!");
                 this.cboCustomer.Focus();
                 return;
             }
-            if (this.cboOutWarehouse.EditValue.ToNullInt() == null || string.IsNullOrEmpty(this.cboOutWarehouse.Text))
+            if (this.cboOutWarehouse.Tag.ToNullInt() == null || string.IsNullOrEmpty(this.cboOutWarehouse.Text))
             {
                 BaseFrm.MsgBox("[" + this.lblOutWarehouse.Text + "] 不能为空!");
                 this.cboOutWarehouse.Focus();
                 return;
             }
-            int? CityID = this.cboOutWarehouse.EditValue.ToNullInt();
-            List<string> selectItems = DevControlEx.GridViewHelper.GetStringList(this.dgvOut, "ProductID");
-            OrderSelectHelperFrm frm = new OrderSelectHelperFrm(ModuleID.CustomerExchangeOutProductHelper, CityID.Value, ObjectType.Customer, this.cboCustomer.EditValue.ToNullInt(0),selectItems);
+            int? CityID = this.cboOutWarehouse.Tag.ToNullInt();
+            List<string> selectItems = DevControlEx.GridViewHelper.GetStringList(this.dgvOut, "SerialNumber");
+            OrderSelectHelperFrm frm = new OrderSelectHelperFrm(ModuleID.CustomerExchangeOutProductHelper, CityID.Value, ObjectType.Customer, this.cboCustomer.Tag.ToNullInt(0),selectItems);
             frm.DataChanged += AddRowOut;
             frm.ShowDialog(this);
         }
