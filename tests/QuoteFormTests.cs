@@ -1,6 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Grid;
 using RaldeRel;
 using Xunit;
 using ZalbeRio.BLL;
@@ -10,13 +10,14 @@ namespace Tests
 {
     /// <summary>
     /// The quote form as the to-quote list opens it for a product: the product's order fills it, a repair item is
-    /// added, 保存 saves the quote and audits it (the default after saving), and the to-confirm list shows the product.
+    /// added, 保存 saves the quote and audits it (the default after saving), and the product waits for the customer's
+    /// confirmation.
     /// </summary>
     [Collection("database")]
     public class QuoteFormTests
     {
         [Fact]
-        public void Quote_form_saves_and_audits_a_quote_for_the_product_and_the_confirmation_list_shows_it()
+        public void Quote_form_saves_and_audits_a_quote_for_the_product_which_then_waits_for_confirmation()
         {
             string sn = QuoteTests.ProductWaitingForQuote("SN-T-F1");
             var frm = new RepairQuoteOrderFrm(EditStatus.New, sn, 0);
@@ -45,12 +46,9 @@ namespace Tests
 
             var quote = DbContextHelper.InsDbContext.TRepairQuoteOrder.Single(x => x.SerialNumber == sn);
             Assert.True(quote.CheckState);
-            var list = new NotRepairQuoteConfirmListFrm();
-            list.Show();
-            Application.DoEvents();
-            var dgv = (GridView)typeof(NotRepairQuoteConfirmListFrm).GetField("dgv", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
-            Assert.Contains(Enumerable.Range(0, dgv.RowCount), i => (string)dgv.GetRowCellValue(i, "SerialNumber") == sn);
-            list.Close();
+            Assert.Equal(1, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Count(x => x.OrderId == quote.OrderId && x.RepairContent == "更换屏幕总成"));
+            int total;
+            Assert.Contains(OrderHelperManager.GetCanQuoteConfirmedOrderList(new List<int>(), new List<int> { -1 }, "", null, null, 1, 100, out total), x => x.SerialNumber == sn);
         }
     }
 }
