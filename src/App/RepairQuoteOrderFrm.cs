@@ -277,7 +277,7 @@ namespace RaldeRel
         {
             int warehouse = cboWarehouse.Tag.ToInt(0);
             int? Customer = cboCustomer.Tag.ToInt(0);
-            OrderSelectHelperFrm form = new OrderSelectHelperFrm(ModuleID.NotRepairQuoteOrderList, warehouse
+            OrderSelectHelperFrm form = new OrderSelectHelperFrm(ModuleID.RepairQuoteOrderHelper, warehouse
                 , ObjectType.Customer, Customer, null);
             form.DataChanged += AddRow;
             form.Show(this);

@@ -72,6 +72,7 @@ namespace ZalbeRio.BLL
         public const string RepairPayMoneyOrderHelper = "RepairPayMoneyOrderHelper";
         public const string RepairQuoteOrder = "RepairQuoteOrder";
         public const string RepairQuoteOrderList = "RepairQuoteOrderList";
+        public const string RepairQuoteOrderHelper = "RepairQuoteOrderHelper";
         public const string RepairState = "RepairState";
         public const string Role = "Role";
         public const string SaleOrder = "SaleOrder";

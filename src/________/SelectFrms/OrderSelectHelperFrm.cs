@@ -277,7 +277,7 @@ namespace RaldeRel
                     lblCategory.Visible = false; cboObject.Visible = false;
                     AllItems = CustomerReturnOrderManager.GetCanShippingOrderList(query);
                     break;
-                case ModuleID.NotRepairQuoteOrderList://报价单选择待报价的产品（所选客户的）
+                case ModuleID.RepairQuoteOrderHelper://报价单选择待报价的产品（所选客户的）
                     ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     AllItems = OrderHelperManager.GetCanRepairQuoteList(new List<int>(), new List<int>(), query, null, null, PageIndex, pageSize, out this.TotalCount)
                         .Where(e => objectId <= 0 || e.CustomerId == objectId).ToList();
