@@ -61,11 +61,29 @@ namespace RaldeRel
         #region 窗体事件
 
         /// <summary>
+        /// 构造函数
+        /// </summary>
+        public SendSupplierOrderListFrm()
+        {
+            InitializeComponent();
+            btnQuery.Click += new EventHandler(btnQuery_Click);
+            gcMain.DoubleClick += new EventHandler(gcMain_DoubleClick);
+            dgv.MouseDown += new MouseEventHandler(dgv_MouseDown);
+            dgv.TopRowChanged += new EventHandler(dgv_TopRowChanged);
+            dgv.ColumnWidthChanged += new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(dgv_ColumnWidthChanged);
+        }
+
+        /// <summary>
         /// 加载
         /// </summary>
         private void SendSupplierOrderListFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, CurrentModuleItem);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            Report = new grproLib.GridppReport();
+            Report.FetchRecord += ReportFetchRecord;
             InitGridView(dgv, CurrentModuleId);
         }
 
@@ -507,7 +525,7 @@ namespace RaldeRel
                 pageSize = this.PageSize;
 
             List<int> shopIds = cboShop.GetCheckedValueList();
-            List<int> supplierIds = cboSupplierArea.Tag.ConvertObjectToList(new int[] { -1 });
+            List<int> supplierIds = Utils.ConvertObjectToList(cboSupplierArea.Tag, ",", new int[] { -1 });
             return SendSuppOrderManager.GetQueryList(shopIds, supplierIds, txtStartDt.DateTime, txtEndDt.DateTime, txtSearch.Text.Trim(),
                 this.PageIndex, pageSize, out this.TotalCount);
         }

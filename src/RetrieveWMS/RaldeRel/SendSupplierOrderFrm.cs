@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -30,7 +31,7 @@ namespace RaldeRel
         /// <summary>
         /// 订单明细
         /// </summary>
-        private List<VSendSupplierOrderDetails> DetailItems;
+        private List<VSendSupplierOrderDetails> DetailItems = new List<VSendSupplierOrderDetails>();
 
         /// <summary>
         /// 订单表头
@@ -44,7 +45,7 @@ namespace RaldeRel
         {
             get
             {
-                return Attributes.VSendSupplierOrderHeader.SerialNumber;
+                return "OrderCode";
             } 
         }
       
@@ -55,7 +56,7 @@ namespace RaldeRel
         {
             get
             {
-                return txtOrderCode.Text.ToInt(0);
+                return txtOrderCode.Tag.ToInt(0);
             }
         }
 
@@ -125,6 +126,27 @@ namespace RaldeRel
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// 打开单据：orderId 大于 0 时查看该单据，否则新建
+        /// </summary>
+        /// <param name="orderId">单据ID</param>
+        public SendSupplierOrderFrm(int orderId) : this(orderId, "")
+        {
+        }
+
+        /// <summary>
+        /// 打开单据：orderId 大于 0 时查看该单据，否则为选中的产品新建单据
+        /// </summary>
+        /// <param name="orderId">单据ID</param>
+        /// <param name="serialNumber">选中产品的序列号</param>
+        public SendSupplierOrderFrm(int orderId, string serialNumber) : this()
+        {
+            CurrentEditState = orderId > 0 ? EditStatus.View : EditStatus.New;
+            txtOrderCode.Tag = orderId;
+            SelectSerialNumber = serialNumber;
+            LoadOrderItem();
+        }
        
         /// <summary>
         /// 窗体载入事件
@@ -136,22 +158,30 @@ namespace RaldeRel
             TSupplier supplier;
             if (CurrentModuleItem != null)
             {
-                SetFromInfo(this, GetModuleName(CurrentModuleItem), null);
+                SetFromInfo(this, CurrentModuleItem, null);
             }
             else
             {
                 return;
             }
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
+            Report = new grproLib.GridppReport();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportExpressOrder = new grproLib.GridppReport();
+            ReportExpressOrder.FetchRecord += ReportFetchExpressOrder;
             // 表格
-            InitGridView(dgv, GetFormTagObject(this), true, true);
+            InitGridView(dgv, CurrentModuleId, true, true);
             LoadCombobox();
-            SetLabelControlInfo(this, CurrentEditState);
+            SetEditState(CurrentEditState);
             if(!string.IsNullOrEmpty(SelectSerialNumber))
             {
-                supplier = bllSendSupplierOrder.GetSupplierBySerialNumber(this.SelectSerialNumber);
+                VSendSupplierOrderList lastOrder = OrderHelperManager.GetSendSupplierOrderBySerialNumber(this.SelectSerialNumber);
+                supplier = lastOrder == null ? null : SupplierManager.Get(lastOrder.SupplierId);
                 if (supplier != null)
                 {
-                    cboSupplier.EditValue = supplier.Id;
+                    cboSupplier.SetTextValue(supplier.SupplierName, supplier.SupplierId);
                     LoadSupplierData();
                 }
             }
@@ -215,7 +245,7 @@ namespace RaldeRel
             {
                 return false;
             }
-            item = bllProduct.GetProductByBarCodeWithState(this.cboWarehouse.Text.ToInt(0), barCode);
+            item = OrderHelperManager.GetCanSendSupplierByCode(this.cboWarehouse.Tag.ToInt(0), barCode);
             if (item == null)
             {
                 //不存在条码
@@ -283,7 +313,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void dgv_ColumnWidthChanged(object sender, DevExpress.XtraGrid.Views.Base.ColumnEventArgs e)
         {
-            SetColumnWidth(GetFormTagObject(this), tsInfo, e);
+            SetColumnWidth(CurrentModuleId, tsInfo, e);
         }
 
         #region 按钮事件   
@@ -294,7 +324,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void PrintExpressOrder_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(GetFormTagObject(this), ActionType.PrintExpressOrder, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.PrintExpressOrder, true))
             {
                 return;
             }
@@ -327,7 +357,7 @@ namespace RaldeRel
         protected override void CheckNo_ItemClick(object sender, ItemClickEventArgs e)
         {
             WaitDialog wd;
-            if (!IsAuthorityAndList(GetFormTagObject(this), ActionType.CheckNo, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckNo, true))
             {
                 return;
             }
@@ -342,17 +372,17 @@ namespace RaldeRel
             wd = new WaitDialog(DialogType.NoCheck);
             try
             {
-                ZalbeRio.Common.ReturnInfo ri = bllSendSupplierOrder.CheckNo(PrimaryKeyValue);
-                if (ri.Value == 1)
+                ZalbeRio.Common.ReturnInfo ri = SendSuppOrderManager.CheckNo(PrimaryKeyValue);
+                if (ri.Code == 1)
                 {
                     LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.CheckNo, string.Format("发往供应商,单号:{0},反审核!", txtOrderCode.Text));
                     LoadOrderItem();
                     Refresh();
-                    SetLabelControlInfo(this, EditStatus.View);//设置控件状态
+                    SetEditState(EditStatus.View);//设置控件状态
                 }
                 else
                 {
-                    MsgBox(ri.Info, MsgType.Msg);
+                    MsgBox(ri.Message, MsgType.Msg);
                     return;
                 }
                 DataEventArgs dea = new DataEventArgs(true, null);
@@ -371,7 +401,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetLabelControlInfo(this, EditStatus.New);
+            SetEditState(EditStatus.New);
         }  
 
         /// <summary>
@@ -381,7 +411,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(GetFormTagObject(this), ActionType.Delete, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Delete, true))
             {
                 return;
             }
@@ -395,8 +425,8 @@ namespace RaldeRel
             }
             try
             {
-                ZalbeRio.Common.ReturnInfo ri = bllSendSupplierOrder.Del(PrimaryKeyValue);
-                if (ri != null && ri.Value > 0)
+                ZalbeRio.Common.ReturnInfo ri = SendSuppOrderManager.DeleteOrder(PrimaryKeyValue);
+                if (ri != null && ri.Code > 0)
                 {
                     DataEventArgs dea = new DataEventArgs(true, null);
                     OnChanged(dea);
@@ -406,12 +436,12 @@ namespace RaldeRel
                 }
                 else
                 {
-                    MsgBox(ri.Info, MsgType.Msg);
+                    MsgBox(ri.Message, MsgType.Msg);
                 }
             }
             catch (Exception ex)
             {
-                WriteError(ex.Message);
+                CommonHelper.ShowErrorMsg(ex.Message);
             }
         }
         #endregion 按钮事件

@@ -742,5 +742,18 @@ namespace ZalbeRio.BLL
         }
 
         #endregion
+
+        /// <summary>
+        /// 按条码（返修编码、商品条码或序列号）查找仓库中待送修的产品（送修单扫描条码）
+        /// </summary>
+        public static VFullOrderList GetCanSendSupplierByCode(int warehouseId, string code)
+        {
+            var query = ByCode(CanQuery(DbContextHelper.InsDbContext, RepairState.SendSupplier), code);
+            if (warehouseId > 0)
+            {
+                query = query.Where(e => e.WarehouseId == warehouseId);
+            }
+            return query.FirstOrDefault();
+        }
     }
 }

@@ -5,7 +5,6 @@ using ZalbeRio.Common;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalbeRio.DevControlEx;
-using GridViewHelper = RaldeRel.Common.GridViewHelper;
 
 namespace RaldeRel
 {
@@ -24,8 +23,7 @@ namespace RaldeRel
         {
             if (DataChanged != null)
             {
-                DataEventArgs eventArgs = new DataEventArgs(DataHasChanged);
-                DataChanged(this, eventArgs);
+                DataChanged(new OrderDataEventArgs(DataHasChanged, SelectItems));
             }
         }
         #endregion

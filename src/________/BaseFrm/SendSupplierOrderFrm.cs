@@ -28,7 +28,7 @@ namespace RaldeRel
                 return;
             }
 
-            UpdateLaterEvent eventType = CheckUpdate();
+            UpdateLaterEvent eventType = FormItem.UpdateLaterSendSupplierOrder;
 
             //是否需要关闭窗体
             if (eventType == UpdateLaterEvent.Close)
@@ -50,10 +50,10 @@ namespace RaldeRel
                 CheckYes(false);
 
                 //保存审核后自动打印
-                if (IsAuthorityAndList(this.ModuleID, ActionType.Print))
+                if (IsAuthorityAndList(this.CurrentModuleId, ActionType.Print))
                 {
                     SendSupplierOrderFrm_Load(null, null);
-                    PrintOrder_ItemClick(null, null);
+                    Print_ItemClick(null, null);
                 }
                 return;
             }
@@ -68,9 +68,9 @@ namespace RaldeRel
             {
                 CheckYes(false);
 
-                if (IsAuthorityAndList(this.ModuleID, ActionType.New))
+                if (IsAuthorityAndList(this.CurrentModuleId, ActionType.New))
                 {
-                    AddOrder_ItemClick(null, null);
+                    Add_ItemClick(null, null);
                 }
             }
 
@@ -83,26 +83,26 @@ namespace RaldeRel
 
         protected override void PrintView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(this.ModuleID, ActionType.Print))
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.Print))
             {
                 return;
             }
 
             LoadRptDataEventHandler addFun = new LoadRptDataEventHandler(LoadRptData);
 
-            Print(ModuleID, addFun, true, dgv.RowCount, -1);
+            Print(CurrentModuleId, addFun, true, dgv.RowCount, -1);
         }
 
         protected override void Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(this.ModuleID, ActionType.Print))
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.Print))
             {
                 return;
             }
 
             LoadRptDataEventHandler addFun = new LoadRptDataEventHandler(LoadRptData);
 
-            Print(ModuleID, addFun, false, dgv.RowCount,-1);
+            Print(CurrentModuleId, addFun, false, dgv.RowCount,-1);
         }
 
         private void AddRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -116,17 +116,17 @@ namespace RaldeRel
             {
                 return;
             }
-            string ids = dgv.GetStringSelectRowsList("ID");
+            List<string> ids = dgv.GetStringSelectRowsList("SerialNumber");
 
             DetailItems = gcMain.DataSource as List<VSendSupplierOrderDetails>;
 
-            var items = DetailItems.Where(o => ids.Contains(o.ID.ToString())).ToList();
+            var items = DetailItems.Where(o => ids.Contains(o.SerialNumber)).ToList();
             foreach (var item in items)
             {
                 DetailItems.Remove(item);
             }
 
-            gcMain.SetDataSourceEx(DetailItems);
+            gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
         }
 
@@ -137,7 +137,7 @@ namespace RaldeRel
 
         protected override void UpdateColumnWidth_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            dgv.UpdateColumnWidth(this.ModuleID);
+            dgv.UpdateColumnWidth(this.CurrentModuleId);
         }
 
         protected override void CopyToAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -150,16 +150,16 @@ namespace RaldeRel
                 return;
             }
 
-            string CopyValue = dgv.FocusedValue.GetStringValue("");
+            string CopyValue = dgv.FocusedValue.ObjToString("");
             for (int i = 0; i <= dgv.RowCount - 1; i++)
             {
-                dgv.SetRowCellValueEx(i, fieldName, CopyValue);
+                dgv.SetRowValue(i, fieldName, CopyValue);
             }
         }
 
         protected override void CopyCell_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            dgv.CopyFocusedRowCell();
+            Clipboard.SetDataObject(dgv.GetFocusedValue());
         }
 
         private void cboWarehouse_TextChanged(object sender, EventArgs e)
@@ -170,8 +170,8 @@ namespace RaldeRel
                 return;
             }
 
-            DetailItems.SetWarehouseID(cboWarehouse);
-            gcMain.SetDataSourceEx(DetailItems);
+            DetailItems.ForEach(d => { d.WarehouseId = cboWarehouse.Tag.ToInt(0); d.WarehouseName = cboWarehouse.Text; });
+            gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
         }
 
@@ -184,9 +184,9 @@ namespace RaldeRel
         /// </summary>
         private void LoadOrderItem()
         {
-            if (InitID > 0)
+            if (PrimaryKeyValue > 0)
             {
-                SendSuppOrderManager.GetOrder(InitID, out OrderItem, out DetailItems);
+                SendSuppOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
             }
         }
 
@@ -195,12 +195,12 @@ namespace RaldeRel
         /// </summary>
         private void CheckYes(bool allowMsgbox=true)
         {
-            if (!IsAuthorityAndList(this.ModuleID, ActionType.CheckYes))
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.CheckYes))
             {
                 return;
             }
 
-            if (InitID <= 0)
+            if (PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -215,10 +215,10 @@ namespace RaldeRel
 
             using (WaitDialog wd = new WaitDialog(DialogType.AutoCheck))
             {
-                ReturnInfo result = SendSuppOrderManager.GetCheckYesResult(InitID);
-                if (result.result != 1)
+                ReturnInfo result = SendSuppOrderManager.GetCheckYesResult(PrimaryKeyValue);
+                if (result.Code != 1)
                 {
-                    MsgBox(result.returnInfo, MsgType.Msg);
+                    MsgBox(result.Message, MsgType.Msg);
                     return;
                 }
 
@@ -234,7 +234,7 @@ namespace RaldeRel
 
         protected override void Edit(int primaryKeyValue = 0)
         {
-            int? SupplierId = cboSupplier.GetIDValue().ToNullInt();
+            int? SupplierId = cboSupplier.Tag.ToNullInt();
 
             if (SupplierId == null || string.IsNullOrEmpty(cboSupplier.Text))
             {
@@ -243,7 +243,7 @@ namespace RaldeRel
                 return;
             }
 
-            int? WarehouseID = cboWarehouse.GetIDValue().ToNullInt();
+            int? WarehouseID = cboWarehouse.Tag.ToNullInt();
 
             if (WarehouseID == null || string.IsNullOrEmpty(cboWarehouse.Text))
             {
@@ -252,11 +252,11 @@ namespace RaldeRel
                 return;
             }
 
-            List<string> ExitsOrderProductIDs = dgv.GetStringList("ProductID");
+            List<string> ExitsOrderProductIDs = dgv.GetStringList("SerialNumber");
 
             OrderSelectHelperFrm frm = new OrderSelectHelperFrm(ZalbeRio.BLL.ModuleID.SendSupplierOrderHelper, WarehouseID.Value, ZalbeRio.BLL.ObjectType.Supplier, SupplierId, ExitsOrderProductIDs);
-            frm.OrderDetailsEdit += new OrderDetailsEditEventHandler(this.AddRow);
-            frm.ShowFormEx(this);
+            frm.DataChanged += new OrderDetailsEditEventHandler(this.AddRow);
+            frm.ShowDialog(this);
         }
 
         #endregion
@@ -266,9 +266,9 @@ namespace RaldeRel
         //数据改变事件
         private void OnChanged(DataEventArgs e)
         {
-            if (baq != null)
+            if (DataChanged != null)
             {
-                baq(e);
+                DataChanged(e);
             }
         }
 
@@ -327,18 +327,18 @@ namespace RaldeRel
         private void Add()
         {
             txtOrderDt.Text = DateTime.Now.ToString("yyyy-MM-dd");
-            txtCreatedUser.Text = CurrentUser.UserName;
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 
-            VUser tempUser = (VUser)CurrentUser;
-            cboOrderUser.SetIDValue(tempUser.ID);
+            VUser tempUser = UserManager.CurrentUser;
+            cboOrderUser.Tag = tempUser.UserId;
             cboOrderUser.Text = tempUser.UserName;
 
-            cboSupplier.SetIDValue(null);
+            cboSupplier.Tag = null;
 
             cboSupplier.Text = "";
 
-            DetailItems.SetWarehouseID(cboWarehouse);
-            gcMain.SetDataSourceEx(DetailItems);
+            DetailItems.ForEach(d => { d.WarehouseId = cboWarehouse.Tag.ToInt(0); d.WarehouseName = cboWarehouse.Text; });
+            gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
 
             txtRemark.Text = "";
@@ -347,7 +347,8 @@ namespace RaldeRel
             txtSupplierTel.Text = "";
             txtSupplierAddress.Text = "";
 
-            txtOrderCode.SetIDValue(null);
+            txtOrderCode.Tag = null;
+            txtOrderCode.Text = SendSuppOrderManager.GetNewOrderCode();
 
             txtBarCode.Visible = true;
 

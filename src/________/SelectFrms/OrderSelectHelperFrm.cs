@@ -46,7 +46,7 @@ namespace RaldeRel
             this.dgvAll.TopRowChanged += new EventHandler(dgvAll_TopRowChanged);
             this.dgvSelected.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(dgv_CustomDrawRowIndicator);
             SetMoreInit();
-            this.CurrentModuleId = moduleId;
+            this.currentModuleId = moduleId;
             this.CurrentWarehouseId = warehouseId;
             this.ObjectId = objectId;
             this.CurrentObjectType = objectType;
@@ -215,17 +215,20 @@ namespace RaldeRel
             switch (CurrentModuleId)//按输入类型进行检索
             {
                 case ModuleID.RepairPayMoneyOrder:
+                case ModuleID.SendSupplierOrderHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboCommodityType);
                     AllItems = OrderHelperManager.GetCanSendSupplierList(CurrentWarehouseId, _CommodityType, query, 1, pageSize, out _TotalCount);
                     break;
                 case ModuleID.CustomerSendOrder:
+                case ModuleID.SendCustomerOrderHelper:
                     btnQueryAll.Visible = false;
                     ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, 1, pageSize, out _TotalCount);
                     break;
                 case ModuleID.SendSuppOrder:
+                case ModuleID.SupplierReturnOrderHelper:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, 1, pageSize, out _TotalCount);
@@ -345,9 +348,11 @@ namespace RaldeRel
                     cboReturnType.SetSelectItem(RepairState.SendCust_ExChanged.GetValue());
                     break;
                 case ModuleID.CustomerSendOrder:
+                case ModuleID.SendCustomerOrderHelper:
                     cboReturnType.SetSelectItem(RepairState.SendCust.GetValue());
                     break;
                 case ModuleID.SendSuppOrder:
+                case ModuleID.SupplierReturnOrderHelper:
                     cboCommodityType.SetSelectItem(RepairState.SupplierReturn.GetValue());
                     break;
                 default:

@@ -28,18 +28,18 @@ namespace RaldeRel
                     {
                         return;
                     }
-                    txtOrderCode.Text = OrderItem.Code;
-                    cboOrderUser.SetTextValue(OrderItem.CreatedUserCHN, OrderItem.CreatedUserId);
+                    txtOrderCode.Text = OrderItem.OrderCode;
+                    cboOrderUser.Text = OrderItem.OrderUser;
                     txtSupplierAddress.Text = OrderItem.SupplierAddress;
-                    txtSupplierTel.Text = OrderItem.SupplierTel;
-                    txtOrderDt.Text = OrderItem.OrderDt.ToString(GlobalDefine.GeneralDateHMFormatter);
+                    txtSupplierTel.Text = OrderItem.SupplierMobile;
+                    txtOrderDt.Text = OrderItem.OrderDt.ToString(CommonFormater.FormatDateTime);
                     txtSupplierUser.Text = OrderItem.SupplierUser;
-                    txtCreatedUser.Text = OrderItem.CreatedUserCHN;
-                    cboSupplier.SetTextValue(OrderItem.SupplierCHN, OrderItem.SupplierId);
+                    txtCreatedUser.Text = OrderItem.CreatedUser;
+                    cboSupplier.SetTextValue(OrderItem.SupplierName, OrderItem.SupplierId);
                     txtRemark.Text = OrderItem.Remark;
                     txtShippingOrderCode.Text = OrderItem.ShippingOrderCode;
-                    cboShippingCompany.SetTextValue(OrderItem.ShippingCompanyCHN, OrderItem.ShippingCompanyId);
-                    cboWarehouse.SetTextValue(OrderItem.WarehouseChn, OrderItem.WarehouseId);
+                    cboShippingCompany.SetTextValue(OrderItem.ShippingCompanyName, OrderItem.ShippingCompanyId ?? 0);
+                    cboWarehouse.SetTextValue(OrderItem.WarehouseName, OrderItem.WarehouseId);
                 }
                 gcMain.DataSource = DetailItems;
             }
@@ -54,14 +54,14 @@ namespace RaldeRel
         /// </summary>
         protected override void LoadDefaultData()
         {
-            txtOrderCode.SetEditReadonly();
-            txtCreatedUser.SetEditReadonly();
+            txtOrderCode.SetReadonlyOn();
+            txtCreatedUser.SetReadonlyOn();
             DataControlHelper.SetDataGrid(cboSupplier, ModuleID.SupplierHelper, ComboboxEditStyle.SelectOnly);
             DataControlHelper.SetDataGrid(cboWarehouse, ModuleID.WarehouseHelper, ComboboxEditStyle.SelectOnly);
             DataControlHelper.SetDataGrid(cboShippingCompany, ModuleID.ShippingCompanyHelper, ComboboxEditStyle.SelectOnly);
             DataControlHelper.SetDataGrid(cboOrderUser, ModuleID.UserHelper, ComboboxEditStyle.SelectOnly);
-            txtOrderDt.SetDateEditStyle();
-            txtOrderDt.SetDate(GlobalDefine.GeneralDateHMFormatter);
+            txtOrderDt.SetFormatDate(CommonFormater.FormatDateTime);
+            txtOrderDt.SetNow();
 
             dgv.OptionsBehavior.Editable = false;
             pnlButtom.Visible = true;
@@ -69,7 +69,7 @@ namespace RaldeRel
             dgv.OptionsView.ColumnAutoWidth = false;
             dgv.OptionsView.EnableAppearanceEvenRow = false;
             dgv.BestFitMaxRowCount = 30;
-            txtOrderCode.SetHorzAlignment(DevExpress.Utils.HorzAlignment.Center);
+            txtOrderCode.SetTextAlignment(DevExpress.Utils.HorzAlignment.Center);
             dgv.OptionsView.AllowCellMerge = false;
         }
 
@@ -79,7 +79,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void RefreshGrid(DataEventArgs e)
         {
-            if (e.PageIndexChanged)
+            if (e.Changed)
             {
                 InitGridView(dgv, this.Name, true, true);
                 if (CurrentEditState == EditStatus.New)
@@ -115,58 +115,54 @@ namespace RaldeRel
             }
             else
             {
-                state = (VRepairState)RepairStateHelper.GetEntityByID(orderInfoList[0].NextStateId.Value);
+                state = RepairStateManager.GetChildrenDefaultState(orderInfoList[0].NextStateId.Value);
                 if (state == null)
                 {
-                    MessageHelper.ShowMessageBox($"没有配置状态为：{orderInfoList[0].NextStateRemark} 的单据，请先进行配置");
+                    BaseFrm.MsgBox($"没有配置状态为：{orderInfoList[0].NextStateName} 的单据，请先进行配置");
                     return;
                 }
-                MyListItem ReceiveMode = (MyListItem)ComListWithDBHelper.GetEntityByID(ModuleID.ReceiveMode);
-                MyListItem ServiceLevel = (MyListItem)ComListWithDBHelper.GetEntityByID(ModuleID.Warranty);
                 List<string> strsn = new List<string>();
                 GridView check = gcMain.MainView as GridView;
                 foreach (var p in orderInfoList)
                 {
                     if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                     {
-                        MessageHelper.ShowMessageBox("不要添加太多单据，一次只能添加" + ProductItem.OrderMaxProductCount + "条", MessageBoxIcon.Warning);
+                        BaseFrm.MsgBox("不要添加太多单据，一次只能添加" + ProductItem.OrderMaxProductCount + "条", MsgType.Alarm);
                         continue;
                     }
-                    if (DetailItems.Where(i => i.ProductSN == p.ProductSN).Count() > 0)
+                    if (DetailItems.Where(i => i.SerialNumber == p.SerialNumber).Count() > 0)
                     {
-                        strsn.Add(p.ProductSN);
+                        strsn.Add(p.ProductGuid);
                         continue;
                     }
                     VSendSupplierOrderDetails ShipDetail = new VSendSupplierOrderDetails();
-                    ShipDetail.ProductColor = p.ProductColor;
+                    ShipDetail.ProductGuid = p.ProductGuid;
+                    ShipDetail.ProductId = p.ProductId;
                     ShipDetail.ProductName = p.ProductName;
-                    ShipDetail.ProductModel_CHN = p.ProductModel_CHN;
-                    ShipDetail.ProductSN = p.ProductSN;
-                    ShipDetail.ReceiveMode = p.ReceiveModeId;
-                    ShipDetail.ReceiveModeChn = ReceiveMode?.Value;
+                    ShipDetail.ModelName = p.ModelName;
+                    ShipDetail.SerialNumber = p.SerialNumber;
+                    ShipDetail.BarCode = p.BarCode;
+                    ShipDetail.InvoiceNo = p.InvoiceNo;
+                    ShipDetail.Quantity = p.Quantity;
+                    ShipDetail.CommodityType = p.CommodityType;
+                    ShipDetail.WarrantyId = p.WarrantyId ?? 0;
+                    ShipDetail.WarrantyName = p.WarrantyName;
+                    ShipDetail.ReceiveModeId = p.ReceiveModeId ?? 0;
+                    ShipDetail.ReceiveModeName = p.ReceiveModeName;
                     ShipDetail.ServiceLevel = p.ServiceLevel;
-                    ShipDetail.ServiceLevelChn = ServiceLevel?.Value;
-                    ShipDetail.TransitNo = p.TransitNo;
-                    ShipDetail.CustomerDescribe = p.CustomerDescribe;
-                    ShipDetail.ServiceDescribe = p.ServiceDescribe;
+                    ShipDetail.ProductConfig = p.ProductConfig;
+                    ShipDetail.ProductAddend = p.ProductAddend;
+                    ShipDetail.ProductProblems = p.ProductProblems;
+                    ShipDetail.DetailsRemark = p.DetailsRemark;
                     ShipDetail.SaleDt = p.SaleDt;
                     ShipDetail.ReceiveDt = p.ReceiveDt;
                     ShipDetail.BuyDt = p.BuyDt;
-                    ShipDetail.DayInProductAge = ServiceManager.GetOrderDayInProductAge(p.BuyDt, p.ReceiveDt);
-                    ShipDetail.State = state.Description;
-                    ShipDetail.StateId = state.StateId;
-                    ShipDetail.StateChn = state.Value;
-                    ShipDetail.NextStateRemark = state.Description;
-                    ShipDetail.NextStateId = (int)RepairState.Init;
-                    ShipDetail.Attachments = p.Attachments;
-                    ShipDetail.IsStop = false;
+                    ShipDetail.NextStateName = state.StateName;
+                    ShipDetail.NextStateId = state.StateId;
                     ShipDetail.Price = p.Price;
-                    ShipDetail.PlanCompleteDt = GlobalDefine.CurrentDateTime.AddHours(state.TimeLimit);
-                    ShipDetail.LeftWarehouseHandleTime = 0;
-                    ShipDetail.RightWarehouseHandleTime = 0;
-                    ShipDetail.LeftMaintainHandleTime = 0;
-                    ShipDetail.RightMaintainHandleTime = 0;
-                    ShipDetail.OrderId = p.orderId;
+                    ShipDetail.PlanCompleteDt = DateTime.Now.AddHours(state.RemindHours);
+                    ShipDetail.WarehouseId = p.WarehouseId;
+                    ShipDetail.WarehouseName = p.WarehouseName;
                     DetailItems.Add(ShipDetail);
                 }
                 gcMain.DataSource = DetailItems;
@@ -187,40 +183,40 @@ namespace RaldeRel
         private bool UpdateData()
         {
             TSendSupplierOrder item;
-            if (IsNull(cboSupplier, lblSupplier))
+            if (cboSupplier.IsNullOrEmpty(lblSupplier))
             {
                 return false;
             }
-            if (IsNull(txtOrderDt, lblOrderDt))
+            if (txtOrderDt.IsNullOrEmpty(lblOrderDt))
             {
                 return false;
             }
-            if (IsNull(txtOrderCode, lblOrderCode))
+            if (txtOrderCode.IsNullOrEmpty(lblOrderCode))
             {
                 return false;
             }
-            if (IsNull(cboWarehouse, lblWarehouse))
+            if (cboWarehouse.IsNullOrEmpty(lblWarehouse))
             {
                 return false;
             }
             if (dgv.RowCount <= 0 || DetailItems == null || DetailItems.Count == 0)
             {
-                MessageHelper.ShowMessageBox("请先添加明细数据");
+                BaseFrm.MsgBox("请先添加明细数据");
                 return false;
             }
             dgv.CloseEditor();
             item = new TSendSupplierOrder();
-            item.Code = txtOrderCode.Text.Trim();
-            item.Id = Utils.ObjToInt(txtOrderCode.Tag, 0);
+            item.OrderCode = txtOrderCode.Text.Trim();
+            item.OrderId = Utils.ObjToInt(txtOrderCode.Tag, 0);
             item.WarehouseId = Utils.ObjToInt(cboWarehouse.Tag, 0);
-            item.WarehouseChn = cboWarehouse.Text;
+            item.WarehouseName = cboWarehouse.Text;
             item.SupplierId = Utils.ObjToInt(cboSupplier.Tag, 0);
-            item.SupplierCHN = cboSupplier.Text;
+            item.SupplierName = cboSupplier.Text;
             item.SupplierUser = txtSupplierUser.Text;
-            item.SupplierTel = txtSupplierTel.Text;
+            item.SupplierMobile = txtSupplierTel.Text;
             item.SupplierAddress = txtSupplierAddress.Text;
             item.OrderUser = cboOrderUser.Text;
-            item.OrderDt = txtOrderDt.GetDate();
+            item.OrderDt = txtOrderDt.DateTime;
             item.Remark = txtRemark.Text;
             item.ShippingCompanyId = Utils.ObjToInt(cboShippingCompany.Tag, 0);
             item.ShippingOrderCode = txtShippingOrderCode.Text.Trim();
@@ -235,16 +231,16 @@ namespace RaldeRel
             {
                 backInfo = SendSuppOrderManager.AddOrder(item, detailRows);
             }
-            if (backInfo.Status != 1)
+            if (backInfo.Code != 1)
             {
-                MessageHelper.ShowMessageBox(backInfo.Message);
+                BaseFrm.MsgBox(backInfo.Message);
                 return false;
             }
             else
             {
-                txtOrderCode.Tag = item.Id;
+                txtOrderCode.Tag = item.OrderId;
                 this.CurrentEditState = EditStatus.View;
-                MessageHelper.ShowMessageBox(string.Format("保存成功，单号：{0}", item.Code));
+                BaseFrm.MsgBox(string.Format("保存成功，单号：{0}", item.OrderCode));
                 e = new DataEventArgs(true);
                 OnChanged(e);
                 return true;

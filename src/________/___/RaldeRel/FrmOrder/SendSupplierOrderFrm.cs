@@ -22,14 +22,14 @@ namespace RaldeRel
         private void MsgGridVaildMsg(int rowIndex, string fieldName)
         {
             string ValidMsg = string.Empty;
-            if (GridViewHelper.ColIsEmpty(dgv, fieldName))
+            if (GridViewHelper.Contains(dgv, fieldName))
             {
                 ValidMsg = dgv.Columns[fieldName].Caption;
             }
             BaseFrm.MsgBox(string.Format("第{0}行{1}不可为空！", rowIndex + 1, ValidMsg), MsgType.Msg, null);
-            if (GridViewHelper.ColIsEmpty(dgv, fieldName))
+            if (GridViewHelper.Contains(dgv, fieldName))
             {
-                GridViewHelper.SetGvXyCoord(dgv, rowIndex, dgv.Columns[fieldName]);
+                dgv.SelectCell(rowIndex, dgv.Columns[fieldName]);
             }
         }
         private bool IsVaildDetails()
@@ -95,22 +95,22 @@ namespace RaldeRel
             {
                 return;
             }
-            int SupplierIndex = cboSupplier.SelectedIndex;
-            if (SupplierIndex > 0)
+            int SupplierId = cboSupplier.Tag.ToInt(0);
+            if (SupplierId > 0)
             {
-                VSupplier oSupplier = (VSupplier)cboSupplier.SelectedItem;
+                VSupplier oSupplier = SupplierManager.Get(SupplierId);
                 if (oSupplier == null)
                 {
                     ClearSupplierInfo();
                 }
                 else
                 {
-                    txtSupplierTel.SetText(oSupplier.Tel);
-                    txtSupplierAddress.SetText(oSupplier.Address);
-                    txtSupplierUser.SetText(oSupplier.UserName);
+                    txtSupplierTel.Text = oSupplier.Tel;
+                    txtSupplierAddress.Text = oSupplier.Address;
+                    txtSupplierUser.Text = oSupplier.ContactUser;
                 }
                 DetailItems.Clear();
-                gcMain.SetBindDataSource(DetailItems);
+                gcMain.DataSource = DetailItems;
                 gcMain.RefreshDataSource();
             }
             else
@@ -121,9 +121,9 @@ namespace RaldeRel
         }
         private void ClearSupplierInfo()
         {
-            txtSupplierTel.SetText("");
-            txtSupplierAddress.SetText("");
-            txtSupplierUser.SetText("");
+            txtSupplierTel.Text = "";
+            txtSupplierAddress.Text = "";
+            txtSupplierUser.Text = "";
         }
         #endregion
 
@@ -131,7 +131,7 @@ namespace RaldeRel
 
         protected override void LoadRptData()
         {
-            ReportHelper.LoadReportFile(Report, ModuleID);
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
         protected override void ReportFetchRecord()
         {
@@ -142,7 +142,7 @@ namespace RaldeRel
         private void ReportFetchExpressOrder()
         {
             DataTable oDataTable;
-            var oHeader = (VSendSupplierOrderHeader)OrderItem.CloneOrderHeader();
+            var oHeader = OrderItem;
 
             oDataTable = new List<VSendSupplierOrderHeader> { oHeader }.ToDataTable(null);
                   

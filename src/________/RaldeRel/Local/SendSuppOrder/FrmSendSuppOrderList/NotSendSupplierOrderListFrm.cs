@@ -50,6 +50,10 @@ namespace RaldeRel
         public NotSendSupplierOrderListFrm()
         {
             InitializeComponent();
+            btnQuery.Click += new EventHandler(btnQuery_Click);
+            dgv.MouseDown += new MouseEventHandler(dgv_MouseDown);
+            dgv.TopRowChanged += new EventHandler(dgv_TopRowChanged);
+            dgv.ColumnWidthChanged += new ColumnEventHandler(dgv_ColumnWidthChanged);
         }
         #endregion
 
@@ -60,7 +64,7 @@ namespace RaldeRel
         /// </summary>
         private string OrderCode
         {
-            get { return ZalbeRio.DevControlEx.GridViewHelper.GetStringValue(dgv, FieldNames.OrderCode, ""); }
+            get { return ZalbeRio.DevControlEx.GridViewHelper.GetStringValue(dgv, "OrderCode", ""); }
         }
 
         /// <summary>
@@ -74,7 +78,7 @@ namespace RaldeRel
                 {
                     return string.Empty;
                 }
-                return ZalbeRio.DevControlEx.GridViewHelper.GetStringValue(dgv, FieldNames.SerialNumber, "");
+                return ZalbeRio.DevControlEx.GridViewHelper.GetStringValue(dgv, "SerialNumber", "");
             }
         }
 
@@ -83,7 +87,7 @@ namespace RaldeRel
         /// </summary>
         protected override string PrimaryKeyName
         {
-            get { return FieldNames.AutoId; }
+            get { return "ProductGuid"; }
         }
 
         /// <summary>
@@ -108,6 +112,15 @@ namespace RaldeRel
         private void NotSendSupplierOrderListFrm_Load(object sender, EventArgs e)
         {
             CheckForIllegalCrossThreadCalls = false;
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            Report = new GridppReport();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new GridppReport();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new GridppReport();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
             LoadRemind();   //启动倒计时
         }
 
@@ -302,7 +315,7 @@ namespace RaldeRel
                 ReturnInfo returnInfo;
                 while (true)
                 {
-                    if (BaseFrm.MsgBox(ID.Info_Ask_SendSupplier, MsgType.Ask, null))
+                    if (BaseFrm.MsgBox("确定要审核送修单吗？", MsgType.Ask, null))
                     {
                         returnInfo = SendSuppOrderManager.CheckYes(PrimaryKeyValue);
                     }
@@ -317,7 +330,7 @@ namespace RaldeRel
                         return;
                     }
 
-                    LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, ID.Title_SendSupplier + OrderCode);
+                    LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, "送修单" + OrderCode);
                     this.LoadData();
                     break;
                 }
@@ -537,7 +550,7 @@ namespace RaldeRel
             //客户地区
             List<int> customerAreas = Utils.ConvertObjectToList(
                 cboCustomerArea.Tag,
-                Sys.DefaultListSplit,
+                ",",
                 new int[] { -1 }
                 );
 
@@ -571,7 +584,7 @@ namespace RaldeRel
 
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable dt = ZalbeRio.DevControlEx.GridViewHelper.GetDataTableSelectRowsList(dgv, FieldNames.AutoId, false);
+            DataTable dt = ZalbeRio.DevControlEx.GridViewHelper.GetDataTableSelectRowsList(dgv, "ProductGuid", false);
             Utility.FillRecordToReport(ReportProductGuid, dt);
         }
 
@@ -581,7 +594,7 @@ namespace RaldeRel
         }
         private void ReportFetchAllRecordGuid()
         {
-            DataTable dt = ZalbeRio.DevControlEx.GridViewHelper.GetDataTableSelectRowsList(dgv, FieldNames.AutoId, true);
+            DataTable dt = ZalbeRio.DevControlEx.GridViewHelper.GetDataTableSelectRowsList(dgv, "ProductGuid", true);
             Utility.FillRecordToReport(ReportAllProductGuid, dt);
         }
 
@@ -603,7 +616,7 @@ namespace RaldeRel
             }
 
             //非法窗体的不查询
-            if (!ZalbeRio.DevControlEx.GridViewHelper.Contains(dgv, FieldNames.RepairStateId))
+            if (!ZalbeRio.DevControlEx.GridViewHelper.Contains(dgv, "NextStateId"))
             {
                 return;
             }
@@ -734,7 +747,6 @@ namespace RaldeRel
             switch (cType)
             {
                 case CommodityType.Own:
-                case CommodityType.Other:
                     SetDateControlState(false);
                     break;
                 case CommodityType.Customer:
