@@ -22,7 +22,7 @@ namespace RaldeRel
 
         protected override string PrimaryKeyName
         {
-            get { return "Id"; }
+            get { return "OrderId"; }
         }
 
         protected override int PrimaryKeyValue
@@ -55,7 +55,7 @@ namespace RaldeRel
         /// </summary>
         private bool? CurrentCheck
         {
-            get { return ZalbeRio.DevControlEx.GridViewHelper.GetBoolValue(dgv, "Check"); }
+            get { return ZalbeRio.DevControlEx.GridViewHelper.GetBoolValue(dgv, "CheckState"); }
         }
 
         #region 窗体事件

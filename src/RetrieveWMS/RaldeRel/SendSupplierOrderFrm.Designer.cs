@@ -303,7 +303,8 @@ namespace RaldeRel
             // 
             // lblOrderTitle
             // 
-            this.lblOrderTitle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblOrderTitle.Appearance.Font = new System.Drawing.Font("黑体", 14F, System.Drawing.FontStyle.Bold);
+            this.lblOrderTitle.Location = new System.Drawing.Point(20, 55);
             this.lblOrderTitle.Name = "lblOrderTitle";
             this.lblOrderTitle.Text = "送修厂商单";
             // 

@@ -58,7 +58,7 @@ namespace RaldeRel
 
         private void OrderSelectHelperFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, CurrentModuleId);
+            SetFromInfo(this, CurrentModuleItem);
             LoadDefaultData();
             if (!StrExt.HasValue(ObjectId))
             {

@@ -157,17 +157,17 @@ namespace RaldeRel
 
         private void LoadCombobox()
         {
-            LoadDataHelper.LoadNextState(dgv, RepairState.SendSupplier, "NEXT_STATE_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
-            LoadDataHelper.LoadReceiveMode(dgv, "RECEIVE_MODE_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
-            LoadDataHelper.LoadWarranty(dgv, "WARRANTY_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
-            LoadDataHelper.LoadServiceLevel(dgv, "SERVICE_LEVEL_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
+            LoadDataHelper.LoadNextState(dgv, RepairState.SendSupplier, "NextStateId", "Name", "名称");
+            LoadDataHelper.LoadReceiveMode(dgv, "ReceiveModeId", "Name", "名称");
+            LoadDataHelper.LoadWarranty(dgv, "WarrantyId", "Name", "名称");
+            LoadDataHelper.LoadServiceLevel(dgv, "ServiceLevel", "Name", "名称");
 
             string DateValue = ZalbeRio.Common.ObjectExt.ObjToString(dgv.Tag, "");
-            GridViewHelper.SetDateTime(dgv, "DATE_FIELD", DateValue, TextEditStyles.Standard, ButtonPredefines.Combo);
+            GridViewHelper.SetDateTime(dgv, "PlanCompleteDt", DateValue, TextEditStyles.Standard, ButtonPredefines.Combo);
 
-            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_CONFIG_FIELD", "", ZalbeRio.BLL.ModuleID.ProductConfigHelper, TextEditStyles.Standard, true, ButtonPredefines.Combo);
-            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_ADDEND_FIELD", "", ZalbeRio.BLL.ModuleID.ProductAddend, TextEditStyles.Standard, true, ButtonPredefines.Combo);
-            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_PROBLEMS_FIELD", "", ZalbeRio.BLL.ModuleID.ProductProblems, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "ProductConfig", "", ZalbeRio.BLL.ModuleID.ProductConfigHelper, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "ProductAddend", "", ZalbeRio.BLL.ModuleID.ProductAddend, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "ProductProblems", "", ZalbeRio.BLL.ModuleID.ProductProblems, TextEditStyles.Standard, true, ButtonPredefines.Combo);
         }
 
         /// <summary> 
