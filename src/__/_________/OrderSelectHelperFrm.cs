@@ -23,7 +23,8 @@ namespace RaldeRel
         {
             if (DataChanged != null)
             {
-                DataChanged(new OrderDataEventArgs(DataHasChanged, SelectItems));
+                OrderDataEventArgs eventArgs = new OrderDataEventArgs { Changed = DataHasChanged };
+                DataChanged(eventArgs);
             }
         }
         #endregion

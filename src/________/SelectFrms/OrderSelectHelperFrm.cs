@@ -266,10 +266,12 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, PageIndex, pageSize, out this.TotalCount);
                     break;
                 case ModuleID.CanSendCustomerHelper:
+                case ModuleID.CustomerExchangeInProductHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject); SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, PageIndex, pageSize, out this.TotalCount);
                     break;
                 case ModuleID.CanSupplierReturnHelper:
+                case ModuleID.CustomerExchangeOutProductHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject); SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetMySelfProductList(CurrentWarehouseId, query, PageIndex, pageSize, out this.TotalCount);
                     break;
@@ -345,6 +347,7 @@ namespace RaldeRel
             switch (CurrentModuleId)//按输入类型进行检索
             {
                 case ModuleID.CanSendCustomerHelper:
+                case ModuleID.CustomerExchangeInProductHelper:
                     cboReturnType.SetSelectItem(RepairState.SendCust_ExChanged.GetValue());
                     break;
                 case ModuleID.CustomerSendOrder:

@@ -6,13 +6,13 @@ namespace RaldeRel
     public static class SR
     {
         /// <summary>
-        /// 已选行数超过单据明细上限：{0}已选行数，{1}超出的行数
+        /// 已选行数超过单据最大行数：{0}已选行数，{1}超出的行数
         /// </summary>
-        public const string MoreThanMaxRowsCountErrMsg = "已选择{0}行，超过单据明细的上限，请移除{1}行。";
+        public const string MoreThanMaxRowsCountErrMsg = "已选择{0}行，超过了单据允许的最大行数，请移除{1}行。";
 
         /// <summary>
-        /// 已达到单据明细上限：{0}还能添加的数量
+        /// 不能再选择：{0}还能新增的个数
         /// </summary>
-        public const string MaxCountErrMsg = "已达到单据明细的上限，还能添加{0}个。";
+        public const string MaxCountErrMsg = "已达到单据允许的最大行数（还能新增{0}个），不能再选择。";
     }
 }
