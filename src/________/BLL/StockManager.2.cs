@@ -245,5 +245,53 @@ ELSE
         }
         #endregion
 
+        #region 厂商返回
+        /// <summary>
+        /// 厂商换货换入的新产品入库：新增库存明细（审核后计入库存数量）
+        /// </summary>
+        public static ReturnInfo AddSupplierReturnStockDateils(ServiceDBEntities context, VSupplierReturnOrderDetails detail)
+        {
+            TStockDetails stock = context.TStockDetails.Create();
+            stock.SerialNumber = detail.SerialNumber;
+            stock.ProductGuid = detail.ProductGuid;
+            stock.ProductId = detail.ProductId;
+            stock.ProductName = detail.ProductName.ObjToString();
+            stock.Quantity = 1;
+            stock.StockQuantity = 0;
+            stock.Price = detail.Price ?? 0;
+            stock.BuyDt = detail.BuyDt;
+            stock.SaleDt = detail.SaleDt;
+            stock.ExpirationDate = detail.ExpirationDate;
+            stock.InvoiceNo = detail.InvoiceNo.ObjToString();
+            stock.BarCode = detail.BarCode.ObjToString();
+            stock.ShopId = UserManager.CurrentUser.ShopId;
+            stock.WarehouseId = detail.WarehouseId;
+            stock.CreatedDt = GetServerDateTime();
+            stock.CreatedUser = detail.CreatedUser;
+            stock.Deleted = false;
+            stock.GoodType = (int)GoodType.Good;
+            stock.CommodityType = (int)CommodityType.Own;
+            stock.SendTimes = detail.SendTimes;
+            stock.ReturnTimes = 0;
+            stock.IsStock = false;
+            context.TStockDetails.Add(stock);
+            return new ReturnInfo(context.SaveChanges(), "");
+        }
+
+        /// <summary>
+        /// 更新产品的送修次数
+        /// </summary>
+        public static ReturnInfo UpdateSendTimes(ServiceDBEntities context, string serialNumber, int sendTimes)
+        {
+            TStockDetails stock = context.TStockDetails.Where(s => s.SerialNumber == serialNumber).FirstOrDefault();
+            if (stock == null)
+            {
+                return new ReturnInfo(-1, "序列号" + serialNumber + "不存在");
+            }
+            stock.SendTimes = sendTimes;
+            context.SaveChanges();
+            return new ReturnInfo(1, "");
+        }
+        #endregion
     }
 }
