@@ -160,5 +160,25 @@ namespace ZalbeRio.BLL
             details = OrderDetailsQuery.Where(p => p.OrderId == orderId).ToList();
         }
 
+        /// <summary>
+        /// 仓库中在库、可出库的产品（出库单选择产品），可按序列号限定
+        /// </summary>
+        public static List<VFullOrderList> GetOutDataOrderHelperList(int warehouseId, string searchValue, string serialNumber)
+        {
+            var query = OrderHelperManager.FullOrderQuery(DbContextHelper.InsDbContext).Where(e => e.StockQuantity > 0);
+            if (warehouseId > 0)
+            {
+                query = query.Where(e => e.WarehouseId == warehouseId);
+            }
+            if (!string.IsNullOrEmpty(serialNumber))
+            {
+                query = query.Where(e => e.SerialNumber == serialNumber);
+            }
+            if (!string.IsNullOrEmpty(searchValue))
+            {
+                query = query.Where(e => e.ProductGuid.Contains(searchValue) || e.ProductName.Contains(searchValue) || e.BarCode.Contains(searchValue));
+            }
+            return query.OrderBy(e => e.ProductGuid).ToList();
+        }
     }
 }

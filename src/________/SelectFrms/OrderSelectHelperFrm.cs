@@ -46,7 +46,7 @@ namespace RaldeRel
             this.dgvAll.TopRowChanged += new EventHandler(dgvAll_TopRowChanged);
             this.dgvSelected.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(dgv_CustomDrawRowIndicator);
             SetMoreInit();
-            this.CurrentModuleId = moduleId;
+            this.currentModuleId = moduleId;
             this.CurrentWarehouseId = warehouseId;
             this.ObjectId = objectId;
             this.CurrentObjectType = objectType;
@@ -225,6 +225,7 @@ namespace RaldeRel
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, 1, pageSize, out _TotalCount);
                     break;
+                case ModuleID.SupplierReturnOrderHelper:
                 case ModuleID.SendSuppOrder:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
@@ -258,6 +259,7 @@ namespace RaldeRel
                         this.dgvAll.Columns["ObjName"].Caption = string.Format("{0}信息", CurrentObjectType.GetName());
                     }
                     break;
+                case ModuleID.SupplierExchangedOutProductHelper:
                 case ModuleID.RepairPayMoneyOrderHelper:
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, PageIndex, pageSize, out this.TotalCount);
