@@ -107,12 +107,19 @@ namespace ZalbeRio.BLL
                         return new ReturnInfo(-1, "单据已审核不能删除！");
                     }
                 }
-                foreach (TSupplierReturnOrderDetails details in me.TSupplierReturnOrderDetails.Where<TSupplierReturnOrderDetails>(a => (a.OrderId == orderId) && (a.CRK == 1)).ToList<TSupplierReturnOrderDetails>())
+                foreach (TSupplierReturnOrderDetails details in me.TSupplierReturnOrderDetails.Where<TSupplierReturnOrderDetails>(a => a.OrderId == orderId).ToList<TSupplierReturnOrderDetails>())
                 {
-                    TStockDetails stock = me.TStockDetails.Where<TStockDetails>(s => s.SerialNumber == details.SerialNumber).FirstOrDefault<TStockDetails>();
-                    if (stock != null)
+                    if ((details.ReturnType == OrderReturnType.Exchanged.GetValue()) && (details.CRK == CRK.In.GetValue()))
                     {
-                        me.TStockDetails.Remove(stock);
+                        TStockDetails stock = me.TStockDetails.Where<TStockDetails>(s => s.SerialNumber == details.SerialNumber).FirstOrDefault<TStockDetails>();
+                        if (stock != null)
+                        {
+                            me.TStockDetails.Remove(stock);
+                        }
+                    }
+                    else if (me.TProductRepairStateMapping.Any(m => m.SerialNumber == details.SerialNumber && m.StateId == details.StateId && m.CheckState == false && m.IsDeleted == false))
+                    {
+                        ProductStateManager.Delete(me, details.SerialNumber);
                     }
                     RepairLogManager.AddSystemLog(me, details.SerialNumber, CurrentState, ActionType.Delete, "");
                 }

@@ -332,6 +332,33 @@ namespace RaldeRel {
             }
             return false;
         }
+
+        /// <summary>
+        /// 条码框为空时返回 true，焦点回到条码框
+        /// </summary>
+        protected bool IsEmptyBarCode(TextEdit txt, LabelControl lbl) {
+            if (!string.IsNullOrWhiteSpace(txt.Text)) {
+                return false;
+            }
+            txt.Focus();
+            return true;
+        }
+
+        /// <summary>
+        /// 条码提示
+        /// </summary>
+        protected void ShowTip(LabelControl lbl, string text) {
+            lbl.ForeColor = System.Drawing.SystemColors.ControlText;
+            lbl.Text = text;
+        }
+
+        /// <summary>
+        /// 条码错误提示（红字）
+        /// </summary>
+        protected void ShowErrorTip(LabelControl lbl, string text) {
+            lbl.ForeColor = System.Drawing.Color.Red;
+            lbl.Text = text;
+        }
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();

@@ -72,6 +72,33 @@ namespace RaldeRel
         private LabelControl lblShippingCompany;
 
         /// <summary>
+        /// 厂商返回单
+        /// </summary>
+        /// <param name="orderId">单据Id，0 为新建</param>
+        /// <param name="serialNumber">新建时带出该序列号送修的厂商</param>
+        public SupplierReturnOrderFrm(int orderId, string serialNumber)
+        {
+            InitializeComponent();
+            DetailItems = new List<VSupplierReturnOrderDetails>();
+            SelectSerialNumber = serialNumber;
+            if (orderId > 0)
+            {
+                txtOrderCode.Tag = orderId;
+                CurrentEditState = EditStatus.View;
+            }
+            else
+            {
+                CurrentEditState = EditStatus.New;
+            }
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            LoadOrderItem();
+        }
+
+        /// <summary>
         /// 单据主键字段
         /// </summary>
         protected override string PrimaryKeyName
@@ -81,7 +108,7 @@ namespace RaldeRel
 
         protected override int PrimaryKeyValue
         {
-            get { return txtOrderCode.EditValue.ToInt(); }
+            get { return txtOrderCode.Tag.ToInt(); }
         }
 
         protected override string CurrentModuleId
@@ -91,14 +118,14 @@ namespace RaldeRel
 
         private void SupplierReturnOrderFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, CurrentModuleItem.ModuleName, null);
+            SetFromInfo(this, CurrentModuleItem.MenuTitle, null);
             #region 加载表格
             InitGridView(dgv, this.Name, true, true);
             #endregion
             #region 加载单据
             LoadCombobox();
             #region 状态
-            SetEditStatus(CurrentEditState);
+            SetEditState(CurrentEditState);
             #endregion
             if (!string.IsNullOrWhiteSpace(SelectSerialNumber))
             {
@@ -106,7 +133,8 @@ namespace RaldeRel
                 if (item != null)
                 {
                     #region 供应商
-                    cboSupplier.EditValue = item.SupplierId;
+                    cboSupplier.Tag = item.SupplierId;
+                    cboSupplier.Text = item.SupplierName;
                     #endregion
                     #region 加载基础数据
                     LoadSupplierData();
@@ -141,22 +169,22 @@ namespace RaldeRel
                     {
                         return false;
                     }
-                    var fullOrderItem = OrderHelperManager.GetCanSupplierRetunByCode(cboInWarehouse.EditValue.ToInt(), ZalbeRio.Common.ObjectExt.ToNullInt(cboSupplier.EditValue), barCode);
+                    var fullOrderItem = OrderHelperManager.GetCanSupplierRetunByCode(cboInWarehouse.Tag.ToInt(), ZalbeRio.Common.ObjectExt.ToNullInt(cboSupplier.Tag), barCode);
                     if (fullOrderItem == null)
                     {
                         ShowErrorTip(lblBarCodeTip, GetString(46100));
                         return false;
                     }
-                    if (string.IsNullOrWhiteSpace(Convert.ToString(cboSupplier.EditValue)) || string.IsNullOrWhiteSpace(cboSupplier.Text))
+                    if (string.IsNullOrWhiteSpace(Convert.ToString(cboSupplier.Tag)) || string.IsNullOrWhiteSpace(cboSupplier.Text))
                     {
-                        cboSupplier.EditValue = fullOrderItem.SupplierId;
+                        cboSupplier.Tag = fullOrderItem.SupplierId;
                         cboSupplier.Text = fullOrderItem.SupplierName;
                         LoadSupplierData();
                         LoadProduct(fullOrderItem);
                     }
                     else
                     {
-                        if (cboSupplier.EditValue.ToInt() != fullOrderItem.SupplierId)
+                        if (cboSupplier.Tag.ToInt() != fullOrderItem.SupplierId)
                         {
                             ShowErrorTip(lblBarCodeTip, GetString(23798) + fullOrderItem.BarCode +
                                 GetString(46124) + cboSupplier.Text + GetString(23826));
@@ -213,7 +241,7 @@ namespace RaldeRel
         /// </summary>
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetEditStatus(EditStatus.New);
+            SetEditState(EditStatus.New);
         }
 
         /// <summary>
@@ -252,7 +280,7 @@ namespace RaldeRel
         {
             if (UpdateData())
             {
-                switch (GetUpdateLaterEvent())
+                switch (FormItem.UpdateLaterSupplierReturnOrder)
                 {
                     case UpdateLaterEvent.Close:
                         this.Close();
@@ -308,7 +336,7 @@ namespace RaldeRel
                     LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckNo, GetString(19932) + txtOrderCode.Text);
                     LoadOrderItem();
                     this.Refresh();
-                    SetEditStatus(EditStatus.View);
+                    SetEditState(EditStatus.View);
                     DataEventArgs args = new DataEventArgs(true);
                     OnChanged(args);
                 }
@@ -321,5 +349,25 @@ namespace RaldeRel
             { w.Close(); }
         }
         #endregion
+
+        /// <summary>
+        /// 界面提示文字
+        /// </summary>
+        private static string GetString(int id)
+        {
+            switch (id)
+            {
+                case 23712: return "请扫描或输入条码";
+                case 23798: return "产品【";
+                case 23826: return "】，请核对该产品是否送修至所选厂商";
+                case 23834: return "条码";
+                case 46100: return "未找到该条码待厂商返回的产品";
+                case 46124: return "】不属于所选厂商【";
+                case 19932: return "厂商返回单：";
+                case 19974: return " 已删除";
+                case 19942: return "您确认要取消审核吗？";
+                default: return string.Empty;
+            }
+        }
     }
 }

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -42,19 +43,19 @@ namespace RaldeRel
 
             DataControlHelper.SetDataGrid(cboShippingCompany,ModuleID.ShippingCompanyHelper,ComboboxEditStyle.SelectOnly);
 
-            ControlHelper.SetDate(txtOrderDt);
+            DateEditHelper.SetToday(txtOrderDt);
 
-            ControlHelper.SetDateFormat(txtOrderDt, "yyyy-MM-dd");
+            DateEditHelper.SetFormatDate(txtOrderDt, "yyyy-MM-dd");
 
-            ControlHelper.SetAlignment(txtOrderCode, DevExpress.Utils.HorzAlignment.Center);
+            TextEditHelper.SetTextAlignment(txtOrderCode, DevExpress.Utils.HorzAlignment.Center);
 
-            ControlHelper.SetReadOnly(txtCreatedUser);
+            TextEditHelper.SetReadonlyOn(txtCreatedUser);
 
-            ControlHelper.SetReadOnly(txtOrderCode);
+            TextEditHelper.SetReadonlyOn(txtOrderCode);
 
-            ControlHelper.ExpandColumnWidth(dgv, 30);
+            foreach (GridColumn column in dgv.Columns) { column.Width += 30; }
 
-            ControlHelper.SetDisable(pnlButtom, true);
+            pnlButtom.Enabled = false;
         }
 
         #region 数据操作
@@ -64,9 +65,9 @@ namespace RaldeRel
         /// </summary>
         protected override void RefreshGrid(DataEventArgs e)
         {
-            if (e.Success)
+            if (e.Changed)
             {
-                InitGridView(dgv, this.Caption, true, true);
+                InitGridView(dgv, this.Name, true, true);
 
                 if (CurrentEditState == EditStatus.New)
                 {
@@ -121,7 +122,7 @@ namespace RaldeRel
 
                 detail.StateId = ((int)ReturnTypeToRepairState(detail.ReturnType).GetValue());
 
-                VRepairState repairState = VRepairStateManager.Get(detail.StateId);
+                VRepairState repairState = RepairStateManager.GetChildrenDefaultState(detail.StateId);
 
                 if (repairState == null)
                 {
@@ -164,6 +165,10 @@ namespace RaldeRel
 
                 detail.ProductGuid = item.ProductGuid;
 
+                detail.CommodityType = item.CommodityType;
+
+                detail.GoodType = item.GoodType;
+
                 DetailItems.Add(detail);
             }
 
@@ -171,7 +176,7 @@ namespace RaldeRel
 
             gcMain.RefreshDataSource();
 
-            LoadDataHelper.LoadNextState(dgv, reNextState, "CategoryName", "NextStateId", "NextStateName");
+            LoadCombobox();
 
             if (outSerialNumbers.Count > 0)
             {
@@ -192,17 +197,17 @@ namespace RaldeRel
         {
             TSupplierReturnOrder order = new TSupplierReturnOrder();
 
-            if (!dxValidationProvider.Validate(lblSupplier, cboSupplier,EditTypeName.ComboBoxType))
+            if (cboSupplier.IsNullOrEmpty(lblSupplier))
             {
                 return false;
             }
 
-            if (!dxValidationProvider.Validate(lblWarehouse, cboInWarehouse,EditTypeName.ComboBoxType))
+            if (cboInWarehouse.IsNullOrEmpty(lblWarehouse))
             {
                 return false;
             }
 
-            if (!dxValidationProvider.Validate(lblOrderDt, txtOrderDt,EditTypeName.DateType))
+            if (string.IsNullOrWhiteSpace(txtOrderDt.Text))
             {
                 return false;
             }
@@ -227,23 +232,23 @@ namespace RaldeRel
 
             List<VSupplierReturnOrderDetails> details = GetDetails();
 
-            order.Id = ConvertToInt32OrValue(txtOrderCode.EditValue, 0);
+            order.OrderId = txtOrderCode.Tag.ToInt(0);
 
-            order.UserAccount = txtSupplierUser.Text;
+            order.SupplierUser = txtSupplierUser.Text;
 
-            order.SupplierId = ConvertToInt32OrValue(cboSupplier.EditValue, 0);
+            order.SupplierId = cboSupplier.Tag.ToInt(0);
 
             order.SupplierName = cboSupplier.Text;
 
-            order.SupplierTel = txtSupplierTel.Text;
+            order.SupplierMobile = txtSupplierTel.Text;
 
             order.SupplierAddress = txtSupplierAddress.Text;
 
-            order.OrderCode = ConvertStringOrValue((txtOrderCode.Text));
+            order.OrderCode = txtOrderCode.Text.ObjToString("");
 
             order.OrderDt = txtOrderDt.DateTime;
 
-            order.InWarehouseId = ConvertToInt32OrValue(cboInWarehouse.EditValue, 0);
+            order.InWarehouseId = cboInWarehouse.Tag.ToInt(0);
 
             order.InWarehouseName = cboInWarehouse.Text;
 
@@ -251,13 +256,13 @@ namespace RaldeRel
 
             order.OrderUser = cboOrderUser.Text;
             
-            order.ShippingOrderCode = ConvertStringOrValue((txtShippingOrderCode.Text));
+            order.ShippingOrderCode = txtShippingOrderCode.Text.ObjToString("");
 
-            order.ShippingCompanyId = ConvertToInt32OrValue(cboShippingCompany.EditValue, 0);
+            order.ShippingCompanyId = cboShippingCompany.Tag.ToNullInt();
 
-            order.StateId = -1;
+            order.TotalQuantity = details.Count;
 
-            order.LastCreatedUserAccount = string.Empty;
+            order.CreatedUser = UserManager.CurrentUser.UserName;
 
             ReturnInfo ret = new ReturnInfo(1, "");
 
@@ -266,11 +271,11 @@ namespace RaldeRel
                 ret = SuppReturnOrderManager.AddOrder(order, details);
             }
 
-            if (ret.Type == 1)
+            if (ret.Code == 1)
             {
-                txtOrderCode.EditValue = order.OrderCode;
+                txtOrderCode.Tag = order.OrderId;
 
-                CurrentEditState = EditStatus.View;
+                SetEditState(EditStatus.View);
 
                 MessageBox.Show("保存成功！单号：" + order.OrderCode);
 
@@ -282,7 +287,7 @@ namespace RaldeRel
             }
             else
             {
-                MessageBox.Show(ret.Msg);
+                MessageBox.Show(ret.Message);
 
                 return false;
             }
@@ -296,23 +301,23 @@ namespace RaldeRel
 
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                if (GetFieldValueInt(dgv, i, "Quantity", 0) <= 0)
+                if (GridViewHelper.GetIntValue(dgv, i, "Quantity", 0) <= 0)
                 {
-                    ControlHelper.ShowGridError(dgv, i, "Quantity", "数量为0,请检查");
+                    GridViewHelper.MsgBox(dgv, i, "Quantity", "数量为0,请检查");
 
                     return false;
                 }
 
-                if (GetFieldValueInt(dgv, i, "CategoryName", 0) <= 0)
+                if (GridViewHelper.GetIntValue(dgv, i, "ReturnType", 0) <= 0)
                 {
-                    ControlHelper.ShowGridError(dgv, i, "CategoryName", "返修类别，请检查");
+                    GridViewHelper.MsgBox(dgv, i, "ReturnType", "返修类别，请检查");
 
                     return false;
                 }
 
-                if (GetFieldValueInt(dgv, i, "Remark", 0) <= 0)
+                if (GridViewHelper.GetIntValue(dgv, i, "NextStateId", 0) <= 0)
                 {
-                    ControlHelper.ShowGridError(dgv, i, "Remark", "照成原因，请检查");
+                    GridViewHelper.MsgBox(dgv, i, "NextStateId", "下一流程，请检查");
 
                     return false;
                 }

@@ -19,23 +19,23 @@ namespace RaldeRel
             {
                 return;
             }
-            int supplierId = Convert.ToString(cboSupplier.EditValue).ToInt(0);
+            int supplierId = Convert.ToString(cboSupplier.Tag).ToInt(0);
             if (supplierId > 0)
             {
-                VSupplier orderSupps = (VSupplier)SupplierManager.GetItem(supplierId);
+                VSupplier orderSupps = (VSupplier)SupplierManager.Get(supplierId);
                 if (orderSupps != null)
                 {
-                    cboSupplier.SetControlText(orderSupps.Name);
-                    txtSupplierUser.SetControlText(orderSupps.Contacter);
-                    if (!orderSupps.Tel.IsNullOrEmpty())
+                    cboSupplier.Text = orderSupps.SupplierName;
+                    txtSupplierUser.Text = orderSupps.ContactUser;
+                    if (!string.IsNullOrEmpty(orderSupps.Mobile))
                     {
-                        txtSupplierTel.SetControlText(orderSupps.Mobile);
+                        txtSupplierTel.Text = orderSupps.Mobile;
                     }
                     else
                     {
-                        txtSupplierTel.SetControlText(orderSupps.Tel);
+                        txtSupplierTel.Text = orderSupps.Tel;
                     }
-                    txtSupplierAddress.SetControlText(orderSupps.Address);
+                    txtSupplierAddress.Text = orderSupps.Address;
                 }
                 else
                 {
@@ -53,18 +53,18 @@ namespace RaldeRel
 
         private void ClearSupplierInfo()
         {
-            txtSupplierUser.SetControlText("");
-            txtSupplierTel.SetControlText("");
-            txtSupplierAddress.SetControlText("");
+            txtSupplierUser.Text = "";
+            txtSupplierTel.Text = "";
+            txtSupplierAddress.Text = "";
         }
 
         protected override void LoadRptData()
         {
-            Report.PrinterName = this.ReportPrinterName;
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
         protected override void ReportFetchRecord()
         {
-            DataTable masterDt = SuppReturnOrderManager.GetOrderList(OrderItem.ID).ToDataTable();
+            DataTable masterDt = SuppReturnOrderManager.GetOrderList(OrderItem.OrderId).ToDataTable();
             Report.SetMasterDataSource(masterDt);
         }
 
@@ -81,7 +81,7 @@ namespace RaldeRel
             List<RepairState> states = new List<RepairState>() { RepairState.SupplierReturn, RepairState.SupplierReturn_Return };
             LoadDataHelper.LoadNextState(dgv, states, LogisticOutOrderDetailConstants.NextRepairState, OrderDetailConstants.FullCurSeatFlag, OrderDetailConstants.ProductPKFieldAlias);
 
-            string dateTime = (string)GridViewHelper.Column(dgv, ReturnOrderDetailConstants.RetTime).Caption ?? "";
+            string dateTime = (string)dgv.Columns[ReturnOrderDetailConstants.RetTime].Caption ?? "";
             GridViewHelper.SetDateTime(dgv, ReturnOrderDetailConstants.RetTime, dateTime);
         }
 
@@ -100,8 +100,8 @@ namespace RaldeRel
             {
                 int returnType = Convert.ToString(dgv.GetRowCellValue(e.RowHandle, ReturnOrderDetailConstants.RetType)).ToInt(0);
                 var nextStates = ((IEnumerable<MyListItem>)RepairStateManager.GetChildrenStreamListItem(Convert.ToInt32(ReturnTypeToRepairState(returnType)), true))
-                    .Select(x => new { Value = x.Value, Text = x.Text }).ToList();
-                LoadDataHelper.LoadNextState(e, nextStates,
+                    .Select(x => new { NextStateId = x.Value, Name = x.Name }).ToList();
+                GridViewHelper.LoadData(e, nextStates,
                     LogisticOutOrderDetailConstants.NextRepairState, OrderDetailConstants.FullCurSeatFlag, OrderDetailConstants.ProductPKFieldAlias);
             }
         }
@@ -133,8 +133,8 @@ namespace RaldeRel
                 case OrderReturnType.Default:
                     state = RepairState.SupplierReturn;
                     break;
-                case OrderReturnType.ReturnMoney:
-                case OrderReturnType.ChangeProduct:
+                case OrderReturnType.Return:
+                case OrderReturnType.Exchanged:
                     state = RepairState.SupplierReturn_Return;
                     break;
                 default:

@@ -18,14 +18,14 @@ namespace RaldeRel
     {
         protected override void PrintView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(ModuleId, ActionType.Print)) { return; }
-            Print(ModuleId, LoadRptData, true, dgv.RowCount, -1);
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print)) { return; }
+            Print(CurrentModuleId, LoadRptData, true, dgv.RowCount, -1);
         }
 
         protected override void Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(ModuleId, ActionType.Print)) { return; }
-            Print(ModuleId, LoadRptData, false, dgv.RowCount, -1);
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print)) { return; }
+            Print(CurrentModuleId, LoadRptData, false, dgv.RowCount, -1);
         }
 
         private void AddRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -37,10 +37,10 @@ namespace RaldeRel
         {
             if (!MsgBox("您确认要删除吗？", MsgType.Ask)) { return; }
 
-            string ids = GridViewHelper.GetStringSelectRowsList(dgv, "Id");
+            List<string> ids = GridViewHelper.GetStringSelectRowsList(dgv, "SerialNumber");
             DetailItems = gcMain.DataSource as List<VSupplierReturnOrderDetails>;
 
-            List<VSupplierReturnOrderDetails> rowvalues = DetailItems.Where(x => ids.Split(',').Contains(x.Id.ToString())).ToList();
+            List<VSupplierReturnOrderDetails> rowvalues = DetailItems.Where(x => ids.Contains(x.SerialNumber)).ToList();
             foreach (VSupplierReturnOrderDetails model in rowvalues)
             {
                 DetailItems.Remove(model);
@@ -57,14 +57,14 @@ namespace RaldeRel
 
         protected override void UpdateColumnWidth_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            dgv.SetColumnWidth(ModuleId);
+            dgv.UpdateColumnWidth(CurrentModuleId);
         }
 
         protected override void CopyToAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (dgv.Columns[dgv.FocusedColumn.FieldName].ReadOnly) { return; }
 
-            var value = dgv.GetFocusedValue().ToStr("");
+            var value = dgv.GetFocusedValue().ObjToString("");
             var fieldName = dgv.FocusedColumn.FieldName;
 
             for (int i = 0; i <= dgv.RowCount - 1; i++)
@@ -75,7 +75,7 @@ namespace RaldeRel
 
         protected override void CopyCell_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ClipboardManager.SendText(dgv.GetFocusedDisplayText());
+            Clipboard.SetText(dgv.GetFocusedDisplayText());
         }
 
         private void cboWarehouse_TextChanged(object sender, EventArgs e)
@@ -92,14 +92,14 @@ namespace RaldeRel
         // 装载数据
         private void LoadOrderItem()
         {
-            if (this.Tag <= 0) { return; }
-            SuppReturnOrderManager.GetOrder(this.Tag, out OrderItem, out DetailItems);
+            if (PrimaryKeyValue <= 0) { return; }
+            SuppReturnOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
         }
 
         private void CheckYes(bool allowMsgbox = true)
         {
-            if (!IsAuthorityAndList(ModuleId, ActionType.CheckYes)) { return; }
-            if (this.Tag <= 0) { return; }
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckYes)) { return; }
+            if (PrimaryKeyValue <= 0) { return; }
 
             if (allowMsgbox)
             {
@@ -109,8 +109,8 @@ namespace RaldeRel
             WaitDialog wdlg = new WaitDialog(DialogType.AutoCheck);
             try
             {
-                ReturnInfo returnValue = SuppReturnOrderManager.CheckYes(this.Tag);
-                if (returnValue.Status != 1)
+                ReturnInfo returnValue = SuppReturnOrderManager.CheckYes(PrimaryKeyValue);
+                if (returnValue.Code != 1)
                 {
                     MsgBox(returnValue.Message, MsgType.Msg);
                     return;
@@ -121,14 +121,14 @@ namespace RaldeRel
 
                 LoadOrderItem();
                 LoadData();
-                CurrentEditState = EditStatus.View;
+                SetEditState(EditStatus.View);
 
                 DataEventArgs e = new DataEventArgs(true);
                 OnChanged(e);
             }
             finally
             {
-                wdlg.CloseDialog();
+                wdlg.Close();
             }
         }
 
@@ -136,7 +136,7 @@ namespace RaldeRel
         {
             var excludeProductIds = GridViewHelper.GetStringList(dgv, "ProductId");
 
-            int? spId = cboSupplier.GetValue().ToNullInt();
+            int? spId = cboSupplier.Tag.ToNullInt();
 
             if (!spId.HasValue || string.IsNullOrEmpty(cboSupplier.Text))
             {
@@ -145,7 +145,7 @@ namespace RaldeRel
                 return;
             }
 
-            int? whId = cboInWarehouse.GetValue().ToNullInt();
+            int? whId = cboInWarehouse.Tag.ToNullInt();
 
             if (!whId.HasValue || string.IsNullOrEmpty(cboInWarehouse.Text))
             {
@@ -155,13 +155,13 @@ namespace RaldeRel
             }
 
             OrderSelectHelperFrm form = new OrderSelectHelperFrm(ModuleID.SupplierReturnOrderHelper, whId.Value, ObjectType.Supplier, spId, excludeProductIds);
-            form.OrderDetailsEdited += new OrderDetailsEditEventHandler(AddRow);
-            form.ShowIn(this);
+            form.DataChanged += new OrderDetailsEditEventHandler(AddRow);
+            form.ShowDialog(this);
         }
 
         private void OnChanged(DataEventArgs e)
         {
-            if (bau != null) { bau(e); }
+            if (DataChanged != null) { DataChanged(e); }
         }
 
         protected override void SetEditState(EditStatus state)
@@ -177,7 +177,7 @@ namespace RaldeRel
 
             if (state == EditStatus.View)
             {
-                PropertyGridHelper.ReadOnly(gpTitle, true);
+                SetControlReadonly(gpTitle, true);
                 dgv.OptionsBehavior.Editable = false;
                 btnNewProduct.Visible = false;
                 txtBarCode.Properties.ReadOnly = true;
@@ -187,7 +187,7 @@ namespace RaldeRel
             else if (state == EditStatus.New)
             {
                 Add();
-                PropertyGridHelper.ReadOnly(gpTitle, false);
+                SetControlReadonly(gpTitle, false);
                 dgv.OptionsBehavior.Editable = true;
                 btnNewProduct.Visible = true;
                 lblBarCodeTip.Visible = true;
@@ -199,26 +199,26 @@ namespace RaldeRel
 
         private void Add()
         {
-            VUser user = UserInfo.GetUser();
+            VUser user = UserManager.CurrentUser;
 
-            txtCreatedUser.SetTextValue(user.LoginName);
-            txtOrderDt.SetTextValue(DateTime.Now.ToString("yyyy-MM-dd"));
+            txtCreatedUser.Text = user.UserName;
+            txtOrderDt.Text = DateTime.Now.ToString("yyyy-MM-dd");
             txtOrderCode.Tag = null;
-            txtOrderCode.SetTextValue((-1).ToString());
+            txtOrderCode.Text = SuppReturnOrderManager.GetNewOrderCode(-1);
 
-            cboOrderUser.Tag = user.Id;
-            cboOrderUser.SetTextValue(user.LoginName);
+            cboOrderUser.Tag = user.UserId;
+            cboOrderUser.Text = user.UserName;
             cboSupplier.Tag = null;
-            cboSupplier.SetTextValue("");
-            txtSupplierTel.SetTextValue("");
-            txtSupplierAddress.SetTextValue("");
-            txtSupplierUser.SetTextValue("");
-            cboInWarehouse.SetTextValue(HRD.WarehouseItems.FirstOrDefault().Name, HRD.WarehouseItems.FirstOrDefault().Id);
-            txtRemark.SetTextValue("");
+            cboSupplier.Text = "";
+            txtSupplierTel.Text = "";
+            txtSupplierAddress.Text = "";
+            txtSupplierUser.Text = "";
+            cboInWarehouse.SetTextValue(UserManager.CurrentWarehouse.WarehouseName, UserManager.CurrentWarehouse.WarehouseId);
+            txtRemark.Text = "";
 
             DetailItems.Clear();
 
-            txtBarCode.setFocus(true);
+            txtBarCode.Focus();
             gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
         }
@@ -237,21 +237,21 @@ namespace RaldeRel
                     return;
                 }
 
-                txtCreatedUser.SetTextValue(OrderItem.CreatedUser);
-                txtSupplierTel.SetTextValue(OrderItem.SupplierTel);
-                txtOrderCode.Tag = OrderItem.Id;
-                txtOrderCode.SetTextValue(OrderItem.OrderCode);
+                txtCreatedUser.Text = OrderItem.CreatedUser;
+                txtSupplierTel.Text = OrderItem.SupplierMobile;
+                txtOrderCode.Tag = OrderItem.OrderId;
+                txtOrderCode.Text = OrderItem.OrderCode;
 
-                txtSupplierAddress.SetTextValue(OrderItem.SupplierAddress);
+                txtSupplierAddress.Text = OrderItem.SupplierAddress;
                 cboSupplier.SetTextValue(OrderItem.SupplierName, OrderItem.SupplierId);
-                txtOrderDt.SetTextValue(OrderItem.OrderDt.ToString("yyyy-MM-dd"));
+                txtOrderDt.Text = OrderItem.OrderDt.ToString("yyyy-MM-dd");
 
-                txtSupplierUser.SetTextValue(OrderItem.SupplierContacts);
-                cboOrderUser.SetTextValue(OrderItem.OrderUser);
-                cboInWarehouse.SetTextValue(OrderItem.WarehouseName, OrderItem.WarehouseId);
-                txtRemark.SetTextValue(OrderItem.Remark);
+                txtSupplierUser.Text = OrderItem.SupplierUser;
+                cboOrderUser.Text = OrderItem.OrderUser;
+                cboInWarehouse.SetTextValue(OrderItem.InWarehouseName, OrderItem.InWarehouseId);
+                txtRemark.Text = OrderItem.Remark;
 
-                txtShippingOrderCode.SetTextValue(OrderItem.ShippingOrderCode);
+                txtShippingOrderCode.Text = OrderItem.ShippingOrderCode;
                 ButtonEditHelper.SetTextValue(cboShippingCompany, OrderItem.ShippingCompanyName, OrderItem.ShippingCompanyId);
 
                 gcMain.DataSource = DetailItems;
