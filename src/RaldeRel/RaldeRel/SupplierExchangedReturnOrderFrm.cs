@@ -16,6 +16,34 @@ namespace RaldeRel
     public partial class SupplierExchangedReturnOrderFrm : BaseOrderFrm
     {
         public event DataChangedEventHandler DataChanged;
+
+        /// <summary>
+        /// 厂商换货/退货单
+        /// </summary>
+        /// <param name="orderId">单据Id，0 为新建</param>
+        /// <param name="serialNumber">新建时带出该序列号送修的厂商</param>
+        public SupplierExchangedReturnOrderFrm(int orderId, string serialNumber)
+        {
+            InitializeComponent();
+            InDetailItems = new List<VSupplierReturnOrderDetails>();
+            OutDetailItems = new List<VSupplierReturnOrderDetails>();
+            SelectSerialNumber = serialNumber;
+            if (orderId > 0)
+            {
+                txtOrderCode.Tag = orderId;
+                CurrentEditState = EditStatus.View;
+            }
+            else
+            {
+                CurrentEditState = EditStatus.New;
+            }
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barTop, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popOut, bmMain, CurrentModuleId, BarType.Right);
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            LoadOrderItem();
+        }
         protected override string PrimaryKeyName
         {
             get { return ("OrderId"); }
@@ -23,7 +51,7 @@ namespace RaldeRel
 
         protected override int PrimaryKeyValue
         {
-            get { return (ZalbeRio.Common.Convertor.StrToInt(txtOrderCode.Tag, 0)); }
+            get { return (txtOrderCode.Tag.ToInt(0)); }
         }
 
         protected override string CurrentModuleId
@@ -45,10 +73,10 @@ namespace RaldeRel
         // Events
         private void SupplierExchangedReturnOrderFrm_Load(object sender, EventArgs e)
         {
-            this.SetFromInfo(this, base.CurrentModuleItem.Caption, null);
+            this.SetFromInfo(this, base.CurrentModuleItem.MenuTitle, null);
             this.InitGridView(this.dgvOut, this.GetType().ToString(), true, true);
             this.LoadCombobox();
-            this.Update_StatusChanged(this, this.CurrentEditState);
+            this.SetEditState(this.CurrentEditState);
             if (HasValue(SelectSerialNumber))
             {
                 VSendSupplierOrderList vSendSuppOrderList = OrderHelperManager.GetSendSupplierOrderBySerialNumber(SelectSerialNumber);
@@ -75,7 +103,7 @@ namespace RaldeRel
             ZalbeRio.BLL.VFullOrderList item;
             if (this.txtBarCode.Focused && (keyData == Keys.Return))
             {
-                if (this.NextTextbox(this.txtBarCode, this.lblBarCodeTip))
+                if (this.IsEmptyBarCode(this.txtBarCode, this.lblBarCodeTip))
                 {
                     this.lblBarCodeTip.Text = "条码";
                     return false;
@@ -85,7 +113,7 @@ namespace RaldeRel
                 {
                     return false;
                 }
-                item = OrderHelperManager.GetCanSupplierRetunByCode(ZalbeRio.Common.Convertor.StrToInt(this.cboOutWarehouse.Tag, 0), ZalbeRio.Common.Convertor.StrToInt(this.cboSupplier.Tag, 0), text);
+                item = OrderHelperManager.GetCanSupplierRetunByCode(this.cboOutWarehouse.Tag.ToInt(0), this.cboSupplier.Tag.ToInt(0), text);
                 if (item == null)
                 {
                     this.lblBarCodeTip.Text = "未找到该条码可退换的产品.";
@@ -93,7 +121,7 @@ namespace RaldeRel
                 }
                 if (HasValue(this.cboSupplier.Tag) && HasValue(this.cboSupplier.Text))
                 {
-                    if (ZalbeRio.Common.Convertor.StrToInt(this.cboSupplier.Tag, 0) != item.SupplierId)
+                    if (this.cboSupplier.Tag.ToInt(0) != item.SupplierId)
                     {
                         this.lblBarCodeTip.Text = string.Concat(new string[] { "该产品属于【", item.SupplierName, "】，不属于所选供应商【", this.cboSupplier.Text, "】，请核对该产品是否购自所选供应商." });
                         this.txtBarCode.SelectAll();
@@ -159,12 +187,12 @@ namespace RaldeRel
 
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.Update_StatusChanged(this, EditStatus.New);
+            this.SetEditState(EditStatus.New);
         }
 
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (base.IsAuthorityAndList(this.GetType().ToString(), ActionType.Delete, true) && (this.GetRowCount() > 0))
+            if (base.IsAuthorityAndList(this.GetType().ToString(), ActionType.Delete, true) && (this.PrimaryKeyValue > 0))
             {
                 if (!BaseFrm.MsgBox(this.txtOrderCode.Text, MsgType.AskDelete, null))
                 {
@@ -172,8 +200,8 @@ namespace RaldeRel
                 }
                 try
                 {
-                    ReturnInfo info = base.BizLogic.BllDelete();
-                    if (info.ReturnValue <= 0)
+                    ReturnInfo info = SuppReturnOrderManager.DeleteOrder(this.PrimaryKeyValue);
+                    if (info.Code <= 0)
                     {
                         BaseFrm.MsgBox(info.Message, MsgType.Msg, null);
                     }
@@ -188,7 +216,7 @@ namespace RaldeRel
                 }
                 catch (Exception exception)
                 {
-                    this.WriteErrorLog(exception);
+                    log.Error(exception);
                 }
             }
         }
@@ -197,7 +225,7 @@ namespace RaldeRel
         {
             if (this.UpdateData())
             {
-                UpdateLaterEvent updateLater = base.ShowUpdateLater();
+                UpdateLaterEvent updateLater = FormItem.UpdateLaterSupplierReturnOrder;
                 switch (updateLater)
                 {
                     case UpdateLaterEvent.Close:
@@ -242,6 +270,32 @@ namespace RaldeRel
             {
                 waitDialog.Close();
             }
+        }
+
+        /// <summary>
+        /// 界面提示文字
+        /// </summary>
+        private static string GetString(int id)
+        {
+            switch (id)
+            {
+                case 4674: return "yyyy-MM-dd";
+                case 23912: return "单据不存在或已删除";
+                case 23942: return "返修阶段";
+                case 23964: return "的下一流程未配置";
+                case 23994: return "每张单据最多只能添加";
+                case 24014: return "个产品";
+                case 24022: return "以下产品已存在：";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// 双击条码框：选择换出的产品
+        /// </summary>
+        private void txtBarCode_DoubleClick(object sender, EventArgs e)
+        {
+            Edit();
         }
     }
 }

@@ -31,24 +31,24 @@ namespace RaldeRel
 			switch (state)
 			{
 				case EditStatus.View:
-					SetControlsReadOnly(gpTitle, true);
+					SetControlReadonly(gpTitle, true);
 					dgvOut.OptionsBehavior.Editable = false;
 					dgvIn.OptionsBehavior.Editable = false;
 					btnNewProductIn.Enabled = false;
 					btnNewProductOut.Enabled = false;
-					SetEditorReadOnly(txtOrderCode);
+					TextEditHelper.SetReadonlyOn(txtOrderCode);
 					break;
 				case EditStatus.New:
 					Add();
-					SetControlsReadOnly(gpTitle, false);
+					SetControlReadonly(gpTitle, false);
 					dgvOut.OptionsBehavior.Editable = true;
 					dgvIn.OptionsBehavior.Editable = true;
 					btnNewProductIn.Enabled = true;
 					btnNewProductOut.Enabled = true;
-					SetEditorReadOnly(txtOrderCode);
+					TextEditHelper.SetReadonlyOn(txtOrderCode);
 					break;
 				default:
-					SetEditorReadOnly(txtOrderCode);
+					TextEditHelper.SetReadonlyOn(txtOrderCode);
 					break;
 			}
 		}
@@ -58,20 +58,20 @@ namespace RaldeRel
 		/// </summary>
 		private void Add()
 		{
-			VUser User = (VUser)GetCurrentUser();
+			VUser User = UserManager.CurrentUser;
 			txtOrderCode.Tag = null;
-			txtOrderCode.Text = GetNewOrderCode(-1);
+			txtOrderCode.Text = SuppReturnOrderManager.GetNewOrderCode(-1);
 			txtOrderDt.Text = DateTime.Now.ToString(GetString(4674));
 			cboOrderUser.Tag = User.UserId;
 
 			cboSupplier.Tag = null;
 			cboOrderUser.Text = User.UserName;
 			cboSupplier.Text = "";
-			txtCreatedUser.Text = ((VUser)GetCurrentUser()).UserName;
+			txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 			txtRemark.Text = "";
 
-			ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboOutWarehouse, GetDefaultWarehouse().WarehouseName, GetDefaultWarehouse().WarehouseId);
-			ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboInWarehouse, GetDefaultWarehouse().WarehouseName, GetDefaultWarehouse().WarehouseId);
+			ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboOutWarehouse, UserManager.CurrentWarehouse.WarehouseName, UserManager.CurrentWarehouse.WarehouseId);
+			ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboInWarehouse, UserManager.CurrentWarehouse.WarehouseName, UserManager.CurrentWarehouse.WarehouseId);
 			OutDetailItems.Clear();
 			gcOut.DataSource = OutDetailItems;
 			InDetailItems.Clear();
@@ -89,17 +89,17 @@ namespace RaldeRel
 				{
 					if (OrderItem == null)
 					{
-						ShowMessage(GetString(23912));
+						BaseFrm.MsgBox(GetString(23912));
 						return;
 					}
-					txtOrderCode.Tag = OrderItem.HeaderId;
+					txtOrderCode.Tag = OrderItem.OrderId;
 					txtOrderCode.Text = OrderItem.OrderCode;
 					txtShippingOrderCode.Text = OrderItem.ShippingOrderCode;
 					txtOrderDt.Text = OrderItem.OrderDt.ToString(GetString(4674));
-					cboOrderUser.Text = OrderItem.OrderUserName;
+					cboOrderUser.Text = OrderItem.OrderUser;
 					ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboSupplier, OrderItem.SupplierName, OrderItem.SupplierId);
 
-					txtCreatedUser.Text = OrderItem.CreatedUserName;
+					txtCreatedUser.Text = OrderItem.CreatedUser;
 					txtRemark.Text = OrderItem.Remark;
 
 					ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(cboOutWarehouse, OrderItem.OutWarehouseName, OrderItem.OutWarehouseId);
@@ -119,12 +119,12 @@ namespace RaldeRel
 
 		protected override void LoadDefaultData()
 		{
-			SetDateEditStyle(txtOrderDt);
+			DateEditHelper.SetToday(txtOrderDt);
 			txtOrderCode.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-			SetEditorReadOnly(txtOrderCode);
-			SetEditorReadOnly(txtCreatedUser);
+			TextEditHelper.SetReadonlyOn(txtOrderCode);
+			TextEditHelper.SetReadonlyOn(txtCreatedUser);
 			dgvOut.RowHeight = 30;
-			SetDateFormat(txtOrderDt, GetString(4674));
+			DateEditHelper.SetFormatDate(txtOrderDt, GetString(4674));
 			dgvOut.OptionsView.ShowGroupPanel = false;
 			dgvOut.OptionsView.ShowIndicator = false;
 			dgvOut.OptionsView.ShowFooter = false;
@@ -177,10 +177,10 @@ namespace RaldeRel
 				return;
 			}
 
-			VRepairState RepairStateItem = GetRepairState((int)RepairState.SendCust_ExChanged);
+			VRepairState RepairStateItem = RepairStateManager.GetChildrenItem(RepairState.SupplierReturn_ExChanged.GetValue(), RepairState.SendCust_ExChanged.GetValue());
 			if (RepairStateItem == null)
 			{
-				ShowMessage(GetString(23942) + RepairState.SendCust_ExChanged.ToString() + GetString(23964));
+				BaseFrm.MsgBox(GetString(23942) + RepairState.SendCust_ExChanged.ToString() + GetString(23964));
 				return;
 			}
 
@@ -189,19 +189,19 @@ namespace RaldeRel
 			{
 				if (OutDetailItems.Count >= ProductItem.OrderMaxProductCount)
 				{
-					ShowMessage(GetString(23994) + ProductItem.OrderMaxProductCount + GetString(24014));
+					BaseFrm.MsgBox(GetString(23994) + ProductItem.OrderMaxProductCount + GetString(24014));
 					return;
 				}
 
-				var TempQuery = OutDetailItems.Where(u => u.ProductCode == item.ProductCode);
+				var TempQuery = OutDetailItems.Where(u => u.ProductGuid == item.ProductGuid);
 				if (TempQuery.Count() > 0)
 				{
-					ExistedItems.Add(item.ProductCode);
+					ExistedItems.Add(item.ProductGuid);
 					continue;
 				}
 
 				VSupplierReturnOrderDetails NEW = new VSupplierReturnOrderDetails();
-				NEW.ProductCode = item.ProductCode;
+				NEW.ProductGuid = item.ProductGuid;
 				NEW.ProductName = item.ProductName;
 				NEW.ProductId = item.ProductId;
 				NEW.ReturnType = (int)OrderReturnType.Exchanged;
@@ -209,30 +209,30 @@ namespace RaldeRel
 				if (RepairStateItem != null)
 				{
 					NEW.NextStateId = RepairStateItem.StateId;
-					NEW.IsActived = RepairStateItem.IsActived;
+					NEW.IsRemind = RepairStateItem.IsRemind;
 					DateTime fun = DateTime.Now;
-					NEW.PlanCompleteDt = fun.AddHours(RepairStateItem.LimitTime);
+					NEW.PlanCompleteDt = fun.AddHours(RepairStateItem.RemindHours);
 				}
 				else
 				{
-					NEW.IsActived = false;
+					NEW.IsRemind = false;
 					NEW.PlanCompleteDt = default(DateTime?);
 					NEW.NextStateId = (int)RepairState.Init;
 				}
 
-				NEW.ProductQty = 1;
+				NEW.Quantity = 1;
 				NEW.Price = item.Price;
-				NEW.Cost = item.Cost;
-				NEW.ProductType = item.ProductType;
-				NEW.ProductDetailId = item.ProductDetailId;
-				NEW.MrpId = item.MrpId;
-				NEW.StateId = item.StateId;
-				NEW.ImeiCode = item.ImeiCode;
-				NEW.SerialCode = item.SerialCode;
-				NEW.Remark = string.Empty;
+				NEW.BuyDt = item.BuyDt;
+				NEW.CommodityType = item.CommodityType;
+				NEW.SerialNumber = item.SerialNumber;
+				NEW.SaleDt = item.SaleDt;
+				NEW.StateId = item.StateId ?? 0;
+				NEW.BarCode = item.BarCode;
+				NEW.InvoiceNo = item.InvoiceNo;
+				NEW.DetailsRemark = string.Empty;
 				NEW.CRK = (int)CRK.Out;
-				NEW.DetailTargetId = item.DetailTargetId;
-				NEW.OrderStateId = (int)RepairState.SendCust_ExChanged;
+				NEW.WarehouseId = item.WarehouseId;
+				NEW.NextStateName = RepairStateItem == null ? string.Empty : RepairStateItem.StateName;
 				NEW.GoodType = (int)GoodType.Bad;
 
 				OutDetailItems.Add(NEW);

@@ -28,11 +28,11 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CheckNo_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(moduleId, ActionType.CheckNo))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckNo))
             {
                 return;
             }
-            if (this.Id <= 0)
+            if (this.PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -43,18 +43,18 @@ namespace RaldeRel
             WaitDialog wd = new WaitDialog(DialogType.NoCheck);
             try
             {
-                ReturnInfo result = SuppReturnOrderManager.CheckNo(this.Id);
-                if (result.State != ExceptionType.OK)
+                ReturnInfo result = SuppReturnOrderManager.CheckNo(this.PrimaryKeyValue);
+                if (result.Code != 1)
                 {
 
 
-                    BaseFrm.MsgBox(result.Description, MsgType.Msg);
+                    BaseFrm.MsgBox(result.Message, MsgType.Msg);
                     return;
                 }
                 this.LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckNo, "单据编号:" + txtOrderCode.Text);
                 LoadOrderItem();
                 this.Refresh();
-                SetEditStatus(EditStatus.View);
+                SetEditState(EditStatus.View);
 
                 //发布事件通知
                 DataEventArgs dataEvent = new DataEventArgs(true);
@@ -69,21 +69,21 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void PrintView_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(moduleId, ActionType.Print))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print))
             {
                 return;
             }
-            Print(moduleId, LoadRptData, true, dgvOut.DataRowCount);
+            Print(CurrentModuleId, LoadRptData, true, dgvOut.DataRowCount);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Print_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(moduleId, ActionType.Print))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print))
             {
                 return;
             }
-            Print(moduleId, LoadRptData, false, dgvOut.DataRowCount);
+            Print(CurrentModuleId, LoadRptData, false, dgvOut.DataRowCount);
         }
 
         /// <summary>
@@ -108,10 +108,10 @@ namespace RaldeRel
                 return;
             }
 
-            string ids = GridViewHelper.GetStringSelectRowsList(dgvOut, DevValueField);
+            List<string> ids = GridViewHelper.GetStringSelectRowsList(dgvOut, "SerialNumber");
 
             this.OutDetailItems = this.gcOut.DataSource as List<VSupplierReturnOrderDetails>;
-            List<VSupplierReturnOrderDetails> items = OutDetailItems.Where(v => ("," + ids + ",").Contains("," + Convert.ToString(v.GoodsId) + ",")).ToList();
+            List<VSupplierReturnOrderDetails> items = OutDetailItems.Where(v => ids.Contains(v.SerialNumber)).ToList();
             foreach (var item in items)
             {
                 OutDetailItems.Remove(item);
@@ -125,8 +125,8 @@ namespace RaldeRel
         private void btnNewProductIn_Click(object sender, EventArgs e)
         {
             ProductSelectHelperFrm frm = new ProductSelectHelperFrm(dgvIn.DataRowCount);
-            frm.OnOrderDetailsEdit += new OrderDetailsEditEventHandler(AddInRow);
-            frm.ShowInTheCenter(this);
+            frm.DataChanged += new OrderDetailsEditEventHandler(AddInRow);
+            frm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -145,7 +145,7 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
         {
-            gcDevExpressUtils.UpdateColumnWidth(dgvOut, this.moduleId);
+            GridViewHelper.UpdateColumnWidth(dgvOut, this.CurrentModuleId);
         }
 
         #region 复制工具栏
@@ -200,10 +200,10 @@ namespace RaldeRel
                 return;
             }
 
-            string ids = GridViewHelper.GetStringSelectRowsList(dgvIn, DevValueField);
+            List<string> ids = GridViewHelper.GetStringSelectRowsList(dgvIn, "SerialNumber");
 
             InDetailItems = gcIn.DataSource as List<VSupplierReturnOrderDetails>;
-            List<VSupplierReturnOrderDetails> items = InDetailItems.Where(v => ("," + ids + ",").Contains("," + Convert.ToString(v.GoodsId) + ",")).ToList();
+            List<VSupplierReturnOrderDetails> items = InDetailItems.Where(v => ids.Contains(v.SerialNumber)).ToList();
             foreach (var item in items)
             {
                 InDetailItems.Remove(item);
@@ -222,11 +222,11 @@ namespace RaldeRel
         {
 
             List<VSupplierReturnOrderDetails> detailItems = new List<VSupplierReturnOrderDetails>();
-            if (Id > 0)
+            if (PrimaryKeyValue > 0)
             {
-                SuppReturnOrderManager.GetOrder(Id, out OrderItem, out detailItems);
-                OutDetailItems = detailItems.Where(v => v.Qty < 0).ToList();
-                InDetailItems = detailItems.Where(v => v.Qty > 0).ToList();
+                SuppReturnOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out detailItems);
+                OutDetailItems = detailItems.Where(v => v.CRK == CRK.Out.GetValue()).ToList();
+                InDetailItems = detailItems.Where(v => v.CRK == CRK.In.GetValue()).ToList();
             }
         }
 
@@ -238,12 +238,12 @@ namespace RaldeRel
         private void CheckYes(bool allowMsgbox = true)
         {
 
-            if (!IsAuthorityAndList(moduleId, ActionType.CheckYes))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckYes))
             {
                 return;
             }
 
-            if (this.Id <= 0)
+            if (this.PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -260,19 +260,19 @@ namespace RaldeRel
             WaitDialog wd = new WaitDialog(DialogType.AutoCheck);
             try
             {
-                ReturnInfo result = SuppReturnOrderManager.CheckYes(this.Id);
+                ReturnInfo result = SuppReturnOrderManager.CheckYes(this.PrimaryKeyValue);
 
 
-                if (result.State != ExceptionType.OK)
+                if (result.Code != 1)
                 {
-                    BaseFrm.MsgBox(result.Description, MsgType.Msg);
+                    BaseFrm.MsgBox(result.Message, MsgType.Msg);
                     return;
                 }
                 this.LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckYes, "单据编号:" + txtOrderCode.Text);
 
                 LoadOrderItem();
                 this.Refresh();
-                SetEditStatus(EditStatus.View);
+                SetEditState(EditStatus.View);
 
                 //发布事件通知
                 DataEventArgs dataEvent = new DataEventArgs(true);
@@ -287,15 +287,15 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Edit(int primaryKeyValue = 0)
         {
-            List<string> ids = GridViewHelper.GetStringList(dgvOut, DevValueField);
-            int? supplierId = cboSupplier.EditValue.ToNullInt();
+            List<string> ids = GridViewHelper.GetStringList(dgvOut, "SerialNumber");
+            int? supplierId = cboSupplier.Tag.ToNullInt();
             if (supplierId == null || string.IsNullOrEmpty(cboSupplier.Text))
             {
                 BaseFrm.MsgBox(lblSupplier.Text + "不能为空!", MsgType.Msg);
                 cboSupplier.Focus();
                 return;
             }
-            int? OutWarehouseId = cboOutWarehouse.EditValue.ToNullInt();
+            int? OutWarehouseId = cboOutWarehouse.Tag.ToNullInt();
             if (OutWarehouseId == null || string.IsNullOrEmpty(cboInWarehouse.Text))
             {
                 BaseFrm.MsgBox(lblOutWarehouse.Text + "不能为空!", MsgType.Msg);
@@ -303,8 +303,8 @@ namespace RaldeRel
                 return;
             }
             OrderSelectHelperFrm frm = new OrderSelectHelperFrm(ModuleID.SupplierExchangedOutProductHelper, OutWarehouseId.Value, ObjectType.Supplier, supplierId, ids);
-            frm.OnOrderDetailsEdit += new OrderDetailsEditEventHandler(AddOutRow);
-            frm.ShowInTheCenter(this);
+            frm.DataChanged += new OrderDetailsEditEventHandler(AddOutRow);
+            frm.ShowDialog(this);
         }
 
         /// <summary>
@@ -313,9 +313,9 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnChanged(DataEventArgs e)
         {
-            if (awh != null)
+            if (DataChanged != null)
             {
-                awh(e);
+                DataChanged(e);
             }
         }
 
@@ -325,8 +325,8 @@ namespace RaldeRel
             
             if (IsLoadDataCompleted())
             {
-                SetOutDetailSerialNumber(InDetailItems);
-                this.gcOut.DataSource = InDetailItems;
+                OutDetailItems.Clear();
+                this.gcOut.DataSource = OutDetailItems;
                 this.gcOut.RefreshDataSource();
             }
 

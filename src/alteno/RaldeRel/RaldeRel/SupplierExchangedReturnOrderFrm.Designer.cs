@@ -33,6 +33,7 @@ namespace RaldeRel
             System.Windows.Forms.GroupBox gbDetail;
             DevExpress.XtraEditors.LabelControl lblCount;
             this.bmMain = new DevExpress.XtraBars.BarManager(this.components);
+            this.barTop = new DevExpress.XtraBars.Bar();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -74,6 +75,10 @@ namespace RaldeRel
             this.gcIn = new DevExpress.XtraGrid.GridControl();
             this.dgvIn = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn9 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn10 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.popIn = new DevExpress.XtraBars.PopupMenu(this.components);
             this.barDockControl3 = new DevExpress.XtraBars.BarDockControl();
             this.barDockControl4 = new DevExpress.XtraBars.BarDockControl();
@@ -120,7 +125,7 @@ namespace RaldeRel
             lblRemark.Appearance.Options.UseBackColor = true;
             lblRemark.Appearance.Options.UseTextOptions = true;
             lblRemark.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            lblRemark.Location = new System.Drawing.Point(28, 86);
+            lblRemark.Location = new System.Drawing.Point(28, 146);
             lblRemark.Name = "lblRemark";
             lblRemark.Size = new System.Drawing.Size(42, 17);
             lblRemark.TabIndex = 17;
@@ -128,6 +133,9 @@ namespace RaldeRel
             // 
             // bmMain
             // 
+            this.bmMain.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.barTop});
+            this.bmMain.MainMenu = this.barTop;
             this.bmMain.DockControls.Add(this.barDockControlTop);
             this.bmMain.DockControls.Add(this.barDockControlBottom);
             this.bmMain.DockControls.Add(this.barDockControlLeft);
@@ -135,6 +143,15 @@ namespace RaldeRel
             this.bmMain.Form = this;
             this.bmMain.MaxItemId = 81;
             this.bmMain.StatusBar = null;
+            // 
+            // barTop
+            // 
+            this.barTop.BarName = "工具栏";
+            this.barTop.DockCol = 0;
+            this.barTop.DockRow = 0;
+            this.barTop.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.barTop.OptionsBar.UseWholeRow = true;
+            this.barTop.Text = "工具栏";
             // 
             // barDockControlTop
             // 
@@ -182,6 +199,7 @@ namespace RaldeRel
             this.cboSupplier.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cboSupplier.Size = new System.Drawing.Size(203, 24);
             this.cboSupplier.TabIndex = 3;
+            this.cboSupplier.TextChanged += new System.EventHandler(this.cboSupplier_TextChanged);
             // 
             // lblSupplier
             // 
@@ -346,7 +364,7 @@ namespace RaldeRel
             this.pnlButtom.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlButtom.Location = new System.Drawing.Point(0, 60);
             this.pnlButtom.Name = "pnlButtom";
-            this.pnlButtom.Size = new System.Drawing.Size(739, 175);
+            this.pnlButtom.Size = new System.Drawing.Size(739, 205);
             this.pnlButtom.TabIndex = 6;
             // 
             // txtShippingOrderCode
@@ -371,6 +389,7 @@ namespace RaldeRel
             // 
             this.cboOutWarehouse.Location = new System.Drawing.Point(73, 87);
             this.cboOutWarehouse.Name = "cboOutWarehouse";
+            this.cboOutWarehouse.TextChanged += new System.EventHandler(this.cboOutWarehouse_TextChanged);
             this.cboOutWarehouse.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cboOutWarehouse.Properties.DropDownRows = 15;
@@ -454,7 +473,7 @@ namespace RaldeRel
             this.lblBarCodeTip.Appearance.Options.UseBackColor = true;
             this.lblBarCodeTip.Appearance.Options.UseTextOptions = true;
             this.lblBarCodeTip.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.lblBarCodeTip.Location = new System.Drawing.Point(48, -1);
+            this.lblBarCodeTip.Location = new System.Drawing.Point(48, 174);
             this.lblBarCodeTip.Name = "lblBarCodeTip";
             this.lblBarCodeTip.Size = new System.Drawing.Size(22, 17);
             this.lblBarCodeTip.TabIndex = 26;
@@ -462,7 +481,7 @@ namespace RaldeRel
             // 
             // txtBarCode
             // 
-            this.txtBarCode.Location = new System.Drawing.Point(73, -3);
+            this.txtBarCode.Location = new System.Drawing.Point(73, 172);
             this.txtBarCode.Name = "txtBarCode";
             this.txtBarCode.Size = new System.Drawing.Size(625, 24);
             this.txtBarCode.TabIndex = 27;
@@ -482,9 +501,9 @@ namespace RaldeRel
             // 
             // txtRemark
             // 
-            this.txtRemark.Location = new System.Drawing.Point(73, 85);
+            this.txtRemark.Location = new System.Drawing.Point(73, 144);
             this.txtRemark.Name = "txtRemark";
-            this.txtRemark.Size = new System.Drawing.Size(625, 60);
+            this.txtRemark.Size = new System.Drawing.Size(625, 24);
             this.txtRemark.TabIndex = 19;
             // 
             // gcOut
@@ -508,9 +527,12 @@ namespace RaldeRel
             this.gridColumn2,
             this.gridColumn3,
             this.gridColumn6,
+            this.gridColumn7,
+            this.gridColumn8,
             this.gridColumn4});
             this.dgvOut.GridControl = this.gcOut;
             this.dgvOut.Name = "dgvOut";
+            this.dgvOut.ColumnWidthChanged += new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(this.dgv_ColumnWidthChanged);
             this.dgvOut.OptionsCustomization.AllowGroup = false;
             this.dgvOut.OptionsView.ColumnAutoWidth = false;
             this.dgvOut.OptionsView.ShowAutoFilterRow = true;
@@ -527,8 +549,9 @@ namespace RaldeRel
             // 
             // gridColumn1
             // 
-            this.gridColumn1.Caption = "序号";
-            this.gridColumn1.FieldName = "SerialNumber";
+            this.gridColumn1.Caption = "产品编码";
+            this.gridColumn1.FieldName = "ProductGuid";
+            this.gridColumn1.OptionsColumn.AllowEdit = false;
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
@@ -537,22 +560,24 @@ namespace RaldeRel
             // 
             this.gridColumn2.Caption = "条码";
             this.gridColumn2.FieldName = "BarCode";
+            this.gridColumn2.OptionsColumn.AllowEdit = false;
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
             // 
             // gridColumn3
             // 
-            this.gridColumn3.Caption = "型号";
-            this.gridColumn3.FieldName = "ModelCode";
+            this.gridColumn3.Caption = "产品名称";
+            this.gridColumn3.FieldName = "ProductName";
+            this.gridColumn3.OptionsColumn.AllowEdit = false;
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
             // 
             // gridColumn6
             // 
-            this.gridColumn6.Caption = "订单定制号";
-            this.gridColumn6.FieldName = "DeapartMentOrderCode";
+            this.gridColumn6.Caption = "下一流程";
+            this.gridColumn6.FieldName = "NextStateId";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Visible = true;
             this.gridColumn6.VisibleIndex = 3;
@@ -560,16 +585,32 @@ namespace RaldeRel
             // gridColumn4
             // 
             this.gridColumn4.Caption = "备注";
-            this.gridColumn4.FieldName = "Remark";
+            this.gridColumn4.FieldName = "DetailsRemark";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
-            this.gridColumn4.VisibleIndex = 4;
+            this.gridColumn4.VisibleIndex = 6;
+            // 
+            // gridColumn7
+            // 
+            this.gridColumn7.Caption = "成色";
+            this.gridColumn7.FieldName = "GoodType";
+            this.gridColumn7.Name = "gridColumn7";
+            this.gridColumn7.Visible = true;
+            this.gridColumn7.VisibleIndex = 4;
+            // 
+            // gridColumn8
+            // 
+            this.gridColumn8.Caption = "服务等级";
+            this.gridColumn8.FieldName = "ServiceLevel";
+            this.gridColumn8.Name = "gridColumn8";
+            this.gridColumn8.Visible = true;
+            this.gridColumn8.VisibleIndex = 5;
             // 
             // spcDetails
             // 
             this.spcDetails.CollapsePanel = DevExpress.XtraEditors.SplitCollapsePanel.Panel1;
             this.spcDetails.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.spcDetails.FixedPanel = DevExpress.XtraEditors.SplitFixedPanel.Panel2;
+            this.spcDetails.FixedPanel = DevExpress.XtraEditors.SplitFixedPanel.Panel1;
             this.spcDetails.Horizontal = false;
             this.spcDetails.Location = new System.Drawing.Point(0, 235);
             this.spcDetails.Name = "spcDetails";
@@ -585,7 +626,7 @@ namespace RaldeRel
             this.spcDetails.Panel2.Controls.Add(gbDetail);
             this.spcDetails.Panel2.Text = "PaintPanel2";
             this.spcDetails.Size = new System.Drawing.Size(739, 191);
-            this.spcDetails.SplitterPosition = 90;
+            this.spcDetails.SplitterPosition = 30;
             this.spcDetails.TabIndex = 7;
             this.spcDetails.Text = "splitContainerControl1";
             // 
@@ -614,7 +655,7 @@ namespace RaldeRel
             this.gcIn.Location = new System.Drawing.Point(564, 22);
             this.gcIn.MainView = this.dgvIn;
             this.gcIn.Name = "gcIn";
-            this.gcIn.Size = new System.Drawing.Size(170, 251);
+            this.gcIn.Size = new System.Drawing.Size(360, 251);
             this.gcIn.TabIndex = 6;
             this.gcIn.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dgvIn});
@@ -624,7 +665,9 @@ namespace RaldeRel
             // dgvIn
             // 
             this.dgvIn.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn5});
+            this.gridColumn9,
+            this.gridColumn5,
+            this.gridColumn10});
             this.dgvIn.GridControl = this.gcIn;
             this.dgvIn.Name = "dgvIn";
             this.dgvIn.OptionsCustomization.AllowGroup = false;
@@ -635,11 +678,29 @@ namespace RaldeRel
             // 
             // gridColumn5
             // 
-            this.gridColumn5.Caption = "规则";
-            this.gridColumn5.FieldName = "SnRegular";
+            this.gridColumn5.Caption = "产品名称";
+            this.gridColumn5.FieldName = "ProductName";
+            this.gridColumn5.OptionsColumn.AllowEdit = false;
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
-            this.gridColumn5.VisibleIndex = 0;
+            this.gridColumn5.VisibleIndex = 1;
+            // 
+            // gridColumn9
+            // 
+            this.gridColumn9.Caption = "产品编码";
+            this.gridColumn9.FieldName = "ProductGuid";
+            this.gridColumn9.Name = "gridColumn9";
+            this.gridColumn9.OptionsColumn.AllowEdit = false;
+            this.gridColumn9.Visible = true;
+            this.gridColumn9.VisibleIndex = 0;
+            // 
+            // gridColumn10
+            // 
+            this.gridColumn10.Caption = "成色";
+            this.gridColumn10.FieldName = "GoodType";
+            this.gridColumn10.Name = "gridColumn10";
+            this.gridColumn10.Visible = true;
+            this.gridColumn10.VisibleIndex = 2;
             // 
             // popIn
             // 
@@ -714,6 +775,7 @@ namespace RaldeRel
             this.tbtnInAddRow.Caption = "增加";
             this.tbtnInAddRow.Id = 7;
             this.tbtnInAddRow.Name = "tbtnInAddRow";
+            this.tbtnInAddRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tbtnInAddRow_ItemClick);
             this.tbtnInAddRow.Text = "增加";
             // 
             // tbtnInDeleteRow
@@ -721,6 +783,7 @@ namespace RaldeRel
             this.tbtnInDeleteRow.Caption = "删除";
             this.tbtnInDeleteRow.Id = 7;
             this.tbtnInDeleteRow.Name = "tbtnInDeleteRow";
+            this.tbtnInDeleteRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tbtnInDeleteRow_ItemClick);
             this.tbtnInDeleteRow.Text = "删除";
             // 
             // btnNewProductOut
@@ -741,7 +804,7 @@ namespace RaldeRel
             this.btnNewProductIn.Size = new System.Drawing.Size(41, 22);
             this.btnNewProductIn.TabIndex = 331;
             this.btnNewProductIn.Text = "新建";
-            this.btnNewProductIn.Click += new System.EventHandler(this.button2_Click);
+            this.btnNewProductIn.Click += new System.EventHandler(this.btnNewProductIn_Click);
             // 
             // SupplierExchangedReturnOrderFrm
             // 
@@ -756,6 +819,7 @@ namespace RaldeRel
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
             this.DoubleBuffered = true;
+            this.KeyPreview = true;
             this.ShowIcon = false;
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "SupplierExchangedReturnOrderFrm";
@@ -795,6 +859,7 @@ namespace RaldeRel
         #endregion
 
         private DevExpress.XtraBars.BarManager bmMain;
+        private DevExpress.XtraBars.Bar barTop;
         private DevExpress.XtraEditors.ComboBoxEdit cboSupplier;
         private DevExpress.XtraEditors.LabelControl lblSupplier;
         private DevExpress.XtraEditors.TextEdit txtOrderCode;
@@ -848,5 +913,9 @@ namespace RaldeRel
         private DevExpress.XtraEditors.ComboBoxEdit cboShippingCompany;
         private DevExpress.XtraEditors.LabelControl lblShippingCompany;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
     }
 }

@@ -10,8 +10,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
-using ZalbeRio.Common.WinForm;
 using ZalbeRio.Data;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -55,18 +55,18 @@ namespace RaldeRel
                 #region 验证产品是否已经添加
                 var detailItem = new VSupplierReturnOrderDetails();
                 detailItem.GoodType = GoodType.Good.GetValue();
-                detailItem.ProductGuid = product.ProductGuid;
-                detailItem.SerialNumber = product.SerialNumber;
+                detailItem.ProductGuid = StockManager.CreateNewProductGuid(ProductItem.RegeditCustomerID);
+                detailItem.SerialNumber = Guid.NewGuid().ToString();
                 detailItem.ProductId = product.ProductId;
                 detailItem.ProductName = product.ProductName;
                 detailItem.Quantity = 1;
-                detailItem.Price = product.ProductSaleAmount;
-                detailItem.BuyDt = product.BuyDt;
+                detailItem.Price = product.RetailPrice;
+                detailItem.BuyDt = txtOrderDt.DateTime;
                 detailItem.SaleDt = product.SaleDt;
                 detailItem.DetailsRemark = string.Empty;
                 detailItem.ReturnType = OrderReturnType.Exchanged.GetValue();
                 detailItem.CRK = (int)CRK.In;
-                detailItem.OrderTypeId = ZalbeRio.Common.ObjectExt.ObjToInt(cboInWarehouse.GetSelectValue());
+                detailItem.WarehouseId = cboInWarehouse.Tag.ToInt(0);
               
                 InDetailItems.Add(detailItem);
                 #endregion
@@ -74,7 +74,7 @@ namespace RaldeRel
             #endregion
 
             #region 添加以旧换新订单明细
-            gcIn.BindGridControl(InDetailItems);
+            gcIn.DataSource = InDetailItems;
             gcIn.RefreshDataSource();
             #endregion
         }
@@ -90,28 +90,28 @@ namespace RaldeRel
             #region 1.验证数据的有效性
 
             #region 验证供应商
-            if (!cboSupplier.HasSelectValue(lblSupplier))
+            if (cboSupplier.IsNullOrEmpty(lblSupplier))
             {
                 return false;
             }
             #endregion
 
             #region 更换入仓库信息
-            if (!cboInWarehouse.HasSelectValue(lblInWarehouse))
+            if (cboInWarehouse.IsNullOrEmpty(lblInWarehouse))
             {
                 return false;
             }
             #endregion
 
             #region 更换出仓库信息
-            if (!cboOutWarehouse.HasSelectValue(lblOutWarehouse))
+            if (cboOutWarehouse.IsNullOrEmpty(lblOutWarehouse))
             {
                 return false;
             }
             #endregion
 
             #region 验证单据日期
-            if (!txtOrderDt.HasEditValue(lblOrderDt))
+            if (string.IsNullOrWhiteSpace(txtOrderDt.Text))
             {
                 return false;
             }
@@ -138,26 +138,24 @@ namespace RaldeRel
 
 
             #region 设置订单获取类型
-            returnOrderHeader.CompanyId = cboSupplier.GetSelectValue().ToInt();
-            returnOrderHeader.CompanyName = cboSupplier.GetEditValue();
+            returnOrderHeader.SupplierId = cboSupplier.Tag.ToInt();
+            returnOrderHeader.SupplierName = cboSupplier.Text;
 
             #endregion
             #region OrderDt 订单日期  时分秒
-            returnOrderHeader.OrderDt = txtOrderDt.GetDate(); 
+            returnOrderHeader.OrderDt = txtOrderDt.DateTime; 
             #endregion
-            returnOrderHeader.InWarehouse = cboInWarehouse.GetSelectValue().ToInt();
-            returnOrderHeader.InWarehouseName = cboInWarehouse.GetEditValue();
-            returnOrderHeader.OutWarehouse = cboOutWarehouse.GetSelectValue().ToInt();
-            returnOrderHeader.OutWarehouseName = cboOutWarehouse.GetEditValue();
-            returnOrderHeader.OrderUser = cboOrderUser.GetEditValue();
-            returnOrderHeader.CompletedUser = "";
-            returnOrderHeader.OrderLocation = "";
-            returnOrderHeader.CompletedRemark = "";
-            returnOrderHeader.OrderRemark = txtRemark.GetEditValue();
-            returnOrderHeader.OrderCode = txtOrderCode.Text.ToInt();
-            returnOrderHeader.OrderNo = txtOrderCode.GetEditValue().Trim();
-            returnOrderHeader.ShippingOrderCode = this.txtShippingOrderCode.GetEditValue().Trim();
-            returnOrderHeader.ShippingCompanyId = this.cboShippingCompany.GetSelectValue().ToInt(0);
+            returnOrderHeader.InWarehouseId = cboInWarehouse.Tag.ToInt();
+            returnOrderHeader.InWarehouseName = cboInWarehouse.Text;
+            returnOrderHeader.OutWarehouseId = cboOutWarehouse.Tag.ToInt();
+            returnOrderHeader.OutWarehouseName = cboOutWarehouse.Text;
+            returnOrderHeader.OrderUser = cboOrderUser.Text;
+            returnOrderHeader.TotalQuantity = InDetailItems.Count + OutDetailItems.Count;
+            returnOrderHeader.Remark = txtRemark.Text;
+            returnOrderHeader.OrderId = txtOrderCode.Tag.ToInt();
+            returnOrderHeader.OrderCode = txtOrderCode.Text.Trim();
+            returnOrderHeader.ShippingOrderCode = this.txtShippingOrderCode.Text.Trim();
+            returnOrderHeader.ShippingCompanyId = this.cboShippingCompany.Tag.ToNullInt();
             #endregion
 
             #region 验证明细记录
@@ -185,16 +183,16 @@ namespace RaldeRel
 
             #region 5.验证是否保存成功
 
-            if (returnInfo.Status != 1)
+            if (returnInfo.Code != 1)
             {
-                MsgBox(returnInfo.Msg);
+                MsgBox(returnInfo.Message);
                 return false;
             }
 
             #endregion
-            txtOrderCode.EditValue = returnOrderHeader.OrderCode;
-            CurrentEditState = EditStatus.View;
-            MsgBox("保存成功，单号：" + returnOrderHeader.OrderNo);
+            txtOrderCode.Tag = returnOrderHeader.OrderId;
+            SetEditState(EditStatus.View);
+            MsgBox("保存成功，单号：" + returnOrderHeader.OrderCode);
 
             var eArgs = new DataEventArgs(true);
             OnChanged(eArgs);
@@ -230,9 +228,9 @@ namespace RaldeRel
 
             for (int i = 0; i < dgvIn.RowCount; i++)
             {
-                if (dgvIn.GetRowCellValue(i, CommonConstants.EmptyName).ToInt(0) <= 0)
+                if (dgvIn.GetRowCellValue(i, "GoodType").ToInt(0) <= 0)
                 {
-                    dgvIn.SetRowCellValue(i, CommonConstants.EmptyName, "");
+                    GridViewHelper.MsgBox(dgvIn, i, "GoodType");
                     return false;
                 }
             }
@@ -345,21 +343,21 @@ namespace RaldeRel
             {
                 return;
             }
-            int companyId = cboSupplier.GetSelectValue().ToInt();
+            int companyId = cboSupplier.Tag.ToInt();
             if (companyId < 1)
             {
                 ClearSupplierInfo();
                 return;
             }
 
-            VSupplier item = (VSupplier)cboSupplier.GetSelectedDataRow();
+            VSupplier item = SupplierManager.Get(companyId);
             if (item == null)
             {
                 ClearSupplierInfo();
             }
             else
             {
-                cboSupplier.SetSelectItemValue(item.SupplierId.ToInt());
+                cboSupplier.Tag = item.SupplierId;
             }
 
             #region 加载出库产品信息
@@ -369,7 +367,7 @@ namespace RaldeRel
             }
 
 
-            gcOut.BindGridControl(OutDetailItems);
+            gcOut.DataSource = OutDetailItems;
             gcOut.RefreshDataSource();
             #endregion
         }
@@ -382,22 +380,22 @@ namespace RaldeRel
 
         protected override void LoadRptData()
         {
-            ((XFrmSupplierReturnOrderReport)Report).LoadRptData(this);
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
 
         protected override void ReportFetchRecord()
         {
             DataTable dt = SuppReturnOrderManager.GetOrderList(OrderItem.OrderId).ToDataTable();
-            ((XFrmSupplierReturnOrderReport)Report).BindReportDataTable(dt);
+            Report.FillRecordToReport(dt);
         }
         #endregion
 
         private void LoadCombobox()
         {
-            LoadDataHelper.LoadGoodTypeGridData_BadFirst(dgvOut, CommonConstants.EmptyName,CommonConstants.Select);
-            LoadDataHelper.LoadNextState(dgvOut, aul, CommonConstants.AllString,CommonConstants.Select);
-            LoadDataHelper.LoadGoodTypeGridData_GoodFirst(dgvIn, CommonConstants.EmptyName, CommonConstants.Select);
-            LoadDataHelper.LoadServiceLevel(dgvOut, CommonConstants.EmptyName, CommonConstants.Select);
+            LoadDataHelper.LoadGoodTypeGridData_BadFirst(dgvOut);
+            LoadDataHelper.LoadNextState(dgvOut, RepairState.SupplierReturn_ExChanged);
+            LoadDataHelper.LoadGoodTypeGridData_GoodFirst(dgvIn);
+            LoadDataHelper.LoadServiceLevel(dgvOut);
         }
     }
 }
