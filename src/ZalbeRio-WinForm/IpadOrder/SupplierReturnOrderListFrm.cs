@@ -25,7 +25,7 @@ namespace RaldeRel {
         #region 倒计时
         List<DJSItem> DJSItems;
         #endregion
-        protected override string PrimaryKeyName => "Id";
+        protected override string PrimaryKeyName => "OrderId";
         /// <summary>
         /// 将返修数据表自增ID作为主键
         /// </summary>
@@ -48,13 +48,26 @@ namespace RaldeRel {
         /// 当前返修内容是否审核
         /// </summary>
         bool? CurrentCheck {
-            get { return dgv.GetBoolValue("CurrentCheck"); }
+            get { return dgv.GetBoolValue("CheckState"); }
         }
         protected override string CurrentModuleId { get => ModuleID.SupplierReturnOrderList; }
+
+        /// <summary>
+        /// 厂商返回单列表
+        /// </summary>
+        public SupplierReturnOrderListFrm() {
+            InitializeComponent();
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            Report = new GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+        }
         #region 相关事件
         private void SupplierReturnOrderListFrm_Load(object sender, EventArgs e) {
             SetFromInfo(this, CurrentModuleItem);
             InitGridView(dgv, CurrentModuleId, true, true);
+            LoadRemind();
         }
         /// <summary>
         /// TopRowChanged事件-滚动到最后一行时加载下一页
@@ -407,7 +420,7 @@ namespace RaldeRel {
                 pageSize = PageSize;
             }
             var dealerIds = cboShop.GetCheckedValueList();
-            var supplierIds = cboSupplierArea.Tag.ConvertObjectToList("0,0", new int[] { -1 });
+            var supplierIds = Utils.ConvertObjectToList(cboSupplierArea.Tag, ",", new int[] { -1 });
             var state = cboState.GetValueToInt();
             return SuppReturnOrderManager.GetQueryList(dealerIds, supplierIds, txtStartDt.DateTime, txtEndDt.DateTime, state, txtSearch.Text.Trim(), PageIndex, pageSize, out TotalCount);
         }
@@ -710,6 +723,7 @@ namespace RaldeRel {
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTo
             // 
@@ -778,6 +792,8 @@ namespace RaldeRel {
             this.gcMain.TabIndex = 9;
             this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dgv});
+            this.gcMain.DoubleClick += new System.EventHandler(this.gcMain_DoubleClick);
+            this.gcMain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
             // 
             // dgv
             // 
@@ -785,6 +801,8 @@ namespace RaldeRel {
             this.dgv.Name = "dgv";
             this.dgv.OptionsView.ShowGroupPanel = false;
             this.dgv.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.dgv_FocusedRowChanged);
+            this.dgv.TopRowChanged += new System.EventHandler(this.dgv_TopRowChanged);
+            this.dgv.ColumnWidthChanged += new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(this.dgv_ColumnWidthChanged);
             // 
             // tmrDJS
             // 

@@ -75,6 +75,24 @@ namespace RaldeRel
             get { return ModuleID.NotSupplierReturnOrderList; }
         }
 
+        /// <summary>
+        /// 待厂商返回列表
+        /// </summary>
+        public NotSupplierReturnOrderListFrm()
+        {
+            InitializeComponent();
+            this.repairState = RepairState.SupplierReturn;
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            this.Report = new GridppReportClass();
+            this.Report.FetchRecord += ReportFetchRecord;
+            this.ReportProductGuid = new GridppReportClass();
+            this.ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            this.ReportAllProductGuid = new GridppReportClass();
+            this.ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+        }
+
 
         #region 初始化
         private void NotSupplierReturnOrderListFrm_Load(object sender, EventArgs e)
@@ -188,7 +206,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void Exchange_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.dgv.ShowSupplierReturnExchangeForm(this.LoadData);
+            FormHelper.ShowSupplierReturnExchangeForm(this.dgv, this.LoadData);
         }
 
         /// <summary>
@@ -198,7 +216,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void ToNextStream_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.dgv.ShowToStreamForm(this.aul, this.LoadData);
+            FormHelper.ShowToStreamForm(this.dgv, this.repairState, this.LoadData);
         }
 
         /// <summary>
@@ -218,7 +236,7 @@ namespace RaldeRel
                 MsgBox("请选择记录!");
                 return;
             }
-            this.SerialNumber.ShowProductProblem(RepairState.Repairing, LoadData);
+            FormHelper.ShowProductProblem(this.SerialNumber, RepairState.Repairing, LoadData);
         }
 
         /// <summary>
@@ -355,7 +373,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void Help_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ProductItem.WebSite.OpenBrowser();
+            OpenOfficialWebSite(ProductItem.WebSite);
         }
 
         /// <summary>
@@ -469,8 +487,7 @@ namespace RaldeRel
                 pageSize = this.PageSize;
             }
             var modelIdList = cboShop.GetCheckedValueList();
-            var areaIdList = ((BaseEdit)this.cboCustomerArea).Tag
-                                                                .ConvertObjectToList();
+            var areaIdList = Utils.ConvertObjectToList(((BaseEdit)this.cboCustomerArea).Tag, ",", new int[] { -1 });
             var searchValue = this.txtSearch.Text.Trim();
             return OrderHelperManager.GetCanSupplierRetunList(modelIdList, areaIdList, this.txtStartDt.DateTime, this.txtEndDt.DateTime, searchValue, PageIndex, pageSize, out TotalCount);
         }
@@ -538,7 +555,7 @@ namespace RaldeRel
 
             try
             {
-                FormHelper.SetCountDownTime(this.dgv, this.DJSItems, new int[] { this.aul.GetValue() });
+                FormHelper.SetCountDownTime(this.dgv, this.DJSItems, new int[] { this.repairState.GetValue() });
             }
             catch
             {
@@ -875,6 +892,7 @@ namespace RaldeRel
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询(&Q)";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTo
             // 
@@ -939,6 +957,8 @@ namespace RaldeRel
             this.dgv.GridControl = this.gcMain;
             this.dgv.Name = "dgv";
             this.dgv.OptionsView.ShowGroupPanel = false;
+            this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
+            this.dgv.TopRowChanged += new System.EventHandler(this.dgv_TopRowChanged);
             // 
             // repositoryItemRichTextEdit1
             // 
