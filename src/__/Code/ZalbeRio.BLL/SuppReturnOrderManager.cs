@@ -30,7 +30,7 @@ namespace ZalbeRio.BLL
                 query = query.Where(x => shopId.Contains(x.ShopId));
             }
 
-            if (supplierAreaId.Count > 0)
+            if (supplierAreaId.Count > 0 && !supplierAreaId.Contains(-1))
             {
                 query = query.Where(x => supplierAreaId.Contains(x.AreaId.Value));
             }

@@ -357,7 +357,7 @@ namespace RaldeRel
             }
             else
             {
-                cboSupplier.Tag = item.SupplierId;
+                cboSupplier.SetTextValue(item.SupplierName, item.SupplierId);
             }
 
             #region 加载出库产品信息
