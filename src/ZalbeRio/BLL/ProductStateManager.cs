@@ -182,11 +182,11 @@ namespace ZalbeRio.BLL
                     item.PlanCompleteDt = objVProductState.PlanCompleteDt;
                 }
             }
-            item.CheckState = false;
+            item.CheckState = objVProductState != null;
             context.SaveChanges();
 
             var detailsItem = context.TProductRepairStateMapping.Where(m => m.MappingId == item.LastStateDetailsId).OrderByDescending(m => m.MappingId).FirstOrDefault();
-            detailsItem.IsDeleted = false;
+            detailsItem.IsDeleted = true;
             context.SaveChanges();
 
             return new Common.ReturnInfo(1, "");
