@@ -227,8 +227,8 @@ namespace RaldeRel
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, 1, pageSize, out _TotalCount);
                     break;
-                case ModuleID.SendSuppOrder:
                 case ModuleID.SupplierReturnOrderHelper:
+                case ModuleID.SendSuppOrder:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, 1, pageSize, out _TotalCount);
@@ -261,6 +261,7 @@ namespace RaldeRel
                         this.dgvAll.Columns["ObjName"].Caption = string.Format("{0}信息", CurrentObjectType.GetName());
                     }
                     break;
+                case ModuleID.SupplierExchangedOutProductHelper:
                 case ModuleID.RepairPayMoneyOrderHelper:
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, PageIndex, pageSize, out this.TotalCount);
