@@ -79,6 +79,8 @@ namespace DevExpress.XtraEditors
 
         public override Size GetPreferredSize(Size proposedSize)
         {
+            // a form finalized without Dispose lays out again on the finalizer thread under Mono: measure only on the UI thread
+            if (IsDisposed || Disposing || InvokeRequired) return Size;
             var font = Appearance.GetFont(Font);
             var pad = Padding.Size;
             if (autoSizeMode == LabelAutoSizeMode.Vertical)
