@@ -58,7 +58,7 @@ namespace RaldeRel
 
         private void OrderSelectHelperFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, CurrentModuleId);
+            SetFromInfo(this, CurrentModuleItem);
             LoadDefaultData();
             if (!StrExt.HasValue(ObjectId))
             {
@@ -215,6 +215,7 @@ namespace RaldeRel
             switch (CurrentModuleId)//按输入类型进行检索
             {
                 case ModuleID.RepairPayMoneyOrder:
+                case ModuleID.SendSupplierOrderHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboCommodityType);
                     AllItems = OrderHelperManager.GetCanSendSupplierList(CurrentWarehouseId, _CommodityType, query, 1, pageSize, out _TotalCount);
@@ -226,6 +227,7 @@ namespace RaldeRel
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, 1, pageSize, out _TotalCount);
                     break;
+                case ModuleID.SupplierReturnOrderHelper:
                 case ModuleID.SendSuppOrder:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
@@ -259,6 +261,7 @@ namespace RaldeRel
                         this.dgvAll.Columns["ObjName"].Caption = string.Format("{0}信息", CurrentObjectType.GetName());
                     }
                     break;
+                case ModuleID.SupplierExchangedOutProductHelper:
                 case ModuleID.RepairPayMoneyOrderHelper:
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, PageIndex, pageSize, out this.TotalCount);
@@ -358,6 +361,7 @@ namespace RaldeRel
                     cboReturnType.SetSelectItem(RepairState.SendCust.GetValue());
                     break;
                 case ModuleID.SendSuppOrder:
+                case ModuleID.SupplierReturnOrderHelper:
                     cboCommodityType.SetSelectItem(RepairState.SupplierReturn.GetValue());
                     break;
                 default:
