@@ -23,9 +23,9 @@ using System.Drawing.Printing;
 
 namespace RaldeRel {
     public class BaoXiuOrderListFrm : BaseListFrm {
-        protected override string PrimaryKeyName { get { return "ReturnId"; } }
+        protected override string PrimaryKeyName { get { return "OrderId"; } }
         protected override int PrimaryKeyValue { get { return dgv.GetIntValue(PrimaryKeyName, 0); } }
-        private string OrderCode { get { return dgv.GetStringValue("ReturnCode", ""); } }
+        private string OrderCode { get { return dgv.GetStringValue("OrderCode", ""); } }
 
         protected override string CurrentModuleId {
             get { return ModuleID.CustomerReturnOrderList; }
@@ -35,8 +35,20 @@ namespace RaldeRel {
         private string SerialNumber { get { return dgv.GetStringValue("SerialNumber", ""); } }
         private bool? CurrentCheck { get { return dgv.GetBoolValue("IsChecked", null); } }
         #region 构造函数
+        public BaoXiuOrderListFrm() {
+            InitializeComponent();
+            Report = new GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+        }
         private void BaoXiuOrderListFrm_Load(object sender, EventArgs e) {
-            SetFromInfo(this, "RaldeRel.BaoXiuOrderListFrm", null);
+            SetFromInfo(this, "报修单列表", null);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
         }
 
         private void txtSearch_KeyDown(object sender, KeyEventArgs e) {

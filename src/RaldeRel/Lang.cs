@@ -44,5 +44,25 @@ namespace RaldeRel
         /// 密码修改失败
         /// </summary>
         public const string GetLang_1004 = "密码修改失败。";
+
+        /// <summary>
+        /// 维修日志
+        /// </summary>
+        public const string SRGrid_RepairLog = "维修日志";
+
+        /// <summary>
+        /// 日志内容超长
+        /// </summary>
+        public const string SRMsg_ContentOutOfRange = "日志内容不能超过200个字符。";
+
+        /// <summary>
+        /// 操作失败：后接原因
+        /// </summary>
+        public const string SRMsg_OperateFail = "操作失败：";
+
+        /// <summary>
+        /// 商品没有返修记录
+        /// </summary>
+        public const string SRMsg_NoInContent = "没有找到该商品的返修记录。";
     }
 }

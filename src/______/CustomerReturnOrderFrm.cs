@@ -229,12 +229,12 @@ namespace RaldeRel
             return FormItem.UpdateLaterCustomerReturnOrder;
         }
 
-        internal static void InvokeAddItemClick(BaseListFrm form, object sender, ItemClickEventArgs e)
+        internal static void InvokeAddItemClick(CustomerReturnOrderFrm form, object sender, ItemClickEventArgs e)
         {
             form.Add_ItemClick(sender, e);
         }
 
-        internal static void InvokePrintItemClick(BaseListFrm form, object sender, ItemClickEventArgs e)
+        internal static void InvokePrintItemClick(CustomerReturnOrderFrm form, object sender, ItemClickEventArgs e)
         {
             form.Print_ItemClick(sender, e);
         }
@@ -249,7 +249,7 @@ namespace RaldeRel
             return ZalbeRio.BLL.CustomerReturnOrderManager.CheckNo(orderId);
         }
 
-        internal static void LoadListData(BaseListFrm form)
+        internal static void LoadListData(CustomerReturnOrderFrm form)
         {
             form.LoadData();
         }

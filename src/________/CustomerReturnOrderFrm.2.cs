@@ -7,6 +7,7 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using DevExpress.XtraGrid.Columns;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -75,23 +76,23 @@ namespace RaldeRel
                 return;
             }
             string customerCode = cboCustomer.Text.Trim();
-            if (customerCode.IsNullOrEmpty())
+            if (!customerCode.HasValue())
             {
                 ClearCustomerInfo();
                 return;
             }
-            VCustomer customer = DataLoading.Data.Customers.Where(c => c.CustomerCode == customerCode).FirstOrDefault();
+            VCustomer customer = CustomerManager.ToTable.Where(c => c.CustomerName == customerCode).FirstOrDefault();
             if (customer == null)
             {
                 ClearCustomerInfo();
             }
             else
             {
-                cboCustomer.SetDataValue(customer.CustomerCode);
+                cboCustomer.Tag = customer.CustomerId;
                 txtCustomerTel.Text = customer.Tel;
-                txtCustomerUser.Text = customer.CustomerName;
-                cboCustomerWebType.Text = customer.CooperateType;
-                txtCustomerWebId.Text = customer.CooperateCode;
+                txtCustomerUser.Text = customer.ContactUser;
+                cboCustomerWebType.Text = customer.WebType;
+                txtCustomerWebId.Text = customer.WebId;
                 txtCustomerAddress.Text = customer.Address;
             }
             DetailItems.Clear();
@@ -106,33 +107,33 @@ namespace RaldeRel
         {
             txtCustomerTel.Text = "";
             txtCustomerUser.Text = "";
-            cboCustomerWebType.SetDataValue("");
+            cboCustomerWebType.Tag = "";
             txtCustomerWebId.Text = "";
             txtCustomerAddress.Text = "";
         }
 
         protected override void Edit(int primaryKeyValue = 0)
         {
-            if (cboCustomer.Text.Trim().IsNullOrEmpty())
+            if (!cboCustomer.Text.Trim().HasValue())
             {
-                MsgBox(StringRes.邀请你编辑字段.FormatArgs(lblCustomer.Text, StringRes.再编辑你要的资料));
+                MsgBox(string.Format(StringRes.邀请你编辑字段, lblCustomer.Text, StringRes.再编辑你要的资料));
                 cboCustomer.Focus();
             }
             else
             {
                 ProductSelectHelperFrm phFrm = new ProductSelectHelperFrm(dgv.DataRowCount);
-                phFrm.EditMode(AddRow);
-                phFrm.SetOwner(this);
+                phFrm.DataChanged += AddRow;
+                phFrm.ShowDialog(this);
             }
         }
 
         protected override void LoadRptData()
         {
-            Report.LoadFromFile(DirectorySettings.ReportDirectory + "CustomerReturnOrderFrm.grf");
+            Report.LoadFromFile(ReportHelper.ReportPath + "CustomerReturnOrderFrm.grf");
         }
         protected override void ReportFetchRecord()
         {
-            List<VCustomerReturnOrderList> details = CustomerReturnOrderManager.GetList(txtOrderCode.EditValue.ToInt(0));
+            List<VCustomerReturnOrderList> details = CustomerReturnOrderManager.GetList(PrimaryKeyValue);
             DataTable data = details.ToDataTable();
             Report.LoadDataSource(data);
         }
@@ -141,23 +142,23 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable data = dgv.GetSelectedGridTable<DataTable>("ProductGuid", false);
+            DataTable data = dgv.GetDataTableSelectRowsList("ProductGuid", false);
             ReportProductGuid.LoadDataSource(data);
         }
 
         private void LoadReportProductGuidData()
         {
-            ReportProductGuid.LoadFromFile(DirectorySettings.ReportDirectory + ZalbeRio.BLL.ModuleID.ProductGuid + ".grf");
+            ReportProductGuid.LoadFromFile(ReportHelper.ReportPath + ZalbeRio.BLL.ModuleID.ProductGuid + ".grf");
         }
 
         private void ReportFetchAllRecordGuid()
         {
-            DataTable data = dgv.GetSelectedGridTable<DataTable>("ProductGuid", true);
+            DataTable data = dgv.GetDataTableSelectRowsList("ProductGuid", true);
             ReportAllProductGuid.LoadDataSource(data);
         }
         private void LoadReportAllProductGuidData()
         {
-            ReportAllProductGuid.LoadFromFile(DirectorySettings.ReportDirectory + ZalbeRio.BLL.ModuleID.ProductGuid + ".grf");
+            ReportAllProductGuid.LoadFromFile(ReportHelper.ReportPath + ZalbeRio.BLL.ModuleID.ProductGuid + ".grf");
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -167,7 +168,7 @@ namespace RaldeRel
             {
                 if (keyData == Keys.Return)
                 {
-                    if (txtBarCode.Text.IsNullOrEmpty())
+                    if (!txtBarCode.Text.HasValue())
                     {
                         lblBarCodeTip.Text = StringRes.加载成功;
                         return false;
@@ -181,7 +182,7 @@ namespace RaldeRel
                     VCustomerReturnOrderList customerReturnOrder = CustomerReturnOrderManager.CustomerReturnOrderList_GetByPrimaryKey(barCode);
                     if (customerReturnOrder != null)
                     {
-                        if (customerReturnOrder.RepairState != RepairState.Completed.GetValue() && customerReturnOrder.RepairState != RepairState.Cancel.GetValue())
+                        if (customerReturnOrder.StateId != RepairState.Completed.GetValue() && customerReturnOrder.StateId != RepairState.Cancel.GetValue())
                         {
                             lblBarCodeTip.Text = StringRes.条码返修中;
                             return false;
@@ -191,16 +192,16 @@ namespace RaldeRel
                     VSaleOrderList saleOrderList = SaleOrderManager.SaleOrderList_GetByPrimaryKey(barCode);
                     if (saleOrderList != null)
                     {
-                        if (cboCustomer.EditValue.ObjToString().IsNullOrEmpty() || cboCustomer.Text.IsNullOrEmpty())
+                        if (!cboCustomer.Tag.ObjToString().HasValue() || !cboCustomer.Text.HasValue())
                         {
                             //切换客户
-                            cboCustomer.SetDataValue(saleOrderList.CustomerId);
-                            cboCustomer.Text = saleOrderList.CustomerCode;
+                            cboCustomer.Tag = saleOrderList.CustomerId;
+                            cboCustomer.Text = saleOrderList.CustomerName;
                             LoadCustomerData();
                         }
-                        else if (cboCustomer.EditValue.ToInt(0) != saleOrderList.CustomerId)
+                        else if (cboCustomer.Tag.ToInt(0) != saleOrderList.CustomerId)
                         {
-                            lblBarCodeTip.Text = StringRes.客户名称相同后才能扫描.FormatArgs(saleOrderList.InvoiceNo, cboCustomer.Text);
+                            lblBarCodeTip.Text = string.Format(StringRes.客户名称相同后才能扫描, saleOrderList.OrderCode, cboCustomer.Text);
                             txtBarCode.SelectAll();
                             return false;
                         }
@@ -223,8 +224,8 @@ namespace RaldeRel
         {
             VProduct p = new VProduct();
             p.BarCode = item.BarCode;
-            p.InvoiceNo = item.InvoiceNo;
-            p.Price = item.Price;
+            p.InvoiceNo = item.OrderCode;
+            p.RetailPrice = item.Price;
             p.SaleDt = item.SaleDt;
             p.ExpirationDate = item.ExpirationDate;
             p.ProductId = item.ProductId;
@@ -243,9 +244,9 @@ namespace RaldeRel
             double m = (LastLoadCustomerDt - DateTime.Now).TotalMilliseconds;
             if (IsLoadCustomer && m <= 0)
             {
-                if (!string.IsNullOrEmpty(cboCustomer.Text) && DataLoading.Data.Customers != null)
+                if (!string.IsNullOrEmpty(cboCustomer.Text) && CustomerManager.ToTable != null)
                 {
-                    VCustomer customer = DataLoading.Data.Customers.Where(c => c.CustomerCode == cboCustomer.Text).FirstOrDefault();
+                    VCustomer customer = CustomerManager.ToTable.Where(c => c.CustomerCode == cboCustomer.Text).FirstOrDefault();
                     if (customer != null)
                     {
                         int selectStart = cboCustomer.Text.Length;
@@ -265,16 +266,15 @@ namespace RaldeRel
         private void LoadCombobox()
         {
             //下拉列表
-            dgv.LoadReceiveMode(ModuleID.ReceiveMode, ModuleID.CustomerOrder);
-            dgv.LoadGoodTypeGridData_BadFirst(ModuleID.CustomerReturnOrder, ModuleID.CustomerOrder);
-            dgv.LoadNextState(RepairState.CustomerReturn, ModuleID.NextState, ModuleID.CustomerOrder);
-            dgv.LoadServiceLevel(ModuleID.ServiceLevel, ModuleID.CustomerOrder);
-            dgv.LoadWarranty(ModuleID.Warranty, ModuleID.CustomerOrder);
+            LoadDataHelper.LoadReceiveMode(dgv);
+            LoadDataHelper.LoadGoodTypeGridData_BadFirst(dgv);
+            LoadDataHelper.LoadNextState(dgv, RepairState.CustomerReturn);
+            LoadDataHelper.LoadServiceLevel(dgv);
+            LoadDataHelper.LoadWarranty(dgv);
             dgv.SetDataCheckBoxList("ProductConfig", "", ModuleID.ProductConfigHelper, DevExpress.XtraEditors.Controls.TextEditStyles.Standard, true, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
             dgv.SetDataCheckBoxList("ProductAddend", "", ModuleID.ProductAddend, DevExpress.XtraEditors.Controls.TextEditStyles.Standard, true, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
             dgv.SetDataCheckBoxList("ProductProblems", "", ModuleID.ProductProblems, DevExpress.XtraEditors.Controls.TextEditStyles.Standard, true, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
-            dgv.SetDateTime("PlanCompleteDt", ZalbeRio.Common.ObjectExt.ObjToString(dgv.GetColumnValue("PlanCompleteDt")), DevExpress.XtraEditors.Controls.TextEditStyles.Standard, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
-            dgv.LoadMobileType();
+            dgv.SetDateTime("PlanCompleteDt", "", DevExpress.XtraEditors.Controls.TextEditStyles.Standard, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
         }
         private void dgv_KeyDown(object sender, KeyEventArgs e)
         {

@@ -37,11 +37,11 @@ namespace RaldeRel
             DataControlHelper.SetDataGrid(this.cboOrderUser, ModuleID.UserHelper, ComboboxEditStyle.SelectOnly);
             DataControlHelper.SetDataGrid(this.cboShippingCompany, ModuleID.ShippingCompanyHelper, ComboboxEditStyle.SelectOnly);
             //初始设置
-            DataControlHelper.SetDateEdit(this.txtOrderDt);
-            DataControlHelper.SetDateFormat(this.txtOrderDt, "yyyy-MM-dd");
-            DataControlHelper.SetTextAlignment(this.txtOrderCode, DevExpress.Utils.HorzAlignment.Center);
-            DataControlHelper.SetReadOnly(this.txtCreatedUser);
-            DataControlHelper.SetReadOnly(this.txtOrderCode);
+            this.txtOrderDt.SetFormatDate();
+            this.txtOrderDt.SetFormatDate("yyyy-MM-dd");
+            this.txtOrderCode.SetTextAlignment(DevExpress.Utils.HorzAlignment.Center);
+            this.txtCreatedUser.SetReadonlyOn();
+            this.txtOrderCode.SetReadonlyOn();
             this.dgv.IndicatorWidth = 30;
             this.pnlButtom.Visible = true;
         }
@@ -49,7 +49,7 @@ namespace RaldeRel
         {
             if (e.Changed)
             {
-                InitGridView(this.dgv,this.Text,true,true);
+                InitGridView(this.dgv,CurrentModuleId,true,true);
                 if ((this.CurrentEditState == EditStatus.New))
                 {
                     this.dgv.OptionsBehavior.Editable = true;
@@ -74,52 +74,51 @@ namespace RaldeRel
             {
                 return;
             }
-            MyListItem _aulItem = (MyListItem)ServerModule.ClientBll.GetGlobalData(ModuleID.ReceiveMode);
-            MyListItem _reItem = (MyListItem)ServerModule.ClientBll.GetGlobalData(ModuleID.Warranty);
-            VRepairState enumItem = ServerModule.ClientBll.GetRepairState(Convert.ToInt32(this.aul));
+            MyListItem _aulItem = BaseInfoManager.GetDefaultItem(ModuleID.ReceiveMode);
+            MyListItem _reItem = BaseInfoManager.GetDefaultItem(ModuleID.Warranty);
+            VRepairState enumItem = RepairStateManager.GetChildrenDefaultState(Convert.ToInt32(RepairState.CustomerReturn));
             if ((enumItem == null))
             {
-                MessageBoxEx.WarningInformation(("缺少维修状态：" + (this.aul.ToString() + "，无法新增商品。")));
+                BaseFrm.MsgBox(("缺少维修状态：" + (RepairState.CustomerReturn.ToString() + "，无法新增商品。")));
                 return;
             }
             foreach (ZalbeRio.Data.VProduct pro in list)
             {
                 if ((DetailItems.Count >= ProductItem.OrderMaxProductCount))
                 {
-                    MessageBoxEx.WarningInformation(("一次录入商品的品项超当前限制：" + (ProductItem.OrderMaxProductCount + "条")));
+                    BaseFrm.MsgBox(("一次录入商品的品项超当前限制：" + (ProductItem.OrderMaxProductCount + "条")));
                     return;
                 }
                 ZalbeRio.BLL.VCustomerReturnOrderDetails item = new ZalbeRio.BLL.VCustomerReturnOrderDetails();
-                item.ReturnDt = CommonHelper.GetServerTime().Date;
-                item.ProductCode = pro.ProductCode;
+                item.ReceiveDt = BaseManager.GetServerDateTime().Date;
+                item.ProductId = pro.ProductId;
                 item.ProductName = pro.ProductName;
-                item.Qty = 1;
-                item.Price = pro.Price;
+                item.Quantity = 1;
+                item.Price = pro.RetailPrice;
                 item.CreatedDt = DateTime.Now;
-                item.FaultType = 0;
-                item.ProductNote = "";
-                item.GoodType = ServerModule.ClientBll.GetGoodType(ZalbeRio.BLL.GoodType.Bad);
+                item.DetailsRemark = "";
+                item.GoodType = ZalbeRio.BLL.GoodType.Bad.GetValue();
                 if ((enumItem != null))
                 {
-                    item.NextStateId = enumItem.Value;
-                    item.IsInRepair = enumItem.IsInRepair;
-                    item.PlanCompleteDt = CommonHelper.GetPlanCompletedDt(Convert.ToInt32(this.aul), enumItem.Value);
+                    item.NextStateId = enumItem.StateId;
+                    item.PlanCompleteDt = CommonHelper.GetPlanCompletedDt(Convert.ToInt32(RepairState.CustomerReturn), enumItem.StateId);
                 }
                 else
                 {
-                    item.IsInRepair = false;
                     item.NextStateId = Convert.ToInt32(ZalbeRio.BLL.RepairState.Init);
                 }
                 if ((_reItem != null))
                 {
-                    item.Warranty = _reItem.Value;
+                    item.WarrantyId = _reItem.Value;
                 }
                 if ((_aulItem != null))
                 {
-                    item.ReceiveMode = _aulItem.Value;
+                    item.ReceiveModeId = _aulItem.Value;
                 }
                 item.SaleDt = pro.SaleDt;
-                item.ProductSn = pro.ProductSn;
+                item.ProductGuid = StockManager.CreateNewProductGuid(ProductItem.RegeditCustomerID);
+                item.BarCode = pro.BarCode;
+                item.InvoiceNo = pro.InvoiceNo;
                 item.ExpirationDate = pro.ExpirationDate;
                 DetailItems.Add(item);
             }
@@ -132,46 +131,46 @@ namespace RaldeRel
         private bool UpdateData()
         {
             ZalbeRio.Data.TCustomerReturnOrder info = new ZalbeRio.Data.TCustomerReturnOrder();
-            if ((!OutValue.CheckObjectFilled(this.cboCustomer, this.lblCustomer)))
+            if (this.cboCustomer.IsNullOrEmpty(this.lblCustomer))
             {
                 return false;
             }
-            if ((!OutValue.CheckObjectFilled(this.cboWarehouse, this.lblWarehouse)))
+            if (this.cboWarehouse.IsNullOrEmpty(this.lblWarehouse))
             {
                 return false;
             }
-            if ((!OutValue.CheckObjectFilled(this.txtOrderDt, this.lblOrderDt)))
+            if (this.txtOrderDt.IsNullOrEmpty(this.lblOrderDt))
             {
                 return false;
             }
-            if ((!OutValue.CheckObjectFilled(this.txtOrderCode, this.lblOrderCode)))
+            if (this.txtOrderCode.IsNullOrEmpty(this.lblOrderCode))
             {
                 return false;
             }
             if ((this.dgv.DataRowCount <= 0) || (this.DetailItems == null) || (this.DetailItems.Count == 0))
             {
-                MessageBoxEx.WarningInformation("商品录入");
+                BaseFrm.MsgBox("商品录入");
                 return false;
             }
             this.dgv.CloseEditor();
-            info.CustomerReturnOrderId = OutValue.IntValue(this.txtOrderCode.Tag, 0);
-            info.CustomerReturnOrderCode = OutValue.StringNullValue(this.txtOrderCode);
-            info.OrderDt = OutValue.DateTimeValue(this.txtOrderDt);
-            info.ShippingCompanyId = OutValue.IntValue(this.cboShippingCompany.Tag, 0);
+            info.OrderId = this.txtOrderCode.Tag.ToInt(0);
+            info.OrderCode = this.txtOrderCode.Text.Trim();
+            info.OrderDt = this.txtOrderDt.DateTime;
+            info.ShippingCompanyId = this.cboShippingCompany.Tag.ToInt(0);
 
-            info.ShippingOrderCode = CommonHelper.ToDBC(OutValue.StringNullValue(this.txtShippingOrderCode));
-            info.CustomerId = OutValue.IntValue(this.cboCustomer.Tag, 0);
-            info.CustomerName = OutValue.StringNullValue(this.cboCustomer);
-            info.CustomerAddress = OutValue.StringNullValue(this.txtCustomerAddress);
-            info.CustomerTel = OutValue.StringNullValue(this.txtCustomerTel);
-            info.CustomerUser = OutValue.StringNullValue(this.txtCustomerUser);
-            info.CustomerWebTypeId = OutValue.StringNullValue(this.cboCustomerWebType);
-            info.CustomerWebId = OutValue.StringNullValue(this.txtCustomerWebId);
-            info.WarehouseId = OutValue.IntValue(this.cboWarehouse.Tag, 0);
-            info.WarehouseName = OutValue.StringNullValue(this.cboWarehouse);
-            info.OrderUserId = OutValue.StringNullValue(this.cboOrderUser);
+            info.ShippingOrderCode = this.txtShippingOrderCode.Text.Trim().ToDBC();
+            info.CustomerId = this.cboCustomer.Tag.ToInt(0);
+            info.CustomerName = this.cboCustomer.Text.Trim();
+            info.CustomerAddress = this.txtCustomerAddress.Text.Trim();
+            info.CustomerMobile = this.txtCustomerTel.Text.Trim();
+            info.CustomerUser = this.txtCustomerUser.Text.Trim();
+            info.CustomerWebType = this.cboCustomerWebType.Text.Trim();
+            info.CustomerWebId = this.txtCustomerWebId.Text.Trim();
+            info.WarehouseId = this.cboWarehouse.Tag.ToInt(0);
+            info.WarehouseName = this.cboWarehouse.Text.Trim();
+            info.OrderUser = this.cboOrderUser.Text.Trim();
             
-            info.Remark = OutValue.StringNullValue(this.txtRemark);
+            info.Remark = this.txtRemark.Text.Trim();
             if ((!IsVaildDetails()))
             {
                 return false;
@@ -182,7 +181,7 @@ namespace RaldeRel
             if ((this.CurrentEditState == EditStatus.New))
             {
                 Guid extCustomerId = Guid.NewGuid();
-                ZalbeRio.BLL.CustomerManager.Add(info.CustomerName, info.CustomerUser, info.CustomerWebTypeId, info.CustomerWebId, info.CustomerTel, info.CustomerAddress, out customerId, out extCustomerId);
+                ZalbeRio.BLL.CustomerManager.Add(info.CustomerName, info.CustomerWebType, info.CustomerWebId, info.CustomerUser, info.CustomerMobile, info.CustomerAddress, out customerId, out extCustomerId);
                 if ((customerId > 0))
                 {
                     info.CustomerId = customerId;
@@ -190,14 +189,14 @@ namespace RaldeRel
                 list = GetDetails();
                 rtn = ZalbeRio.BLL.CustomerReturnOrderManager.AddOrder(info, list);
             }
-            if ((rtn.Result != 1))
+            if ((rtn.Code != 1))
             {
-                MessageBoxEx.WarningInformation(rtn.ErrMsg);
+                BaseFrm.MsgBox(rtn.Message);
                 return false;
             }
-            this.txtOrderCode.Tag = info.CustomerReturnOrderId;
+            this.txtOrderCode.Tag = info.OrderId;
             this.CurrentEditState = EditStatus.View;
-            MessageBoxEx.WarningInformation(("保存成功：" + info.CustomerReturnOrderCode));
+            BaseFrm.MsgBox(("保存成功：" + info.OrderCode));
             DataEventArgs args = new DataEventArgs(true, null);
             this.OnChanged(args);
             return true;
@@ -209,42 +208,42 @@ namespace RaldeRel
             for (; rowIndex < this.dgv.DataRowCount; )
             {
                 System.Nullable<DateTime> expirationDate = GridViewHelper.GetDateValue(this.dgv, rowIndex, "ExpirationDate");
-                if ((!CommonHelper.IsValidDate(expirationDate)))
+                if ((!expirationDate.IsDate()))
                 {
-                    MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "ExpirationDate", "商品的有效期不允许为空");
+                    this.dgv.MsgBox(rowIndex, "ExpirationDate", "商品的有效期不允许为空");
                     return false;
                 }
                 System.Nullable<DateTime> saleDt = GridViewHelper.GetDateValue(this.dgv, rowIndex, "SaleDt");
-                if ((saleDt.HasValue && !CommonHelper.IsValidDate(saleDt)))
+                if ((saleDt.HasValue && !saleDt.IsDate()))
                 {
-                    MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "SaleDt", "商品的有效期不允许为空");
+                    this.dgv.MsgBox(rowIndex, "SaleDt", "商品的有效期不允许为空");
                     return false;
                 }
-                if ((GridViewHelper.GetIntValue(this.dgv, rowIndex, "ProductSn", 0) <= 0))
+                if (String.IsNullOrEmpty(GridViewHelper.GetStringValue(this.dgv, rowIndex, "ProductGuid", "")))
                 {
-                    MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "ProductSn", "商品的序号不允许为空");
+                    this.dgv.MsgBox(rowIndex, "ProductGuid", "商品的序号不允许为空");
                     return false;
                 }
-                if ((GridViewHelper.GetIntValue(this.dgv, rowIndex, "IsInRepair", 0) <= 0))
+                if ((GridViewHelper.GetIntValue(this.dgv, rowIndex, "WarrantyId", 0) <= 0))
                 {
-                    MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "IsInRepair", "是否在维修期内不允许为空");
+                    this.dgv.MsgBox(rowIndex, "WarrantyId", "是否在维修期内不允许为空");
                     return false;
                 }
-                if ((GridViewHelper.GetIntValue(this.dgv, rowIndex, "FaultType", 0) <= 0))
+                if (String.IsNullOrEmpty(GridViewHelper.GetStringValue(this.dgv, rowIndex, "ProductProblems", "")))
                 {
-                    MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "FaultType", "不良原因不允许为空");
+                    this.dgv.MsgBox(rowIndex, "ProductProblems", "不良原因不允许为空");
                     return false;
                 }
                 if ((GridViewHelper.GetIntValue(this.dgv, rowIndex, "GoodType", 0) <= 0))
                 {
-                    MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "GoodType", "商品的品质不允许为空");
+                    this.dgv.MsgBox(rowIndex, "GoodType", "商品的品质不允许为空");
                     return false;
                 }
                 if (!isCommonBarCode)
                 {
                     if (String.IsNullOrEmpty(GridViewHelper.GetStringValue(this.dgv, rowIndex, "BarCode", "")))
                     {
-                        MessageBoxEx.FeedbackGridViewFocusedCell(this.dgv, rowIndex, "BarCode", "商品的条码不允许为空");
+                        this.dgv.MsgBox(rowIndex, "BarCode", "商品的条码不允许为空");
                         return false;
                     }
                 }

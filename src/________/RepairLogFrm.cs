@@ -65,6 +65,16 @@ namespace RaldeRel
             }
         }
 
+        /// <summary>
+        /// 商品的维修日志
+        /// </summary>
+        /// <param name="serialNumber">商品序列号</param>
+        public RepairLogFrm(string serialNumber)
+        {
+            this.InitializeComponent();
+            this.SerialNumber = serialNumber;
+        }
+
         protected override string CurrentModuleId
         {
             get
@@ -106,7 +116,7 @@ namespace RaldeRel
             }
             if (StrExt.GetLength(this.txtContent.Text) > 200)
             {
-                BaseFrm.MsgBox(Language.SRMsg_ContentOutOfRange);
+                BaseFrm.MsgBox(Lang.SRMsg_ContentOutOfRange);
                 return;
             }
             ReturnInfo info = RepairLogManager.Add(this.SerialNumber, this.txtContent.Text, LogType.Default);
@@ -119,7 +129,7 @@ namespace RaldeRel
             }
             else
             {
-                BaseFrm.MsgBox(Language.SRMsg_OperateFail + info.Message);
+                BaseFrm.MsgBox(Lang.SRMsg_OperateFail + info.Message);
             }
         }
 
@@ -321,7 +331,7 @@ namespace RaldeRel
             VCustomerReturnOrderList returnOrder = CustomerReturnOrderManager.GetList(this.SerialNumber);
             if (returnOrder == null)
             {
-                BaseFrm.MsgBox(Language.SRMsg_NoInContent);
+                BaseFrm.MsgBox(Lang.SRMsg_NoInContent);
                 this.Close();
                 return;
             }
@@ -350,7 +360,7 @@ namespace RaldeRel
 
         private void RepairLogFrm_Load(object sender, EventArgs e)
         {
-            base.SetFromInfo(this, Language.SRGrid_RepairLog, null);
+            base.SetFromInfo(this, Lang.SRGrid_RepairLog, null);
             base.InitGridView(this.dgv, this.CurrentModuleId, true, true);
         }
 

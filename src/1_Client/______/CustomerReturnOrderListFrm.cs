@@ -24,7 +24,7 @@ namespace RaldeRel
         {
             get
             {
-                return "CustomerReturnOrderId";
+                return "OrderId";
             }
         }
 
@@ -51,7 +51,7 @@ namespace RaldeRel
         {
             get
             {
-                return GridViewHelper.GetStringValue(dgv, "CustomerReturnOrderCode");
+                return GridViewHelper.GetStringValue(dgv, "OrderCode");
             }
         }
 
@@ -84,6 +84,12 @@ namespace RaldeRel
         public CustomerReturnOrderListFrm()
         {
             InitializeComponent();
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new grproLib.GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new grproLib.GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
         }
 
         #endregion
@@ -97,7 +103,11 @@ namespace RaldeRel
         /// <param name="e"></param>
         private void CustomerReturnOrderListFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, ModuleText.CustomerReturnOrderList);
+            SetFromInfo(this, CurrentModuleItem);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
+            SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
         }
 
         private void txtSearch_KeyDown(object sender, KeyEventArgs e)
@@ -340,7 +350,7 @@ namespace RaldeRel
             }
             catch (Exception ex)
             {
-                ex.Message.ShowErrorMsg();
+                CommonHelper.ShowErrorMsg(ex.Message);
             }
         }
 
@@ -671,7 +681,7 @@ namespace RaldeRel
             //网店
             var shopIds = cboShop.GetCheckedValueList();
             //大区
-            List<int> ProvinceAreaIds = cboCustomerArea.Tag.ConvertObjectToList(new[] { -1 });
+            List<int> ProvinceAreaIds = Utils.ConvertObjectToList(cboCustomerArea.Tag, ",", new[] { -1 });
             //查询状态
             var stateId = cboState.GetValueToInt();
 
@@ -701,7 +711,7 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable table = (DataTable)dgv.GetDataTableSelectRowsList(AppConfigParameter.Column_Check, false);
+            DataTable table = (DataTable)dgv.GetDataTableSelectRowsList("ProductGuid", false);
             this.ReportProductGuid.FillRecordToReport(table);
         }
 
@@ -718,7 +728,7 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchAllRecordGuid()
         {
-            DataTable table = (DataTable)dgv.GetDataTableSelectRowsList(AppConfigParameter.Column_Check, true);
+            DataTable table = (DataTable)dgv.GetDataTableSelectRowsList("ProductGuid", true);
             this.ReportAllProductGuid.FillRecordToReport(table);
         }
 
@@ -765,7 +775,7 @@ namespace RaldeRel
 
             try
             {
-                FormHelper.SetCountDownTime(dgv, DJSItems, new int[] { RepairState.UpdateProblemDetail.GetValue() });
+                FormHelper.SetCountDownTime(dgv, DJSItems, new int[] { RepairState.CustomerReturn.GetValue() });
             }
             catch
             {

@@ -12,6 +12,16 @@ namespace RaldeRel
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PictureEdit picDetails;
 
+        /// <summary>
+        /// 查看报修图片
+        /// </summary>
+        /// <param name="image">报修图片</param>
+        public BXPhotoDetailsFrm(Image image)
+        {
+            InitializeComponent();
+            BXImage = image;
+        }
+
         private void BXPhotoDetailsFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, ResStr.ImgBXClassification, ResImage.PictureBox32);

@@ -27,10 +27,10 @@ namespace RaldeRel
 				return;
 			}
 			List<string> ids = new List<string>();
-			ids = ZalbeRio.DevControlEx.GridViewHelper.GetStringSelectRowsList(dgv, "StuffReceiveMemoViewCode");
+			ids = ZalbeRio.DevControlEx.GridViewHelper.GetStringSelectRowsList(dgv, "SerialNumber");
 
 		    DetailItems = gcMain.DataSource as List<VCustomerReturnOrderDetails>;
-		    var itb = (from temp in this.DetailItems where ids.Contains(temp.StuffReceiveMemoViewCode) select temp).ToList().GetEnumerator();
+		    var itb = (from temp in this.DetailItems where ids.Contains(temp.SerialNumber) select temp).ToList().GetEnumerator();
 		    while (itb.MoveNext())
 		    {
                 VCustomerReturnOrderDetails item = itb.Current;
@@ -38,7 +38,7 @@ namespace RaldeRel
 		    }
 		    gcMain.DataSource = this.DetailItems;
 
-            ZalbeRio.DevControlEx.GridControlHelper.GridConfirmchanges(gcMain);
+            gcMain.RefreshDataSource();
 		}
 	
 		private void btnNewProduct_Click(object sender, EventArgs e)
@@ -51,7 +51,7 @@ namespace RaldeRel
 		/// </summary>
 		protected override void UpdateColumnWidth_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-            GridViewHelper.UpdateColumnWidth(this.dgv, this.Name);
+            GridViewHelper.UpdateColumnWidth(this.dgv, CurrentModuleId);
 		}
         protected override void CopyToAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -64,7 +64,7 @@ namespace RaldeRel
 
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                GridViewHelper.SetRowCellValue(dgv, i, fieldName, value);
+                GridViewHelper.SetRowValue(dgv, i, fieldName, value);
             }
         }
 	    protected override void CopyCell_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -87,7 +87,7 @@ namespace RaldeRel
 
 		private void cboCustomer_Leave(object sender, EventArgs e)
 		{
-			if (BaseFrm.EditStatus.View == this.CurrentEditState)
+			if (EditStatus.View == this.CurrentEditState)
 			{
 				return;
 			}
@@ -103,7 +103,7 @@ namespace RaldeRel
 			DetailItems.Clear();
 
 			gcMain.DataSource = this.DetailItems;
-			ZalbeRio.DevControlEx.GridControlHelper.GridConfirmchanges(gcMain);
+			gcMain.RefreshDataSource();
 		}
 
 		#endregion
@@ -114,11 +114,11 @@ namespace RaldeRel
 	    /// </summary>
         private void CheckYes(bool allowMsgbox = true)
         {
-            if (!IsAuthorityAndList(this.Name, ActionType.CheckYes, true))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckYes, true))
             {
                 return;
             }
-            if (this.ID <= 0)
+            if (PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -132,8 +132,8 @@ namespace RaldeRel
 
             using (WaitDialog wait = new WaitDialog(DialogType.Check))
             {
-                ReturnInfo info = CustomerReturnOrderManager.OrderYes(this.ID);
-                if (info.Status != 1)
+                ReturnInfo info = CustomerReturnOrderManager.OrderYes(PrimaryKeyValue);
+                if (info.Code != 1)
                 {
                     BaseFrm.MsgBox(info.Message, MsgType.Msg);
                     return;
@@ -142,14 +142,14 @@ namespace RaldeRel
                 LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckYes, "审核" + this.txtOrderCode.Text);
                 this.LoadOrderItem();
                 this.LoadData();
-                this.EditState(BaseFrm.EditStatus.View);
+                this.SetEditState(EditStatus.View);
                 OnChanged(new DataEventArgs(true, null));
             }
         }
         private void OnChanged(DataEventArgs e)
 		{
-            if (this.awx != null)
-                this.awx(e);
+            if (this.DataChanged != null)
+                this.DataChanged(e);
 		}
 
 		protected override void SetEditState(EditStatus state)
@@ -167,15 +167,15 @@ namespace RaldeRel
             switch (state)
             {
                 case EditStatus.View:
-                    ZalbeRio.DevControlEx.ControlHelper.SetReadOnly(this.gpTitle, true);
+                    SetControlReadonly(this.gpTitle, true);
                     this.dgv.OptionsBehavior.Editable = false;
                     this.btnNewProduct.Visible = false;
-                    ZalbeRio.DevControlEx.ControlHelper.SetReadOnly(this.txtBarCode);
+                    this.txtBarCode.SetReadonlyOn();
                     lblBarCodeTip.Visible = false;
                     txtBarCode.Visible = false;
                     break;
                 case EditStatus.Modify:
-                    ZalbeRio.DevControlEx.ControlHelper.SetReadOnly(this.gpTitle, false);
+                    SetControlReadonly(this.gpTitle, false);
                     this.dgv.OptionsBehavior.Editable = true;
                     this.btnNewProduct.Visible = false;
                     lblBarCodeTip.Visible = false;
@@ -184,7 +184,7 @@ namespace RaldeRel
                     break;
                 case EditStatus.New:
                     Add();
-                    ZalbeRio.DevControlEx.ControlHelper.SetReadOnly(this.gpTitle, false);
+                    SetControlReadonly(this.gpTitle, false);
                     this.dgv.OptionsBehavior.Editable = true;
                     this.btnNewProduct.Visible = true;
                     lblBarCodeTip.Visible = true;
@@ -193,7 +193,7 @@ namespace RaldeRel
                     break;
             }
 
-            ZalbeRio.DevControlEx.ControlHelper.SetReadOnly(this.txtOrderCode);
+            this.txtOrderCode.SetReadonlyOn();
 
             #endregion
         }
@@ -202,44 +202,44 @@ namespace RaldeRel
         /// </summary>
         private void Add()
         {
-            VUser user = (VUser)AppSession.CurrentUser;
+            VUser user = UserManager.CurrentUser;
 
             this.cboCustomer.Tag = null;
-            this.cboCustomer.setEditValue("");
-            this.txtCustomerUser.setEditValue("");
-            this.txtCustomerTel.setEditValue("");
+            this.cboCustomer.EditValue = "";
+            this.txtCustomerUser.EditValue = "";
+            this.txtCustomerTel.EditValue = "";
 
             this.cboCustomerWebType.Tag = null;
-            this.cboCustomerWebType.setEditValue("");
-            this.txtCustomerWebId.setEditValue("");
-            this.txtCustomerAddress.setEditValue("");
+            this.cboCustomerWebType.EditValue = "";
+            this.txtCustomerWebId.EditValue = "";
+            this.txtCustomerAddress.EditValue = "";
 
-            this.cboWarehouse.Tag = ZalbeRioCommon.Deafult.DefaultWHId;
-            this.cboWarehouse.setEditValue(ZalbeRioCommon.Deafult.DefaultWH);
-            this.txtOrderDt.setEditValue(DateTime.Now.ToString("yyyy-MM-dd"));
+            this.cboWarehouse.Tag = UserManager.CurrentWarehouse.WarehouseId;
+            this.cboWarehouse.EditValue = UserManager.CurrentWarehouse.WarehouseName;
+            this.txtOrderDt.EditValue = DateTime.Now.ToString("yyyy-MM-dd");
 
-            this.cboOrderUser.Tag = user.ID;
-            this.cboOrderUser.setEditValue(user.TrueName);
+            this.cboOrderUser.Tag = user.UserId;
+            this.cboOrderUser.EditValue = user.UserName;
 
-            this.txtRemark.setEditValue("");
+            this.txtRemark.EditValue = "";
 
             this.txtOrderCode.Tag = null;
-            this.txtOrderCode.setEditValue(Convert.ToString(-1));
+            this.txtOrderCode.EditValue = CustomerReturnOrderManager.GetNewOrderCode();
 
-            this.txtCreatedUser.setEditValue(AppSession.CurrentUser.TrueName);
-            this.txtBarCode.setEditValue(true);
+            this.txtCreatedUser.EditValue = user.UserName;
+            this.txtBarCode.SetReadonlyOff(true);
 
             DetailItems.Clear();
             gcMain.DataSource = this.DetailItems;
-            ZalbeRio.DevControlEx.GridControlHelper.GridConfirmchanges(gcMain);
+            gcMain.RefreshDataSource();
 
         }
 
 		private void LoadOrderItem()
         {
-            if (this.ID > 0)
+            if (PrimaryKeyValue > 0)
             {
-                ZalbeRio.BLL.CustomerReturnOrderManager.GetOrder(this.ID, out OrderItem, out DetailItems);
+                ZalbeRio.BLL.CustomerReturnOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
 
             }
         }
@@ -248,7 +248,7 @@ namespace RaldeRel
             try
             {
                 #region 编辑修改新增
-                if (BaseFrm.EditStatus.New == this.CurrentEditState)
+                if (EditStatus.New == this.CurrentEditState)
                 {
                     return;
                 }
@@ -260,25 +260,25 @@ namespace RaldeRel
                 }
 				
 				//订单信息
-				this.txtOrderCode.Tag = OrderItem.ID;
-				this.txtOrderCode.setEditValue( OrderItem.OrderCode);
-				this.cboOrderUser.setEditValue( OrderItem.OrderUser);
-				this.cboCustomer.setEditValue(OrderItem.CustomerId,OrderItem.CustomerCaption);
-				this.txtCustomerUser.setEditValue( OrderItem.CustomerUser);
-				this.txtCustomerTel.setEditValue( OrderItem.CustomerTel);
-				this.cboCustomerWebType.setEditValue( OrderItem.CustomerWebType);
-				this.txtCustomerWebId.setEditValue( OrderItem.CustomerWebId);
-				this.txtCustomerAddress.setEditValue( OrderItem.CustomerAddress);
-				this.cboWarehouse.setEditValue(OrderItem.WarehouseId, OrderItem.WarehouseName);
+				this.txtOrderCode.Tag = OrderItem.OrderId;
+				this.txtOrderCode.EditValue = OrderItem.OrderCode;
+				this.cboOrderUser.EditValue = OrderItem.OrderUser;
+				this.cboCustomer.SetTextValue(OrderItem.CustomerName, OrderItem.CustomerId);
+				this.txtCustomerUser.EditValue = OrderItem.CustomerUser;
+				this.txtCustomerTel.EditValue = OrderItem.CustomerMobile;
+				this.cboCustomerWebType.EditValue = OrderItem.CustomerWebType;
+				this.txtCustomerWebId.EditValue = OrderItem.CustomerWebId;
+				this.txtCustomerAddress.EditValue = OrderItem.CustomerAddress;
+				this.cboWarehouse.SetTextValue(OrderItem.WarehouseName, OrderItem.WarehouseId);
                 ZalbeRio.DevControlEx.ButtonEditHelper.SetTextValue(this.cboShippingCompany, OrderItem.ShippingCompanyName,OrderItem.ShippingCompanyId);
-                this.txtShippingOrderCode.setEditValue(OrderItem.ShippingOrderCode);
-				this.txtOrderDt.setEditValue( OrderItem.OrderDt.ToString("yyyy-MM-dd"));
-				this.txtCreatedUser.setEditValue( OrderItem.CreatedUser);
-				this.txtRemark.setEditValue( OrderItem.Remark);
+                this.txtShippingOrderCode.EditValue = OrderItem.ShippingOrderCode;
+				this.txtOrderDt.EditValue = OrderItem.OrderDt.ToString("yyyy-MM-dd");
+				this.txtCreatedUser.EditValue = OrderItem.CreatedUser;
+				this.txtRemark.EditValue = OrderItem.Remark;
 
 				//明细表
                 gcMain.DataSource = this.DetailItems;
-                ZalbeRio.DevControlEx.GridControlHelper.GridConfirmchanges(gcMain);
+                gcMain.RefreshDataSource();
 
 
                 #endregion

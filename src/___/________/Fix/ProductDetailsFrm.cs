@@ -93,6 +93,19 @@ namespace RaldeRel
         private TextEdit txtFeeTotal;
         private LabelControl lblFeeTotal;
         private SimpleButton btnModify;
+
+        /// <summary>
+        /// 查看商品详情
+        /// </summary>
+        /// <param name="serialNumber">商品序列号</param>
+        /// <param name="objectType">从客户还是厂商的单据打开（收费单按它显示）</param>
+        public ProductDetailsFrm(string serialNumber, ObjectType objectType)
+        {
+            InitializeComponent();
+            SerialNumber = serialNumber;
+            ObjType = objectType;
+        }
+
         private void ProductDetailsFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, "产品详情", Properties.Resources.Product_detail32x32);
@@ -100,27 +113,27 @@ namespace RaldeRel
 
         protected override void LoadData()
         {
-            OrderItem = BadProductManager.GetItem(SerialNumber);
+            OrderItem = CustomerReturnOrderManager.GetList(SerialNumber);
             if (OrderItem != null)
             {
                 List<ListTitleValue> datas = new List<ListTitleValue>
                 { 
                     new ListTitleValue("序列号", OrderItem.SerialNumber),
-                    new ListTitleValue("标题", OrderItem.Title),
+                    new ListTitleValue("标题", OrderItem.ProductGuid),
                     new ListTitleValue("状态", OrderItem.StateName),
-                    new ListTitleValue("产品品名", OrderItem.ProdName),
-                    new ListTitleValue("规格", OrderItem.Spec),
-                    new ListTitleValue("现场负责人", OrderItem.SiteSender),
-                    new ListTitleValue("发运单位", OrderItem.SiteReceiver),
+                    new ListTitleValue("产品品名", OrderItem.ProductName),
+                    new ListTitleValue("规格", OrderItem.ModelName),
+                    new ListTitleValue("现场负责人", OrderItem.CustomerUser),
+                    new ListTitleValue("发运单位", OrderItem.ShippingCompanyName),
                     new ListTitleValue("建立时间", OrderItem.CreatedDt.ToString(@"yyyy\年M\月d\日 HH:mm:ss")),
                     new ListTitleValue("建立人", OrderItem.CreatedUser),
-                    new ListTitleValue("最后修改时间", OrderItem.LastModifyDt.ToString(@"yyyy\年M\月d\日 HH:mm:ss")),
-                    new ListTitleValue("最终修改人",OrderItem.LastModifyUser),
+                    new ListTitleValue("最后修改时间", OrderItem.UpdatedDt.ToString(@"yyyy\年M\月d\日 HH:mm:ss")),
+                    new ListTitleValue("最终修改人",OrderItem.UpdatedUser),
                     new ListTitleValue("备注",OrderItem.Remark)
                 };
                 DevControlEx.SetGridDataSource(gc, datas);
                 DevControlEx.SetTextValue(txtStateName, OrderItem.StateName);
-                DevControlEx.SetTextValue(txtTitle, OrderItem.Title);
+                DevControlEx.SetTextValue(txtTitle, OrderItem.ProductGuid);
                 LoadCurrentTab(tpCustomer);
             }
             else
@@ -218,24 +231,24 @@ namespace RaldeRel
             var my = CustomerReturnOrderManager.GetItem(SerialNumber);
             if (my != null)
             {
-                txtCustomer.Tag = my.CustomerID;
+                txtCustomer.Tag = my.CustomerId;
             }
             DevControlEx.SetTextValue(txtCustomerUser, my != null ? my.CustomerUser : string.Empty);
-            DevControlEx.SetTextValue(txtCustomer, my != null ? my.Customer : string.Empty);
-            DevControlEx.SetTextValue(txtCustomerTel, my != null ? my.CustomerTel : string.Empty);
+            DevControlEx.SetTextValue(txtCustomer, my != null ? my.CustomerName : string.Empty);
+            DevControlEx.SetTextValue(txtCustomerTel, my != null ? my.CustomerMobile : string.Empty);
             DevControlEx.SetTextValue(txtCustomerWebNo, my != null ? my.CustomerWebNo : string.Empty);
             DevControlEx.SetTextValue(txtCustomerAddress, my != null ? my.CustomerAddress : string.Empty);
         }
         private void LoadSupplierDetails()
         {
-            var my = SendSupplierOrderManager.GetItem(SerialNumber);
+            var my = SendSuppOrderManager.GetList(SerialNumber);
             if (my != null)
             {
-                txtSupplier.Tag = my.SupplierID;
+                txtSupplier.Tag = my.SupplierId;
             }
-            DevControlEx.SetTextValue(txtSupplier, my != null ? my.Supplier : string.Empty);
+            DevControlEx.SetTextValue(txtSupplier, my != null ? my.SupplierName : string.Empty);
             DevControlEx.SetTextValue(txtSupplierUser, my != null ? my.SupplierUser : string.Empty);
-            DevControlEx.SetTextValue(txtSupplierTel, my != null ? my.SupplierTel : string.Empty);
+            DevControlEx.SetTextValue(txtSupplierTel, my != null ? my.SupplierMobile : string.Empty);
             DevControlEx.SetTextValue(txtSupplierAddress, my != null ? my.SupplierAddress : string.Empty);
         }
         private void LoadShipDetails()
@@ -250,13 +263,13 @@ namespace RaldeRel
             try
             {
                 var info = GetKDData(gcShipping, dgvShipping, gcShipDetail, dgvShipDetail, false);
-                if (info.state == 1)
+                if (info.Code == 1)
                 {
                     gpShippingState.ForeColor = Color.Green;
                 }
                 else
                     gpShippingState.ForeColor = Color.Red;
-                DevControlEx.SetTextValue(gpShippingState, info.message);
+                DevControlEx.SetTextValue(gpShippingState, info.Message);
             }
             catch (Exception ex)
             {

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Transactions;
+using ZalbeRio.Config;
 
 namespace RaldeRel
 {
@@ -22,7 +23,7 @@ namespace RaldeRel
         private bool IsLoadCustomer = false;
         private DateTime LastLoadCustomerDt = new DateTime();
 
-        private List<VCustomerReturnOrderDetails> DetailItems;
+        private List<VCustomerReturnOrderDetails> DetailItems = new List<VCustomerReturnOrderDetails>();
 
         private VCustomerReturnOrderHeader OrderItem;
 
@@ -95,8 +96,14 @@ namespace RaldeRel
         /// <param name="state"></param>
         /// <param name="orderId"></param>
         public CustomerReturnOrderFrm(EditStatus state = EditStatus.New, int? orderId = null)
-            : this()
         {
+            InitializeComponent();
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new grproLib.GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new grproLib.GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
             if (!this.DesignMode)
             {
                 CurrentEditState = state;
@@ -114,18 +121,21 @@ namespace RaldeRel
         private void CustomerReturnOrderFrm_Load(object sender, EventArgs e)
         {
             if (this.DesignMode) { return; }
-            if (!BaseFrm.IsLogin()) { return; }
+            if (UserManager.CurrentUser == null) { return; }
 
-            SetFromInfo(this, CurrentModuleItem.ModuleName, null);
+            SetFromInfo(this, CurrentModuleItem, null);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
             //初始化系统表格
             InitGridView(dgv, CurrentModuleId, true, true);
 
-            if (SysParam.GetRemindType() != RemindType.Custom.ToString() && dgv.ContainsColumn(ColumnName.TablePrice))
+            if (ConfigManager.RemindType != RemindType.Custom.GetValue() && ZalbeRio.DevControlEx.GridViewHelper.Contains(dgv, "TablePrice"))
             {
-                dgv.Columns[ColumnName.TablePrice].Visible = false;
+                dgv.Columns["TablePrice"].Visible = false;
             }
 
-            Edit(CurrentEditState);
+            SetEditState(CurrentEditState);
             //载入下拉框数据源
             LoadCombobox();
         }
@@ -178,7 +188,7 @@ namespace RaldeRel
         {
             get
             {
-                return txtOrderCode.Text.ToInt(0);
+                return txtOrderCode.Tag.ToInt(0);
             }
         }
 
@@ -198,7 +208,7 @@ namespace RaldeRel
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!IsAuthorityAndList(CurrentModuleId, ActionType.New)) { return; }
-            Edit(EditStatus.New);
+            SetEditState(EditStatus.New);
         }
 
         /// <summary>
@@ -208,7 +218,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void Modify_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Edit(EditStatus.Modify);
+            SetEditState(EditStatus.Modify);
         }
 
         /// <summary>
@@ -218,7 +228,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void Cancel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Edit(EditStatus.View);
+            SetEditState(EditStatus.View);
         }
 
         /// <summary>
@@ -231,28 +241,28 @@ namespace RaldeRel
             if (!IsAuthorityAndList(CurrentModuleId, ActionType.Delete))//如果没有删除权限不让删除
             { return; }
 
-            if (OrderCode <= 0) { return; }
+            if (PrimaryKeyValue <= 0) { return; }
             if (!BaseFrm.MsgBox(txtOrderCode.Text, MsgType.AskDelete)) { return; }
 
             try
             {
-                ReturnInfo rs = CustomerReturnOrderService.DeleteAll(OrderCode);
-                if (rs.Result > 0)
+                ReturnInfo rs = CustomerReturnOrderManager.DeleteOrder(PrimaryKeyValue);
+                if (rs.Code > 0)
                 {
                     DataEventArgs args = new DataEventArgs(true);
                     OnChanged(args);
                     BaseFrm.MsgBox("单据：" + txtOrderCode.Text + "已经删除成功！", MsgType.Msg);
                     LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.Delete, "单据：" + txtOrderCode.Text);
-                    CancelData();
+                    Close();
                 }
                 else
                 {
-                    BaseFrm.MsgBox(rs.Info, MsgType.Msg);
+                    BaseFrm.MsgBox(rs.Message, MsgType.Msg);
                 }
             }
             catch (Exception exp)
             {
-                HaveException(exp.Message);
+                CommonHelper.ShowErrorMsg(exp.Message);
             }
         }
         
@@ -265,13 +275,13 @@ namespace RaldeRel
         {
             if (UpdateData())
             {
-                UpdateLaterEvent status = LaterEvent;
+                UpdateLaterEvent status = FormItem.UpdateLaterCustomerReturnOrder;
 
                 switch (status)
                 {
-                    case UpdateLaterEvent.Close: CancelData(); return;
+                    case UpdateLaterEvent.Close: Close(); return;
                     case UpdateLaterEvent.CheckAndStop: CheckYes(false); return;
-                    case UpdateLaterEvent.CheckAndClose: CheckYes(false); CancelData(); return;
+                    case UpdateLaterEvent.CheckAndClose: CheckYes(false); Close(); return;
                     case UpdateLaterEvent.CheckAndPrint:
                         CheckYes(false);
                         if (IsAuthorityAndList(CurrentModuleId, ActionType.Print))
@@ -318,7 +328,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckNo))//如果没有反审核权限不让反审核
             { return; }
-            if (OrderCode <= 0) { return; }
+            if (PrimaryKeyValue <= 0) { return; }
             if (!BaseFrm.MsgBox("反审核是指让已经审核过的订单返回到未审核状态\r\n\r\n请问：确认要反审核吗？", MsgType.Ask))
             {
                 return;
@@ -327,19 +337,19 @@ namespace RaldeRel
             WaitDialog wtDialog = new WaitDialog(DialogType.NoCheck);
             try
             {
-                ReturnInfo rs = CustomerReturnOrderService.CheckNo(OrderCode);
-                if (rs.Result == 1)
+                ReturnInfo rs = CustomerReturnOrderManager.CheckNo(PrimaryKeyValue);
+                if (rs.Code == 1)
                 {
                     LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckNo, "单据：" + txtOrderCode.Text);
                     LoadOrderItem();
-                    BindOrderItem();
-                    Edit(EditStatus.View);
+                    LoadData();
+                    SetEditState(EditStatus.View);
                     DataEventArgs args = new DataEventArgs(true);
                     OnChanged(args);
                 }
                 else
                 {
-                    BaseFrm.MsgBox(rs.Info, MsgType.Msg);
+                    BaseFrm.MsgBox(rs.Message, MsgType.Msg);
                 }
 
             }
@@ -358,7 +368,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print))//如果没有打印权限不让打印
             { return; }
-            Print(CurrentModuleId, Report, LoadRptData, true, dgv.RowCount, txtOrderCode.Text.ToInt(0));
+            Print(CurrentModuleId, Report, LoadRptData, true, dgv.RowCount, PrimaryKeyValue);
         }
 
         /// <summary>
@@ -370,7 +380,7 @@ namespace RaldeRel
         {
             if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print))//如果没有打印权限不让打印
             { return; }
-            Print(CurrentModuleId, Report, LoadRptData, false, dgv.RowCount, txtOrderCode.Text.ToInt(0));
+            Print(CurrentModuleId, Report, LoadRptData, false, dgv.RowCount, PrimaryKeyValue);
         }
 
         protected override void PrintProductGuid_ItemClick(object sender, ItemClickEventArgs e)
