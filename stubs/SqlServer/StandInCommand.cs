@@ -115,7 +115,11 @@ namespace Stubs.SqlServer
         {
             var run = new Run { Connection = connection };
             foreach (var p in parameters) run.Parameters.Add(ToSqlite(p));
-            run.Steps(TSqlRewriter.Rewrite(tsql));
+            string procedure;
+            if (Procedures.TryGetValue(ProcedureName(tsql), out procedure))
+                run.Steps(new List<TSqlRewriter.Step> { new TSqlRewriter.Step { Sql = procedure } });
+            else
+                run.Steps(TSqlRewriter.Rewrite(tsql));
             if (behavior == null)
             {
                 run.Flush();
@@ -123,6 +127,30 @@ namespace Stubs.SqlServer
             }
             var command = run.Command(run.Pending ?? "SELECT NULL WHERE 0");
             return command.ExecuteReader(behavior.Value);
+        }
+
+        /// <summary>
+        /// The database's stored procedures that the program runs by name ("name", "EXEC name", "[dbo].[name]"), as
+        /// SQLite statements. CreateProductNo: refills TProductGuid with the numbers 00000-99999, all free again.
+        /// </summary>
+        private static readonly Dictionary<string, string> Procedures = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            {
+                "CreateProductNo",
+                "DELETE FROM TProductGuid; " +
+                "WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 99999) " +
+                "INSERT INTO TProductGuid (ProductGuid, Enabled, UpdatedDt, DisplayGuid) SELECT x, 1, NULL, printf('%05d', x) FROM n"
+            }
+        };
+
+        private static string ProcedureName(string tsql)
+        {
+            var words = (tsql ?? string.Empty).Trim().TrimEnd(';').Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 2 && (words[0].Equals("EXEC", StringComparison.OrdinalIgnoreCase) || words[0].Equals("EXECUTE", StringComparison.OrdinalIgnoreCase)))
+                words = new[] { words[1] };
+            if (words.Length != 1) return string.Empty;
+            var parts = words[0].Split('.');
+            return parts[parts.Length - 1].Trim('[', ']');
         }
 
         private static SqliteParameter ToSqlite(DbParameter p)

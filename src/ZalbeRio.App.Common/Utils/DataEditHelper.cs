@@ -144,7 +144,7 @@ namespace ZalbeRio.DevControlEx
             {
                 if (lbl != null && string.IsNullOrWhiteSpace(lbl.Text) == false)
                 {
-                    XtraMessageBox.Show(lbl.Text + ZalbeRio.Common.LanguageHelper.GetText(570).GetLang() + "】", ZalbeRio.Common.LanguageHelper.GetText(554).GetLang(),
+                    XtraMessageBox.Show(lbl.Text + "数据不可为空", "提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 txt.Focus();

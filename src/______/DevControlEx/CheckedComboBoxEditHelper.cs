@@ -26,5 +26,30 @@ namespace ZalbeRio.DevControlEx
             }
             return values;
         }
+
+        /// <summary>
+        /// 加载多选下拉框的项
+        /// </summary>
+        /// <param name="cbo"></param>
+        /// <param name="items">项</param>
+        /// <param name="clear">是否先清空原有的项</param>
+        /// <param name="nullText">没有勾选时显示的文字</param>
+        /// <param name="checkAll">是否全部勾选</param>
+        /// <param name="readOnly">是否只读</param>
+        public static void LoadData(this CheckedComboBoxEdit cbo, List<MyListItem> items, bool clear, string nullText, bool checkAll, bool readOnly)
+        {
+            if (clear)
+            {
+                cbo.Properties.Items.Clear();
+            }
+            foreach (MyListItem item in items)
+            {
+                CheckedListBoxItem listItem = new CheckedListBoxItem(item.Value, item.Name);
+                listItem.CheckState = checkAll ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
+                cbo.Properties.Items.Add(listItem);
+            }
+            cbo.Properties.NullText = nullText;
+            cbo.Properties.ReadOnly = readOnly;
+        }
     }
 }
