@@ -209,5 +209,25 @@ namespace ZalbeRio.BLL
         /// </summary>
         public const int TB_BXRepairOrder_Tick4Task = 1;
         #endregion
+
+        /// <summary>
+        /// 取件提醒天数
+        /// </summary>
+        public const string GetRepairRemindDays = "GetRepairRemindDays";
+
+        /// <summary>
+        /// 结案提醒天数
+        /// </summary>
+        public const string CloseStateRemindDays = "CloseStateRemindDays";
+
+        /// <summary>
+        /// 打包提醒天数
+        /// </summary>
+        public const string PackageNumberRemindDays = "PackageNumberRemindDays";
+
+        /// <summary>
+        /// 客户取回提醒天数
+        /// </summary>
+        public const string CustomerGetRemindDays = "CustomerGetRemindDays";
     }
 }

@@ -17,12 +17,12 @@ using ZalbeRio.DevControlEx;
 namespace RaldeRel {
     public class NotBaoXiuOrderListFrm : BaseListFrm {
         private List<DJSItem> DJSItems;
-        protected override string PrimaryKeyName => DBBXCustomerRepairOrderList.OrderId;
+        protected override string PrimaryKeyName => "OrderId";
         protected override int PrimaryKeyValue => dgv.GetIntValue(PrimaryKeyName);
-        private string OrderCode => dgv.GetStringValue(DBBXCustomerRepairOrderList.OrderCode);
+        private string OrderCode => dgv.GetStringValue("OrderCode");
         protected override string CurrentModuleId => ModuleID.NotBaoXiuOrderList;
-        private string SerialNumber => dgv.GetStringValue(DBBXCustomerRepairOrderList.SerialNumber);
-        private bool? CurrentCheck => dgv.GetBoolValue(DBBXCustomerRepairOrderList.CheckState);
+        private string SerialNumber => dgv.GetStringValue(nameof(DBBXCustomerRepairOrderList.OrderGuid));
+        private bool? CurrentCheck => dgv.GetBoolValue("CheckState");
         protected GridppReport ReportProductGuid;
         protected GridppReport ReportAllProductGuid;
 
@@ -49,7 +49,20 @@ namespace RaldeRel {
         private DevExpress.XtraEditors.SimpleButton btnSynWeb;
         private DevExpress.XtraEditors.LabelControl lblLastSynDt;
 
+        public NotBaoXiuOrderListFrm() {
+            InitializeComponent();
+            Report = new GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+        }
+
         private void NotBaoXiuOrderListFrm_Load(object sender, EventArgs e) {
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
             //加载窗体属性
             SetFromInfo(this, Text, null);
             //加载提醒数据
@@ -108,7 +121,7 @@ namespace RaldeRel {
         /// </summary>
         protected override void ToNextStream_ItemClick(object sender, ItemClickEventArgs e) {
             if (!IsAuthority(CurrentModuleId, ActionType.Modify, true)) return;
-            FormHelper.ShowToStreamForm(dgv, aul, LoadData);
+            FormHelper.ShowToStreamForm(dgv, RepairState.BaoXiu_OK, LoadData);
         }
         #endregion
 
@@ -285,15 +298,15 @@ namespace RaldeRel {
         //这个函数被作为事件监听器添加到UI界面
         private void dgv_RowCellClick(object sender, RowCellClickEventArgs e) {
             //单击附加信息
-            if (e.Column.FieldName != DBBXCustomerRepairOrderList.AttachInfo) return;
+            if (e.Column.FieldName != nameof(DBBXCustomerRepairOrderList.AttachCount)) return;
             //判断是否有附加信息
-            if (dgv.GetIntValue(DBBXCustomerRepairOrderList.AttachCount) <= 0) return;
+            if (dgv.GetIntValue(nameof(DBBXCustomerRepairOrderList.AttachCount)) <= 0) return;
             //显示附加信息窗体
             this.onClick_ShowAttachInfo(null, null);
         }
 
         private void onClick_ShowAttachInfo(object sender, EventArgs e) {
-            Guid? guid = dgv.GetStringValue(DBBXCustomerRepairOrderList.AttachInfoGuid)
+            Guid? guid = dgv.GetStringValue(nameof(DBBXCustomerRepairOrderList.OrderGuid))
                     .ToNullOrGuid();
             if (guid == null) return;
             new BXAttachInfoFrm(guid.Value).ShowDialog();
@@ -301,7 +314,7 @@ namespace RaldeRel {
 
         private void LoadCombobox() {
             //下拉控件
-            dgv.SetRepositoryItemHyperLinkEdit(DBBXCustomerRepairOrderList.AttachInfo, onClick_ShowAttachInfo);
+            dgv.SetRepositoryItemHyperLinkEdit(nameof(DBBXCustomerRepairOrderList.AttachCount), onClick_ShowAttachInfo);
         }
 
         protected override void RefreshGrid(DataEventArgs e) {
@@ -432,7 +445,7 @@ namespace RaldeRel {
             if (!this.InvokeRequired) {
                 if (dgv.Contains("客户名称")) {
                     try {
-                        FormHelper.SetCountDownTime(dgv, DJSItems, aul.GetValue());
+                        FormHelper.SetCountDownTime(dgv, DJSItems, RepairState.BaoXiu_OK.GetValue());
                     }
                     catch {
                     }

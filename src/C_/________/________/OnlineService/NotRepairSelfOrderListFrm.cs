@@ -29,12 +29,12 @@ namespace RaldeRel
         #region 属性..
         private string OrderCode
         {
-            get { return this.dgv.GetStringValue(EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.OrderCode).Name, ""); }
+            get { return this.dgv.GetStringValue("OrderCode", ""); }
         }
 
         private int OrderId
         {
-            get { return this.dgv.GetIntValue(EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.OrderId).Name, 0); }
+            get { return this.dgv.GetIntValue("OrderId", 0); }
         }
 
         private string SerialNumber
@@ -44,13 +44,13 @@ namespace RaldeRel
                 if (this.dgv.RowCount < 0)
                     return string.Empty;
 
-                return this.dgv.GetStringValue(EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.SerialNumber).Name, "");
+                return this.dgv.GetStringValue("SerialNumber", "");
             }
         }
 
         protected override string PrimaryKeyName
         {
-            get { return EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.OrderId).Name; }
+            get { return "OrderId"; }
         }
 
         protected override int PrimaryKeyValue
@@ -65,8 +65,22 @@ namespace RaldeRel
         #endregion
 
         #region 事件
+        public NotRepairSelfOrderListFrm()
+        {
+            InitializeComponent();
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new grproLib.GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new grproLib.GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+        }
+
         private void NotRepairSelfOrderListFrm_Load(object sender, EventArgs e)
         {
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
             Control.CheckForIllegalCrossThreadCalls = false;
             LoadRemind();
         }
@@ -111,7 +125,7 @@ namespace RaldeRel
 
         protected override void ToNextStream_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormHelper.ShowToStreamForm(dgv, this.ParentState, LoadData);
+            FormHelper.ShowToStreamForm(dgv, RepairState.Repairing, LoadData);
         }
 
         #endregion
@@ -238,7 +252,7 @@ namespace RaldeRel
 
         protected override void Help_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Utils.OpenBrowser(string.Format(Constant.CustomerGuidUrlFormat, ProductItem.WebSite));
+            base.Help_ItemClick(sender, e);
         }
 
         protected override void PrintProductGuid_ItemClick(object sender, ItemClickEventArgs e)
@@ -262,7 +276,7 @@ namespace RaldeRel
             var row = CustomerReturnOrderManager.GetOrderHeader(this.OrderCode);
             if (row == null)
             {
-                BaseFrm.MsgBox(Constant.ErrorTip);
+                BaseFrm.MsgBox("找不到客户信息！");
                 return;
             }
 
@@ -278,7 +292,7 @@ namespace RaldeRel
                 return;
             }
 
-            BaseFrm.MsgBox(Constant.ErrorTip);
+            BaseFrm.MsgBox("找不到客户信息！");
         }
 
         protected override void CopyCell_ItemClick(object sender, ItemClickEventArgs e)
@@ -338,7 +352,7 @@ namespace RaldeRel
         {
             if (pageSize == -1) pageSize = this.PageSize;
             List<int> shopIdList = cboShop.GetCheckedValueList(false);
-            List<int> customerAreaIdList = ((object)cboCustomerArea.Tag).ConvertObjectToList(new[] { -1 });
+            List<int> customerAreaIdList = Utils.ConvertObjectToList(cboCustomerArea.Tag, ",", new[] { -1 });
             string strSearch = txtSearch.Text.Trim();
             return OrderHelperManager.GetCanRepairSelfList(shopIdList, customerAreaIdList, this.txtStartDt.DateTime, this.txtEndDt.DateTime, strSearch, this.PageIndex, pageSize, out this.TotalCount);
         }
@@ -349,7 +363,7 @@ namespace RaldeRel
         {
             if (!this.SerialNumber.HasValue())
             {
-                BaseFrm.MsgBox(Constant.PermissionNotTip);
+                BaseFrm.MsgBox("请选择要自修的商品！");
                 return;
             }
 
@@ -371,7 +385,7 @@ namespace RaldeRel
 
         private void ReportFetchCurrentRecordGuid()
         {
-            var dt = this.dgv.GetDataTableSelectRowsList(EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.SelectCheckBox).Name, false) as DataTable;
+            var dt = this.dgv.GetDataTableSelectRowsList("ProductGuid", false) as DataTable;
             Utility.FillRecordToReport(ReportProductGuid, dt);
         }
 
@@ -382,7 +396,7 @@ namespace RaldeRel
 
         private void ReportFetchAllRecordGuid()
         {
-            var dt = this.dgv.GetDataTableSelectRowsList(EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.SelectCheckBox).Name, true) as DataTable;
+            var dt = this.dgv.GetDataTableSelectRowsList("ProductGuid", true) as DataTable;
             Utility.FillRecordToReport(ReportAllProductGuid, dt);
         }
 
@@ -401,7 +415,7 @@ namespace RaldeRel
                 return;
             }
 
-            string columnName = EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.RepairStateCD).Name;
+            string columnName = "CountDownTimes";
             if (!dgv.Contains(columnName))
                 return;
 
@@ -465,9 +479,9 @@ namespace RaldeRel
         {
             get
             {
-                int getRepairRemindDays = ConfigManager.GetIntValueFromCache(ConfigName.GetRepairRemindDays, 0).Value;
-                int closeStateRemindDays = ConfigManager.GetIntValueFromCache(ConfigName.CloseStateRemindDays, 0).Value;
-                int packageNumberRemindDays = ConfigManager.GetIntValueFromCache(ConfigName.PackageNumberRemindDays, 0).Value;
+                int getRepairRemindDays = ConfigManager.GetIntValueFromCache(SettingName.GetRepairRemindDays, 0).Value;
+                int closeStateRemindDays = ConfigManager.GetIntValueFromCache(SettingName.CloseStateRemindDays, 0).Value;
+                int packageNumberRemindDays = ConfigManager.GetIntValueFromCache(SettingName.PackageNumberRemindDays, 0).Value;
                 return getRepairRemindDays + closeStateRemindDays + packageNumberRemindDays;
             }
         }
@@ -476,7 +490,7 @@ namespace RaldeRel
         {
             get
             {
-                int customerGetRemindDays = ConfigManager.GetIntValueFromCache(ConfigName.CustomerGetRemindDays, 0).Value;
+                int customerGetRemindDays = ConfigManager.GetIntValueFromCache(SettingName.CustomerGetRemindDays, 0).Value;
                 return customerGetRemindDays;
             }
         }
@@ -515,7 +529,7 @@ namespace RaldeRel
         {
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                string serialNumber = dgv.GetStringValue(i, EnumHelper.GetEnumInfo<EditFieldName>(EditFieldName.SerialNumber).Name, "");
+                string serialNumber = dgv.GetStringValue(i, "SerialNumber", "");
                 DJSItem item = DJSItems.Where(e => e.SerialNumber == serialNumber).FirstOrDefault();
                 if (item == null)
                     continue;
@@ -526,7 +540,7 @@ namespace RaldeRel
 
                 if (ConfigManager.RemindType == RemindType.Custom.GetValue())
                 {
-                    str = DateTimeHelper.GetCountDownDateString(planDt, MsgTip.Overdue, out outTime);
+                    str = DateTimeHelper.GetCountDownDateString(planDt, "未设置计划时间", out outTime);
                     dgv.SetRowValue(i, columnName, str);
                     continue;
                 }
@@ -538,13 +552,13 @@ namespace RaldeRel
                 int cusPlanDt = RepairState.SendCust.GetValue();
                 if (repairState > cusPlanDt)
                 {
-                    str = MsgTip.Completed;
+                    str = "已完成";
                 }
                 else
                 {
                     planDt = planDt.Value.AddDays(SendGetRemind);
                     outTime = false;
-                    str = DateTimeHelper.GetCountDownDateString(planDt, MsgTip.FromNow, out outTime);
+                    str = DateTimeHelper.GetCountDownDateString(planDt, "未设置计划时间", out outTime);
                 }
 
                 dgv.SetRowValue(i, columnName, str);
