@@ -742,5 +742,18 @@ namespace ZalbeRio.BLL
         }
 
         #endregion
+
+        /// <summary>
+        /// 进度查询：全部返修产品，可按当前状态筛选
+        /// </summary>
+        public static List<VFullOrderList> GetFullOrderQueryList(List<int> shopIds, List<int> areaIds, int? stateId, DateTime? startDt, DateTime? endDt, string searchValue, int pageIndex, int pageSize, out int totalCount)
+        {
+            var query = Filter(FullOrderQuery(DbContextHelper.InsDbContext), shopIds, areaIds, startDt, endDt, searchValue);
+            if (stateId.HasValue && stateId.Value > 0)
+            {
+                query = query.Where(e => e.StateId == stateId.Value);
+            }
+            return ToPagedList(query, pageIndex, pageSize, out totalCount);
+        }
     }
 }

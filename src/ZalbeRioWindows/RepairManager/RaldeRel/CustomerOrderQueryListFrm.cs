@@ -9,6 +9,7 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Config;
 using ZalbeRio.DevControlEx;
+using RaldeRel.Properties;
 
 namespace RaldeRel
 {
@@ -19,7 +20,7 @@ namespace RaldeRel
 
         private string OrderCode
         {
-            get { return dgv.GetStringValue(VFullOrderList.CodeField, ""); }
+            get { return dgv.GetStringValue(nameof(VFullOrderList.OrderCode), ""); }
         }
 
         private string SerialNumber
@@ -30,7 +31,7 @@ namespace RaldeRel
                 {
                     return string.Empty;
                 }
-                return dgv.GetStringValue(VFullOrderList.SerialNumberField, "");
+                return dgv.GetStringValue(nameof(VFullOrderList.SerialNumber), "");
             }
         }
 
@@ -39,7 +40,7 @@ namespace RaldeRel
         /// </summary>
         protected override string PrimaryKeyName
         {
-            get { return VFullOrderList.OrderIdField; }
+            get { return nameof(VFullOrderList.OrderId); }
         }
 
         /// <summary>
@@ -56,21 +57,35 @@ namespace RaldeRel
         }
 
 
+        public CustomerOrderQueryListFrm()
+        {
+            InitializeComponent();
+            Report = new grproLib.GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
+            ReportProductGuid = new grproLib.GridppReportClass();
+            ReportProductGuid.FetchRecord += ReportFetchCurrentRecordGuid;
+            ReportAllProductGuid = new grproLib.GridppReportClass();
+            ReportAllProductGuid.FetchRecord += ReportFetchAllRecordGuid;
+        }
+
         private void CustomerOrderQueryListFrm_Load(object sender, EventArgs e)
         {
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popRight, bmMain, CurrentModuleId, BarType.Right);
             Control.CheckForIllegalCrossThreadCalls = false;
-            RepairState state = aul;
+            RepairState state = repairState;
             if (state == RepairState.SendSupplier)
             {
                 SetFromInfo(this, Resources.Caption_FactoryOrderQuery, null);
                 return;
             }
-            if (state == RepairState.SupplierReturn || state == RepairState.SupplierReturn_Success || state == RepairState.SupplierReturn_Fail)
+            if (state == RepairState.SupplierReturn || state == RepairState.SupplierReturn_ExChanged || state == RepairState.SupplierReturn_Return)
             {
                 SetFromInfo(this, Resources.Caption_AllOrderQuery, null);
                 return;
             }
-            if (state == RepairState.SendCust || state == RepairState.SendCust_Success || state == RepairState.SendCust_Fail)
+            if (state == RepairState.SendCust || state == RepairState.SendCust_ExChanged || state == RepairState.SendCust_Return)
             {
                 SetFromInfo(this, Resources.Caption_CustomerOrderQuery, null);
             }
@@ -102,21 +117,21 @@ namespace RaldeRel
 
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (aul == RepairState.SendSupplier)
+            if (repairState == RepairState.SendSupplier)
             {
                 SendSupplierOrderFrm child = new SendSupplierOrderFrm(0, this.SerialNumber);
                 child.DataChanged += new DataChangedEventHandler(this.RefreshData);
                 child.ShowDialog();
                 return;
             }
-            if (aul == RepairState.SupplierReturn)
+            if (repairState == RepairState.SupplierReturn)
             {
                 SupplierReturnOrderFrm child = new SupplierReturnOrderFrm(0, this.SerialNumber);
                 child.DataChanged += new DataChangedEventHandler(this.RefreshData);
                 child.ShowDialog();
                 return;
             }
-            if (aul == RepairState.SendCust)
+            if (repairState == RepairState.SendCust)
             {
                 SendCustomerOrderFrm child = new SendCustomerOrderFrm(0, this.SerialNumber);
                 child.DataChanged += new DataChangedEventHandler(this.RefreshData);
@@ -213,17 +228,17 @@ namespace RaldeRel
                 return;
             }
 
-            RepairState state = aul;
+            RepairState state = repairState;
             Func<int, ReturnInfo> checkYes;
             if (state == RepairState.SendSupplier)
             {
                 checkYes = SendSuppOrderManager.CheckYes;
             }
-            else if (state == RepairState.SupplierReturn || state == RepairState.SupplierReturn_Success || state == RepairState.SupplierReturn_Fail)
+            else if (state == RepairState.SupplierReturn || state == RepairState.SupplierReturn_ExChanged || state == RepairState.SupplierReturn_Return)
             {
                 checkYes = SuppReturnOrderManager.CheckYes;
             }
-            else if (state == RepairState.SendCust || state == RepairState.SendCust_Success || state == RepairState.SendCust_Fail)
+            else if (state == RepairState.SendCust || state == RepairState.SendCust_ExChanged || state == RepairState.SendCust_Return)
             {
                 checkYes = SendCustOrderManager.CheckYes;
             }
@@ -250,7 +265,7 @@ namespace RaldeRel
                 return;
             }
 
-            BaseFrm.LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.CheckYes, Resources.SendCustomerOrderCode + OrderCode);
+            LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.CheckYes, Resources.SendCustomerOrderCode + OrderCode);
             this.LoadData();
         }
 
@@ -316,7 +331,7 @@ namespace RaldeRel
                 Utils.OpenBrowser(ProductItem.WebSite);
                 return;
             }
-            if (aul == RepairState.Repairing || aul == RepairState.Repair_Success || aul == RepairState.Repair_Fail)
+            if (repairState == RepairState.Repairing || repairState == RepairState.Repair_Success || repairState == RepairState.Repair_Fail)
             {
                 encode = string.Format(Resources.EncodeWebSiteHelp_CustomerOrderQueryList_Repairing, ProductItem.WebSite);
             }
@@ -440,14 +455,12 @@ namespace RaldeRel
             }
 
             List<int> shopIds = cboShop.GetCheckedValueList(false);
-            List<int> areaIds = cboCustomerArea.Tag.ConvertObjectToList(CustomerSearchParam.AreaId, -1);
+            List<int> areaIds = Utils.ConvertObjectToList(cboCustomerArea.Tag, ",", new[] { -1 });
             int? state = this.cboState.GetValueToInt();
             string searchStr = txtSearch.Text.Trim();
 
-            List<VFullOrderList> result = new List<VFullOrderList>();
-
-
-            
+            List<VFullOrderList> result = OrderHelperManager.GetFullOrderQueryList(shopIds, areaIds, state, txtStartDt.DateTime, txtEndDt.DateTime, searchStr,
+                PageIndex, pageSize, out TotalCount);
             return result;
         }
 
@@ -465,7 +478,7 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchCurrentRecordGuid()
         {
-            DataTable dt = dgv.GetDataTableSelectRowsList(VFullOrderView.SerialNumberField, false);
+            DataTable dt = dgv.GetDataTableSelectRowsList(nameof(VFullOrderList.SerialNumber), false);
             Utility.FillRecordToReport(ReportProductGuid, dt);
         }
 
@@ -482,7 +495,7 @@ namespace RaldeRel
         /// </summary>
         private void ReportFetchAllRecordGuid()
         {
-            DataTable dt = dgv.GetDataTableSelectRowsList(VFullOrderView.SerialNumberField,true);
+            DataTable dt = dgv.GetDataTableSelectRowsList(nameof(VFullOrderList.SerialNumber),true);
             Utility.FillRecordToReport(ReportAllProductGuid, dt);
         }
 
@@ -514,14 +527,14 @@ namespace RaldeRel
                 this.Invoke(new MethodInvoker(DJS));
                 return;
             }
-            if (!dgv.Contains(VFullOrderList.RemindTimeField))
+            if (!dgv.Contains(nameof(VFullOrderList.CountDownTimes)))
             {
                 return;
             }
             if (ConfigManager.RemindType == RemindType.Close.GetValue()
                 || ConfigManager.RemindType == RemindType.Default.GetValue())
             {
-                dgv.Columns[VFullOrderList.RemindTimeField].Visible = false;
+                dgv.Columns[nameof(VFullOrderList.CountDownTimes)].Visible = false;
                 return;
             }
             //提醒方式发生切换时，重新加载数据
@@ -533,7 +546,7 @@ namespace RaldeRel
             //循环设置当前行的
             try
             {
-                SetCountDownTime(VFullOrderList.RemindTimeField);
+                SetCountDownTime(nameof(VFullOrderList.CountDownTimes));
             }
             catch { }
 
@@ -592,9 +605,9 @@ namespace RaldeRel
         {
             get
             {
-                int orderDays = ConfigManager.GetIntValueFromCache(ConfigKey.OrderQueryDay, 0).Value;
-                int repairDays = ConfigManager.GetIntValueFromCache(ConfigKey.RepairQueryDay, 0).Value;
-                int sendDays = ConfigManager.GetIntValueFromCache(ConfigKey.SendCustQueryDay, 0).Value;
+                int orderDays = ConfigManager.GetIntValueFromCache(SettingName.GetRepairRemindDays, 0).Value;
+                int repairDays = ConfigManager.GetIntValueFromCache(SettingName.CloseStateRemindDays, 0).Value;
+                int sendDays = ConfigManager.GetIntValueFromCache(SettingName.PackageNumberRemindDays, 0).Value;
                 return orderDays + repairDays + sendDays;
             }
         }
@@ -605,7 +618,7 @@ namespace RaldeRel
         {
             get
             {
-                return ConfigManager.GetIntValueFromCache(ConfigKey.OrderQuery2Day, 0).Value;
+                return ConfigManager.GetIntValueFromCache(SettingName.CustomerGetRemindDays, 0).Value;
             }
         }
 
@@ -626,13 +639,13 @@ namespace RaldeRel
                 djsItem.IsRemind = item.IsRemind.HasValue ? item.IsRemind.Value : false;
                 switch (ConfigManager.RemindType)
                 {
-                    case (int)RemindType.Default:
+                    case (int)RemindType.Close:
                         djsItem.PlanCompleteDt = null;
                         break;
-                    case (int)RemindType.ReceiveDt:
+                    case (int)RemindType.Default:
                         djsItem.PlanCompleteDt = item.ReceiveDt;
                         break;
-                    case (int)RemindType.PlanCompleteDt:
+                    case (int)RemindType.Custom:
                         djsItem.PlanCompleteDt = item.PlanCompleteDt;
                         break;
                     default:
@@ -651,7 +664,7 @@ namespace RaldeRel
         {
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                string serialNumber = dgv.GetStringValue(i, VFullOrderList.SerialNumberField, "");
+                string serialNumber = dgv.GetStringValue(i, nameof(VFullOrderList.SerialNumber), "");
                 DJSItem item = DJSItems.Where(e => e.SerialNumber == serialNumber).FirstOrDefault();
                 if (item == null)
                 {
@@ -665,7 +678,7 @@ namespace RaldeRel
                 if (ConfigManager.RemindType == RemindType.Custom.GetValue())
                 {
                     //是提醒
-                    regex = DateTimeHelper.GetCountDownDateString(curDt, StrConst.DateTimeFormat, out isSelect);
+                    regex = DateTimeHelper.GetCountDownDateString(curDt, "未设置计划时间", out isSelect);
                     dgv.SetRowValue(i, columnName, regex);
                     continue;
                 }
@@ -685,7 +698,7 @@ namespace RaldeRel
                 {
                     //是客户
                     curDt = curDt.Value.AddDays(SendGetRemind);
-                    regex = DateTimeHelper.GetCountDownDateString(curDt, StrConst.DayDes30, out isSelect);
+                    regex = DateTimeHelper.GetCountDownDateString(curDt, "未设置计划时间", out isSelect);
                 }
                 dgv.SetRowValue(i, columnName, regex);
             }

@@ -295,12 +295,12 @@ namespace RaldeRel
                 }
                 else if (selectedIndex == 2)
                 {
-                    num = (this.txtAddTime.Value * 60M) * 24M;
+                    num = this.txtAddTime.Value;
                 }
             }
             else
             {
-                num = this.txtAddTime.Value;
+                num = (this.txtAddTime.Value * 60M) * 24M;
             }
             double d = Convert.ToDouble(num);
             this.txtRemindDt.Value = DateTime.Now.AddMinutes(d);
