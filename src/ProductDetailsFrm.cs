@@ -214,7 +214,7 @@ namespace RaldeRel
             this.gridColumn1.AppearanceCell.Options.UseTextOptions = true;
             this.gridColumn1.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gridColumn1.Caption = "时间";
-            this.gridColumn1.FieldName = "Ftime";
+            this.gridColumn1.FieldName = "Title";
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
@@ -226,7 +226,7 @@ namespace RaldeRel
             this.gridColumn2.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.gridColumn2.Caption = "内容";
             this.gridColumn2.ColumnEdit = this.repositoryItemMemoEdit2;
-            this.gridColumn2.FieldName = "Content";
+            this.gridColumn2.FieldName = "Value";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;

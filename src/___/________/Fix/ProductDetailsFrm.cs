@@ -101,9 +101,9 @@ namespace RaldeRel
         /// <param name="objectType">从客户还是厂商的单据打开（收费单按它显示）</param>
         public ProductDetailsFrm(string serialNumber, ObjectType objectType)
         {
-            InitializeComponent();
             SerialNumber = serialNumber;
             ObjType = objectType;
+            InitializeComponent();
         }
 
         private void ProductDetailsFrm_Load(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
@@ -13,7 +14,11 @@ namespace RaldeRel
     public partial class AddRepairSelfDetailsFrm : BaseFrm
     {
         private readonly string SerialNumber;
-        private int OrderId;
+
+        /// <summary>
+        /// 商品所在的单据（列表的当前行）
+        /// </summary>
+        private readonly int OrderId;
 
         /// <summary>
         /// 保存后刷新调用的窗体
@@ -23,9 +28,9 @@ namespace RaldeRel
         /// <summary>
         /// 登记商品的自修结果
         /// </summary>
-        /// <param name="state">新增或修改（已有自修单）</param>
+        /// <param name="state">新增，或修改（商品已在单据中）</param>
         /// <param name="serialNumber">商品序列号</param>
-        /// <param name="orderId">自修单ID，新增时为0</param>
+        /// <param name="orderId">商品所在的单据ID</param>
         public AddRepairSelfDetailsFrm(EditStatus state, string serialNumber, int orderId)
         {
             InitializeComponent();
@@ -76,20 +81,27 @@ namespace RaldeRel
                 MsgBox("请选择自修结果和下一流程！");
                 return;
             }
+            //商品未检验的自修单，没有时新建
             ReturnInfo info;
-            if (OrderId <= 0)
+            int repairOrderId;
+            VUserRepairOrderList repairOrder = UserRepairOrderManager.ToTable.Where(o => o.SerialNumber == SerialNumber && o.CheckState != true).FirstOrDefault();
+            if (repairOrder != null)
+            {
+                repairOrderId = repairOrder.OrderId;
+            }
+            else
             {
                 TUserRepairOrder order = new TUserRepairOrder();
                 order.SerialNumber = SerialNumber;
                 order.CreatedUserId = UserManager.CurrentUser.UserId;
-                info = UserRepairOrderManager.AddOrder(order, resultId, Guid.NewGuid().ToString(), out OrderId);
+                info = UserRepairOrderManager.AddOrder(order, resultId, Guid.NewGuid().ToString(), out repairOrderId);
                 if (info.Code != 1)
                 {
                     MsgBox(info.Message);
                     return;
                 }
             }
-            info = UserRepairOrderManager.CheckYes(OrderId, (RepairState)resultId, nextStateId);
+            info = UserRepairOrderManager.CheckYes(repairOrderId, (RepairState)resultId, nextStateId);
             if (info.Code != 1)
             {
                 MsgBox(info.Message);
