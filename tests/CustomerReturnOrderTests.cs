@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using RaldeRel;
+using Xunit;
+using ZalbeRio.BLL;
+using ZalbeRio.Data;
+
+namespace Tests
+{
+    /// <summary>
+    /// Repair intake and product tracking as the forms do them: a customer return order is filled in, saved and audited
+    /// by its toolbar (保存 audits at once: the default "保存后审核"), its products then wait for a quote and show in the
+    /// order list, the product's details, log and customer; a product sent to internal repair gets its result recorded.
+    /// Forms are shown on the test thread (Xvfb); message boxes are answered OK.
+    /// </summary>
+    [Collection("database")]
+    public class CustomerReturnOrderTests
+    {
+        private static T Field<T>(object frm, string name)
+        {
+            return (T)frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+
+        /// <summary>Runs an action while a timer closes the message boxes it raises.</summary>
+        private static void AnsweringBoxes(Action action, Form except = null)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a toolbar item the way BarHelper made it (barItem_Name).</summary>
+        private static void ClickBar(Form frm, string name)
+        {
+            BarItem item = Field<BarManager>(frm, "bmMain").Items[name];
+            typeof(BarItem).GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
+        }
+
+        private static int Customer(string name)
+        {
+            int id;
+            Guid guid;
+            CustomerManager.Add(name, "淘宝", "tb-" + name, "张三", "13800000000", "上海市", out id, out guid);
+            return CustomerManager.GetByName(name).CustomerId;
+        }
+
+        private static List<VProduct> Products(params string[] names)
+        {
+            var db = DbContextHelper.InsDbContext;
+            foreach (string n in names)
+            {
+                db.TProduct.Add(new TProduct
+                {
+                    ProductCode = "P-" + n, ProductName = n, Spec = "", ProductUnitName = "台", BarCode = "BC-" + n, RetailPrice = 99,
+                    Enabled = true, CreatedDt = DateTime.Now, UpdatedDt = DateTime.Now, CreatedUser = "admin", UpdatedUser = "admin",
+                    ModelName = "M1", Remark = "", Place = ""
+                });
+            }
+            db.SaveChanges();
+            return ProductManager.GetHelperDataList(0, "").Where(p => names.Contains(p.ProductName)).ToList();
+        }
+
+        /// <summary>
+        /// Fills a new return order for the customer with the products (as the product picker hands them), the next
+        /// state of each row, and saves it with 保存; returns the order code.
+        /// </summary>
+        private static string SaveOrder(int customerId, string customerName, List<VProduct> products, int? nextStateId = null)
+        {
+            var frm = new CustomerReturnOrderFrm(EditStatus.New, null);
+            frm.Show();
+            Application.DoEvents();
+            var cbo = frm.Controls.Find("cboCustomer", true)[0];
+            cbo.Text = customerName;
+            cbo.Tag = customerId.ToString();
+            typeof(CustomerReturnOrderFrm).GetMethod("AddRow", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(frm, new object[] { new OrderDataEventArgs(true, products) });
+            var dgv = Field<GridView>(frm, "dgv");
+            for (int i = 0; i < dgv.RowCount; i++)
+            {
+                dgv.SetRowCellValue(i, "ExpirationDate", DateTime.Today.AddYears(1));
+                dgv.SetRowCellValue(i, "ProductProblems", "不开机");
+                if (nextStateId.HasValue) dgv.SetRowCellValue(i, "NextStateId", nextStateId.Value);
+            }
+            string code = frm.Controls.Find("txtOrderCode", true)[0].Text;
+            AnsweringBoxes(() => ClickBar(frm, "barItem_Update"));
+            frm.Close();
+            return code;
+        }
+
+        [Fact]
+        public void Return_order_with_two_products_is_saved_audited_and_its_products_wait_for_a_quote()
+        {
+            int customerId = Customer("返修测试客户一");
+            string code = SaveOrder(customerId, "返修测试客户一", Products("返修测试电饭煲", "返修测试微波炉"));
+
+            var db = DbContextHelper.InsDbContext;
+            var order = db.TCustomerReturnOrder.Single(o => o.OrderCode == code);
+            Assert.True(order.CheckState);
+            Assert.Equal(customerId, order.CustomerId);
+            var serials = db.TCustomerReturnOrderDetails.Where(d => d.OrderId == order.OrderId).Select(d => d.SerialNumber).ToList();
+            Assert.Equal(2, serials.Count);
+            var stock = db.TStockDetails.Where(s => serials.Contains(s.SerialNumber)).ToList();
+            Assert.Equal(2, stock.Select(s => s.ProductGuid).Distinct().Count());
+
+            int total;
+            var waiting = OrderHelperManager.GetCanRepairQuoteList(null, null, code, null, null, 1, 50, out total);
+            Assert.Equal(serials.OrderBy(s => s), waiting.Select(w => w.SerialNumber).OrderBy(s => s));
+
+            var list = new CustomerReturnOrderListFrm();
+            list.Show();
+            Application.DoEvents();
+            var rows = (List<VCustomerReturnOrderList>)Field<DevExpress.XtraGrid.GridControl>(list, "gcMain").DataSource;
+            Assert.Equal(2, rows.Count(r => r.OrderCode == code));
+            list.Close();
+        }
+
+        [Fact]
+        public void Product_details_repair_log_and_customer_details_show_the_returned_product()
+        {
+            int customerId = Customer("返修测试客户二");
+            string code = SaveOrder(customerId, "返修测试客户二", Products("返修测试电视机"));
+            var db = DbContextHelper.InsDbContext;
+            int orderId = db.TCustomerReturnOrder.Single(o => o.OrderCode == code).OrderId;
+            string sn = db.TCustomerReturnOrderDetails.Single(d => d.OrderId == orderId).SerialNumber;
+
+            var details = new ProductDetailsFrm(sn, ObjectType.Customer);
+            details.Show();
+            Application.DoEvents();
+            Assert.Equal("返修测试客户二", details.Controls.Find("txtCustomer", true)[0].Text);
+            details.Close();
+
+            var log = new RepairLogFrm(sn);
+            log.Show();
+            Application.DoEvents();
+            log.Controls.Find("txtContent", true)[0].Text = "已检测，等待报价";
+            AnsweringBoxes(() => log.Controls.Find("btnUpdate", true)[0].Controls.OfType<Button>().First().PerformClick());
+            log.Close();
+            Assert.Contains(RepairLogManager.GetList(sn), l => l.Content == "已检测，等待报价");
+
+            var customer = new CustomerDetailsFrm(customerId);
+            customer.Show();
+            Application.DoEvents();
+            Assert.Equal("张三", customer.Controls.Find("txtContactUser", true)[0].Text);
+            customer.Close();
+        }
+
+        [Fact]
+        public void Self_repair_result_moves_the_product_on_from_the_waiting_list()
+        {
+            int customerId = Customer("返修测试客户三");
+            string code = SaveOrder(customerId, "返修测试客户三", Products("返修测试洗衣机"), RepairState.Repairing.GetValue());
+            var self = new NotRepairSelfOrderListFrm();
+            self.Show();
+            Application.DoEvents();
+            var dgv = Field<GridView>(self, "dgv");
+            int row = Enumerable.Range(0, dgv.RowCount).Single(i => (string)dgv.GetRowCellValue(i, "OrderCode") == code);
+            dgv.FocusedRowHandle = row;
+            string sn = (string)dgv.GetRowCellValue(row, "SerialNumber");
+
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                var frm = Application.OpenForms.OfType<AddRepairSelfDetailsFrm>().FirstOrDefault();
+                if (frm == null || frm.Tag != null) return;
+                frm.Tag = "clicked";
+                frm.BeginInvoke(new Action(() => frm.Controls.Find("btnSave", true)[0].Controls.OfType<Button>().First().PerformClick()));
+            };
+            timer.Start();
+            AnsweringBoxes(() => typeof(NotRepairSelfOrderListFrm).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(self, new object[] { 0 }));
+            timer.Dispose();
+            self.Close();
+
+            var repair = UserRepairOrderManager.GetOrder(sn);
+            Assert.True(repair.CheckState);
+            int total;
+            Assert.DoesNotContain(OrderHelperManager.GetCanRepairSelfList(null, null, null, null, code, 1, 50, out total), p => p.SerialNumber == sn);
+        }
+
+        [Fact]
+        public void Progress_query_lists_every_product_and_filters_by_its_current_state()
+        {
+            int customerId = Customer("返修测试客户四");
+            string code = SaveOrder(customerId, "返修测试客户四", Products("返修测试空调"));
+            int total;
+            Assert.Single(OrderHelperManager.GetFullOrderQueryList(null, null, null, null, null, code, 1, 50, out total));
+            Assert.Single(OrderHelperManager.GetFullOrderQueryList(null, null, RepairState.CustomerReturn.GetValue(), null, null, code, 1, 50, out total));
+            Assert.Empty(OrderHelperManager.GetFullOrderQueryList(null, null, RepairState.RepairQuote.GetValue(), null, null, code, 1, 50, out total));
+        }
+
+        [Fact]
+        public void Date_helper_adds_the_time_in_the_unit_chosen()
+        {
+            var frm = new DateTimeHelperFrm(null);
+            frm.Show();
+            Application.DoEvents();
+            var unit = (DevExpress.XtraEditors.ComboBoxEdit)frm.Controls.Find("cboUnit", true)[0];
+            var add = (DevExpress.XtraEditors.SpinEdit)frm.Controls.Find("txtAddTime", true)[0];
+            var remind = (DateTimePicker)frm.Controls.Find("txtRemindDt", true)[0];
+            unit.SelectedIndex = 0;
+            add.Value = 2;
+            Assert.InRange((remind.Value - DateTime.Now).TotalHours, 47.9, 48.1);
+            unit.SelectedIndex = 2;
+            Assert.InRange((remind.Value - DateTime.Now).TotalMinutes, 1.9, 2.1);
+            frm.Close();
+        }
+
+        [Fact]
+        public void Web_report_photos_are_listed_for_their_report()
+        {
+            var db = DbContextHelper.InsDbContext;
+            byte[] png;
+            using (var bmp = new Bitmap(40, 30))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                png = ms.ToArray();
+            }
+            var image = new TImage { Path = "", ImageName = "报修照片.png", Width = 40, Height = 30, Size = png.Length, CreatedDt = DateTime.Now, IPAddress = "", Image = png };
+            db.TImage.Add(image);
+            db.SaveChanges();
+            Guid report = Guid.NewGuid();
+            db.TCustomerRepairOrderImageMapping.Add(new TCustomerRepairOrderImageMapping { MappingId = Guid.NewGuid(), ImageId = image.ImageId, OrderGuid = report });
+            db.SaveChanges();
+
+            var frm = new BXAttachInfoFrm(report);
+            frm.Show();
+            Application.DoEvents();
+            Assert.Equal(1, Field<GridView>(frm, "dgv").RowCount);
+            Assert.NotNull(((DevExpress.XtraEditors.PictureEdit)frm.Controls.Find("picPreview", true)[0]).Image);
+            frm.Close();
+        }
+    }
+}
