@@ -76,7 +76,7 @@ namespace RaldeRel
                     {
                         //绑定按钮Click事件
                         EventInfo ei = typeof(BarLargeButtonItem).GetEvent("ItemClick");//制定事件类型
-                        string method = "btn_" + item.Name + "_Click";//按钮Click事件，方法名须满足：btn+按钮Name
+                        string method = item.Name + "_ItemClick";//按钮Click事件，方法名须满足：按钮Name+_ItemClick
                         try
                         {
                             Delegate del = Delegate.CreateDelegate(typeof(ItemClickEventHandler), frm, method);//固定创建事件名称
@@ -123,7 +123,7 @@ namespace RaldeRel
                             {
                                 //绑定按钮Click事件
                                 EventInfo ei = typeof(BarLargeButtonItem).GetEvent("ItemClick");//制定事件类型
-                                string method = "btn_" + child.Name + "_Click";//按钮Click事件，方法名须满足：btn+按钮Name
+                                string method = child.Name + "_ItemClick";//按钮Click事件，方法名须满足：按钮Name+_ItemClick
                                 Delegate del = Delegate.CreateDelegate(typeof(ItemClickEventHandler), frm, method);//固定创建事件名称
                                 ei.AddEventHandler(subItem, del);
                             }

@@ -47,7 +47,7 @@ namespace RaldeRel
 
         void LoadData()
         {
-            var _list = ShippingManager.Getist().Select(e => new z<string, string>(e.CompanyCode, e.CompanyName)).ToList();
+            var _list = ShippingManager.Getist().Select(e => new { e.CompanyCode, e.CompanyName }).ToList();
             gcCompany.DataSource = _list;
         }
 

@@ -55,9 +55,14 @@ namespace RaldeRel
         private DevExpress.XtraGrid.Columns.GridColumn colDisplayOrder;
         private System.Windows.Forms.ImageList imageList1;
 
+        public ShippingFrm()
+        {
+            InitializeComponent();
+        }
+
         protected override string PrimaryKeyName
         {
-            get { return ""; }
+            get { return "CompanyId"; }
         }
 
         protected override int PrimaryKeyValue
@@ -73,6 +78,8 @@ namespace RaldeRel
         private void ShippingFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, CurrentModuleItem, null);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
             InitGridView(dgv, CurrentModuleId, true, true);
         }
 
