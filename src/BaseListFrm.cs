@@ -62,6 +62,8 @@ namespace RaldeRel
         public BaseListFrm()
         {
             InitializeComponent();
+            Report = new GridppReportClass();
+            Report.FetchRecord += ReportFetchRecord;
         }
 
         /// <summary>

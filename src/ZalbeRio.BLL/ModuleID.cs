@@ -116,5 +116,6 @@ namespace ZalbeRio.BLL
         public const string WarehouseHelper = "WarehouseHelper";
         public const string Warranty = "Warranty";
         public const string WebTypeHelper = "WebTypeHelper";
+        public const string CRKOrderList = "CRKOrderList";
     }
 }

@@ -1254,10 +1254,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 syncing = wasSyncing;
             }
-            if (g.RowCount != rows.Count)
+            // A DataGridView without columns holds no rows (the view's columns are being replaced).
+            int rowCount = g.ColumnCount == 0 ? 0 : rows.Count;
+            if (g.RowCount != rowCount)
             {
                 g.RowCount = 0;
-                g.RowCount = rows.Count;
+                g.RowCount = rowCount;
             }
             MoveGridCurrentCell();
         }

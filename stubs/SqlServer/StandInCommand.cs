@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace Stubs.SqlServer
@@ -113,6 +114,7 @@ namespace Stubs.SqlServer
         /// </summary>
         internal static object Execute(SqliteConnection connection, string tsql, IEnumerable<DbParameter> parameters, CommandBehavior? behavior)
         {
+            tsql = Procedures(connection, tsql);
             var run = new Run { Connection = connection };
             foreach (var p in parameters) run.Parameters.Add(ToSqlite(p));
             run.Steps(TSqlRewriter.Rewrite(tsql));
@@ -123,6 +125,45 @@ namespace Stubs.SqlServer
             }
             var command = run.Command(run.Pending ?? "SELECT NULL WHERE 0");
             return command.ExecuteReader(behavior.Value);
+        }
+
+        private static readonly Regex CreateProcedure = new Regex(@"^\s*CREATE\s+PROC(?:EDURE)?\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s+AS\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex CallProcedure = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+)?(?:\[?dbo\]?\.)?\[?([A-Za-z_]\w*)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// Stored procedures: CREATE PROCEDURE keeps the procedure's body in the database (table StandInProcedure, as
+        /// SQL Server keeps it in its catalog); a batch that is only a procedure's name (or EXEC name) runs its body.
+        /// </summary>
+        private static string Procedures(SqliteConnection connection, string tsql)
+        {
+            var create = CreateProcedure.Match(tsql);
+            if (create.Success)
+            {
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "CREATE TABLE IF NOT EXISTS StandInProcedure (Name TEXT COLLATE NOCASE PRIMARY KEY, Body TEXT);" +
+                        "INSERT OR REPLACE INTO StandInProcedure (Name, Body) VALUES (@name, @body)";
+                    command.Parameters.Add(new SqliteParameter("@name", create.Groups[1].Value));
+                    command.Parameters.Add(new SqliteParameter("@body", create.Groups[2].Value));
+                    command.ExecuteNonQuery();
+                }
+                return string.Empty;
+            }
+            var call = CallProcedure.Match(tsql);
+            if (!call.Success) return tsql;
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = "SELECT Body FROM StandInProcedure WHERE Name = @name";
+                command.Parameters.Add(new SqliteParameter("@name", call.Groups[1].Value));
+                try
+                {
+                    return command.ExecuteScalar() as string ?? tsql;
+                }
+                catch (SqliteException)
+                {
+                    return tsql;
+                }
+            }
         }
 
         private static SqliteParameter ToSqlite(DbParameter p)

@@ -196,6 +196,7 @@ namespace ZalbeRio.BLL
                         foreach (TStockDetails stockdetails in v1)
                         {
                             stockdetails.IsStock = true;
+                            stockdetails.StockQuantity = stockdetails.Quantity;
                         }
                         if (DbContextHelper.SaveChanges(context) != v1.Count())
                         {

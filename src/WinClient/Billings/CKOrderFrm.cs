@@ -40,8 +40,28 @@ namespace RaldeRel
             }
         }
         public CKOrderFrm()
+            : this(0)
+        {
+        }
+
+        /// <summary>
+        /// 打开出库单，单据ID为0时新建
+        /// </summary>
+        /// <param name="orderId">出库单ID</param>
+        public CKOrderFrm(int orderId)
         {
             InitializeComponent();
+            CurrentCRK = CRK.Out;
+            DetailItems = new List<VCRKOrderDetails>();
+            if (orderId > 0)
+            {
+                StockOrderManager.GetOrder(orderId, out OrderItem, out DetailItems);
+                CurrentEditState = EditStatus.View;
+            }
+            else
+            {
+                CurrentEditState = EditStatus.New;
+            }
         }
 
         #region Load
@@ -52,6 +72,9 @@ namespace RaldeRel
         private void CKOrderFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, CurrentModuleItem.MenuTitle);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
             InitGridView(dgv, this.CurrentModuleId, true, true);
             LoadCombobox();
             SetEditState(this.CurrentEditState);
@@ -225,6 +248,7 @@ namespace RaldeRel
                 else
                 {
                     LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.CheckNo, "CKOrder编号" + txtOrderCode.Text);
+                    StockOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                     SetOrderToolBarState(bmMain,EditStatus.View,OrderItem.CheckState);
 
                     DataEventArgs de = new DataEventArgs(true);
@@ -336,6 +360,7 @@ namespace RaldeRel
                 if (rv.Code == 1)
                 {
                     LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.CheckYes, "CKOrder编号" + txtOrderCode.Text);
+                    StockOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                     SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
 
                     DataEventArgs de = new DataEventArgs(true);
@@ -464,7 +489,7 @@ namespace RaldeRel
         /// </summary>
         protected override void LoadDefaultData()
         {
-            cboCRKType.LoadDataForCRKType(CRK.Out, "", DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
+            LoadDataHelper.LoadDataForCRKType(cboCRKType, CRK.Out, "", DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
             cboSupplier.SetDataGrid(ModuleID.SupplierHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown);
             cboWarehouse.SetDataGrid(ModuleID.WarehouseHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown);
             cboOrderUser.SetDataGrid(ModuleID.UserHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown);
@@ -602,6 +627,7 @@ namespace RaldeRel
                 if (rv.Code == 1)
                 {
                     txtOrderCode.Tag = item.OrderId;
+                    StockOrderManager.GetOrder(item.OrderId, out OrderItem, out DetailItems);
                     SetEditState(EditStatus.View);
                     BaseFrm.MsgBox("出库单已经成功保存:" + item.OrderCode);
                     DataEventArgs de = new DataEventArgs(true);
@@ -731,7 +757,7 @@ namespace RaldeRel
         /// </summary>
         void LoadCombobox()
         {
-            dgv.LoadGoodTypeGridData_GoodFirst(null, ModuleID.NewSerialHelper, ModuleID.ProductHelper);
+            LoadDataHelper.LoadGoodTypeGridData_GoodFirst(dgv);
         }
 
         #endregion

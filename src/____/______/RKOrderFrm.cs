@@ -61,6 +61,34 @@ namespace RaldeRel
         }
         #endregion
 
+        /// <summary>
+        /// 新建入库单
+        /// </summary>
+        public RKOrderFrm()
+            : this(0)
+        {
+        }
+
+        /// <summary>
+        /// 打开入库单，单据ID为0时新建
+        /// </summary>
+        /// <param name="orderId">入库单ID</param>
+        public RKOrderFrm(int orderId)
+        {
+            InitializeComponent();
+            CurrentCRK = CRK.In;
+            DetailItems = new List<VCRKOrderDetails>();
+            if (orderId > 0)
+            {
+                StockOrderManager.GetOrder(orderId, out OrderItem, out DetailItems);
+                CurrentEditState = EditStatus.View;
+            }
+            else
+            {
+                CurrentEditState = EditStatus.New;
+            }
+        }
+
         #region 重载定义  
         ///针对视图表名称的实现,模块之间采用主键方式引用
         protected override string PrimaryKeyName
@@ -94,6 +122,9 @@ namespace RaldeRel
         {
             //加载模块信息
             SetFromInfo(this, CurrentModuleItem.MenuTitle);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
 
             //网格初始化
             InitGridView(dgv, CurrentModuleId, true, true);
@@ -213,6 +244,7 @@ namespace RaldeRel
                 }
                 //记录操作日志
                 LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckNo, "订单“" + txtOrderCode.Text);
+                StockOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                 SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                 DataEventArgs e1 = new DataEventArgs(true);
                 OnChanged(e1);
@@ -359,6 +391,7 @@ namespace RaldeRel
                 }
                 //记录操作日志
                 LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, "订单“" + txtOrderCode.Text);
+                StockOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                 SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                 DataEventArgs e1 = new DataEventArgs(true);
                 OnChanged(e1);
@@ -589,6 +622,7 @@ namespace RaldeRel
                 {
 
                     txtOrderCode.Tag = tOrder.OrderId;
+                    StockOrderManager.GetOrder(tOrder.OrderId, out OrderItem, out DetailItems);
                     SetEditState(EditStatus.View);
                     BaseFrm.MsgBox("订单保存“" + tOrder.OrderCode);
                     DataEventArgs e1 = new DataEventArgs(true);
@@ -698,7 +732,7 @@ namespace RaldeRel
         //加载下拉框
         private void LoadCombobox()
         {
-            LoadDataHelper.LoadGoodTypeGridData_GoodFirst(dgv, "Quantity", "GoodType2", "GoodType");
+            LoadDataHelper.LoadGoodTypeGridData_GoodFirst(dgv);
         }
         #endregion
 

@@ -105,5 +105,68 @@ namespace ZalbeRio.BLL
         {
             return BaseManager.Delete("TProduct", "ProductId", productId);
         }
+
+        /// <summary>
+        /// 取得产品
+        /// </summary>
+        public static TProduct Get(int productId)
+        {
+            return DbContextHelper.InsDbContext.TProduct.FirstOrDefault(p => p.ProductId == productId);
+        }
+
+        /// <summary>
+        /// 产品编号是否已被其他产品使用
+        /// </summary>
+        public static bool ExistsCode(int productId, string productCode)
+        {
+            return DbContextHelper.InsDbContext.TProduct.Any(p => p.ProductId != productId && p.ProductCode == productCode);
+        }
+
+        /// <summary>
+        /// 新增或修改产品（ProductId为0时新增）
+        /// </summary>
+        public static ReturnInfo Save(TProduct product)
+        {
+            var db = DbContextHelper.InsDbContext;
+            var now = GetServerDateTime();
+            var userName = UserManager.CurrentUser.UserName;
+            TProduct item;
+            if (product.ProductId > 0)
+            {
+                item = db.TProduct.FirstOrDefault(p => p.ProductId == product.ProductId);
+                if (item == null)
+                {
+                    return new ReturnInfo(-1, "没有找到此产品！");
+                }
+            }
+            else
+            {
+                item = db.TProduct.Create();
+                item.CreatedDt = now;
+                item.CreatedUser = userName;
+                db.TProduct.Add(item);
+            }
+            item.ProductCode = product.ProductCode;
+            item.ProductName = product.ProductName;
+            item.Spec = product.Spec;
+            item.ProductUnitName = product.ProductUnitName;
+            item.BarCode = product.BarCode;
+            item.BuyPrice = product.BuyPrice;
+            item.TradePrice = product.TradePrice;
+            item.RetailPrice = product.RetailPrice;
+            item.WarrantyDays = product.WarrantyDays;
+            item.CategoryId = product.CategoryId;
+            item.SupplierId = product.SupplierId;
+            item.Place = product.Place;
+            item.ModelName = product.ModelName;
+            item.BrandName = product.BrandName;
+            item.Remark = product.Remark;
+            item.Enabled = product.Enabled;
+            item.UpdatedDt = now;
+            item.UpdatedUser = userName;
+            int count = db.SaveChanges();
+            product.ProductId = item.ProductId;
+            return new ReturnInfo(count, "");
+        }
     }
 }

@@ -1,3 +1,4 @@
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System.Collections.Generic;
 using System.Linq.Expressions;
@@ -158,6 +159,31 @@ namespace ZalbeRio.BLL
             order = OrderHeaderQuery.Where(p => p.OrderId == orderId).FirstOrDefault();
 
             details = OrderDetailsQuery.Where(p => p.OrderId == orderId).ToList();
+        }
+
+        /// <summary>
+        /// 出库单选择产品：仓库中有库存的产品
+        /// </summary>
+        /// <param name="warehouseId">仓库，小于等于0为全部</param>
+        /// <param name="searchValue">关键字（商品编号、名称、条码、序列号）</param>
+        /// <param name="code">商品编号或条码，空为全部</param>
+        public static List<VFullOrderList> GetOutDataOrderHelperList(int warehouseId, string searchValue, string code)
+        {
+            var query = OrderHelperManager.FullOrderQuery(DbContextHelper.InsDbContext).Where(e => e.StockQuantity > 0);
+            if (warehouseId > 0)
+            {
+                query = query.Where(e => e.WarehouseId == warehouseId);
+            }
+            if (code.HasValue())
+            {
+                query = query.Where(e => e.ProductGuid == code || e.BarCode == code);
+            }
+            if (searchValue.HasValue())
+            {
+                query = query.Where(e => e.ProductGuid.Contains(searchValue) || e.ProductName.Contains(searchValue)
+                    || e.BarCode.Contains(searchValue) || e.SerialNumber.Contains(searchValue));
+            }
+            return query.OrderBy(e => e.ProductGuid).ToList();
         }
 
     }

@@ -46,7 +46,7 @@ namespace RaldeRel
             this.dgvAll.TopRowChanged += new EventHandler(dgvAll_TopRowChanged);
             this.dgvSelected.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(dgv_CustomDrawRowIndicator);
             SetMoreInit();
-            this.CurrentModuleId = moduleId;
+            this.currentModuleId = moduleId;
             this.CurrentWarehouseId = warehouseId;
             this.ObjectId = objectId;
             this.CurrentObjectType = objectType;
@@ -231,6 +231,7 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, 1, pageSize, out _TotalCount);
                     break;
                 case ModuleID.PaymentMoneyOrder:
+                case ModuleID.CKOrderHelper:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     AllItems = StockOrderManager.GetOutDataOrderHelperList(CurrentWarehouseId, query, string.Empty);
                     break;
@@ -271,6 +272,7 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetMySelfProductList(CurrentWarehouseId, query, PageIndex, pageSize, out this.TotalCount);
                     break;
                 case ModuleID.CustomerReturnOrderDetail:
+                case ModuleID.ShippingOrderHelper:
                     lblCategory.Visible = false; cboObject.Visible = false;
                     AllItems = CustomerReturnOrderManager.GetCanShippingOrderList(query);
                     break;

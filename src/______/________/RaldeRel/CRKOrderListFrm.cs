@@ -30,6 +30,14 @@ namespace RaldeRel
         /// 当前出入仓类型
         /// </summary>
         private CRK CurrentCRK = CRK.In;
+
+        /// <summary>
+        /// 列表的列名：序列号、单号、审核状态、单据ID
+        /// </summary>
+        private const string TsSerialNumber = "SerialNumber";
+        private const string TsOrderCode = "OrderCode";
+        private const string TsCHECK = "CheckState";
+        private const string TsOrderId = "OrderId";
         
         /// <summary>
         /// 选中机器单号
@@ -53,6 +61,14 @@ namespace RaldeRel
         private bool? CurrentCheck
         {
             get { return ZalbeRio.DevControlEx.GridViewHelper.GetBoolValue(this.dgv, TsCHECK); }
+        }
+
+        /// <summary>
+        /// 当前模块：出入库单列表
+        /// </summary>
+        protected override string CurrentModuleId
+        {
+            get { return ModuleID.CRKOrderList; }
         }
 
         //重写主键名，和主键值
@@ -79,6 +95,9 @@ namespace RaldeRel
         private void CRKOrderListFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, this.CurrentModuleItem.Title, null);
+            BarHelper.LoadNavItems(this.bmMain, this, this.CurrentModuleId);
+            BarHelper.LoadBarItem(this.barMain, this.bmMain, this.CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(this.popRight, this.bmMain, this.CurrentModuleId, BarType.Right);
             LoadCombobox();
         }
         
@@ -442,7 +461,7 @@ namespace RaldeRel
         
         private void LoadCombobox()
         {
-            LoadDataHelper.LoadGoodTypeFullGridData(this.dgv, "GoodTypeId", "GoodTypeName", "GoodTypeFullName");
+            LoadDataHelper.LoadGoodTypeFullGridData(this.dgv);
         }
         #endregion
     }

@@ -23,6 +23,17 @@ namespace RaldeRel
     {
         public event OrderDetailsEditEventHandler DataChanged;  //页面“保存”后，返回结果到被调用的页面
 
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="addedRows">订单中已有的明细行数</param>
+        public ProductSelectHelperFrm(int addedRows)
+        {
+            InitializeComponent();
+            AddedRows = addedRows;
+            SelectItems = new List<VProduct>();
+        }
+
         protected override string CurrentModuleId
         {
             get
@@ -310,7 +321,7 @@ namespace RaldeRel
         /// </summary>
         private void tbtnNew_ItemClick(object sender, ItemClickEventArgs e)
         {
-            new ProductFrm().ShowDialog();
+            new ProductEditFrm(0).ShowDialog();
             Search();
         }
 
