@@ -21,6 +21,14 @@ namespace RaldeRel
         ZalbeRio.BLL.ObjectType CurrentObjectType;
 
         /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ShippingOrderListFrm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
         /// 主键名称
         /// </summary>
         protected override string PrimaryKeyName
@@ -126,12 +134,14 @@ namespace RaldeRel
 
         protected override void NewCustomerShipping_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            CurrentObjectType = ZalbeRio.BLL.ObjectType.Customer;
+            Edit(0);
         }
 
         protected override void NewSupplierShipping_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            CurrentObjectType = ZalbeRio.BLL.ObjectType.Supplier;
+            Edit(0);
         }
 
         protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
@@ -144,7 +154,7 @@ namespace RaldeRel
 
             if (RegHelper.IsTrial)
             {
-                BaseFrm.MsgBox(ZalbeRio.Common.MsgType.ASK_TRIAL_VERSION);
+                RegHelper.IsTrialTip();
                 return;
             }
             if (this.PrimaryKeyValue <= 0)
@@ -171,14 +181,14 @@ namespace RaldeRel
                 if (deleteResult.Code <= 0)
                 {
                     BaseFrm.MsgBox(deleteResult.Message);
-                    SetOrderListToolBarState(bmMain, ZalbeRio.BLL.EditStatus.View, CurrentCheck);
+                    SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
                 }
                 else
                 {
                     this.LogWrite(this, MethodInfo.GetCurrentMethod(), ZalbeRio.BLL.ActionType.Delete, "删除发货单：" + this.OrderCode);
                     BaseFrm.MsgBox("成功删除发货单：" + this.OrderCode);
 
-                    SetOrderListToolBarState(bmMain, ZalbeRio.BLL.EditStatus.View, CurrentCheck);
+                    SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
                 }
                 this.LoadData();
             }
@@ -334,6 +344,16 @@ namespace RaldeRel
             var dt = this.GetDataList(int.MaxValue).ToDataTable();
 
             this.Report.FillRecordToReport(dt);
+        }
+
+        /// <summary>
+        /// 加载模块的工具栏和右键菜单
+        /// </summary>
+        private void LoadDefaultFunctionBar(string moduleId)
+        {
+            BarHelper.LoadNavItems(this.bmMain, this, moduleId);
+            BarHelper.LoadBarItem(this.barMain, this.bmMain, moduleId, BarType.Top);
+            BarHelper.LoadBarItem(this.popRight, this.bmMain, moduleId, BarType.Right);
         }
 
         private void dgv_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

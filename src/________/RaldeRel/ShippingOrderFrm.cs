@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.DevControlEx;
+using RaldeRel.Properties;
 
 #endregion
 
@@ -96,7 +97,7 @@ namespace RaldeRel
         /// </summary>
         protected override int PrimaryKeyValue
         {
-            get { return txtOrderCode.Text.TryToInt(); }
+            get { return txtOrderCode.Tag.ToInt(0); }
         }
 
         /// <summary>
@@ -111,9 +112,12 @@ namespace RaldeRel
 
         private void ShippingOrderFrm_Load(object sender, EventArgs e)
         {
-            SetEditState(CurrentEditState);
             SetFromInfo(this, CurrentModuleItem);
-            InitGridView(dgv, Text);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
+            SetEditState(CurrentEditState);
+            InitGridView(dgv, CurrentModuleId);
             LoadCombobox();
         }
 
@@ -137,7 +141,7 @@ namespace RaldeRel
 
         protected override void dgv_ColumnWidthChanged(object sender, ColumnEventArgs e)
         {
-            SetColumnWidth(Text, tsInfo, e);
+            SetColumnWidth(CurrentModuleId, tsInfo, e);
         }
 
         #endregion 窗体事件***************************************************
@@ -146,7 +150,7 @@ namespace RaldeRel
 
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (IsAuthorityAndList(Text, ActionType.New))
+            if (IsAuthorityAndList(CurrentModuleId, ActionType.New))
             {
                 SetEditState(EditStatus.New);
             }
@@ -154,11 +158,11 @@ namespace RaldeRel
 
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(Text, ActionType.Delete))
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Delete))
             {
                 return;
             }
-            if (GetSelectRows() <= 0)
+            if (PrimaryKeyValue <= 0)
             {
                 return;
             }
@@ -172,8 +176,8 @@ namespace RaldeRel
             }
             try
             {
-                var rt = ObjHeader.Delete(GetSelectRows(), CurrentUser);
-                if (rt.Result > 0)
+                var rt = ShippingOrderManager.DeleteOrder(PrimaryKeyValue);
+                if (rt.Code > 0)
                 {
                     DataEventArgs e1 = new DataEventArgs(true, null);
                     OnChanged(e1);
@@ -185,7 +189,7 @@ namespace RaldeRel
                 }
                 else
                 {
-                    MsgBox(rt.Msg);
+                    MsgBox(rt.Message);
                 }
             }
             catch (Exception ex)
@@ -204,9 +208,9 @@ namespace RaldeRel
 
         protected override void CheckYes_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (IsAuthorityAndList(Text, ActionType.CheckYes))
+            if (IsAuthorityAndList(CurrentModuleId, ActionType.CheckYes))
             {
-                if (GetSelectRows() <= 0)
+                if (PrimaryKeyValue <= 0)
                 {
                     return;
                 }
@@ -214,29 +218,29 @@ namespace RaldeRel
                 {
                     return;
                 }
-                var rt = ObjHeader.SetCheckNoOrYes(GetSelectRows(), ActionType.CheckYes,
-                    CurrentUser);
-                if (rt.Result == 1)
+                var rt = ShippingOrderManager.SetCheckNoOrYes(PrimaryKeyValue, ActionType.CheckYes);
+                if (rt.Code == 1)
                 {
                     LogWrite(this, MethodBase.GetCurrentMethod(),
                         ActionType.CheckYes,
                         "订单 " + txtOrderCode.Text + "已经审核");
+                    OrderItem = ShippingOrderManager.GetOrder(PrimaryKeyValue);
                     SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                     DataEventArgs e1 = new DataEventArgs(true, null);
                     OnChanged(e1);
                 }
                 else
                 {
-                    MsgBox(rt.Msg);
+                    MsgBox(rt.Message);
                 }
             }
         }
 
         protected override void CheckNo_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (IsAuthorityAndList(Text, ActionType.CheckNo))
+            if (IsAuthorityAndList(CurrentModuleId, ActionType.CheckNo))
             {
-                if (GetSelectRows() <= 0)
+                if (PrimaryKeyValue <= 0)
                 {
                     return;
                 }
@@ -244,20 +248,20 @@ namespace RaldeRel
                 {
                     return;
                 }
-                var rt = ObjHeader.SetCheckNoOrYes(GetSelectRows(), ActionType.CheckNo,
-                    CurrentUser);
-                if (rt.Result == 1)
+                var rt = ShippingOrderManager.SetCheckNoOrYes(PrimaryKeyValue, ActionType.CheckNo);
+                if (rt.Code == 1)
                 {
                     LogWrite(this, MethodBase.GetCurrentMethod(),
                         ActionType.CheckNo,
                         "订单 " + txtOrderCode.Text + "取消审核成功");
+                    OrderItem = ShippingOrderManager.GetOrder(PrimaryKeyValue);
                     SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                     DataEventArgs e1 = new DataEventArgs(true, null);
                     OnChanged(e1);
                 }
                 else
                 {
-                    MsgBox(rt.Msg);
+                    MsgBox(rt.Message);
                 }
             }
         }
@@ -297,12 +301,13 @@ namespace RaldeRel
             {
                 return;
             }
-            var ids = GridViewHelper.GetStringSelectRowsList(dgv, "RecId");
-            foreach (VShippingOrderDetails item in DetailItems.Where(p => ids.Contains(p.RecId.Value.ToString())).ToList())
+            var ids = GridViewHelper.GetStringSelectRowsList(dgv, "SerialNumber");
+            foreach (VShippingOrderDetails item in DetailItems.Where(p => ids.Contains(p.SerialNumber)).ToList())
             {
                 DetailItems.Remove(item);
             }
-            gcMain.Bind(DetailItems);
+            gcMain.DataSource = DetailItems;
+            gcMain.RefreshDataSource();
             view.FocusedRowHandle = 1;
         }
 
@@ -317,7 +322,7 @@ namespace RaldeRel
 
         protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BackXmlSetingControlAction.SaveOrUpdateColumnWidth(dgv, Text);
+            GridViewHelper.UpdateColumnWidth(dgv, CurrentModuleId);
         }
 
         /// <summary>
@@ -328,7 +333,7 @@ namespace RaldeRel
         {
             if (DataChanged != null)
             {
-                DataChanged(this, e);
+                DataChanged(e);
             }
         }
 

@@ -10,6 +10,9 @@ using System.ServiceModel;
 using ZalbeRio.BLL;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using RaldeRel;
+using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
+using ZalbeRio.Config;
 
 namespace RaldeRel
 {
@@ -17,10 +20,10 @@ namespace RaldeRel
     {
         private void Add()
         {
-            txtOrderCode.EditValue = null;
-            txtOrderCode.Text = ApplicationInfo.GetOrderNo(-1);
-            cboCompanyName.SetDefaultData();
-            txtCreatedUser.Text = ApplicationInfo.CurrentEmployee.UserName;
+            txtOrderCode.Tag = null;
+            txtOrderCode.Text = ShippingOrderManager.GetNewOrderCode(-1);
+            cboCompanyName.SetTextValueEmpty();
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
             txtOrderDt.DateTime = DateTime.Now;
             cboReceiveCompany.EditValue = null;
             cboReceiveCompany.Text = string.Empty;
@@ -34,14 +37,14 @@ namespace RaldeRel
             txtSendUser.Text = "";
             txtShipOrderCode.Text = "";
             txtRemark.Text = "";
-            DataControlHelper.SetDataGridState(DetailItems);
+            DetailItems.Clear();
             gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
 
-            cboReceiveCompany.Text = ApplicationInfo.GetConfigValue("DefaultReceiveCompany");
-            txtReceiveUser.Text = ApplicationInfo.GetConfigValue("DefaultReceiveUser");
-            txtReceiveTel.Text = ApplicationInfo.GetConfigValue("DefaultReceiveTel");
-            txtReceiveAddress.Text = ApplicationInfo.GetConfigValue("DefaultReceiveAddress");
+            cboReceiveCompany.Text = ConfigManager.GetValueToString("DefaultReceiveCompany");
+            txtReceiveUser.Text = ConfigManager.GetValueToString("DefaultReceiveUser");
+            txtReceiveTel.Text = ConfigManager.GetValueToString("DefaultReceiveTel");
+            txtReceiveAddress.Text = ConfigManager.GetValueToString("DefaultReceiveAddress");
 
             cboSendCompany.Text = cboReceiveCompany.Text;
             txtSendUser.Text = txtReceiveUser.Text;
@@ -56,20 +59,20 @@ namespace RaldeRel
                 {
                     if (OrderItem != null)
                     {
-                        this.cboCompanyName.SetItemState(OrderItem.SALESMAN_NAME, OrderItem.SALESMAN);
-                        txtOrderCode.EditValue = OrderItem.ShippingNo;
-                        txtOrderCode.Text = OrderItem.ShippingNo;
+                        this.cboCompanyName.SetTextValue(OrderItem.CompanyName, OrderItem.CompanyId);
+                        txtOrderCode.Tag = OrderItem.OrderId;
+                        txtOrderCode.Text = OrderItem.OrderCode;
                         txtOrderDt.DateTime = OrderItem.OrderDt;
-                        this.cboReceiveCompany.SetItemState(OrderItem.ReceiveCompanyName, OrderItem.ReceiveCompanyCode);
+                        this.cboReceiveCompany.SetTextValue(OrderItem.ReceiveCompany, OrderItem.ReceiveCompanyId);
                         txtReceiveAddress.Text = OrderItem.ReceiveAddress;
                         txtReceiveTel.Text = OrderItem.ReceiveTel;
                         txtReceiveUser.Text = OrderItem.ReceiveUser;
 
-                        this.cboSendCompany.SetItemState(OrderItem.SendCompanyName, OrderItem.SendCompanyCode);
+                        this.cboSendCompany.SetTextValue(OrderItem.SendCompany, OrderItem.SendCompanyId);
                         txtSendAddress.Text = OrderItem.SendAddress;
                         txtSendTel.Text = OrderItem.SendTel;
                         txtSendUser.Text = OrderItem.SendUser;
-                        txtShipOrderCode.Text = OrderItem.ShipOrderNo;
+                        txtShipOrderCode.Text = OrderItem.ShipOrderCode;
                         txtRemark.Text = OrderItem.Remark;
                         txtCreatedUser.Text = OrderItem.CreatedUser;
 
@@ -104,12 +107,12 @@ namespace RaldeRel
                 DataControlHelper.SetDataGrid(this.cboReceiveCompany, ModuleID.SupplierHelper, ComboboxEditStyle.SelectOnly, ButtonPredefines.Combo);
             }
             DataControlHelper.SetDataGrid(cboCompanyName, ModuleID.ShippingCompanyHelper, ComboboxEditStyle.SelectOnly, ButtonPredefines.Combo);
-            this.txtOrderDt.SetDefaultData();
-            this.txtOrderDt.SetDisplayFormat("yyyy-MM-dd");
-            this.txtOrderCode.HorzAlignment = DevExpress.Utils.HorzAlignment.Center;
-            DataControlHelper.SetObjectValue(txtCreatedUser);
-            DataControlHelper.SetObjectValue(txtOrderCode);
-            dgv.SetDetailGridSetting(30);
+            this.txtOrderDt.SetToday();
+            this.txtOrderDt.SetFormatDate("yyyy-MM-dd");
+            this.txtOrderCode.SetTextAlignment(DevExpress.Utils.HorzAlignment.Center);
+            txtCreatedUser.SetReadonlyOn();
+            txtOrderCode.SetReadonlyOn();
+            dgv.IndicatorWidth = 30;
             this.pnlButtom.Visible = true;
             InitCombobox();
         }
@@ -204,30 +207,30 @@ namespace RaldeRel
         {
             if (this.SelectItem == null) return;
             if (this.SelectItem.Item == null) return;
-            this.cboReceiveCompany.EditValue = SelectItem.Item.Code;
+            this.cboReceiveCompany.Tag = SelectItem.Item.Value;
 
             int customerId = 0;
             VCustomer CustomerItem = null;
             VSupplier SupplierItem = null;
-            customerId = ApplicationInfo.ConvertToInteger(cboReceiveCompany.GetItemID(0));
+            customerId = cboReceiveCompany.Tag.ToInt(0);
             if (customerId <= 0) { return; }
             if (objectType == ObjectType.Customer)
             {
-                CustomerItem = (VCustomer)DataControlHelper.GetFromCache(ObjectType.Customer, customerId);
+                CustomerItem = CustomerManager.Get(customerId);
                 if (CustomerItem == null) return;
-                this.cboReceiveCompany.EditValue = CustomerItem.Code;
-                this.cboReceiveCompany.Text = CustomerItem.Name;
-                this.txtReceiveUser.Text = CustomerItem.LinkMan;
-                this.txtReceiveTel.Text = CustomerItem.Telephone;
+                this.cboReceiveCompany.Tag = CustomerItem.CustomerId;
+                this.cboReceiveCompany.Text = CustomerItem.CustomerName;
+                this.txtReceiveUser.Text = CustomerItem.ContactUser;
+                this.txtReceiveTel.Text = CustomerItem.Tel;
                 this.txtReceiveAddress.Text = CustomerItem.Address;
             }
             else if (objectType == ObjectType.Supplier)
             {
-                SupplierItem = (VSupplier)DataControlHelper.GetFromCache(ObjectType.Supplier, customerId);
+                SupplierItem = SupplierManager.Get(customerId);
                 if (SupplierItem == null) return;
-                this.cboReceiveCompany.EditValue = SupplierItem.Code;
-                this.cboReceiveCompany.Text = SupplierItem.Name;
-                this.txtReceiveUser.Text = SupplierItem.LinkMan;
+                this.cboReceiveCompany.Tag = SupplierItem.SupplierId;
+                this.cboReceiveCompany.Text = SupplierItem.SupplierName;
+                this.txtReceiveUser.Text = SupplierItem.ContactUser;
                 this.txtReceiveTel.Text = SupplierItem.Tel;
                 this.txtReceiveAddress.Text = SupplierItem.Address;
             }

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -27,7 +28,7 @@ namespace RaldeRel
             {
                 return;
             }
-            cboSendCompany.Tag = SelectItem.Item.Code;
+            cboSendCompany.Tag = SelectItem.Item.Value;
             int companyID = cboSendCompany.Tag.ToInt(0);
             if (companyID <= 0)
             {
@@ -35,29 +36,29 @@ namespace RaldeRel
             }
             if (objectType == ObjectType.Customer)
             {
-                VCustomer item = CustomerManager.GetCustomer(companyID);
+                VCustomer item = CustomerManager.Get(companyID);
                 if (item == null)
                 {
                     return;
                 }
-                cboSendCompany.Tag = item.CustomerID;
-                cboSendCompany.SetText(item.CustomerName);
-                txtSendUser.SetText(item.LinkMan);
-                txtSendTel.SetText(item.CompTel);
-                txtSendAddress.SetText(item.Address);
+                cboSendCompany.Tag = item.CustomerId;
+                cboSendCompany.Text = item.CustomerName;
+                txtSendUser.Text = item.ContactUser;
+                txtSendTel.Text = item.Tel;
+                txtSendAddress.Text = item.Address;
             }
             else if (objectType == ObjectType.Supplier)
             {
-                VSupplier item = SupplierManager.GetSupplier(companyID);
+                VSupplier item = SupplierManager.Get(companyID);
                 if (item == null)
                 {
                     return;
                 }
-                cboSendCompany.Tag = item.SupplierID;
-                cboSendCompany.SetText(item.SupplierName);
-                txtSendUser.SetText(item.LinkMan);
-                txtSendTel.SetText(item.CompTel);
-                txtSendAddress.SetText(item.CompAddr);
+                cboSendCompany.Tag = item.SupplierId;
+                cboSendCompany.Text = item.SupplierName;
+                txtSendUser.Text = item.ContactUser;
+                txtSendTel.Text = item.Tel;
+                txtSendAddress.Text = item.Address;
             }
         }
         private void GetData(SelectEventArgs e)
@@ -73,9 +74,9 @@ namespace RaldeRel
         }
         protected override void RefreshGrid(DataEventArgs e)
         {
-            if (e.ReLoadData)
+            if (e.Changed)
             {
-                InitGridView(dgv, TableName, true, true);
+                InitGridView(dgv, CurrentModuleId, true, true);
                 if (CurrentEditState == EditStatus.New)
                 {
                     dgv.OptionsBehavior.Editable = true;
@@ -97,16 +98,16 @@ namespace RaldeRel
             {
                 if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {
-                    ShowMsg("一张出库单信息数量请不要超过" + ProductItem.OrderMaxProductCount.ToString() + "行！");
+                    BaseFrm.MsgBox("一张出库单信息数量请不要超过" + ProductItem.OrderMaxProductCount.ToString() + "行！");
                     return;
                 }
                 VShippingOrderDetails detailItem = new VShippingOrderDetails();
-                detailItem.ProductID = item.ProductID;
+                detailItem.ProductId = item.ProductId;
                 detailItem.SerialNumber = item.SerialNumber;
-                detailItem.ProductCode = item.ProductCode;
+                detailItem.ProductGuid = item.ProductGuid;
                 detailItem.ProductName = item.ProductName;
-                detailItem.NewPrice = item.PriceA;
-                detailItem.DtlQty = 1;
+                detailItem.BarCode = item.BarCode;
+                detailItem.Quantity = 1;
                 detailItem.DetailsRemark = "";
                 DetailItems.Add(detailItem);
             }
@@ -115,102 +116,104 @@ namespace RaldeRel
         }
         private bool UpdateData()
         {
-            if (IsEmptyTxtWithLabel(txtOrderDt, lblOrderDt))
+            if (TextEditHelper.IsNullOrEmpty(txtOrderDt, lblOrderDt))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtOrderCode, lblOrderCode))
+            if (TextEditHelper.IsNullOrEmpty(txtOrderCode, lblOrderCode))
             {
                 return false;
             }
-            if (IsEmptyControlWithLabel(cboCompanyName, lblCompanyName))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboCompanyName, lblCompanyName))
             {
                 return false;
             }
-            if (IsEmptyControlWithLabel(cboReceiveCompany, lblReceiveCompany))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboReceiveCompany, lblReceiveCompany))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtReceiveUser, lblReceiveUser))
+            if (TextEditHelper.IsNullOrEmpty(txtReceiveUser, lblReceiveUser))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtReceiveTel, lblReceiveTel))
+            if (TextEditHelper.IsNullOrEmpty(txtReceiveTel, lblReceiveTel))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtReceiveAddress, lblReceiveAddress))
+            if (TextEditHelper.IsNullOrEmpty(txtReceiveAddress, lblReceiveAddress))
             {
                 return false;
             }
-            if (IsEmptyControlWithLabel(cboSendCompany, lblSendCompany))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboSendCompany, lblSendCompany))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtSendUser, lblSendUser))
+            if (TextEditHelper.IsNullOrEmpty(txtSendUser, lblSendUser))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtSendTel, lblSendTel))
+            if (TextEditHelper.IsNullOrEmpty(txtSendTel, lblSendTel))
             {
                 return false;
             }
-            if (IsEmptyTxtWithLabel(txtSendAddress, lblSendAddress))
+            if (TextEditHelper.IsNullOrEmpty(txtSendAddress, lblSendAddress))
             {
                 return false;
             }
             if (dgv.RowCount <= 0)
             {
-                ShowMsg("订单明细不能为空！");
+                BaseFrm.MsgBox("订单明细不能为空！");
                 return false;
             }
             if (DetailItems == null || DetailItems.Count == 0)
             {
-                ShowMsg("订单明细不能为空！");
+                BaseFrm.MsgBox("订单明细不能为空！");
                 return false;
             }
             dgv.CloseEditor();
             VShippingOrderHeader orderItem = new VShippingOrderHeader();
-            orderItem.ShopName = cboCompanyName.GetText();
-            orderItem.ShopID = cboCompanyName.Tag.ToInt(0);
-            orderItem.OrderCode = txtOrderCode.GetText();
+            orderItem.CompanyName = cboCompanyName.Text.Trim();
+            orderItem.CompanyId = cboCompanyName.Tag.ToInt(0);
+            orderItem.OrderCode = txtOrderCode.Text.Trim();
             orderItem.OrderDt = txtOrderDt.DateTime;
-            orderItem.ShipOrderCode = txtShipOrderCode.GetText();
-            orderItem.OrderType = CurrentObjectType.ToString();
-            orderItem.ReceiveCompanyID = cboReceiveCompany.Tag.ToInt(0);
-            orderItem.ReceiveCompany = cboReceiveCompany.GetText();
-            orderItem.ReceiveUser = txtReceiveUser.GetText();
-            orderItem.ReceiveAddress = txtReceiveAddress.GetText();
-            orderItem.ReceiveMobile = "";
-            orderItem.ReceiveTel = txtReceiveTel.GetText();
-            orderItem.SendCompanyID = cboSendCompany.Tag.ToInt(0);
-            orderItem.SendCompany = cboSendCompany.GetText();
-            orderItem.SendUser = txtSendUser.GetText();
-            orderItem.SendTel = txtSendTel.GetText();
-            orderItem.SendMobile = "";
-            orderItem.SendAddress = txtSendAddress.GetText();
+            orderItem.ShipOrderCode = txtShipOrderCode.Text.Trim();
+            orderItem.ObjectType = (int)CurrentObjectType;
+            orderItem.ReceiveCompanyId = cboReceiveCompany.Tag.ToInt(0);
+            orderItem.ReceiveCompany = cboReceiveCompany.Text.Trim();
+            orderItem.ReceiveUser = txtReceiveUser.Text.Trim();
+            orderItem.ReceiveAddress = txtReceiveAddress.Text.Trim();
+            orderItem.ReceiveAreaCode = "";
+            orderItem.ReceiveTel = txtReceiveTel.Text.Trim();
+            orderItem.SendCompanyId = cboSendCompany.Tag.ToInt(0);
+            orderItem.SendCompany = cboSendCompany.Text.Trim();
+            orderItem.SendUser = txtSendUser.Text.Trim();
+            orderItem.SendTel = txtSendTel.Text.Trim();
+            orderItem.SendAreaCode = "";
+            orderItem.SendAddress = txtSendAddress.Text.Trim();
             orderItem.TotalMoney=0;
             orderItem.CheckState = null;
             orderItem.CheckUser = string.Empty;
             orderItem.CheckDt = null;
-            orderItem.IsValid = true;
-            orderItem.OrderRemark = txtRemark.GetText();
+            orderItem.Deleted = false;
+            orderItem.Remark = txtRemark.Text.Trim();
             if (!IsVaildDetails())
             {
                 return false;
             }
             List<VShippingOrderDetails> details = GetDetails();
-            var c = BLL.ShippingOrderManager.AddOrder(orderItem, details);
+            var c = ShippingOrderManager.AddOrder(orderItem, details);
             if (c.Code != 1)
             {
-                ShowMsg(c.Info);
+                BaseFrm.MsgBox(c.Message);
                 return false;
             }
-            LogHelper.WriteLog(orderItem.OrderCode);
-            txtOrderCode.Tag = orderItem.OrderID;
-            LockControls();
+            LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.New, orderItem.OrderCode);
+            txtOrderCode.Tag = orderItem.OrderId;
+            txtOrderCode.Text = orderItem.OrderCode;
+            OrderItem = ShippingOrderManager.GetOrder(orderItem.OrderId);
+            SetEditState(EditStatus.View);
             CurrentEditState = EditStatus.View;
-            ShowMsg(string.Format("{0}", orderItem.OrderCode));
+            BaseFrm.MsgBox(string.Format("{0}", orderItem.OrderCode));
             DataEventArgs d = new DataEventArgs(true, null);
             OnChanged(d);
             return true;
@@ -219,9 +222,9 @@ namespace RaldeRel
         {
             for (int rowIndex = 0; rowIndex < dgv.RowCount; rowIndex++)
             {
-                if (!Validator.IsNotNullOrEmpty(dgv.GetCellText(rowIndex, FlagColumn, "")))
+                if (!GridViewHelper.GetStringValue(dgv, rowIndex, "SerialNumber", "").HasValue())
                 {
-                    dgv.SetRowCellValue(rowIndex, FlagColumn, "");
+                    dgv.SetRowCellValue(rowIndex, "SerialNumber", "");
                     return false;
                 }
             }
@@ -250,7 +253,7 @@ namespace RaldeRel
         protected override void Edit(int primaryKeyValue = 0)
         {
             OrderSelectHelperFrm orderSelectHelper = new OrderSelectHelperFrm(ModuleID.ShippingOrderHelper, -1, ObjectType.Others, null, null);
-            orderSelectHelper.AddProductEvent += new OrderDetailsEditEventHandler(AddRow);
+            orderSelectHelper.DataChanged += new OrderDetailsEditEventHandler(AddRow);
             orderSelectHelper.ShowDialog(this);
 
         }

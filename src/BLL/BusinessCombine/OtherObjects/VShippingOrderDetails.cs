@@ -450,6 +450,20 @@ namespace ZalbeRio.BLL
             get { return fgy; }
             set { fgy = value; }
         }
+        /// <summary>
+        /// 发货单ID（列表查询快递状态时按此名称读取）
+        /// </summary>
+        public int ShippingOrderId
+        {
+            get { return fft; }
+        }
+        /// <summary>
+        /// 快递单号（列表查询快递状态时按此名称读取）
+        /// </summary>
+        public string ShippingOrderNo
+        {
+            get { return ffy; }
+        }
 
         #endregion
     }

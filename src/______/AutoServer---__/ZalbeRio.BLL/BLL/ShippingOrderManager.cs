@@ -449,6 +449,41 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
+        ///     发货单单头
+        /// </summary>
+        public static VShippingOrderHeader GetOrder(int orderId)
+        {
+            return OrderHeaderQuery.FirstOrDefault(p => p.OrderId == orderId);
+        }
+
+        /// <summary>
+        ///     审核（ActionType.CheckYes）或弃审（ActionType.CheckNo）发货单
+        /// </summary>
+        public static ReturnInfo SetCheckNoOrYes(int orderId, ActionType actionType)
+        {
+            var db = DbContextHelper.InsDbContext;
+            var order = db.TShippingOrder.FirstOrDefault(p => p.OrderId == orderId && !p.Deleted);
+            if (order == null)
+            {
+                return new ReturnInfo(-1, "发货单不存在！");
+            }
+            bool check = actionType == ActionType.CheckYes;
+            if ((order.CheckState == true) == check)
+            {
+                return new ReturnInfo(-1, check ? "发货单已审核！" : "发货单尚未审核！");
+            }
+            order.CheckState = check;
+            order.CheckDt = GetServerDateTime();
+            order.CheckUser = UserManager.CurrentUser.UserName;
+            foreach (var d in db.TShippingOrderDetails.Where(p => p.OrderId == orderId && !p.Deleted).ToList())
+            {
+                d.CheckState = check;
+            }
+            db.SaveChanges();
+            return new ReturnInfo(1, "");
+        }
+
+        /// <summary>
         ///     快递状态记录
         /// </summary>
         /// <param name="orderby">是否按编号排序，否则按时间倒序</param>
