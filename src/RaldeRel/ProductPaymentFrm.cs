@@ -44,6 +44,26 @@ namespace RaldeRel
         private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit repositoryItemDateEdit1;
         private DevExpress.XtraGrid.Columns.GridColumn CreatedUser;
 
+        /// <summary>
+        /// 产品（序列号）的费用：客户或厂商的收付款
+        /// </summary>
+        /// <param name="oType">客户或厂商</param>
+        /// <param name="serialNumber">产品序列号</param>
+        public ProductPaymentFrm(ObjectType oType, string serialNumber)
+        {
+            InitializeComponent();
+            OType = oType;
+            SerialNumber = serialNumber;
+        }
+
+        /// <summary>
+        /// 当前模块：客户或厂商的订单费用
+        /// </summary>
+        protected override string CurrentModuleId
+        {
+            get { return OType == ObjectType.Supplier ? ModuleID.SupplierOrderFeeList : ModuleID.CustomerOrderFeeList; }
+        }
+
         private void ProductPaymentFrm_Load(object sender, EventArgs e)
         {
             SetFromInfo(this, "费用管理", null);

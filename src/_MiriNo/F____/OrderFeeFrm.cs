@@ -17,6 +17,15 @@ namespace RaldeRel
         public DataFeeChangedEventHandler DataChanged = null;
         private ObjectType CurrentObjectType;
 
+        /// <summary>
+        /// 新增一行费用：客户（应收为正）或厂商（应付为正）
+        /// </summary>
+        public OrderFeeFrm(ObjectType objectType)
+        {
+            InitializeComponent();
+            CurrentObjectType = objectType;
+        }
+
         protected override string CurrentModuleId
         {
             get { return ModuleID.CustomerOrderFeeList; }
@@ -145,7 +154,7 @@ namespace RaldeRel
 
         private void btnEditFeeName_Click(object sender, EventArgs e)
         {
-            new PaySubjectFrm().ShowDialog();
+            new PaySubjectEditFrm((Subject)ComboBoxEditHelper.GetValueToInt(cboSubject, 0).Value, 0).ShowDialog();
             LoadFeeName();
         }
 
