@@ -54,5 +54,10 @@ namespace ZalbeRio.Data
         /// 图片存储目录
         /// </summary>
         public const string UPDATE_PHOTO_ROOT = "/UpdatePhotoRoot/";
+
+        /// <summary>
+        /// 表格过滤条件：最近{0}天的单据
+        /// </summary>
+        public const string Day2Date = "[OrderDt] >= AddDays(LocalDateTimeToday(), -{0})";
     }
 }

@@ -32,11 +32,11 @@ namespace RaldeRel
             DataControlHelper.SetDataGrid(this.cboPayUser, ZalbeRio.BLL.ModuleID.UserHelper, ComboboxEditStyle.EditAndSelect);
             DataControlHelper.SetDataGrid(this.cboSummary, ZalbeRio.BLL.ModuleID.PaymentOrderSummaryHelper, ComboboxEditStyle.EditAndSelect);
 
-            this.txtCreatedUser.Text = CreatedNameDV;
-            this.lblObjectName.Text = string.Format("{0}：", CurrentObjectType.GetEnumName());
-            this.txtOrderDt.SetDateFormat("yyyy-MM-dd");
+            this.txtCreatedUser.Text = UserManager.CurrentUser.UserName;
+            this.lblObjectName.Text = string.Format("{0}：", CurrentObjectType.GetName());
+            this.txtOrderDt.SetFormatDate("yyyy-MM-dd");
             this.pnlButtom.Visible = true;
-            SetDGVFormat(dgv, 30);
+            dgv.IndicatorWidth = 30;
         }
         /// <summary>
         /// 数据加载
@@ -49,12 +49,12 @@ namespace RaldeRel
             }
             if (OrderItem == null)
             {
-                ShowMessage("DetailItems は null ...");
+                BaseFrm.MsgBox("DetailItems は null ...");
                 return;
             }
             this.cboObjectName.Text = OrderItem.ObjectName;
-            this.cboObjectName.Tag = OrderItem.ObjectID;
-            this.txtOrderDt.DateTime = OrderItem.OrderDate;
+            this.cboObjectName.Tag = OrderItem.ObjectId;
+            this.txtOrderDt.DateTime = OrderItem.OrderDt;
             this.txtOrderCode.Text = OrderItem.OrderCode;
             this.cboSummary.Text = OrderItem.Summary;
             this.cboPayUser.Text = OrderItem.PayUser;
@@ -63,7 +63,7 @@ namespace RaldeRel
             this.cboPaymentMode.Text = OrderItem.PaymentMode;
             this.txtTotalMoney.Value = OrderItem.TotalMoney;
             this.txtCreatedUser.Text = OrderItem.CreatedUser;
-            this.gcMain.LoadingData(DetailItems);
+            this.gcMain.DataSource = DetailItems;
             this.gcMain.RefreshDataSource();
             IsLoadDefaultData = true;   //防止LoadCombobox追加数据
         }
@@ -72,20 +72,20 @@ namespace RaldeRel
         /// </summary>
         private void Add()
         {
-            this.cboObjectName.FocusToEnd();
+            this.cboObjectName.Reset();
             this.txtOrderDt.DateTime = DateTime.Now;
-            this.txtOrderCode.FocusToEnd();
-            this.txtOrderCode.EditValue = null;
-            this.txtOrderCode.Text = ParentMoudle.GetAutoCode(-1);   //自动生成订单号
+            this.txtOrderCode.ResetText();
+            this.txtOrderCode.Tag = null;
+            this.txtOrderCode.Text = PaymentOrderManager.GetNewOrderCode(CurrentModuleId, -1);   //自动生成订单号
             this.cboSummary.Text = "";
-            this.cboPayUser.FocusToEnd();
-            this.cboReceiveUser.FocusToEnd();
+            this.cboPayUser.Reset();
+            this.cboReceiveUser.Reset();
             this.txtRemark.Text = "";
-            this.cboPaymentMode.FocusToEnd();
+            this.cboPaymentMode.Reset();
             this.txtTotalMoney.Value = decimal.Zero;
-            this.txtCreatedUser.Text = CreatedNameDV;
+            this.txtCreatedUser.Text = UserManager.CurrentUser.UserName;
             this.DetailItems.Clear();
-            this.gcMain.LoadingData(this.DetailItems);
+            this.gcMain.DataSource = this.DetailItems;
             this.gcMain.RefreshDataSource();
         }
         /// <summary>
@@ -95,10 +95,10 @@ namespace RaldeRel
         protected override void RefreshGrid(DataEventArgs e)
         {
             //刷新成功
-            if (e.Cancel == false)
+            if (e.Changed)
             {
                 this.LoadCombobox(); //窗体加载选项值
-                InitGridView(dgv, this.ModuleID, true, true);
+                InitGridView(dgv, this.CurrentModuleId, true, true);
                 if (this.CurrentEditState == EditStatus.New)
                 {
                     this.dgv.FocusedColumn = this.dgv.Columns[0];
@@ -117,20 +117,20 @@ namespace RaldeRel
             foreach (VFullOrderList item in items)
             {
                 VPaymentOrderDetails row = new VPaymentOrderDetails();
-                row.OrderCode = item.OrderNo;   //单据编号
+                row.SerialNumber = item.SerialNumber;   //单据编号
                 row.TotalMoney = item.NotTotalMoney;    //欠款金额
-                row.BusinessType = item.BusinessType;   //业务类型
-                row.OrderDate = item.OrderDate; //日期
-                row.RealTotalMoney = item.RealNotTotalMoney;    //欠款金额
+                row.ProductGuid = item.ProductGuid;   //业务类型
+                row.ProductName = item.ProductName; //日期
+                row.NotTotalMoney = item.NotTotalMoney;    //欠款金额
 
                 if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {   //判断行数
-                    ShowMessage(string.Format("一つの取引は一つの支払い指示、支払い取引商品行が最多{0}行制限", ProductItem.OrderMaxProductCount));
+                    BaseFrm.MsgBox(string.Format("一つの取引は一つの支払い指示、支払い取引商品行が最多{0}行制限", ProductItem.OrderMaxProductCount));
                     return;
                 }
                 DetailItems.Add(row);
             }
-            this.gcMain.LoadingData(DetailItems);
+            this.gcMain.DataSource = DetailItems;
             this.gcMain.RefreshDataSource();
             TotalMoney();
         }
@@ -140,21 +140,21 @@ namespace RaldeRel
         /// <returns></returns>
         private bool UpdateData()
         {
-            if (VaildText(cboObjectName, lblObjectName) == false) return false;
-            if (VaildText(cboPayUser, lblPayUser) == false) return false;
-            if (VaildText(cboPaymentMode, lblPaymentMode) == false) return false;
-            if (VaildText(cboReceiveUser, lblReceiveUser) == false) return false;
-            if (VaildText(this.txtOrderDt, this.lblOrderDt) == false) return false;
-            if (VaildText(cboSummary, lblSummary) == false) return false;
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboObjectName, lblObjectName)) return false;
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboPayUser, lblPayUser)) return false;
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboPaymentMode, lblPaymentMode)) return false;
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboReceiveUser, lblReceiveUser)) return false;
+            if (TextEditHelper.IsNullOrEmpty(this.txtOrderDt, this.lblOrderDt)) return false;
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboSummary, lblSummary)) return false;
             if (IsVaildDetails() == false) return false;
             List<VPaymentOrderDetails> items = GetDetails();
             foreach (var row in DetailItems)
             {
-                if (row.AccountType == PaymentType.MoneyOut)
+                if (CurrentBusinessType == BusinessType.Expenses)
                 {
-                    if ((Convert.ToInt32(row.PaymentMoney) + Convert.ToInt32(row.DelayMoney)) > row.RealTotalMoney)
+                    if (row.TotalMoney > row.NotTotalMoney)
                     {
-                        ShowMessage(String.Format("いずれかの支払い額(返戻金額{0}+遅延損害金{1})が、最大限の金額{2}を超えています", Convert.ToInt32(row.PaymentMoney), Convert.ToInt32(row.DelayMoney), row.RealTotalMoney));
+                        BaseFrm.MsgBox(String.Format("いずれかの支払い額(返戻金額{0}+遅延損害金{1})が、最大限の金額{2}を超えています", row.TotalMoney, 0, row.NotTotalMoney));
                         return false;
                     }
                 }
@@ -164,39 +164,40 @@ namespace RaldeRel
             if (DetailItems != null)
             {
                 totalMoney = DetailItems.DefaultIfEmpty().Sum(dr =>
-                    dr == null ? decimal.Zero : (dr.PaymentMoney + dr.DelayMoney)
+                    dr == null ? decimal.Zero : (dr.TotalMoney ?? decimal.Zero)
                 );
             }
             else
             {
-                ShowMessage("データがありません");
+                BaseFrm.MsgBox("データがありません");
                 return false;
             }
             if (Convert.ToDecimal(this.txtTotalMoney.Text) == decimal.Zero)
             {
-                ShowMessage(lblTotalMoney.Text + "は0で、現在、支払金額が0円で保存できません");
+                BaseFrm.MsgBox(lblTotalMoney.Text + "は0で、現在、支払金額が0円で保存できません");
                 return false;
             }
-            if (MsgBox(this.CurrentObjectType.GetEnumName() + "：【" + cboObjectName.Text + "】、今回の支払額が [" + totalMoney + "]、請求書発行してよろしいですか？", MsgType.Ask))
+            if (MsgBox(this.CurrentObjectType.GetName() + "：【" + cboObjectName.Text + "】、今回の支払額が [" + totalMoney + "]、請求書発行してよろしいですか？", MsgType.Ask))
             {
                 VPaymentOrderHeader item = new VPaymentOrderHeader();
                 item.PaymentMode = cboPaymentMode.Text;
                 item.ObjectName = cboObjectName.Text.Trim();
-                item.ObjectType = CurrentObjectType;
+                item.ObjectType = (int)CurrentObjectType;
                 item.OrderCode = this.txtOrderCode.Text.Trim();
-                item.OrderDate = txtOrderDt.Text.ToDateTime();
-                item.OrderType = CurrentOrderType;
+                item.OrderDt = txtOrderDt.DateTime;
+                item.ObjectId = cboObjectName.Tag.ToInt(0);
                 item.PayUser = cboPayUser.Text;
                 item.ReceiveUser = cboReceiveUser.Text;
                 item.Remark = txtRemark.Text.Trim();
                 item.Summary = this.cboSummary.Text.Trim();
-                item.BusinessType = this.CurrentBusinessType;
-                item.Status = 0;
+                item.BusinessType = (int)this.CurrentBusinessType;
+                item.CheckState = null;
                 item.TotalMoney = totalMoney;
                 ReturnInfo ret = ZalbeRio.BLL.PaymentOrderManager.AddOrder(item, items);
 
-                if (ret.ReturnFlag == 1)
+                if (ret.Code == 1)
                 {
+                    txtOrderCode.Tag = item.OrderId;
                     DataEventArgs e = new DataEventArgs(true);
                     OnChanged(e);
                     CurrentEditState = EditStatus.View;
@@ -204,7 +205,7 @@ namespace RaldeRel
                 }
                 else
                 {
-                    ShowMessage(ret.ReturnInfomation);
+                    BaseFrm.MsgBox(ret.Message);
                     return false;
                 }
             }
@@ -221,9 +222,9 @@ namespace RaldeRel
             int i = 0;
             while (i < this.dgv.RowCount)
             {
-                if (dgv.GetRowCellDecimal(i, "PosReceive", 0) == decimal.Zero)
+                if (GridViewHelper.GetDecimalValue(dgv, i, "TotalMoney") == decimal.Zero)
                 {
-                    this.dgv.FocusRowAndCol(i, "PosReceive", "ポス支払額が0以下です。訂正を行った上で再度保存を行ってください。");
+                    BaseFrm.MsgBox("ポス支払額が0以下です。訂正を行った上で再度保存を行ってください。");
                     return false;
                 }
                 i++;

@@ -52,9 +52,9 @@ namespace RaldeRel
         {
             RepositoryItemSpinEdit repositoryItemSpinEdit = new RepositoryItemSpinEdit();
             repositoryItemSpinEdit.EditValueChanged += new EventHandler(OnTotalMoney);
-            if (dgv.Columns["RealMoney"] != null)
+            if (dgv.Columns["TotalMoney"] != null)
             {
-                dgv.Columns["RealMoney"].ColumnEdit = repositoryItemSpinEdit;
+                dgv.Columns["TotalMoney"].ColumnEdit = repositoryItemSpinEdit;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,8 +65,8 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TotalMoney()
         {
-            dgv.RefreshEditor(show: true);
-            txtTotalMoney.Value = dgv.GetDecimalList("RealMoney").DefaultIfEmpty(decimal.Zero).Sum();
+            dgv.RefreshEditor(true);
+            txtTotalMoney.Value = dgv.GetDecimalList("TotalMoney").DefaultIfEmpty(decimal.Zero).Sum();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void LoadRptData()
@@ -76,7 +76,7 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void ReportFetchRecord()
         {
-            DataTable dataSource = PaymentOrderManager.GetList(OrderItem.Id).ToDataTable();
+            DataTable dataSource = PaymentOrderManager.GetList(PrimaryKeyValue).ToDataTable();
             Report.RegisterData(dataSource);
         }
 
@@ -92,13 +92,13 @@ namespace RaldeRel
             {
                 return;
             }
-            int supplierId = cboObjectName.EditValue.ToInt(0);
+            int supplierId = cboObjectName.Tag.ToInt(0);
             if (supplierId <= 0)
             {
                 ClearSupplierInfo();
                 return;
             }
-            VSupplier supplier = SupplierManager.GetById(supplierId);
+            VSupplier supplier = SupplierManager.Get(supplierId);
             if (supplier != null)
             {
                 cboReceiveUser.EditValue = supplier.ContactUser;

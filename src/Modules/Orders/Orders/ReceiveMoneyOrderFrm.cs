@@ -21,12 +21,12 @@ namespace RaldeRel
         public event DataChangedEventHandler DataChanged;
         protected override string PrimaryKeyName
         {
-            get { return UIText.OrderField.PaymentOrderCode; }
+            get { return "OrderId"; }
         }
 
         protected override int PrimaryKeyValue
         {
-            get { return CommonLib.ToInt32(this.txtOrderCode.Tag, 0); }
+            get { return this.txtOrderCode.Tag.ToInt(0); }
         }
         protected override string CurrentModuleId
         {
@@ -93,6 +93,17 @@ namespace RaldeRel
         /// <param name="objectType">采购/销售</param>
         /// <param name="primaryKeyValue">当前单据Id</param>
         /// <param name="objectId">当前单位Id</param>
+        public ReceiveMoneyOrderFrm()
+            : this(ObjectType.Customer)
+        {
+        }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="objectType">采购/销售</param>
+        /// <param name="primaryKeyValue">当前单据Id</param>
+        /// <param name="objectId">当前单位Id</param>
         public ReceiveMoneyOrderFrm(ObjectType objectType,int? objectId=null,int primaryKeyValue =0)
         {   
             InitializeComponent();
@@ -134,7 +145,7 @@ namespace RaldeRel
         {
             this.LoadCombobox();
             //表格设置
-            this.InitGridView(this.dgv, this.Name, true, false);
+            this.InitGridView(this.dgv, this.CurrentModuleId, true, false);
             SetEditState(CurrentEditState);
 
             #region 设置窗体标题
@@ -155,7 +166,7 @@ namespace RaldeRel
         }
         protected override void dgv_ColumnWidthChanged(object sender, DevExpress.XtraGrid.Views.Base.ColumnEventArgs e)
         {
-            this.SetColumnWidth(this.Name, this.tsInfo, e);
+            this.SetColumnWidth(this.CurrentModuleId, this.tsInfo, e);
         }
 
         #endregion
@@ -178,7 +189,7 @@ namespace RaldeRel
                 return;
             }
 
-            if (!this.IsAuthorityAndList(this.Name,ActionType.Delete))
+            if (!this.IsAuthorityAndList(this.CurrentModuleId,ActionType.Delete))
             {
                 return;
             }
@@ -186,22 +197,22 @@ namespace RaldeRel
             try
             {
                 ReturnInfo ret = (ReturnInfo)PaymentOrderManager.DeleteOrder(this.PrimaryKeyValue);
-                if (ret.Count > 0)
+                if (ret.Code > 0)
                 {//删除成功
-                    LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, string.Format("删除{0}:{1}",UIText.Menu.ReceiveMoneyOrder,this.txtOrderCode.Text));
-                    this.Clear();
+                    LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, string.Format("删除{0}:{1}","收款单",this.txtOrderCode.Text));
+                    this.SetEditState(EditStatus.New);
                     DataEventArgs args = new DataEventArgs(true, null);
                     this.OnChanged(args);
-                    BaseFrm.MsgBox(string.Format("{0}{1}已成功删除。", UIText.Menu.ReceiveMoneyOrder, this.txtOrderCode.Text,UIText.Msg.Success), MsgType.Msg);
+                    BaseFrm.MsgBox(string.Format("{0}{1}已成功删除。", "收款单", this.txtOrderCode.Text,"成功"), MsgType.Msg);
                 }
                 else
                 {
-                    BaseFrm.MsgBox(ret.Msg, MsgType.Msg);
+                    BaseFrm.MsgBox(ret.Message, MsgType.Msg);
                 }
             }
             catch(Exception ex)  
             {
-                DALHelper.ReturnSqlException_200(ex);
+                BaseFrm.MsgBox(ex);
             }
         }
        
@@ -225,26 +236,26 @@ namespace RaldeRel
                 {
                     this.CheckYes();
                 }
-                this.Clear();
+                this.SetEditState(EditStatus.New);
             }
        }
 
         protected override void PrintView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!this.IsAuthorityAndList(this.Name, ActionType.Print))
+            if (!this.IsAuthorityAndList(this.CurrentModuleId, ActionType.Print))
             {
                 return;
             }
-            this.Print(this.Name, this.LoadRptData);
+            this.Print(this.CurrentModuleId, this.LoadRptData, true, this.dgv.RowCount);
         }
 
         protected override void Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!this.IsAuthorityAndList(this.Name, ActionType.Print))
+            if (!this.IsAuthorityAndList(this.CurrentModuleId, ActionType.Print))
             {
                 return;
             }
-            this.Print(this.Name, this.LoadRptData, false);
+            this.Print(this.CurrentModuleId, this.LoadRptData, false, this.dgv.RowCount);
         }
        
         #endregion
@@ -257,12 +268,12 @@ namespace RaldeRel
 
         private void DeleteRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            string ids = "";
+            List<string> ids = null;
             if (!BaseFrm.MsgBox("确认要删除选中记录吗？", MsgType.Ask))
             {
                 return;
             }
-            ids = GridViewHelper.GetStringSelectRowsList(this.dgv, "ID");
+            ids = GridViewHelper.GetStringSelectRowsList(this.dgv, "SerialNumber");
             this.gcMain.BeginUpdate();
             foreach (VPaymentOrderDetails d in this.dgv.GetSelectedRows().Select(i => (VPaymentOrderDetails)this.dgv.GetRow(i)).ToList())
             {
@@ -280,7 +291,7 @@ namespace RaldeRel
 
         protected override void UpdateColumnWidth_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.UpdateColumnWidth(this.dgv, this.Name);
+            GridViewHelper.UpdateColumnWidth(this.dgv, this.CurrentModuleId);
         }
         #region 业务方法
 
@@ -289,7 +300,7 @@ namespace RaldeRel
         /// </summary>
         private void CheckYes()
         {
-            if (!this.IsAuthorityAndList(this.Name, ActionType.CheckYes))
+            if (!this.IsAuthorityAndList(this.CurrentModuleId, ActionType.CheckYes))
             {
                 return;
             }
@@ -298,16 +309,17 @@ namespace RaldeRel
                 return;
             }
             ReturnInfo ret = (ReturnInfo)PaymentOrderManager.CheckYesOrder(this.PrimaryKeyValue);
-            if (ret.Count == 1)
+            if (ret.Code == 1)
             {//保存成功
-                LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, string.Format("审核{0}:{1}",UIText.Menu.ReceiveMoneyOrder, this.txtOrderCode.Text));
+                LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, string.Format("审核{0}:{1}","收款单", this.txtOrderCode.Text));
                 DataEventArgs e = new DataEventArgs(true, null);
                 this.OnChanged(e);
+                PaymentOrderManager.GetOrder(this.PrimaryKeyValue, out this.OrderItem, out this.DetailItems);
                 this.SetOrderToolBarState(this.bmMain, EditStatus.View, this.OrderItem.CheckState);
             }
             else
             {
-                BaseFrm.MsgBox(ret.Msg, MsgType.Msg);
+                BaseFrm.MsgBox(ret.Message, MsgType.Msg);
             }
         }
 
@@ -319,7 +331,7 @@ namespace RaldeRel
         {
             if (DataChanged != null)
             {
-                DataChanged(this,e);
+                DataChanged(e);
             }
         }
 
@@ -342,12 +354,12 @@ namespace RaldeRel
             {
                 case EditStatus.New:
                     this.Add();
-                    this.gpTitle.SetReadOnly(false);
+                    this.gpTitle.SetReadonly(false);
                     this.dgv.OptionsBehavior.Editable = true;
                     this.btnNewProduct.Enabled = true;
                     break;
                 case EditStatus.View:
-                    this.gpTitle.SetReadOnly(true);
+                    this.gpTitle.SetReadonly(true);
                     this.dgv.OptionsBehavior.Editable = false;
                     this.btnNewProduct.Enabled = false;
                     break;
@@ -361,16 +373,16 @@ namespace RaldeRel
         /// <param name="primaryKeyValue"></param>
         protected override void Edit(int primaryKeyValue = 0)
         {
-            List<string> colNames = GridViewHelper.GetStringList(this.dgv, "OrderDetailCode");
-            if (!CommonLib.IsEmptyComboboxValue(this.cboObjectName.Text))
+            List<string> colNames = GridViewHelper.GetStringList(this.dgv, "SerialNumber");
+            if (!this.cboObjectName.Text.HasValue())
             {
                 BaseFrm.MsgBox(string.Format("{0}不能为空。", this.lblObjectName.Tag), MsgType.Msg);
                 this.cboObjectName.Focus();
                 return;
             }
             
-            int kid = this.cboObjectName.ToInt32(0);
-            if (!CommonLib.IsEmptyComboboxValue(kid))
+            int kid = this.cboObjectName.Tag.ToInt(0);
+            if (kid <= 0)
             {
                 BaseFrm.MsgBox(string.Format("{0}不能为空。", this.lblObjectName.Tag), MsgType.Msg);
                 this.cboObjectName.Focus();
@@ -378,7 +390,7 @@ namespace RaldeRel
             }
             OrderSelectHelperFrm f = new OrderSelectHelperFrm(ModuleID.ReceiveMoneyOrderHelper, -1, this.CurrentObjectType, kid, colNames);
             f.DataChanged += new OrderDetailsEditEventHandler(this.AddRow);
-            f.ShowInTheCenter(this);            
+            f.ShowDialog(this);            
         }
     }
 }

@@ -111,7 +111,7 @@ namespace RaldeRel
         /// </summary>
         protected override int PrimaryKeyValue
         {
-            get { return txtOrderCode.EditValue.ToInt(); }
+            get { return txtOrderCode.Tag.ToInt(0); }
         }
 
         /// <summary>
@@ -122,6 +122,17 @@ namespace RaldeRel
             get { return ModuleID.PaymentMoneyOrder; }
         }
 
+
+        /// <summary>
+        /// 构造方法
+        /// </summary>
+        /// <param name="objectType">对象类型</param>
+        /// <param name="objectId">对象编号</param>
+        /// <param name="primaryKeyValue">单号</param>
+        public PaymentMoneyOrderFrm()
+            : this(ObjectType.Supplier)
+        {
+        }
 
         /// <summary>
         /// 构造方法
@@ -174,7 +185,7 @@ namespace RaldeRel
         {
             SetEditState(CurrentEditState);
             LoadCombobox();
-            InitGridView(dgv, GetType().FullName, true, true);
+            InitGridView(dgv, CurrentModuleId, true, true);
             SetFromInfo(this, CurrentModuleItem);//设置窗体的信息，包括图标和文字描述。
         }
         #endregion
@@ -206,7 +217,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void dgv_ColumnWidthChanged(object sender, ColumnEventArgs e)
         {
-            SetColumnWidth(GetType().FullName, tsInfo, e);
+            SetColumnWidth(CurrentModuleId, tsInfo, e);
         }
         #endregion
 
@@ -216,7 +227,7 @@ namespace RaldeRel
         /// </summary>
         protected override void Delete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(GetType().FullName, ActionType.Delete)) return;//判断是否有权限
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Delete)) return;//判断是否有权限
             if (PrimaryKeyValue <= 0)
             {
                 return;
@@ -225,12 +236,12 @@ namespace RaldeRel
             {
                 try
                 {
-                    ReturnInfo ri = BLLFactory<PaymentOrder>.Instance.Delete(PrimaryKeyValue);
-                    if (ri.ResultCode > 0)
+                    ReturnInfo ri = PaymentOrderManager.DeleteOrder(PrimaryKeyValue);
+                    if (ri.Code > 0)
                     {
                         OnChanged(new DataEventArgs(true));
                         BaseFrm.MsgBox("付款单:" + txtOrderCode.Text + " 已经被删除", MsgType.Msg);
-                        this.LogWrite(MethodBase.GetCurrentMethod(), ActionType.Delete, "付款单:" + txtOrderCode.Text);
+                        this.LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "付款单:" + txtOrderCode.Text);
                         Close();
                     }
                     else
@@ -240,7 +251,7 @@ namespace RaldeRel
                 }
                 catch (Exception ex)
                 {
-                    ex.FormatErrorToFile();
+                    BaseFrm.MsgBox(ex);
                 }
             }
         }
@@ -285,8 +296,8 @@ namespace RaldeRel
         /// </summary>
         protected override void PrintView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(GetType().FullName, ActionType.Print)) return;
-            Print(GetType().FullName, new LoadRptDataEventHandler(LoadRptData), true, dgv.GetSelectedRows().Length);
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print)) return;
+            Print(CurrentModuleId, new LoadRptDataEventHandler(LoadRptData), true, dgv.GetSelectedRows().Length);
         }
 
         /// <summary>
@@ -294,8 +305,8 @@ namespace RaldeRel
         /// </summary>
         protected override void Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(GetType().FullName, ActionType.Print)) return;
-            Print(GetType().FullName, new LoadRptDataEventHandler(LoadRptData), false, dgv.GetSelectedRows().Length);
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.Print)) return;
+            Print(CurrentModuleId, new LoadRptDataEventHandler(LoadRptData), false, dgv.GetSelectedRows().Length);
         }
         /// <summary>
         /// 增加行
@@ -312,9 +323,9 @@ namespace RaldeRel
         {
             if (BaseFrm.MsgBox("确定删除选中行吗？", MsgType.Ask))
             {
-                string ids = GridViewHelper.GetStringSelectRowsList(dgv, "图号");
+                var ids = GridViewHelper.GetStringSelectRowsList(dgv, "SerialNumber");
                 DetailItems = gcMain.DataSource as List<VPaymentOrderDetails>;
-                foreach (VPaymentOrderDetails item in DetailItems.Where(s => ids.Contains(s.PaymentOrderCode)).ToList())
+                foreach (VPaymentOrderDetails item in DetailItems.Where(s => ids.Contains(s.SerialNumber)).ToList())
                 {
                     DetailItems.Remove(item);
                 }
@@ -337,7 +348,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         protected override void UpdateColumnWidth_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            UpdateColumnWidthFromDb(dgv, GetType().FullName);
+            GridViewHelper.UpdateColumnWidth(dgv, CurrentModuleId);
         }
 
         #endregion
@@ -349,14 +360,14 @@ namespace RaldeRel
         /// </summary>
         private void CheckYes()
         {
-            if (!IsAuthorityAndList(GetType().FullName, ActionType.CheckYes)) return;
+            if (!IsAuthorityAndList(CurrentModuleId, ActionType.CheckYes)) return;
             if (PrimaryKeyValue > 0)
             {
-                ReturnInfo ri = BLLFactory<PaymentOrder>.Instance.CheckYes(
-                    CurrentLoginInfo.Code, CurrentLoginInfo.Name, PrimaryKeyValue);
-                if (ri.ResultCode == 1)
+                ReturnInfo ri = PaymentOrderManager.CheckYesOrder(PrimaryKeyValue);
+                if (ri.Code == 1)
                 {
-                    this.LogWrite(MethodBase.GetCurrentMethod(), ActionType.CheckYes, "付款单:" + txtOrderCode.Text);
+                    this.LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, "付款单:" + txtOrderCode.Text);
+                    PaymentOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                     SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                     OnChanged(new DataEventArgs(true));
                 }
@@ -395,15 +406,15 @@ namespace RaldeRel
             SetOrderToolBarState(bmMain, state, checkState);
             switch (state)
             {
-                case EditStatus.Edit:
-                    gpTitle.Enabled = true;
+                case EditStatus.View:
+                    gpTitle.Enabled = false;
                     dgv.OptionsBehavior.Editable = false;
                     btnNewProduct.Enabled = false;
                     break;
                 case EditStatus.New:
                     //获取订单号
                     Add();
-                    gpTitle.Enabled = false;
+                    gpTitle.Enabled = true;
                     dgv.OptionsBehavior.Editable = true;
                     btnNewProduct.Enabled = true;
                     break;
@@ -419,16 +430,16 @@ namespace RaldeRel
         /// </summary>
         protected override void Edit(int primaryKeyValue = 0)
         {
-            int objectId = cboObjectName.EditValue.ToInt();//客户属性必须选择是先设置客户属性 否则不能保存
-            var defects = dgv.GetStringList("图号");
-            if (!objectId.IsNotNull() || !cboObjectName.Text.IsNotNull())
+            int objectId = cboObjectName.Tag.ToInt(0);//客户属性必须选择是先设置客户属性 否则不能保存
+            var defects = dgv.GetStringList("SerialNumber");
+            if (objectId <= 0 || !cboObjectName.Text.HasValue())
             {
                 BaseFrm.MsgBox(lblObjectName.Text + "不能为空", MsgType.Msg);
                 cboObjectName.ResetText();//必须要先设置为空值 不要选择可能用户没选到客户
                 return;
             }
             OrderSelectHelperFrm fm = new OrderSelectHelperFrm(ModuleID.PaymentMoneyOrderHelper, -1, this.CurrentObjectType, objectId, defects);
-            fm.OrderDetailsEditEventHandler += new OrderDetailsEditEventHandler(AddRow);
+            fm.DataChanged += new OrderDetailsEditEventHandler(AddRow);
             fm.ShowDialog(this);
         }
         #endregion

@@ -25,7 +25,7 @@ namespace RaldeRel
 
             string obj = string.Empty;
 
-            lblObjectName.Text = string.Format("{0}：", CurrentObjectType);
+            lblObjectName.Text = string.Format("{0}：", CurrentObjectType.GetName());
             switch (CurrentObjectType)
             {
                 case ObjectType.Customer:
@@ -42,7 +42,7 @@ namespace RaldeRel
 
             DataControlHelper.SetDataGrid(cboObjectName, obj, ComboboxEditStyle.SelectOnly);
 
-            txtCreatedUser.Text = ZalbeRio.BLL.UserItem.GetUserName(ConstValue.LoginUserID);
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 
             #region 控件隐藏显示及编辑状态
 
@@ -68,14 +68,14 @@ namespace RaldeRel
 
             #region 加载主表
 
-            DataControlHelper.SetComboValue(cboObjectName, OrderItem.ObjectID, OrderItem.ObjectName);
+            ComboBoxEditHelper.SetTextValue(cboObjectName, OrderItem.ObjectName, OrderItem.ObjectId);
             txtOrderDt.DateTime = OrderItem.OrderDt;
             txtOrderCode.Text = OrderItem.OrderCode;
             cboSummary.Text = OrderItem.Summary;
             cboPayUser.Text = OrderItem.PayUser;
             cboReceiveUser.Text = OrderItem.ReceiveUser;
             txtRemark.Text = OrderItem.Remark;
-            cboReceiveMode.Text = OrderItem.ReceiveMode;
+            cboReceiveMode.Text = OrderItem.PaymentMode;
             txtTotalMoney.Value = OrderItem.TotalMoney;
             txtCreatedUser.Text = OrderItem.CreatedUser;
 
@@ -86,7 +86,7 @@ namespace RaldeRel
             gcMain.RefreshDataSource();
             #endregion
 
-            SetState(EditStatus.View);
+            SetEditState(EditStatus.View);
             IsLoadDefaultData = true;
         }
 
@@ -95,15 +95,15 @@ namespace RaldeRel
             cboObjectName.Reset();
             txtOrderDt.DateTime = DateTime.Now;
             txtOrderCode.ResetText();
-            txtOrderCode.EditValue = null;
-            txtOrderCode.Text = DataControlHelper.GetNewOrderCode(ModuleName, -1);
+            txtOrderCode.Tag = null;
+            txtOrderCode.Text = PaymentOrderManager.GetNewOrderCode(CurrentModuleId, -1);
             cboSummary.Text = "";
             cboPayUser.Reset();
             cboReceiveUser.Reset();
             txtRemark.Text = "";
             cboReceiveMode.Reset();
             txtTotalMoney.Value = 0;
-            txtCreatedUser.Text = ZalbeRio.BLL.UserItem.GetUserName(ConstValue.LoginUserID);
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 
             #region 加载表身
 
@@ -149,10 +149,10 @@ namespace RaldeRel
                             return;
                         }
                         VPaymentOrderDetails InDetail = new VPaymentOrderDetails();
-                        InDetail.NotMoney = p.NotTotalMoney;
-                        InDetail.OrderCode = p.OrderCode;
-                        InDetail.OrderDt = p.OrderDt;
-                        InDetail.PaidMoney = p.PaidTotalMoney;
+                        InDetail.NotTotalMoney = p.NotTotalMoney;
+                        InDetail.SerialNumber = p.SerialNumber;
+                        InDetail.ProductGuid = p.ProductGuid;
+                        InDetail.ProductName = p.ProductName;
                         InDetail.TotalMoney = p.NotTotalMoney;
                         DetailItems.Add(InDetail);
                     }
@@ -170,37 +170,37 @@ namespace RaldeRel
         {
             #region 主表
 
-            if (ValidateControl.IsEmpty(cboObjectName, lblObjectName))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboObjectName, lblObjectName))
             {
                 return false;
             }
 
-            if (ValidateControl.IsEmpty(cboSummary, lblSummary))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboSummary, lblSummary))
             {
                 return false;
             }
 
-            if (ValidateControl.IsEmpty(txtOrderDt, lblOrderDt))
+            if (TextEditHelper.IsNullOrEmpty(txtOrderDt, lblOrderDt))
             {
                 return false;
             }
 
-            if (ValidateControl.IsEmpty(txtOrderCode, lblOrderCode))
+            if (TextEditHelper.IsNullOrEmpty(txtOrderCode, lblOrderCode))
             {
                 return false;
             }
 
-            if (ValidateControl.IsEmpty(cboReceiveUser, lblReceiveUser))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboReceiveUser, lblReceiveUser))
             {
                 return false;
             }
 
-            if (ValidateControl.IsEmpty(cboPayUser, lblPayUser))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboPayUser, lblPayUser))
             {
                 return false;
             }
 
-            if (ValidateControl.IsEmpty(cboReceiveMode, lblReceiveMode))
+            if (ComboBoxEditHelper.IsNullOrEmpty(cboReceiveMode, lblReceiveMode))
             {
                 return false;
             }
@@ -222,32 +222,32 @@ namespace RaldeRel
                 return false;
             }
 
-            decimal totalMoney = ZalbeRio.DevControlEx.GridViewHelper.GetDecimalList(dgv, "NotMoney").DefaultIfEmpty(0m).Sum();
+            decimal totalMoney = ZalbeRio.DevControlEx.GridViewHelper.GetDecimalList(dgv, "TotalMoney").DefaultIfEmpty(0m).Sum();
 
             #endregion
 
-            if (!BaseFrm.MsgBox(string.Format("{0}：{1}，金额：{2}，确定保存吗？", CurrentObjectType, cboObjectName.Text.Trim(), totalMoney), MsgType.Ask, null))
+            if (!BaseFrm.MsgBox(string.Format("{0}：{1}，金额：{2}，确定保存吗？", CurrentObjectType.GetName(), cboObjectName.Text.Trim(), totalMoney), MsgType.Ask, null))
             {
                 return false;
             }
 
             VPaymentOrderHeader orderHeader = new VPaymentOrderHeader();
 
-            orderHeader.ID = txtOrderCode.Tag.ToMyDefault(0);
+            orderHeader.OrderId = txtOrderCode.Tag.ToInt(0);
             orderHeader.OrderCode = txtOrderCode.Text.Trim();
-            orderHeader.ObjectID = cboObjectName.Tag.ToMyDefault(0);
-            orderHeader.ObjectName = cboObjectName.Text.ToMyDefault("");
+            orderHeader.ObjectId = cboObjectName.Tag.ToInt(0);
+            orderHeader.ObjectName = cboObjectName.Text.Trim();
             orderHeader.OrderDt = txtOrderDt.DateTime;
             orderHeader.OrderCode = txtOrderCode.Text;
             orderHeader.Summary = cboSummary.Text;
             orderHeader.PayUser = cboPayUser.Text;
             orderHeader.ReceiveUser = cboReceiveUser.Text;
             orderHeader.Remark = txtRemark.Text;
-            orderHeader.ReceiveMode = cboReceiveMode.Text;
+            orderHeader.PaymentMode = cboReceiveMode.Text;
 
             orderHeader.BusinessType =(int)this.CurrentBusinessType;
 
-            orderHeader.OrderType = (int)this.CurrentObjectType;
+            orderHeader.ObjectType = (int)this.CurrentObjectType;
 
             if (CurrentBusinessType == BusinessType.Income)
             {
@@ -268,15 +268,15 @@ namespace RaldeRel
             List<VPaymentOrderDetails> details = GetDetails();
 
             ReturnInfo result = ZalbeRio.BLL.PaymentOrderManager.AddOrder(orderHeader, details);
-            if (result.ExitCode != ReturnCode.OK)
+            if (result.Code != 1)
             {
-                MsgBox(result.ExternalInfo);
+                MsgBox(result.Message);
                 return false;
             }
 
-            txtOrderCode.EditValue = orderHeader.OrderCode;
+            txtOrderCode.Tag = orderHeader.OrderId;
 
-            SetState(EditStatus.View);
+            SetEditState(EditStatus.View);
 
             MsgBox("保存成功，单号：" + txtOrderCode.Text);
 
@@ -294,9 +294,9 @@ namespace RaldeRel
 
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                if (ZalbeRio.DevControlEx.GridViewHelper.GetDecimalValue(dgv, i, "NotMoney") <= 0)
+                if (ZalbeRio.DevControlEx.GridViewHelper.GetDecimalValue(dgv, i, "TotalMoney") <= 0)
                 {
-                    ZalbeRio.DevControlEx.GridViewHelper.SetCellError(dgv, i, "NotMoney", "金额必须大于0");
+                    MsgBox(string.Format("第{0}行：金额必须大于0", i + 1));
                     return false;
                 }
             }

@@ -64,14 +64,14 @@ namespace RaldeRel
         protected override void LoadRptData()
         {
 
-            Report.ObjectType = this.CurrentObjectType;
+            ReportHelper.LoadReportFile(Report, this.CurrentModuleId);
         }
 
         protected override void ReportFetchRecord()
         {
-            List<VPaymentOrderList> List = PaymentOrderManager.GetList(OrderItem.Id);
+            List<VPaymentOrderList> List = PaymentOrderManager.GetList(this.PrimaryKeyValue);
             DataTable dt = List.ToDataTable(null);
-            Report.DataSource = dt;
+            Utility.FillRecordToReport(Report, dt);
             
         }
 
@@ -83,24 +83,24 @@ namespace RaldeRel
         private void LoadCustomerData()
         {
             VCustomer customer = null;
-            if (this.EditOrder == false)
+            if (this.CurrentEditState == EditStatus.New)
             {
                 if (this.IsLoadDefaultData)
                 {
-                    int id = this.cboObjectName.SelectedValue.ObjToInt(0);
+                    int id = this.cboObjectName.Tag.ToInt(0);
           
                 if (id > 0)
                 {
-                    customer = this.CustomerList.Where(p => p.Id == id).FirstOrDefault();
+                    customer = this.CurrentObjectType == ObjectType.Customer ? CustomerManager.Get(id) : null;
                 }                  
                 }
 
 
                 if (customer != null)
                 {
-                    Bind.BindControl(this.cboPayUser, customer.ContactUser);
+                    this.cboPayUser.Text = customer.ContactUser;
                     DetailItems.ForEach(p => p.ReceiveUser = customer.ContactUser);
-                    gcMain.DataLoad(DetailItems);
+                    gcMain.RefreshDataSource();
                 }
                 else
                 {
@@ -114,10 +114,10 @@ namespace RaldeRel
 
             private void ClearCustomerInfo()
             {
-                this.cboSummary.Clear();
-                this.cboReceiveUser.Clear();
-                this.cboPayUser.Clear();
-                this.cboReceiveMode.Clear();
+                this.cboSummary.Text = string.Empty;
+                this.cboReceiveUser.Text = string.Empty;
+                this.cboPayUser.Text = string.Empty;
+                this.cboReceiveMode.Text = string.Empty;
             }
 
         protected override void Dispose(bool disposing)

@@ -126,6 +126,14 @@ namespace ZalbeRio.BLL
             get { return _checkState; }
             set { _checkState = value; }
         }
+        /// <summary>
+        /// 未收（未付）金额：选择明细时的欠款，本次金额不能超过它
+        /// </summary>
+        public decimal? NotTotalMoney { get; set; }
+        /// <summary>
+        /// 收款人
+        /// </summary>
+        public string ReceiveUser { get; set; }
         #endregion
     }
 }
