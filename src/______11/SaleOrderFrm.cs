@@ -10,7 +10,8 @@ using ZalbeRio.BLL;
 using DevExpress.XtraBars.Docking;
 using RaldeRel;
 using ZalbeRio.Data;
-using Microsoft.VisualBasic;
+using ZalbeRio.Common;
+using ZalbeRio.DevControlEx;
 
 using DevExpress.XtraEditors.Controls;
 
@@ -29,40 +30,40 @@ namespace RaldeRel
             SetOrderToolBarState(bmMain, state, state1);
             if (state == EditStatus.View)
             {
-                gpTitle.SetReadOnly(true);
+                gpTitle.SetReadonly(true);
                 dgv.OptionsBehavior.Editable = false;
                 btnNewProduct.Enabled = false;
             }
             else
             {
                 if (state == EditStatus.New) { Add(); }
-                gpTitle.SetReadOnly(false);
+                gpTitle.SetReadonly(false);
                 dgv.OptionsBehavior.Editable = true;
                 btnNewProduct.Enabled = true;
             }
-            txtOrderCode.readOnlyEdit();
+            txtOrderCode.SetReadonlyOn();
         }
 
         private void Add()
         {
-            VUser user = (VUser)Mylgin.CurrUser;
-            cboCustomer.EditValue = null;
+            VUser user = UserManager.CurrentUser;
+            cboCustomer.Tag = null;
             cboCustomer.Text = "";
             txtCustomerUser.Text = "";
             txtCustomerTel.Text = "";
-            cboCustomerWebType.EditValue = null;
+            cboCustomerWebType.Tag = null;
             cboCustomerWebType.Text = "";
             txtCustomerWebId.Text = "";
             txtCustomerAddress.Text = "";
             txtShippingOrderCode.Text = "";
             txtOrderNO.Text = "";
-            txtOrderDt.Text = System.DateTime.Now.ToString(Define.FormatString2);
-            cboOrderUser.EditValue = user.UserID;
-            cboOrderUser.Text = user.ToString();
+            txtOrderDt.Text = System.DateTime.Now.ToString("yyyy-MM-dd");
+            cboOrderUser.Tag = user.UserId;
+            cboOrderUser.Text = user.UserName;
             txtRemark.Text = "";
-            txtOrderCode.EditValue = null;
-            txtOrderCode.Text = Convert.ToString(-1);
-            txtCreatedUser.Text = Mylgin.CurrUser.ToString();
+            txtOrderCode.Tag = null;
+            txtOrderCode.Text = SaleOrderManager.GetNewOrderCode(-1);
+            txtCreatedUser.Text = UserManager.CurrentUser.UserName;
             DetailItems.Clear();
             gcMain.DataSource = DetailItems;
             gcMain.RefreshDataSource();
@@ -81,19 +82,19 @@ namespace RaldeRel
                     MessageBox.Show("订单数据不存在。");
                     return;
                 }
-                txtOrderCode.EditValue = OrderItem.OrderID;
+                txtOrderCode.Tag = OrderItem.OrderId;
                 txtOrderCode.Text = OrderItem.OrderCode;
                 txtOrderNO.Text = OrderItem.OrderNO;
                 txtShippingOrderCode.Text = OrderItem.ShippingOrderCode;
-                cboOrderUser.Text = OrderItem.CreatedUserCode;
-                cboCustomer.CboSelectedValue(OrderItem.CustomerName, OrderItem.CustomerCode);
+                cboOrderUser.Text = OrderItem.OrderUser;
+                ComboBoxEditHelper.SetTextValue(cboCustomer, OrderItem.CustomerName, OrderItem.CustomerId);
                 txtCustomerUser.Text = OrderItem.CustomerUser;
-                txtCustomerTel.Text = OrderItem.CustomerTel;
+                txtCustomerTel.Text = OrderItem.CustomerMobile;
                 cboCustomerWebType.Text = OrderItem.CustomerWebType;
                 txtCustomerWebId.Text = OrderItem.CustomerWebId;
                 txtCustomerAddress.Text = OrderItem.CustomerAddress;
-                txtOrderDt.Text = OrderItem.OrderDt.ToString(Define.FormatString2);
-                txtCreatedUser.Text = OrderItem.CreatedUserName;
+                txtOrderDt.Text = OrderItem.OrderDt.ToString("yyyy-MM-dd");
+                txtCreatedUser.Text = OrderItem.CreatedUser;
                 txtRemark.Text = OrderItem.Remark;
                 gcMain.DataSource = DetailItems;
                 gcMain.RefreshDataSource();
@@ -114,23 +115,23 @@ namespace RaldeRel
             DataControlHelper.SetDataGrid(cboCustomer, ModuleID.CustomerHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
             DataControlHelper.SetDataGrid(cboCustomerWebType, ModuleID.WebTypeHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
             DataControlHelper.SetDataGrid(cboOrderUser, ModuleID.UserHelper, ComboboxEditStyle.SelectOnly, DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
-            txtOrderDt.InitDateEdit();
-            txtOrderDt.MuskInterval(Define.FormatString2);
-            txtOrderCode.readOnlyEdit(DevExpress.Utils.HorzAlignment.Center);
-            txtCreatedUser.readOnlyEdit();
-            txtOrderCode.readOnlyEdit();
-            dgv.DefaultTagCols(30);
+            txtOrderDt.SetToday();
+            txtOrderDt.SetFormatDate("yyyy-MM-dd");
+            txtOrderCode.SetTextAlignment(DevExpress.Utils.HorzAlignment.Center);
+            txtCreatedUser.SetReadonlyOn();
+            txtOrderCode.SetReadonlyOn();
+            dgv.IndicatorWidth = 30;
             pnlButtom.Visible = true;
             txtCustomerCode.Focus();
             txtCustomerCode.SelectAll();
         }
         protected override void RefreshGrid(DataEventArgs e)
         {
-            if (!e.NeedRefresh)
+            if (!e.Changed)
             {
                 return;
             }
-            InitGridView(dgv, (string)Tag, true, true);
+            InitGridView(dgv, CurrentModuleId, true, true);
             if (CurrentEditState == EditStatus.New)
             {
                 dgv.OptionsBehavior.Editable = true;
@@ -141,16 +142,16 @@ namespace RaldeRel
         {
             int maxnum = 500;
             if (!e.Changed) { return; }
-            SaleProduct prod = (SaleProduct)e.NewItem;
+            SaleProduct prod = e.SaleProduct;
             if (prod == null) { return; }
-            ZalbeRio.Data.VProduct pd = (ZalbeRio.Data.VProduct)FeatureCommon.GetProduct(prod.ProductID);
+            TProduct pd = ProductManager.Get(prod.ProductId);
             if (pd == null)
             {
                 MessageBox.Show("未找到产品信息。");
                 return;
             }
-            int len = prod.StartNo.Trim().Length;
-            for (int i = 1; i <= prod.OrderCount; i++)
+            int len = prod.BarCode.ObjToString().Trim().Length;
+            for (int i = 1; i <= prod.Quantity; i++)
             {
                 int count = DetailItems.Count;
                 if (count >= maxnum)
@@ -159,33 +160,33 @@ namespace RaldeRel
                     return;
                 }
                 VSaleOrderDetails item = new VSaleOrderDetails();
-                item.DetailGuid = Guid.NewGuid().ToString();
-                item.DetailSortID = count + 1;
-                item.ProductID = prod.ProductID;
+                item.SerialNumber = Guid.NewGuid().ToString();
+                item.DetailsIndex = count + 1;
+                item.ProductId = prod.ProductId;
                 item.ProductName = pd.ProductName;
-                item.ProductMode = pd.ProductMode;
+                item.ProductCode = pd.ProductCode;
                 item.Quantity = 1;
                 item.Price = prod.Price;
-                item.CompanyID = prod.CompanyID;
-                item.Amount = prod.Price * decimal.One;
-                item.DetailMemo = string.Empty;
+                item.SaleDt = prod.SaleDt;
+                item.TotalMoney = prod.Price * decimal.One;
+                item.DetailsRemark = string.Empty;
                 item.BatchNo = prod.BatchNo;
-                item.ErpProductCode = prod.ErpProductCode;
-                item.ErpUnitCode = prod.ErpUnitCode;
-                if (Information.IsNumeric(prod.StartNo))
+                item.ProduceDt = prod.ProduceDt;
+                item.ExpirationDate = prod.ExpirationDate;
+                if (prod.BarCode.ObjToString().IsNumeric())
                 {
                     if (i == 1)
                     {
-                        item.BarCode = "1" + prod.ProductCode.Trim() + prod.StartNo;
+                        item.BarCode = prod.BarCodeFix + prod.BarCode;
                     }
                     else
                     {
-                        int num = MyTools.ToInt(prod.StartNo, 0) + i - 1;
+                        int num = Utils.ToInt(prod.BarCode, 0) + i - 1;
                         string sd = num.ToString().PadLeft(len, '0');
-                        item.BarCode = "1" + prod.ProductCode.Trim() + sd;
+                        item.BarCode = prod.BarCodeFix + sd;
                     }
                 }
-                item.DetailMemo = prod.DetailMemo;
+                item.DetailsRemark = prod.Remark;
                 DetailItems.Add(item);
             }
             gcMain.DataSource = DetailItems;

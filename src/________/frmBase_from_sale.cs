@@ -88,6 +88,8 @@ namespace RaldeRel
         private void SaleOrderSelectSingleHelperFrm_Load(object sender, EventArgs e)
         {
             base.SetFromInfo(this, this.CurrentModuleItem, null);
+            BarHelper.LoadNavItems(this.bmMain, this, this.CurrentModuleId);
+            BarHelper.LoadBarItem(this.bar1, this.bmMain, this.CurrentModuleId, BarType.Top);
             this.InitGridView(this.dgv, this.CurrentModuleId, true, true);
         }
 
@@ -327,7 +329,7 @@ namespace RaldeRel
 
         private void btnAddProduct_Click(object sender, EventArgs e)
         {
-            new ProductFrm().ShowDialog();
+            new ProductEditFrm(0).ShowDialog();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -387,7 +389,8 @@ namespace RaldeRel
             this.tsInfo.Id = 9;
             this.tsInfo.Name = "tsInfo";
             this.tsInfo.TextAlignment = System.Drawing.StringAlignment.Near;
-            this.bmMain.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar3 });
+            this.bmMain.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar1, this.bar3 });
+            this.bmMain.MainMenu = this.bar1;
             this.bmMain.DockControls.Add(this.barDockControlTop);
             this.bmMain.DockControls.Add(this.barDockControlBottom);
             this.bmMain.DockControls.Add(this.barDockControlLeft);
@@ -498,6 +501,7 @@ namespace RaldeRel
             this.btnQuickQuery.TabIndex = 6;
             this.btnQuickQuery.TabStop = false;
             this.btnQuickQuery.Text = "查询";
+            this.btnQuickQuery.Click += new System.EventHandler(this.btnQueryAll_Click);
             this.txtSearch.Location = new System.Drawing.Point(210, 10);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(0x87, 0x14);
@@ -520,16 +524,16 @@ namespace RaldeRel
             this.lblDt.Size = new System.Drawing.Size(0x54, 14);
             this.lblDt.TabIndex = 2;
             this.lblDt.Text = "输入产品名称";
-            this.bar1.BarName = "状态栏";
-            this.bar1.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
+            this.bar1.BarName = "工具栏";
+            this.bar1.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Top;
             this.bar1.DockCol = 0;
             this.bar1.DockRow = 0;
-            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.tsInfo) });
+            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.bar1.OptionsBar.AllowQuickCustomization = false;
             this.bar1.OptionsBar.DrawDragBorder = false;
             this.bar1.OptionsBar.UseWholeRow = true;
-            this.bar1.Text = "状态栏";
+            this.bar1.Text = "工具栏";
+            this.tmrQuery.Enabled = true;
             this.tmrQuery.Tick += new System.EventHandler(this.tmrQuery_Tick);
             this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -6,10 +6,9 @@ using log4net;
 using ZalbeRio.Common;
 using ZalbeRio.BLL;
 using ZalbeRio.Data;
-using ZalbeRio.UIBase;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using ZalbeRio.UIBase.UIForm;
+using ZalbeRio.DevControlEx;
 
 namespace RaldeRel
 {
@@ -21,51 +20,52 @@ namespace RaldeRel
         /// </summary>
         private bool UpdateData()
         {
-            if (this.cboCustomer.CheckNull(this.lblCustomer)) return false;
-            if (this.txtOrderDt.CheckNull(this.lblOrderDt)) return false;
-            if (this.txtOrderCode.CheckNull(this.lblOrderCode)) return false;
+            if (ComboBoxEditHelper.IsNullOrEmpty(this.cboCustomer, this.lblCustomer)) return false;
+            if (TextEditHelper.IsNullOrEmpty(this.txtOrderDt, this.lblOrderDt)) return false;
+            if (TextEditHelper.IsNullOrEmpty(this.txtOrderCode, this.lblOrderCode)) return false;
             if (!IsVaildDetails()) return false;
             if (this.dgv.RowCount <= 0 || this.DetailItems == null || this.DetailItems.Count == 0) {
-                MsgBoxHelper.ShowInfomation("单据需要有详细的数据！");
+                BaseFrm.MsgBox("单据需要有详细的数据！");
                 return false;
             }
             this.dgv.CloseEditor();
             TSaleOrder order = new TSaleOrder();
-            order.OrderCode = txtOrderCode.EditValue.ToInt(0);
-            order.SaleOrderCode = this.txtOrderCode.Text;
-            order.OrderNO = this.txtOrderNO.Text.TrimEx();
-            TWarehouse warehouse = (TWarehouse)WarehouseManager.CurrentWarehouse;
+            order.OrderId = txtOrderCode.Tag.ToInt(0);
+            order.OrderCode = this.txtOrderCode.Text;
+            order.OrderNO = this.txtOrderNO.Text.Trim();
+            TWarehouse warehouse = (TWarehouse)UserManager.CurrentWarehouse;
             order.ShopId = warehouse.ShopId;
-            order.WarehouseId = warehouse.DataId;
+            order.WarehouseId = warehouse.WarehouseId;
             order.OrderUser = this.cboOrderUser.Text;
             order.CustomerId = this.cboCustomer.EditValue.ToInt(0);
             order.CustomerName = this.cboCustomer.Text;
-            order.CustomerTel = this.txtCustomerTel.Text;
+            order.CustomerMobile = this.txtCustomerTel.Text;
             order.CustomerUser = this.txtCustomerUser.Text;
-            order.ShippingOrderCode = this.txtShippingOrderCode.Text.TrimEx();
+            order.ShippingOrderCode = this.txtShippingOrderCode.Text.Trim();
             order.CustomerWebType = this.cboCustomerWebType.Text;
             order.CustomerWebId = this.txtCustomerWebId.Text;
-            order.OrderTime = this.txtOrderDt.DateTime;
+            order.OrderDt = this.txtOrderDt.DateTime;
             order.Remark = this.txtRemark.Text;
             order.CustomerAddress = this.txtCustomerAddress.Text;
             //检查重复主键
             List<VSaleOrderDetails> detailsList = GetDetails();
             ReturnInfo isExists = SaleOrderManager.GetExistsBarCode(detailsList);
-            if (isExists.IsSuccess != 1) {
-                MsgBoxHelper.ShowInfomation("产品的条码编码已经存在不能保存！"+ isExists.ResultMessage);
+            if (isExists.Code != 1) {
+                BaseFrm.MsgBox("产品的条码编码已经存在不能保存！"+ isExists.Message);
                 return false;
             }          
             ReturnInfo ri = SaleOrderManager.AddOrder(order, detailsList);
-            if (ri.IsSuccess == 1) {
-                this.txtOrderCode.EditValue = order.OrderCode;
-                this.EditStatus = EditStatus.View;
-                MsgBoxHelper.ShowInfomation("保存成功，单据编号：" + order.OrderNO);
+            if (ri.Code == 1) {
+                this.txtOrderCode.Tag = order.OrderId;
+                SaleOrderManager.GetOrder(order.OrderId, out OrderItem, out DetailItems);
+                this.CurrentEditState = EditStatus.View;
+                BaseFrm.MsgBox("保存成功，单据编号：" + order.OrderNO);
                 DataEventArgs e = new DataEventArgs(true, null);
                 OnChanged(e);
                 return true;
             }
             else {
-                MsgBoxHelper.ShowInfomation(ri.ResultMessage);
+                BaseFrm.MsgBox(ri.Message);
                 return false;
             }
         }
@@ -109,17 +109,17 @@ namespace RaldeRel
             {
                 return;
             }
-            int customerId = this.cboCustomer.EditValue.ToInt(0);
+            int customerId = this.cboCustomer.Tag.ToInt(0);
             if (customerId > 0)
             {
-                VCustomer customer = (ZalbeRio.BLL.VCustomer)ZalbeRio.BLL.CustomerManager.GetModel(customerId);
+                VCustomer customer = ZalbeRio.BLL.CustomerManager.Get(customerId);
                 if (customer != null)
                 {
                     this.txtCustomerUser.Text = customer.ContactUser;
-                    this.txtCustomerTel.Text = customer.CustomerTel;
-                    this.cboCustomerWebType.Text = customer.CustomerWebSite;
-                    this.txtCustomerWebId.Text = customer.CustomerWebID;
-                    this.txtCustomerAddress.Text = customer.CustomerAddress;
+                    this.txtCustomerTel.Text = customer.Mobile;
+                    this.cboCustomerWebType.Text = customer.WebType;
+                    this.txtCustomerWebId.Text = customer.WebId;
+                    this.txtCustomerAddress.Text = customer.Address;
                 }
                 else
                 {
@@ -146,13 +146,13 @@ namespace RaldeRel
 
         protected override void Edit(int primaryKeyValue = 0){
             SaleOrderSelectSingleHelperFrm helperFrm = new SaleOrderSelectSingleHelperFrm(this);
-            helperFrm.OrderDetailsEditHandler += new OrderDetailsEditEventHandler(AddRow);
-            helperFrm.ShowInTheCenterParent(this);
+            helperFrm.DataChanged += new OrderDetailsEditEventHandler(AddRow);
+            helperFrm.ShowDialog(this);
         }
 
         protected override void LoadRptData()
         {
-            Report.LoadFromFile(this.ReportFileName);
+            ReportHelper.LoadReportFile(Report, this.CurrentModuleId);
         }
 
         protected override void ReportFetchRecord()
@@ -163,10 +163,10 @@ namespace RaldeRel
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (this.txtCustomerCode.Focused && keyData == Keys.Return) {
-                if (this.txtCustomerCode.IsNotEmpty()) {
-                    VCustomer customer = (VCustomer)ZalbeRio.BLL.CustomerManager.GetModel(this.txtCustomerCode.Text);
+                if (this.txtCustomerCode.Text.HasValue()) {
+                    VCustomer customer = ZalbeRio.BLL.CustomerManager.Get(this.txtCustomerCode.Text);
                     if (customer != null) {
-                        this.cboCustomer.EditValue = customer.CustomerId;
+                        this.cboCustomer.Tag = customer.CustomerId;
                         this.cboCustomer.Text = customer.CustomerName;
                         this.LoadCustomerData();
                         this.txtCustomerCode.SelectAll();

@@ -184,6 +184,128 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
+        /// 销售单单头与明细
+        /// </summary>
+        public static void GetOrder(int orderId, out VSaleOrderHeader order, out List<VSaleOrderDetails> details)
+        {
+            var db = DbContextHelper.InsDbContext;
+            order = (from o in db.TSaleOrder
+                     where o.OrderId == orderId && !o.Deleted
+                     select new VSaleOrderHeader
+                     {
+                         OrderId = o.OrderId,
+                         OrderCode = o.OrderCode,
+                         OrderNO = o.OrderNO,
+                         ShippingOrderCode = o.ShippingOrderCode,
+                         CustomerId = o.CustomerId,
+                         CustomerName = o.CustomerName,
+                         CustomerUser = o.CustomerUser,
+                         CustomerMobile = o.CustomerMobile,
+                         CustomerAddress = o.CustomerAddress,
+                         CustomerWebType = o.CustomerWebType,
+                         CustomerWebId = o.CustomerWebId,
+                         WarehouseId = o.WarehouseId,
+                         WarehouseName = o.WarehouseName,
+                         OrderDt = o.OrderDt,
+                         TotalQuantity = o.TotalQuantity,
+                         TotalMoney = o.TotalMoney,
+                         ShopId = o.ShopId,
+                         Remark = o.Remark,
+                         CreatedDt = o.CreatedDt,
+                         UpdatedDt = o.UpdatedDt,
+                         CreatedUser = o.CreatedUser,
+                         UpdatedUser = o.UpdatedUser,
+                         OrderUser = o.OrderUser,
+                         CheckState = o.CheckState,
+                         CheckUser = o.CheckUser,
+                         CheckDt = o.CheckDt
+                     }).FirstOrDefault();
+            details = OrderListQuery.Where(p => p.OrderId == orderId).OrderBy(p => p.DetailsIndex)
+                .Select(p => new VSaleOrderDetails
+                {
+                    DetailsId = p.DetailsId,
+                    OrderId = p.OrderId,
+                    DetailsIndex = p.DetailsIndex,
+                    ProductId = p.ProductId,
+                    ProductCode = p.ProductCode,
+                    ProductName = p.ProductName,
+                    SerialNumber = p.SerialNumber,
+                    BarCode = p.BarCode,
+                    BatchNo = p.BatchNo,
+                    ProduceDt = p.ProduceDt,
+                    SaleDt = p.SaleDt,
+                    ExpirationDate = p.ExpirationDate,
+                    Quantity = p.Quantity,
+                    Price = p.Price,
+                    TotalMoney = p.TotalMoney,
+                    DetailsRemark = p.DetailsRemark
+                }).ToList();
+        }
+
+        /// <summary>
+        /// 审核销售单
+        /// </summary>
+        public static ReturnInfo CheckYes(int orderId)
+        {
+            return SetCheckState(orderId, true);
+        }
+
+        /// <summary>
+        /// 弃审销售单
+        /// </summary>
+        public static ReturnInfo CheckNo(int orderId)
+        {
+            return SetCheckState(orderId, false);
+        }
+
+        /// <summary>
+        /// 设置单头与明细的审核状态
+        /// </summary>
+        private static ReturnInfo SetCheckState(int orderId, bool check)
+        {
+            var db = DbContextHelper.InsDbContext;
+            TSaleOrder order = db.TSaleOrder.FirstOrDefault(p => p.OrderId == orderId && !p.Deleted);
+            if (order == null)
+            {
+                return new ReturnInfo(-1, "销售单不存在！");
+            }
+            if ((order.CheckState == true) == check)
+            {
+                return new ReturnInfo(-1, check ? "销售单已审核！" : "销售单尚未审核！");
+            }
+            order.CheckState = check;
+            order.CheckDt = GetServerDateTime();
+            order.CheckUser = UserManager.CurrentUser.UserName;
+            foreach (TSaleOrderDetails d in db.TSaleOrderDetails.Where(p => p.OrderId == orderId).ToList())
+            {
+                d.CheckState = check;
+            }
+            db.SaveChanges();
+            return new ReturnInfo(1, "");
+        }
+
+        /// <summary>
+        /// 删除销售单（已审核的不能删除）
+        /// </summary>
+        public static ReturnInfo DeleteOrder(int orderId)
+        {
+            var db = DbContextHelper.InsDbContext;
+            TSaleOrder order = db.TSaleOrder.FirstOrDefault(p => p.OrderId == orderId && !p.Deleted);
+            if (order == null)
+            {
+                return new ReturnInfo(-1, "销售单不存在！");
+            }
+            if (order.CheckState == true)
+            {
+                return new ReturnInfo(-1, "销售单已审核，不能删除！");
+            }
+            order.Deleted = true;
+            order.DeletedDt = GetServerDateTime();
+            order.DeletedUser = UserManager.CurrentUser.UserName;
+            return new ReturnInfo(db.SaveChanges(), "");
+        }
+
+        /// <summary>
         /// 生成单据编号
         /// </summary>
         public static string GetNewOrderCode(int orderId = -1)

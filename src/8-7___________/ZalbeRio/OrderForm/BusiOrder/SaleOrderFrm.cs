@@ -75,16 +75,21 @@ namespace RaldeRel
         public SaleOrderFrm()
         {
             InitializeComponent();
+            DetailItems = new List<VSaleOrderDetails>();
+            CurrentEditState = EditStatus.New;
         }
         #endregion
 
         #region //事件 =============================================
         private void SaleOrderFrm_Load(object sender, EventArgs e)
         {
-            InitGridView(dgv, this.FindForm().Name, true, true);
+            BarHelper.LoadNavItems(bmMain, this, CurrentModuleId);
+            BarHelper.LoadBarItem(barMain, bmMain, CurrentModuleId, BarType.Top);
+            BarHelper.LoadBarItem(popProduct, bmMain, CurrentModuleId, BarType.Right);
+            InitGridView(dgv, this.CurrentModuleId, true, true);
             if (!DesignMode)
             {
-                this.SetState(CurrentEditState);
+                this.SetEditState(CurrentEditState);
             }
             SetFromInfo(this, CurrentModuleItem, null);
             LoadCombobox();
@@ -104,37 +109,37 @@ namespace RaldeRel
         }
         protected override void dgv_ColumnWidthChanged(object sender, DevExpress.XtraGrid.Views.Base.ColumnEventArgs e)
         {
-            SetColumnWidth(this.FindForm().Name, tsInfo, e);
+            SetColumnWidth(this.CurrentModuleId, tsInfo, e);
         }
 
         protected override void Add_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(this.FindForm().Name, ActionType.New, true)) { return; }
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.New, true)) { return; }
 
-            SetState(EditStatus.New);
+            SetEditState(EditStatus.New);
         }
 
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (PrimaryKeyValue <= 0) { return; }
 
-            if (!IsAuthorityAndList(this.FindForm().Name, ActionType.Delete, true)) { return; }
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.Delete, true)) { return; }
 
             if (!MsgBox("确定要删除【" + this.txtOrderCode.Text + "】记录吗？", MsgType.AskDelete)) { return; }
 
             try
             {
-                var returnInfo = BLLFactory<SaleOrder>.Instance.Delete(PrimaryKeyValue, base.PersonalEmployee);
-                if (returnInfo.StatusCode > 0)
+                var returnInfo = SaleOrderManager.DeleteOrder(PrimaryKeyValue);
+                if (returnInfo.Code > 0)
                 {
-                    SetState(EditStatus.Add);
+                    SetEditState(EditStatus.Add);
                     LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.Delete, "删除记录【订单号" + this.txtOrderCode.Text + "】");
                     MsgBox("【订单号" + this.txtOrderCode.Text + "】删除成功！", MsgType.Msg);
                     OnChanged(new DataEventArgs(true));
                 }
                 else
                 {
-                    MsgBox(returnInfo.ReturnMsg, MsgType.Msg);
+                    MsgBox(returnInfo.Message, MsgType.Msg);
                 }
             }
             catch (Exception ex)
@@ -175,7 +180,7 @@ namespace RaldeRel
         {
             if (CurrentEditState == EditStatus.New) { return; }
 
-            if (!IsAuthorityAndList(this.FindForm().Name, ActionType.CheckNo, true)) { return; }
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.CheckNo, true)) { return; }
 
             if (!MsgBox("取消单据确认后，允许修改当前的订单，确定要修改当前订单吗？", MsgType.Ask)) { return; }
 
@@ -183,16 +188,17 @@ namespace RaldeRel
             {
                 try
                 {
-                    var returnInfo = BLLFactory<SaleOrder>.Instance.CheckNo(PrimaryKeyValue, PersonalEmployee);
-                    if (returnInfo.StatusCode == 1)
+                    var returnInfo = SaleOrderManager.CheckNo(PrimaryKeyValue);
+                    if (returnInfo.Code == 1)
                     {
                         LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckNo, "删除记录【订单号" + this.txtOrderCode.Text + "】");
+                        SaleOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                         SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                         OnChanged(new DataEventArgs(true));
                     }
                     else
                     {
-                        MsgBox(returnInfo.ReturnMsg, MsgType.Msg);
+                        MsgBox(returnInfo.Message, MsgType.Msg);
                     }
                 }
                 catch (Exception ex)
@@ -208,18 +214,18 @@ namespace RaldeRel
         /// </summary>
         protected override void PrintView_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(this.FindForm().Name, ActionType.Print, true)) { return; }
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.Print, true)) { return; }
 
-            Print(this.FindForm().Name, new LoadRptDataEventHandler(LoadRptData), true, dgv.SelectedRowsCount);
+            Print(this.CurrentModuleId, new LoadRptDataEventHandler(LoadRptData), true, dgv.SelectedRowsCount);
         }
         /// <summary>
         /// 直接打印
         /// </summary>
         protected override void Print_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!IsAuthorityAndList(this.FindForm().Name, ActionType.Print, true)) { return; }
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.Print, true)) { return; }
 
-            Print(this.FindForm().Name, new LoadRptDataEventHandler(LoadRptData), false, dgv.SelectedRowsCount);
+            Print(this.CurrentModuleId, new LoadRptDataEventHandler(LoadRptData), false, dgv.SelectedRowsCount);
         }
         #endregion
 
@@ -237,9 +243,9 @@ namespace RaldeRel
         {
             if (MsgBox("确定要删除选择的记录吗？", MsgType.Ask))
             {
-                string ids = ZalbeRio.DevControlEx.GridViewHelper.GetStringSelectRowsList(dgv, "ID");
+                var ids = ZalbeRio.DevControlEx.GridViewHelper.GetStringSelectRowsList(dgv, "SerialNumber");
                 DetailItems = gcMain.DataSource as List<VSaleOrderDetails>;
-                foreach (var item in DetailItems.Where(i => ids.Contains(i.GoodsID.ToString() + ",")).ToList())
+                foreach (var item in DetailItems.Where(i => ids.Contains(i.SerialNumber)).ToList())
                 {
                     DetailItems.Remove(item);
                 }
@@ -261,7 +267,7 @@ namespace RaldeRel
 
         protected override void UpdateColumnWidth_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GridViewHelper.SetGridColumnWidthToDB(dgv, this.FindForm().Name);
+            GridViewHelper.UpdateColumnWidth(dgv, this.CurrentModuleId);
         }
 
         #region private functions ===============================================
@@ -272,16 +278,17 @@ namespace RaldeRel
         private void CheckYes(bool allowMsgbox = true)
         {
             if (allowMsgbox && !MsgBox("确定要确认当前单据？", MsgType.Ask)) { return; }
-            if (!IsAuthorityAndList(this.FindForm().Name, ActionType.CheckYes, true)) { return; }
+            if (!IsAuthorityAndList(this.CurrentModuleId, ActionType.CheckYes, true)) { return; }
             if (PrimaryKeyValue <= 0)
             {
                 if (UpdateData() == false) return;
             }
 
-            var returnInfo = BLLFactory<SaleOrder>.Instance.CheckYes(PrimaryKeyValue, PersonalEmployee);
-            if (returnInfo.StatusCode == 1)
+            var returnInfo = SaleOrderManager.CheckYes(PrimaryKeyValue);
+            if (returnInfo.Code == 1)
             {
                 LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.CheckYes, "确认记录【订单号" + this.txtOrderCode.Text + "】");
+                SaleOrderManager.GetOrder(PrimaryKeyValue, out OrderItem, out DetailItems);
                 SetOrderToolBarState(bmMain, EditStatus.View, OrderItem.CheckState);
                 OnChanged(new DataEventArgs(true));
             }
@@ -289,7 +296,7 @@ namespace RaldeRel
             {
                 if (allowMsgbox)
                 {
-                    MsgBox(returnInfo.ReturnMsg, MsgType.Msg);
+                    MsgBox(returnInfo.Message, MsgType.Msg);
                 }
                 return;
             }
