@@ -162,29 +162,28 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
-        /// 出库单选择产品：仓库中有库存的产品
+        /// 仓库中可出库（有库存）的产品，供出库选择窗体使用
         /// </summary>
-        /// <param name="warehouseId">仓库，小于等于0为全部</param>
-        /// <param name="searchValue">关键字（商品编号、名称、条码、序列号）</param>
-        /// <param name="code">商品编号或条码，空为全部</param>
-        public static List<VFullOrderList> GetOutDataOrderHelperList(int warehouseId, string searchValue, string code)
+        /// <param name="warehouseId">仓库ID，0为全部仓库</param>
+        /// <param name="searchValue">关键字（商品号、条码、序列号、商品名称）</param>
+        /// <param name="barCode">指定条码，空为不限</param>
+        public static List<VFullOrderList> GetOutDataOrderHelperList(int warehouseId, string searchValue, string barCode)
         {
             var query = OrderHelperManager.FullOrderQuery(DbContextHelper.InsDbContext).Where(e => e.StockQuantity > 0);
             if (warehouseId > 0)
             {
                 query = query.Where(e => e.WarehouseId == warehouseId);
             }
-            if (code.HasValue())
-            {
-                query = query.Where(e => e.ProductGuid == code || e.BarCode == code);
-            }
             if (searchValue.HasValue())
             {
-                query = query.Where(e => e.ProductGuid.Contains(searchValue) || e.ProductName.Contains(searchValue)
-                    || e.BarCode.Contains(searchValue) || e.SerialNumber.Contains(searchValue));
+                query = query.Where(e => e.ProductGuid.Contains(searchValue) || e.BarCode.Contains(searchValue)
+                    || e.SerialNumber.Contains(searchValue) || e.ProductName.Contains(searchValue));
             }
-            return query.OrderBy(e => e.ProductGuid).ToList();
+            if (barCode.HasValue())
+            {
+                query = query.Where(e => e.BarCode == barCode || e.ProductGuid == barCode);
+            }
+            return query.OrderByDescending(e => e.SerialNumber).ToList();
         }
-
     }
 }
