@@ -14,7 +14,7 @@ using ZalbeRio.KuaiDi;
 
 namespace RaldeRel
 {
-    public class KDFrm : Form
+    public class KDFrm : XtraForm
     {
         private DevExpress.XtraGrid.GridControl gcCompany;
         private DevExpress.XtraGrid.Views.Grid.GridView dgvCompany;
