@@ -1,0 +1,69 @@
+using System.Linq;
+using DevExpress.XtraEditors;
+using RaldeRel;
+using Xunit;
+using ZalbeRio.BLL;
+using ZalbeRio.Data;
+using static Tests.O5Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Shipping: 发货给客户 on the shipping order list opens a new shipping order; the shipping company, receiver and sender
+    /// are filled in, the product waiting for the customer is taken from the picker and the order is saved (it closes);
+    /// opened again from the list it is audited.
+    /// </summary>
+    [Collection("database")]
+    public class ShippingOrderTests
+    {
+        [Fact]
+        public void Shipping_order_to_a_customer_is_saved_from_the_list_and_audited()
+        {
+            string sn = SendCustomerOrderTests.WaitingProduct(RepairState.SendCust);
+            var list = new ShippingOrderListFrm();
+            Show(list);
+            Answering(() => ClickBar(list, "发货给客户"), On<ShippingOrderFrm>(f =>
+            {
+                var company = Find<ComboBoxEdit>(f, "cboCompanyName");
+                company.Tag = 1;
+                company.Text = "顺丰速运";
+                Find<TextEdit>(f, "txtShipOrderCode").Text = "SF0001";
+                var receiver = Find<ComboBoxEdit>(f, "cboReceiveCompany");
+                receiver.Tag = 1;
+                receiver.Text = "发货测试客户";
+                Find<TextEdit>(f, "txtReceiveUser").Text = "张三";
+                Find<TextEdit>(f, "txtReceiveTel").Text = "13800000001";
+                Find<TextEdit>(f, "txtReceiveAddress").Text = "深圳市福田区";
+                Find<ComboBoxEdit>(f, "cboSendCompany").Text = "本店";
+                Find<TextEdit>(f, "txtSendUser").Text = "李四";
+                Find<TextEdit>(f, "txtSendTel").Text = "0755-1234";
+                Find<TextEdit>(f, "txtSendAddress").Text = "深圳市南山区";
+                Answering(() => ClickButton(f, "btnNewProduct"), On<OrderSelectHelperFrm>(ChooseAll));
+                Answering(() => ClickBar(f, "保存"));
+            }));
+
+            var db = DbContextHelper.InsDbContext;
+            var detail = db.TShippingOrderDetails.Single(d => d.SerialNumber == sn);
+            var order = db.TShippingOrder.Single(o => o.OrderId == detail.OrderId);
+            Assert.Equal("发货测试客户", order.ReceiveCompany);
+            Assert.Equal("顺丰速运", order.CompanyName);
+            Assert.Equal(ObjectType.Customer.GetValue(), order.ObjectType);
+            Assert.Null(order.CheckState);
+
+            // double click on the order in the list (the grid's DoubleClick handler)
+            var rows = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)list.Controls.Find("gcMain", true).Single()).MainView;
+            rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => (int)rows.GetRowCellValue(i, "OrderId") == order.OrderId);
+            var doubleClick = typeof(ShippingOrderListFrm).GetMethod("gcMain_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Answering(() => doubleClick.Invoke(list, new object[] { rows, System.EventArgs.Empty }),
+                On<ShippingOrderFrm>(f =>
+                {
+                    Assert.Equal(order.OrderCode, Find<TextEdit>(f, "txtOrderCode").Text);
+                    Answering(() => ClickBar(f, "审核"));
+                    f.Close();
+                }));
+            db.Entry(order).Reload();
+            Assert.True(order.CheckState);
+            list.Close();
+        }
+    }
+}
