@@ -58,7 +58,7 @@ namespace RaldeRel
 
         private void OrderSelectHelperFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, CurrentModuleId);
+            SetFromInfo(this, CurrentModuleItem);
             LoadDefaultData();
             if (!StrExt.HasValue(ObjectId))
             {
@@ -215,6 +215,7 @@ namespace RaldeRel
             switch (CurrentModuleId)//按输入类型进行检索
             {
                 case ModuleID.RepairPayMoneyOrder:
+                case ModuleID.SendSupplierOrderHelper:
                     ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboCommodityType);
                     AllItems = OrderHelperManager.GetCanSendSupplierList(CurrentWarehouseId, _CommodityType, query, 1, pageSize, out _TotalCount);
@@ -226,6 +227,7 @@ namespace RaldeRel
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSendCustomerList(_ReturnType, CurrentWarehouseId, objectId.Value, query, 1, pageSize, out _TotalCount);
                     break;
+                case ModuleID.SupplierReturnOrderHelper:
                 case ModuleID.SendSuppOrder:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     SetMoreState(cboReturnType);
@@ -260,6 +262,7 @@ namespace RaldeRel
                         this.dgvAll.Columns["ObjName"].Caption = string.Format("{0}信息", CurrentObjectType.GetName());
                     }
                     break;
+                case ModuleID.SupplierExchangedOutProductHelper:
                 case ModuleID.RepairPayMoneyOrderHelper:
                     SetMoreState(cboReturnType);
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, PageIndex, pageSize, out this.TotalCount);
@@ -278,6 +281,11 @@ namespace RaldeRel
                 case ModuleID.ShippingOrderHelper:
                     lblCategory.Visible = false; cboObject.Visible = false;
                     AllItems = CustomerReturnOrderManager.GetCanShippingOrderList(query);
+                    break;
+                case ModuleID.RepairQuoteOrderHelper://报价单选择待报价的产品（所选客户的）
+                    ComboBoxEditHelper.SetReadonlyOn(cboObject);
+                    AllItems = OrderHelperManager.GetCanRepairQuoteList(new List<int>(), new List<int>(), query, null, null, PageIndex, pageSize, out this.TotalCount)
+                        .Where(e => objectId <= 0 || e.CustomerId == objectId).ToList();
                     break;
                 default:
                     gcMore.Visible = false;
@@ -355,6 +363,7 @@ namespace RaldeRel
                     cboReturnType.SetSelectItem(RepairState.SendCust.GetValue());
                     break;
                 case ModuleID.SendSuppOrder:
+                case ModuleID.SupplierReturnOrderHelper:
                     cboCommodityType.SetSelectItem(RepairState.SupplierReturn.GetValue());
                     break;
                 default:

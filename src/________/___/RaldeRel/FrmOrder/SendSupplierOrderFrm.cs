@@ -22,14 +22,14 @@ namespace RaldeRel
         private void MsgGridVaildMsg(int rowIndex, string fieldName)
         {
             string ValidMsg = string.Empty;
-            if (GridViewHelper.ColIsEmpty(dgv, fieldName))
+            if (GridViewHelper.Contains(dgv, fieldName))
             {
                 ValidMsg = dgv.Columns[fieldName].Caption;
             }
             BaseFrm.MsgBox(string.Format("第{0}行{1}不可为空！", rowIndex + 1, ValidMsg), MsgType.Msg, null);
-            if (GridViewHelper.ColIsEmpty(dgv, fieldName))
+            if (GridViewHelper.Contains(dgv, fieldName))
             {
-                GridViewHelper.SetGvXyCoord(dgv, rowIndex, dgv.Columns[fieldName]);
+                dgv.SelectCell(rowIndex, dgv.Columns[fieldName]);
             }
         }
         private bool IsVaildDetails()
@@ -95,22 +95,22 @@ namespace RaldeRel
             {
                 return;
             }
-            int SupplierIndex = cboSupplier.SelectedIndex;
-            if (SupplierIndex > 0)
+            int SupplierId = cboSupplier.Tag.ToInt(0);
+            if (SupplierId > 0)
             {
-                VSupplier oSupplier = (VSupplier)cboSupplier.SelectedItem;
+                VSupplier oSupplier = SupplierManager.Get(SupplierId);
                 if (oSupplier == null)
                 {
                     ClearSupplierInfo();
                 }
                 else
                 {
-                    txtSupplierTel.SetText(oSupplier.Tel);
-                    txtSupplierAddress.SetText(oSupplier.Address);
-                    txtSupplierUser.SetText(oSupplier.UserName);
+                    txtSupplierTel.Text = oSupplier.Tel;
+                    txtSupplierAddress.Text = oSupplier.Address;
+                    txtSupplierUser.Text = oSupplier.ContactUser;
                 }
                 DetailItems.Clear();
-                gcMain.SetBindDataSource(DetailItems);
+                gcMain.DataSource = DetailItems;
                 gcMain.RefreshDataSource();
             }
             else
@@ -121,9 +121,9 @@ namespace RaldeRel
         }
         private void ClearSupplierInfo()
         {
-            txtSupplierTel.SetText("");
-            txtSupplierAddress.SetText("");
-            txtSupplierUser.SetText("");
+            txtSupplierTel.Text = "";
+            txtSupplierAddress.Text = "";
+            txtSupplierUser.Text = "";
         }
         #endregion
 
@@ -131,7 +131,7 @@ namespace RaldeRel
 
         protected override void LoadRptData()
         {
-            ReportHelper.LoadReportFile(Report, ModuleID);
+            ReportHelper.LoadReportFile(Report, CurrentModuleId);
         }
         protected override void ReportFetchRecord()
         {
@@ -142,7 +142,7 @@ namespace RaldeRel
         private void ReportFetchExpressOrder()
         {
             DataTable oDataTable;
-            var oHeader = (VSendSupplierOrderHeader)OrderItem.CloneOrderHeader();
+            var oHeader = OrderItem;
 
             oDataTable = new List<VSendSupplierOrderHeader> { oHeader }.ToDataTable(null);
                   
@@ -157,17 +157,17 @@ namespace RaldeRel
 
         private void LoadCombobox()
         {
-            LoadDataHelper.LoadNextState(dgv, RepairState.SendSupplier, "NEXT_STATE_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
-            LoadDataHelper.LoadReceiveMode(dgv, "RECEIVE_MODE_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
-            LoadDataHelper.LoadWarranty(dgv, "WARRANTY_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
-            LoadDataHelper.LoadServiceLevel(dgv, "SERVICE_LEVEL_FIELD", "DISPLAY_FIELD", "VALUE_FIELD");
+            LoadDataHelper.LoadNextState(dgv, RepairState.SendSupplier, "NextStateId", "Name", "名称");
+            LoadDataHelper.LoadReceiveMode(dgv, "ReceiveModeId", "Name", "名称");
+            LoadDataHelper.LoadWarranty(dgv, "WarrantyId", "Name", "名称");
+            LoadDataHelper.LoadServiceLevel(dgv, "ServiceLevel", "Name", "名称");
 
             string DateValue = ZalbeRio.Common.ObjectExt.ObjToString(dgv.Tag, "");
-            GridViewHelper.SetDateTime(dgv, "DATE_FIELD", DateValue, TextEditStyles.Standard, ButtonPredefines.Combo);
+            GridViewHelper.SetDateTime(dgv, "PlanCompleteDt", DateValue, TextEditStyles.Standard, ButtonPredefines.Combo);
 
-            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_CONFIG_FIELD", "", ZalbeRio.BLL.ModuleID.ProductConfigHelper, TextEditStyles.Standard, true, ButtonPredefines.Combo);
-            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_ADDEND_FIELD", "", ZalbeRio.BLL.ModuleID.ProductAddend, TextEditStyles.Standard, true, ButtonPredefines.Combo);
-            GridViewHelper.SetDataCheckBoxList(dgv, "PRODUCT_PROBLEMS_FIELD", "", ZalbeRio.BLL.ModuleID.ProductProblems, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "ProductConfig", "", ZalbeRio.BLL.ModuleID.ProductConfigHelper, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "ProductAddend", "", ZalbeRio.BLL.ModuleID.ProductAddend, TextEditStyles.Standard, true, ButtonPredefines.Combo);
+            GridViewHelper.SetDataCheckBoxList(dgv, "ProductProblems", "", ZalbeRio.BLL.ModuleID.ProductProblems, TextEditStyles.Standard, true, ButtonPredefines.Combo);
         }
 
         /// <summary> 

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using RaldeRel;
+using Xunit;
+using ZalbeRio.BLL;
+using ZalbeRio.Data;
+
+namespace Tests
+{
+    /// <summary>
+    /// The quote form as the to-quote list opens it for a product: the product's order fills it, a repair item is
+    /// added, 保存 saves the quote and audits it (the default after saving), and the product waits for the customer's
+    /// confirmation.
+    /// </summary>
+    [Collection("database")]
+    public class QuoteFormTests
+    {
+        [Fact]
+        public void Quote_form_saves_and_audits_a_quote_for_the_product_which_then_waits_for_confirmation()
+        {
+            string sn = QuoteTests.ProductWaitingForQuote("SN-T-F1");
+            var frm = new RepairQuoteOrderFrm(EditStatus.New, sn, 0);
+            frm.Show();
+            Application.DoEvents();
+            Assert.Equal("报价测试客户", frm.Controls.Find("cboCustomer", true).Single().Text);
+            Assert.Equal(sn, frm.Controls.Find("cboProduct", true).Single().Tag);
+
+            ((Button)frm.Controls.Find("btnAddDetails", true).Single().Controls[0]).PerformClick();
+            Application.DoEvents();
+            var item = Application.OpenForms.OfType<AddQuoteItemFrm>().Single();
+            item.Controls.Find("txtRepairContent", true).Single().Text = "更换屏幕总成";
+            ((Button)item.Controls.Find("btnOK", true).Single().Controls[0]).PerformClick();
+            Application.DoEvents();
+
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) open.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            var bm = (DevExpress.XtraBars.BarManager)typeof(RepairQuoteOrderFrm).GetField("bmMain", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm);
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("RaiseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bm.Items["barItem_Update"], new object[] { null });
+            timer.Stop();
+            frm.Close();
+
+            var quote = DbContextHelper.InsDbContext.TRepairQuoteOrder.Single(x => x.SerialNumber == sn);
+            Assert.True(quote.CheckState);
+            Assert.Equal(1, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Count(x => x.OrderId == quote.OrderId && x.RepairContent == "更换屏幕总成"));
+            int total;
+            Assert.Contains(OrderHelperManager.GetCanQuoteConfirmedOrderList(new List<int>(), new List<int> { -1 }, "", null, null, 1, 100, out total), x => x.SerialNumber == sn);
+        }
+    }
+}
