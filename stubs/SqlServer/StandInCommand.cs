@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace Stubs.SqlServer
@@ -113,13 +114,10 @@ namespace Stubs.SqlServer
         /// </summary>
         internal static object Execute(SqliteConnection connection, string tsql, IEnumerable<DbParameter> parameters, CommandBehavior? behavior)
         {
+            tsql = Procedures(connection, tsql);
             var run = new Run { Connection = connection };
             foreach (var p in parameters) run.Parameters.Add(ToSqlite(p));
-            string procedure;
-            if (Procedures.TryGetValue(ProcedureName(tsql), out procedure))
-                run.Steps(new List<TSqlRewriter.Step> { new TSqlRewriter.Step { Sql = procedure } });
-            else
-                run.Steps(TSqlRewriter.Rewrite(tsql));
+            run.Steps(TSqlRewriter.Rewrite(tsql));
             if (behavior == null)
             {
                 run.Flush();
@@ -129,28 +127,43 @@ namespace Stubs.SqlServer
             return command.ExecuteReader(behavior.Value);
         }
 
-        /// <summary>
-        /// The database's stored procedures that the program runs by name ("name", "EXEC name", "[dbo].[name]"), as
-        /// SQLite statements. CreateProductNo: refills TProductGuid with the numbers 00000-99999, all free again.
-        /// </summary>
-        private static readonly Dictionary<string, string> Procedures = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-        {
-            {
-                "CreateProductNo",
-                "DELETE FROM TProductGuid; " +
-                "WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 99999) " +
-                "INSERT INTO TProductGuid (ProductGuid, Enabled, UpdatedDt, DisplayGuid) SELECT x, 1, NULL, printf('%05d', x) FROM n"
-            }
-        };
+        private static readonly Regex CreateProcedure = new Regex(@"^\s*CREATE\s+PROC(?:EDURE)?\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s+AS\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex CallProcedure = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+)?(?:\[?dbo\]?\.)?\[?([A-Za-z_]\w*)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
 
-        private static string ProcedureName(string tsql)
+        /// <summary>
+        /// Stored procedures: CREATE PROCEDURE keeps the procedure's body in the database (table StandInProcedure, as
+        /// SQL Server keeps it in its catalog); a batch that is only a procedure's name (or EXEC name) runs its body.
+        /// </summary>
+        private static string Procedures(SqliteConnection connection, string tsql)
         {
-            var words = (tsql ?? string.Empty).Trim().TrimEnd(';').Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length == 2 && (words[0].Equals("EXEC", StringComparison.OrdinalIgnoreCase) || words[0].Equals("EXECUTE", StringComparison.OrdinalIgnoreCase)))
-                words = new[] { words[1] };
-            if (words.Length != 1) return string.Empty;
-            var parts = words[0].Split('.');
-            return parts[parts.Length - 1].Trim('[', ']');
+            var create = CreateProcedure.Match(tsql);
+            if (create.Success)
+            {
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "CREATE TABLE IF NOT EXISTS StandInProcedure (Name TEXT COLLATE NOCASE PRIMARY KEY, Body TEXT);" +
+                        "INSERT OR REPLACE INTO StandInProcedure (Name, Body) VALUES (@name, @body)";
+                    command.Parameters.Add(new SqliteParameter("@name", create.Groups[1].Value));
+                    command.Parameters.Add(new SqliteParameter("@body", create.Groups[2].Value));
+                    command.ExecuteNonQuery();
+                }
+                return string.Empty;
+            }
+            var call = CallProcedure.Match(tsql);
+            if (!call.Success) return tsql;
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = "SELECT Body FROM StandInProcedure WHERE Name = @name";
+                command.Parameters.Add(new SqliteParameter("@name", call.Groups[1].Value));
+                try
+                {
+                    return command.ExecuteScalar() as string ?? tsql;
+                }
+                catch (SqliteException)
+                {
+                    return tsql;
+                }
+            }
         }
 
         private static SqliteParameter ToSqlite(DbParameter p)

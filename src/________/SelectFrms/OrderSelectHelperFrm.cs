@@ -234,6 +234,7 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetCanSupplierRetunList(_ReturnType, CurrentWarehouseId, objectId.Value, _CommodityType, query, 1, pageSize, out _TotalCount);
                     break;
                 case ModuleID.PaymentMoneyOrder:
+                case ModuleID.CKOrderHelper:
                     btnQueryAll.Visible = false; ComboBoxEditHelper.SetReadonlyOn(cboObject);
                     AllItems = StockOrderManager.GetOutDataOrderHelperList(CurrentWarehouseId, query, string.Empty);
                     break;
@@ -277,6 +278,7 @@ namespace RaldeRel
                     AllItems = OrderHelperManager.GetMySelfProductList(CurrentWarehouseId, query, PageIndex, pageSize, out this.TotalCount);
                     break;
                 case ModuleID.CustomerReturnOrderDetail:
+                case ModuleID.ShippingOrderHelper:
                     lblCategory.Visible = false; cboObject.Visible = false;
                     AllItems = CustomerReturnOrderManager.GetCanShippingOrderList(query);
                     break;
