@@ -43,15 +43,15 @@ namespace RaldeRel
             string bwhId = cbo.Text;
             XtraForm frm;
 
-            if (moduleId == ModuleIds.M2010)
+            if (moduleId == ModuleID.Users)
             {
                 frm = new UserFrm();
             }
-            else if (moduleId == ModuleIds.M2011)
+            else if (moduleId == ModuleID.Warehouse)
             {
                 frm = new WarehouseFrm();
             }
-            else if (moduleId == ModuleIds.M0301)
+            else if (moduleId == ModuleID.ShippingCompany)
             {
                 frm = new ShippingFrm();
             }

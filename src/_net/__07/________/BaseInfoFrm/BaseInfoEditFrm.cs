@@ -37,7 +37,7 @@ namespace RaldeRel
         /// <param name="e"></param>
         private void BaseInfoEditFrm_Load(object sender, EventArgs e)
         {
-            SetFromInfo(this, CurrentModuleItem.ModuleId);
+            SetFromInfo(this, CurrentModuleItem);
         }
 
         /// <summary>

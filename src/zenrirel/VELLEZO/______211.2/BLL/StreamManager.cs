@@ -21,7 +21,10 @@ namespace ZalbeRio.BLL
                 {
                     state = RepairStateManager.Get(db, item.CurrentStateId);
                     ProductStateManager.Update(db, sn, 0, state, item.NextStateId, item.PlanCompletedDt,
-                        item.ObjectId, item.ShipCompanyId, item.ShipOrderCode, null, "");
+                        item.ObjectId, item.ShipCompanyId, item.ShipOrderCode, null, item.Remark);
+                    //转入即审核：等待下一阶段的列表只列出已审核的商品
+                    ProductStateManager.CheckYes(db, sn, item.CurrentStateId, item.NextStateId, item.PlanCompletedDt);
+                    RepairLogManager.AddSystemLog(db, sn, (RepairState)item.CurrentStateId, ActionType.CheckYes, item.Remark);
                 }
                 return new ReturnInfo(1, "");
             }
