@@ -153,7 +153,7 @@ namespace RaldeRel
             {
                 var row = rows[i];
                 string snumber = dgv.GetRowCellValue(row, "SerialNumber").ObjToString();
-                string sstate = dgv.GetRowCellValue(row, "RepairState.Name").ObjToString();
+                string sstate = dgv.GetRowCellValue(row, "StateName").ObjToString();
                 if (!snumber.HasValue())
                 {
                     continue;

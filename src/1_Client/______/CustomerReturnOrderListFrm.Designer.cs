@@ -249,6 +249,7 @@ namespace RaldeRel
             // 
             this.dgv.GridControl = this.gcMain;
             this.dgv.Name = "dgv";
+            this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
             this.dgv.OptionsCustomization.AllowQuickHideColumns = false;
             this.dgv.OptionsCustomization.AllowSort = false;
             this.dgv.OptionsView.ShowGroupPanel = false;

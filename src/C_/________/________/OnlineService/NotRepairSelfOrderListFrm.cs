@@ -910,6 +910,7 @@ namespace RaldeRel
             // 
             this.dgv.GridControl = this.gcMain;
             this.dgv.Name = "dgv";
+            this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
             this.dgv.OptionsView.ShowGroupPanel = false;
             // 
             // repositoryItemRichTextEdit1
