@@ -186,6 +186,16 @@ namespace ZalbeRio.Data
         /// 备注
         /// </summary>
         public string Remark { get; set; }
+
+        /// <summary>
+        /// 配置项：名称、值、备注
+        /// </summary>
+        public CacheSettingItem(string name, string value, string remark)
+        {
+            Name = name;
+            Value = value;
+            Remark = remark;
+        }
     }
 
     /// <summary>

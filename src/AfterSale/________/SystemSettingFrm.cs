@@ -18,20 +18,20 @@ namespace RaldeRel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadData()
         {
-            this.txtPageSize.Value = ParseInt(GetSetting(SettingName.PageSize), 50);
-            this.txtOutXlsPath.Text = GetSetting(SettingName.Default_OutExcelFilePath);
-            this.txtReportCompanyAddress.Text = GetSetting(SettingName.ReportCompanyAddress);
-            this.txtReportHeader.Text = GetSetting(SettingName.ReportCompanyName);
-            txtMainDataDays.Value = ConfigManager.GetValueToInt("MainDataDays", 10).Value;
-            this.txtLoadLogDays.Value = ParseNumber(GetSetting(SettingName.WorkLogDataDays), 1);
-            this.cboNavigationShowMode.SelectedIndex = ParseInt(GetSetting(SettingName.NavigationShowMode), 1);
-            this.txtReportHeader.Text = GetConfigValue(GetText(7724));
-            this.txtReportCompanyAddress.Text = GetConfigValue(GetText(7752));
-            this.chkPageSize.Checked = GetConfigBool(GetText(7796), false);
-            this.chkBarCodeAllowEmpty.Checked = GetConfigBool(SettingName.BarCodeAllowEmpty, false);
-            this.cboSynEnabled.SelectedIndex = (GetConfigBool(GetText(8302), false) ? 0 : 1);
-            string synUrl = GetConfigValue(GetText(8208));
-            if (!IsNotEmpty(synUrl))
+            this.txtPageSize.Value = StrExt.ToInt(CommonHelper.GetDefaultValue(SettingName.PageSize), 50);
+            this.txtOutXlsPath.Text = CommonHelper.GetDefaultValue(SettingName.Default_OutExcelFilePath);
+            this.txtReportCompanyAddress.Text = CommonHelper.GetDefaultValue(SettingName.ReportCompanyAddress);
+            this.txtReportHeader.Text = CommonHelper.GetDefaultValue(SettingName.ReportCompanyName);
+            txtMainDataDays.Value = ConfigManager.GetValueToInt(SettingName.WorkDataDays, 10).Value;
+            this.txtLoadLogDays.Value = Utils.ToInt(CommonHelper.GetDefaultValue(SettingName.WorkLogDataDays), 1);
+            this.cboNavigationShowMode.SelectedIndex = StrExt.ToInt(CommonHelper.GetDefaultValue(SettingName.NavigationShowMode), 1);
+            this.txtReportHeader.Text = ConfigManager.GetValueToString(SettingName.ReportHeader);
+            this.txtReportCompanyAddress.Text = ConfigManager.GetValueToString(SettingName.ReportCompanyAddress);
+            this.chkPageSize.Checked = ConfigManager.GetValueToBool(SettingName.PageSize, false);
+            this.chkBarCodeAllowEmpty.Checked = ConfigManager.GetValueToBool(SettingName.BarCodeAllowEmpty, false);
+            this.cboSynEnabled.SelectedIndex = (ConfigManager.GetValueToBool(SettingName.SynOutEnabled, false) ? 0 : 1);
+            string synUrl = ConfigManager.GetValueToString(SettingName.SynUrl);
+            if (!StrExt.HasValue(synUrl))
             {
                 this.txtSynUrl.Text = ProductItem.SynUrl;
             }
@@ -39,20 +39,20 @@ namespace RaldeRel
             {
                 this.txtSynUrl.Text = synUrl;
             }
-            this.txtCustomerKey.Text = GetConfigValue(GetText(77952));
-            this.txtCompanyName.Text = GetConfigValue(GetText(6764));
-            this.txtContactUser.Text = GetConfigValue(GetText(73974));
-            this.txtTel.Text = GetConfigValue(GetText(6790));
-            this.txtAddress.Text = GetConfigValue(GetText(6800));
-            this.txtMessageAttachment.Value = GetMessageAttachmentMax();
-            this.chkAutoRepairSelfCheck.Checked = GetAutoRepairSelfCheck();
-            ComboBoxEditHelper.SetSelectItem(this.cboCustomerReturnOrderUpdate, (int?)(int)GetCustomerReturnOrderUpdate(), 0);
-            ComboBoxEditHelper.SetSelectItem(this.cboSendSupplierOrderUpdate, (int?)(int)GetSendSupplierOrderUpdate(), 0);
-            ComboBoxEditHelper.SetSelectItem(this.cboSupplierReturnOrderUpdate, (int?)(int)GetSupplierReturnOrderUpdate(), 0);
-            ComboBoxEditHelper.SetSelectItem(this.cboSendCustomerOrderUpdate, (int?)(int)GetSendCustomerOrderUpdate(), 0);
-            ComboBoxEditHelper.SetSelectItem(this.cboRepairQuoteOrder, (int?)(int)GetRepairQuoteOrderUpdate(), 0);
-            ComboBoxEditHelper.SetSelectItem(this.cboRKOrderUpdate, (int?)(int)GetRKOrderUpdate(), 0);
-            ComboBoxEditHelper.SetSelectItem(this.cboCKOrderUpdate, (int?)(int)GetCKOrderUpdate(), 0);
+            this.txtCustomerKey.Text = ConfigManager.GetValueToString("CustomerKey");
+            this.txtCompanyName.Text = ConfigManager.GetValueToString(SettingName.CompanyName);
+            this.txtContactUser.Text = ConfigManager.GetValueToString(SettingName.ContactUser);
+            this.txtTel.Text = ConfigManager.GetValueToString(SettingName.Tel);
+            this.txtAddress.Text = ConfigManager.GetValueToString(SettingName.Address);
+            this.txtMessageAttachment.Value = ConfigManager.MessageAttachmentMaxSize;
+            this.chkAutoRepairSelfCheck.Checked = ConfigManager.AutoRepairSelfCheck;
+            ComboBoxEditHelper.SetSelectItem(this.cboCustomerReturnOrderUpdate, (int?)(int)FormItem.UpdateLaterCustomerReturnOrder, 0);
+            ComboBoxEditHelper.SetSelectItem(this.cboSendSupplierOrderUpdate, (int?)(int)FormItem.UpdateLaterSendSupplierOrder, 0);
+            ComboBoxEditHelper.SetSelectItem(this.cboSupplierReturnOrderUpdate, (int?)(int)FormItem.UpdateLaterSupplierReturnOrder, 0);
+            ComboBoxEditHelper.SetSelectItem(this.cboSendCustomerOrderUpdate, (int?)(int)FormItem.UpdateLaterSendCustomerOrder, 0);
+            ComboBoxEditHelper.SetSelectItem(this.cboRepairQuoteOrder, (int?)(int)FormItem.UpdateLaterRepairQuoteOrder, 0);
+            ComboBoxEditHelper.SetSelectItem(this.cboRKOrderUpdate, (int?)(int)FormItem.UpdateLaterRKOrder, 0);
+            ComboBoxEditHelper.SetSelectItem(this.cboCKOrderUpdate, (int?)(int)FormItem.UpdateLaterCKOrder, 0);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -112,13 +112,13 @@ namespace RaldeRel
             try
             {
                 this.btnTrySyn.Enabled = false;
-                this.btnTrySyn.Text = GetText(78134);
+                this.btnTrySyn.Text = "同步中...";
                 foreach (DBSynProductState dbsynProductState in SynManager.GetNotSynProductList(1))
                 {
-                    ReturnInfo returnInfo = dbsynProductState.SynProduct();
-                    if (returnInfo.Fail)
+                    ReturnInfo returnInfo = DataServiceHelper.SynProductState(dbsynProductState);
+                    if (returnInfo.Code != 1)
                     {
-                        string[] array = returnInfo.ToString().Split(new char[]
+                        string[] array = returnInfo.Message.Split(new char[]
                         {
                             ','
                         });
@@ -126,14 +126,14 @@ namespace RaldeRel
                         {
                             if (array.Length != 0)
                             {
-                                if (array[0] != GetText(1696))
+                                if (array[0] != string.Empty)
                                 {
-                                    HandleFailedNo(dbsynProductState.MainNo + "");
-                                    if (BaseFrm.MsgBox(GetText(78152), MsgType.Ask, null))
+                                    SynManager.UpdateIsUpload(dbsynProductState.PStateId + "");
+                                    if (BaseFrm.MsgBox("同步失败：" + returnInfo.Message + "，是否到网站查询该产品？", MsgType.Ask, null))
                                     {
-                                        HandleFailedQuery(GetText(78188) +
-                                                          ProductItem.WebQueryOrderUrl +
-                                                          dbsynProductState);
+                                        Utils.OpenBrowser(ProductItem.WebSite +
+                                                          ProductItem.WebQueryOrderUrl + "?id=" +
+                                                          dbsynProductState.ProductGuid);
                                     }
                                 }
                             }
@@ -143,12 +143,12 @@ namespace RaldeRel
             }
             catch (Exception ex)
             {
-                BaseFrm.MsgBox(GetText(78242) + ex.GetDesc(), MsgType.Error, null);
+                BaseFrm.MsgBox("同步失败：" + ex.Message, MsgType.Error, null);
             }
             finally
             {
                 this.btnTrySyn.Enabled = true;
-                this.btnTrySyn.Text = GetText(78254);
+                this.btnTrySyn.Text = "手动同步";
             }
         }
 

@@ -12,6 +12,7 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Config;
 using ZalbeRio.Data;
+using ZalbeRio.DevControlEx;
 using RaldeRel;
 
 
@@ -105,7 +106,7 @@ namespace RaldeRel
         {
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            SetFromInfo(this, "SystemSettingFrmText", this.Icon.ToBitmap());
+            SetFromInfo(this, "系统设置", this.Icon.ToBitmap());
             txtOutXlsPath.Properties.ReadOnly = true;
             cboSynEnabled.SelectedIndex = 0;
             LoadDefaultData();
@@ -120,7 +121,7 @@ namespace RaldeRel
             if (RegHelper.IsTrialTip(true))
                 return;
 
-            if (!IsAuthority(this.FuncDesc, ActionType.Modify, true))
+            if (!IsAuthority(this.CurrentModuleId, ActionType.Modify, true))
                 return;
 
             try
@@ -131,13 +132,13 @@ namespace RaldeRel
 
                     new CacheSettingItem(SettingName.WorkLogDataDays, txtLoadLogDays.Value.ToString(), "作业日志记录的保存天数，小于等于0则不限制"),
 
-                    new CacheSettingItem(SettingName.UpdateLaterCustomerReturnOrder,   cboCustomerReturnOrderUpdate.GetComboBoxValue("")    ,"客户收货单更新配置"),
-                    new CacheSettingItem(SettingName.UpdateLaterSendSupplierOrder,   cboSendSupplierOrderUpdate.GetComboBoxValue("")        ,"送厂维修单更新配置"),
-                    new CacheSettingItem(SettingName.UpdateLaterSupplierReturnOrder,   cboSupplierReturnOrderUpdate.GetComboBoxValue("")    ,"返厂收货单更新配置"),
-                    new CacheSettingItem(SettingName.UpdateLaterSendCustomerOrder,   cboSendCustomerOrderUpdate.GetComboBoxValue("")        ,"返客维修单更新配置"),
-                    new CacheSettingItem(SettingName.UpdateLaterRepairQuoteOrder,   cboRepairQuoteOrder.GetComboBoxValue("")                ,"报价单更新配置"),
-                    new CacheSettingItem(SettingName.UpdateLaterRKOrder,   cboRKOrderUpdate.GetComboBoxValue("")                            ,"入库单更新配置"),
-                    new CacheSettingItem(SettingName.UpdateLaterCKOrder,   cboCKOrderUpdate.GetComboBoxValue("")                            ,"出库单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterCustomerReturnOrder,   cboCustomerReturnOrderUpdate.GetValueToString("")    ,"客户收货单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterSendSupplierOrder,   cboSendSupplierOrderUpdate.GetValueToString("")        ,"送厂维修单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterSupplierReturnOrder,   cboSupplierReturnOrderUpdate.GetValueToString("")    ,"返厂收货单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterSendCustomerOrder,   cboSendCustomerOrderUpdate.GetValueToString("")        ,"返客维修单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterRepairQuoteOrder,   cboRepairQuoteOrder.GetValueToString("")                ,"报价单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterRKOrder,   cboRKOrderUpdate.GetValueToString("")                            ,"入库单更新配置"),
+                    new CacheSettingItem(SettingName.UpdateLaterCKOrder,   cboCKOrderUpdate.GetValueToString("")                            ,"出库单更新配置"),
 
                     new CacheSettingItem(SettingName.PageSize, txtPageSize.Value.ToString()  ,"每页显示的记录数"),
                     new CacheSettingItem(SettingName.NavigationShowMode, cboNavigationShowMode.SelectedIndex.ToString()  ,"左侧导航模式"),
@@ -146,32 +147,32 @@ namespace RaldeRel
                 CommonHelper.SetDefaultValue(items);
                 ConfigManager.Update(items);
 
-                ConfigManager.SetValue(SettingName.ReportHeader, txtReportHeader.Text);
-                ConfigManager.SetValue(SettingName.ReportCompanyAddress, this.txtReportCompanyAddress.Text);
-                ConfigManager.SetValue(SettingName.PageSize, chkPageSize.Checked.ToString());
+                ConfigManager.Update(SettingName.ReportHeader, txtReportHeader.Text);
+                ConfigManager.Update(SettingName.ReportCompanyAddress, this.txtReportCompanyAddress.Text);
+                ConfigManager.Update(SettingName.PageSize, chkPageSize.Checked.ToString());
 
-                ConfigManager.SetValue(SettingName.SynOutEnabled, (cboSynEnabled.SelectedIndex == 0).ToString());
-                ConfigManager.SetValue(SettingName.SynUrl, txtSynUrl.Text);
+                ConfigManager.Update(SettingName.SynOutEnabled, (cboSynEnabled.SelectedIndex == 0).ToString());
+                ConfigManager.Update(SettingName.SynUrl, txtSynUrl.Text);
 
-                ConfigManager.SetValue(SettingName.WorkDataDays,  txtMainDataDays.Value.ToString()); 
-                ConfigManager.SetValue(SettingName.CompanyName, txtCompanyName.Text); 
-                ConfigManager.SetValue(SettingName.ContactUser, txtContactUser.Text ); 
-                ConfigManager.SetValue(SettingName.Tel, this.txtTel.Text); 
-                ConfigManager.SetValue(SettingName.Address, this.txtAddress.Text);
+                ConfigManager.Update(SettingName.WorkDataDays,  txtMainDataDays.Value.ToString()); 
+                ConfigManager.Update(SettingName.CompanyName, txtCompanyName.Text); 
+                ConfigManager.Update(SettingName.ContactUser, txtContactUser.Text ); 
+                ConfigManager.Update(SettingName.Tel, this.txtTel.Text); 
+                ConfigManager.Update(SettingName.Address, this.txtAddress.Text);
 
                 if (!string.IsNullOrEmpty(txtTBApi.Text))
                 {
                     if (Uri.IsWellFormedUriString(txtTBApi.Text, UriKind.Absolute))
-                        ConfigManager.SetValue(SettingName.TBApi, txtTBApi.Text);
+                        ConfigManager.Update(SettingName.TBApi, txtTBApi.Text);
                     else
-                        MsgBox("TBApiErrorMsg");
+                        MsgBox("淘宝API地址格式不正确！");
                 }
 
-                ConfigManager.SetValue(SettingName.MessageAttachmentMaxSize, txtMessageAttachment.Value);
-                ConfigManager.SetValue(SettingName.AutoRepairSelfCheck, this.chkAutoRepairSelfCheck.Checked);
-                ConfigManager.SetValue(SettingName.BarCodeAllowEmpty, chkBarCodeAllowEmpty.Checked);
+                ConfigManager.Update(SettingName.MessageAttachmentMaxSize, txtMessageAttachment.Value);
+                ConfigManager.Update(SettingName.AutoRepairSelfCheck, this.chkAutoRepairSelfCheck.Checked);
+                ConfigManager.Update(SettingName.BarCodeAllowEmpty, chkBarCodeAllowEmpty.Checked);
                 
-                MsgBox(UpdateMsg);
+                MsgBox("保存成功！");
             }
             catch (Exception ex)
             {
@@ -186,12 +187,12 @@ namespace RaldeRel
         {
             try
             {
-                GridLayoutCache.DeleteAll();
-                MsgBox("ClearSuccessedMsg");
+                GridManager.ClearCache();
+                MsgBox("清除成功！");
             }
             catch
             {
-                MsgBox("ClearFailedMsg");
+                MsgBox("清除失败！");
             }
         }
 
@@ -199,18 +200,18 @@ namespace RaldeRel
         {
             try
             {
-                DataEnv.ClearAllUsers();
-                MsgBox("ClearSuccessedMsg");
+                LoginUserManager.ClearCache();
+                MsgBox("清除成功！");
             }
             catch
             {
-                MsgBox("ClearFailedMsg");
+                MsgBox("清除失败！");
             }
         }
 
         private void lnkSynHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(LangManager.GetValue("Website") + ProductItem.WebSite + "/SynHelp.html");
+            System.Diagnostics.Process.Start(ProductItem.WebSite + "SynHelp.html");
         }
 
         private void lnkQueryOrder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -239,7 +240,7 @@ namespace RaldeRel
                 return;
             }
 
-            if (ControlHelper.SetFocusValue(this.txtSynUrl, lblSynUrl))
+            if (TextEditHelper.IsNullOrEmpty(this.txtSynUrl, lblSynUrl))
                 return;
 
             DoSynProduct();

@@ -404,7 +404,7 @@ namespace RaldeRel
             this.txtSynUrl.Properties.MaxLength = 30;
             this.txtSynUrl.Size = new System.Drawing.Size(352, 20);
             this.txtSynUrl.TabIndex = 2;
-            this.txtSynUrl.Visible = false;
+            this.txtSynUrl.Visible = true;
             // 
             // lblSynUrl
             // 
@@ -413,7 +413,7 @@ namespace RaldeRel
             this.lblSynUrl.Size = new System.Drawing.Size(48, 14);
             this.lblSynUrl.TabIndex = 10;
             this.lblSynUrl.Text = "网关：";
-            this.lblSynUrl.Visible = false;
+            this.lblSynUrl.Visible = true;
             // 
             // lnkSynHelp
             // 
@@ -668,7 +668,7 @@ namespace RaldeRel
             this.btnRepairStateInfo.Size = new System.Drawing.Size(225, 23);
             this.btnRepairStateInfo.TabIndex = 12;
             this.btnRepairStateInfo.Text = "开机自检时，提示故障码";
-            this.btnRepairStateInfo.Visible = false;
+            this.btnRepairStateInfo.Visible = true;
             this.btnRepairStateInfo.Click += new System.EventHandler(this.btnRepairStateInfo_Click);
             // 
             // chkPageSize

@@ -6,6 +6,9 @@ using System.IO;
 using DevExpress.XtraTab;
 using System.Web;
 using DevExpress.XtraEditors;
+using ZalbeRio.BLL;
+using ZalbeRio.Config;
+using ZalbeRio.DevControlEx;
 
 
 namespace RaldeRel
@@ -49,59 +52,47 @@ namespace RaldeRel
         protected void Update()
         {
             #region 公共设置信息
-            Company.Save("CompanyName", this.txtCompanyName.Text.Trim());
-            Company.Save("CompanyTel", this.txtTel.Text.Trim());
-            Company.Save("CompanyAddress", this.txtAddress.Text.Trim());
-            Company.Save("CompanyContactUser", this.txtContactUser.Text.Trim());
-            Company.Save("ReportHeader", this.txtReportHeader.Text.Trim().Replace("\r\n", "<br />"));
-            Company.Save("ReportCompanyAddress", this.txtReportCompanyAddress.Text.Trim().Replace("\r\n", "<br />"));
-            Company.Save("AllowMessageSound", this.chkAllowMessageSound.Checked ? "1" : "0");
-            Company.Save("BarCodeAllowEmpty", this.chkBarCodeAllowEmpty.Checked ? "1" : "0");
-            Company.Save("AutoRepairSelfCheck", this.chkAutoRepairSelfCheck.Checked ? "1" : "0");
-            Company.Save("OutXlsPath", this.txtOutXlsPath.Text.Trim());
-            Company.Save("RememberPageSize", this.chkPageSize.Checked ? "1" : "0");
-            Company.Save("ControlNavigationMode", this.cboNavigationShowMode.SelectedIndex.ToString());
-            Company.Save("MessageAttachment", this.txtMessageAttachment.EditValue.ToString());
-            Company.Save("MainDataDays", this.txtMainDataDays.EditValue.ToString());
-            Company.Save("LordAlert", this.txtLoadLogDays.EditValue.ToString());
+            ConfigManager.Update(SettingName.CompanyName, this.txtCompanyName.Text.Trim());
+            ConfigManager.Update(SettingName.Tel, this.txtTel.Text.Trim());
+            ConfigManager.Update(SettingName.Address, this.txtAddress.Text.Trim());
+            ConfigManager.Update(SettingName.ContactUser, this.txtContactUser.Text.Trim());
+            ConfigManager.Update(SettingName.ReportHeader, this.txtReportHeader.Text.Trim().Replace("\r\n", "<br />"));
+            ConfigManager.Update(SettingName.ReportCompanyAddress, this.txtReportCompanyAddress.Text.Trim().Replace("\r\n", "<br />"));
+            ConfigManager.Update("AllowMessageSound", this.chkAllowMessageSound.Checked ? "1" : "0");
+            ConfigManager.Update(SettingName.BarCodeAllowEmpty, this.chkBarCodeAllowEmpty.Checked ? "1" : "0");
+            ConfigManager.Update(SettingName.AutoRepairSelfCheck, this.chkAutoRepairSelfCheck.Checked ? "1" : "0");
+            ConfigManager.Update(SettingName.Default_OutExcelFilePath, this.txtOutXlsPath.Text.Trim());
+            ConfigManager.Update(SettingName.PageSize, this.chkPageSize.Checked ? "1" : "0");
+            ConfigManager.Update(SettingName.NavigationShowMode, this.cboNavigationShowMode.SelectedIndex.ToString());
+            ConfigManager.Update(SettingName.MessageAttachmentMaxSize, this.txtMessageAttachment.EditValue.ToString());
+            ConfigManager.Update(SettingName.WorkDataDays, this.txtMainDataDays.EditValue.ToString());
+            ConfigManager.Update(SettingName.WorkLogDataDays, this.txtLoadLogDays.EditValue.ToString());
 
-            Company.Save("CustomerOrderType", this.cboSendCustomerOrderUpdate.SelectedIndex.ToString(), "OrderController");
-            Company.Save("CustomerOrderType", this.cboCustomerReturnOrderUpdate.SelectedIndex.ToString(), "OrderController");
-            Company.Save("SupplierOrderType", this.cboSendSupplierOrderUpdate.SelectedIndex.ToString(), "OrderController");
-            Company.Save("SupplierOrderType", this.cboSupplierReturnOrderUpdate.SelectedIndex.ToString(), "OrderController");
-            Company.Save("RepairQuoteOrderType", this.cboRepairQuoteOrder.SelectedIndex.ToString(), "OrderController");
-            Company.Save("RKOrderType", this.cboRKOrderUpdate.SelectedIndex.ToString(), "OrderController");
-            Company.Save("CKOrderType", this.cboCKOrderUpdate.SelectedIndex.ToString(), "OrderController");
-            Company.Save("PaymentMoneyOrderType", this.cboPaymentMoneyOrder.SelectedIndex.ToString(), "OrderController");
-            Company.Save("ReceiveMoneyType", this.cboReceiveMoneyOrder.SelectedIndex.ToString(), "OrderController");
+            ConfigManager.Update(SettingName.UpdateLaterSendCustomerOrder, this.cboSendCustomerOrderUpdate.GetValueToString(""));
+            ConfigManager.Update(SettingName.UpdateLaterCustomerReturnOrder, this.cboCustomerReturnOrderUpdate.GetValueToString(""));
+            ConfigManager.Update(SettingName.UpdateLaterSendSupplierOrder, this.cboSendSupplierOrderUpdate.GetValueToString(""));
+            ConfigManager.Update(SettingName.UpdateLaterSupplierReturnOrder, this.cboSupplierReturnOrderUpdate.GetValueToString(""));
+            ConfigManager.Update(SettingName.UpdateLaterRepairQuoteOrder, this.cboRepairQuoteOrder.GetValueToString(""));
+            ConfigManager.Update(SettingName.UpdateLaterRKOrder, this.cboRKOrderUpdate.GetValueToString(""));
+            ConfigManager.Update(SettingName.UpdateLaterCKOrder, this.cboCKOrderUpdate.GetValueToString(""));
+            ConfigManager.Update("PaymentMoneyOrderType", this.cboPaymentMoneyOrder.SelectedIndex.ToString());
+            ConfigManager.Update("ReceiveMoneyType", this.cboReceiveMoneyOrder.SelectedIndex.ToString());
 
-            Company.Save("Enabled", this.cboSynEnabled.SelectedIndex.ToString(), "Synchrodata");
-            Company.Save("CustomerKey", this.txtCustomerKey.Text.Trim(), "Synchrodata");
-            Company.Save("UrlPost", this.txtSynUrl.Text.Trim(), "Synchrodata");
+            ConfigManager.Update(SettingName.SynOutEnabled, (this.cboSynEnabled.SelectedIndex == 0).ToString());
+            ConfigManager.Update("CustomerKey", this.txtCustomerKey.Text.Trim());
+            ConfigManager.Update(SettingName.SynUrl, this.txtSynUrl.Text.Trim());
             
-            Company.Save("UserConfigs", "");
+            LoginUserManager.ClearCache();
             #endregion
 
             #region 淘宝接口配置
-            if (VersionManage.IsSupFunction("Taobao_Comm"))
+            if (this.tpTB.PageVisible)
             {
-                Company.Save("apiurl", this.txtTBApi.Text.Trim(), "Taobaoapi");
+                ConfigManager.Update(SettingName.TBApi, this.txtTBApi.Text.Trim());
             }
             #endregion
 
             this.Close();
-        }
-        #endregion
-
-        #region 窗体关闭
-        /// <summary>
-        /// 窗体关闭
-        /// </summary>
-        /// <param name="sender">sender</param>
-        /// <param name="e">e</param>
-        private void SystemSettingFrm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            Company.isAllowInSetting = false;
         }
         #endregion
 

@@ -225,7 +225,7 @@ catch
 public static void WriteText(string content, string pathAndFileName, bool overwrite = true)
         {
             //获得目录路径
-            string path = pathAndFileName.Substring(0, pathAndFileName.LastIndexOf("\\"));
+            string path = Path.GetDirectoryName(pathAndFileName);
             //判断路径是否存在，不存在则建立一个
             if (!Directory.Exists(path))
             {
