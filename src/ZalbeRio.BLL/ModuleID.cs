@@ -118,5 +118,9 @@ namespace ZalbeRio.BLL
         public const string Warranty = "Warranty";
         public const string WebTypeHelper = "WebTypeHelper";
         public const string CRKOrderList = "CRKOrderList";
+        /// <summary>
+        /// 产品型号（基础资料 TBaseInfo，Excel导入产品时新增）
+        /// </summary>
+        public const string ProductModel = "ProductModel";
     }
 }

@@ -137,5 +137,58 @@ namespace ZalbeRio.Common
 			}
 			return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + strFilePath + ";Extended Properties=\"Excel 12.0; HDR=yes; IMEX=1;\"";
 		}
+		/// <summary>
+		/// 用NPOI读取Excel（.xls/.xlsx）第一个工作表：第一行为列名，其余非空行为数据（都读成文本）
+		/// </summary>
+		public DataTable Excel2DataTable(string strFilePath)
+		{
+			if (!File.Exists(strFilePath))
+			{
+				throw new System.Exception("要转换的Excel文件不存在！");
+			}
+			NPOI.SS.UserModel.IWorkbook workbook;
+			using (FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			{
+				workbook = NPOI.SS.UserModel.WorkbookFactory.Create(fs);
+			}
+			NPOI.SS.UserModel.ISheet sheet = workbook.GetSheetAt(0);
+			NPOI.SS.UserModel.DataFormatter formatter = new NPOI.SS.UserModel.DataFormatter();
+			DataTable result = new DataTable(sheet.SheetName);
+			NPOI.SS.UserModel.IRow header = sheet.GetRow(sheet.FirstRowNum);
+			if (header == null)
+			{
+				return result;
+			}
+			for (int i = 0; i < header.LastCellNum; i++)
+			{
+				string name = formatter.FormatCellValue(header.GetCell(i)).Trim();
+				if (name.Length == 0 || result.Columns.Contains(name))
+				{
+					name = "列" + (i + 1);
+				}
+				result.Columns.Add(name, typeof(string));
+			}
+			for (int r = sheet.FirstRowNum + 1; r <= sheet.LastRowNum; r++)
+			{
+				NPOI.SS.UserModel.IRow row = sheet.GetRow(r);
+				if (row == null)
+				{
+					continue;
+				}
+				DataRow dataRow = result.NewRow();
+				bool hasValue = false;
+				for (int i = 0; i < result.Columns.Count; i++)
+				{
+					string value = formatter.FormatCellValue(row.GetCell(i)).Trim();
+					dataRow[i] = value;
+					hasValue = hasValue || value.Length > 0;
+				}
+				if (hasValue)
+				{
+					result.Rows.Add(dataRow);
+				}
+			}
+			return result;
+		}
 	}
 }

@@ -109,7 +109,7 @@ namespace RaldeRel
         {
             if (base.IsAuthority(this.CurrentModuleId, ActionType.Import, true))
             {
-                new ExcelDataImportFrm("产品").ShowDialog();
+                new ExcelDataImportFrm(ModuleID.Product).ShowDialog();
             }
         }
 

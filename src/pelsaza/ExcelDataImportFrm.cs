@@ -89,19 +89,19 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 剪切ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CutCells(dgv);
+            ZalbeRio.Common.DataGridViewHelper.Cut(dgv);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CopyCells(dgv);
+            ZalbeRio.Common.DataGridViewHelper.Copy(dgv);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void 粘贴ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PasteCells(dgv);
+            ZalbeRio.Common.DataGridViewHelper.Paste(dgv);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -54,6 +54,16 @@ namespace RaldeRel
         private System.Windows.Forms.Timer timerLoad;
 
         /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="moduleName">导入的模块：ModuleID.Customer、ModuleID.Supplier 或 ModuleID.Product</param>
+        public ExcelDataImportFrm(string moduleName)
+        {
+            InitializeComponent();
+            ModuleName = moduleName;
+        }
+
+        /// <summary>
         /// Load
         /// </summary>
         private void ExcelDataImportFrm_Load(object sender, EventArgs e)
@@ -65,7 +75,7 @@ namespace RaldeRel
             tssInfo.Text = "请选择导入Excel设定文件。";
 
             //载入配置
-            this.txtFileName.Text = GetValue(SettingName.Default_ImportExcelFilePath);
+            this.txtFileName.Text = CommonHelper.GetDefaultValue(SettingName.Default_ImportExcelFilePath);
 
             dgv.AllowUserToAddRows = false;
             hideGrid(this);
@@ -90,7 +100,7 @@ namespace RaldeRel
 
             s = this.txtFileName.Text.Trim();
             dir = string.Empty;
-            if (!IsEmpty(s))
+            if (s.HasValue())
             {
                 dir = Path.GetDirectoryName(s);
             }
@@ -130,7 +140,7 @@ namespace RaldeRel
             tbtnEditFile.Enabled = false;
             tbtnImport.Enabled = false;
 
-            ShellExecute(txtFileName.Text.Trim());
+            Utils.OpenBrowser(txtFileName.Text.Trim());
         }
 
         private void tbtnCheck_Click(object sender, EventArgs e)
@@ -257,16 +267,16 @@ namespace RaldeRel
 
             TSupplier fmSupplier;
 
-            s_categoryname = GetValue(row, Column.CategoryName, "");
+            s_categoryname = DataGridViewHelper.GetStringValue(row, Column.CategoryName, "");
             fmBase = new TBaseCategoryInfo();
             r = new ReturnInfo(1, "");
 
             //查询或新建分类
-            fmBase = (TBaseCategoryInfo)BaseCategoryHelper.GetTableInfo(ModuleID.ProductCategory, s_categoryname);
+            fmBase = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.ProductCategory, s_categoryname);
             if (fmBase == null)
             {
-                r = (ReturnInfo)BaseCategoryHelper.AddAndInitTableInfo(ModuleID.ProductCategory, s_categoryname, 0, true, false);
-                if (r.ReturnValue != 1)
+                r = (ReturnInfo)BaseCategoryInfoManager.Add(ModuleID.ProductCategory, s_categoryname, 0, true, false);
+                if (r.Code != 1)
                 {
                     MessageBox.Show("尝试导入分类数据时发生错误。");
                     return 0;
@@ -274,48 +284,48 @@ namespace RaldeRel
             }
             if (fmBase == null)
             {
-                fmBase = (TBaseCategoryInfo)BaseCategoryHelper.GetTableInfo(ModuleID.ProductCategory, s_categoryname);
+                fmBase = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.ProductCategory, s_categoryname);
             }
 
-            s_no = GetValue(row, Column.No, "");
+            s_no = DataGridViewHelper.GetStringValue(row, Column.No, "");
             if (chkAutoCode.Checked)
             {
-                s_no = GetNewCode(-1);
+                s_no = ProductManager.GetNewCode(-1);
             }
-            else if (ExistsCode(-1, s_no))
+            else if (ProductManager.ExistsCode(-1, s_no))
             {
                 MessageBox.Show("编号为：" + rowIndex + "的数据编码" + s_no + "已存在。");
             }
 
-            s_name = GetValue(row, Column.Name, "");
-            if (ExistsName(-1, s_name))
+            s_name = DataGridViewHelper.GetStringValue(row, Column.Name, "");
+            if (ProductManager.ExistsName(-1, s_name))
             {
                 s_suffix = GetRandomString(6);
                 s_name = string.Format("{0}_{1}", s_name, s_suffix);
             }
 
-            s_colorname = GetValue(row, Column.ColorName, "");
-            s_colorid = GetValue(row, Column.ColorId, "");
-            s_norm = GetValue(row, Column.Norm, "");
-            s_Sap = GetValue(row, Column.Sap, "");
-            s_fabric = GetValue(row, Column.Fabric, "");
-            s_origin = GetValue(row, Column.Origin, "");
+            s_colorname = DataGridViewHelper.GetStringValue(row, Column.ColorName, "");
+            s_colorid = DataGridViewHelper.GetStringValue(row, Column.ColorId, "");
+            s_norm = DataGridViewHelper.GetStringValue(row, Column.Norm, "");
+            s_Sap = DataGridViewHelper.GetStringValue(row, Column.Sap, "");
+            s_fabric = DataGridViewHelper.GetStringValue(row, Column.Fabric, "");
+            s_origin = DataGridViewHelper.GetStringValue(row, Column.Origin, "");
 
-            D_CostPrice = GetDecimalValue(row, Column.CostPrice, 0);
-            D_SalePrice = GetDecimalValue(row, Column.SalePrice, 0);
-            D_MinPrice = GetDecimalValue(row, Column.MinPrice, 0);
+            D_CostPrice = DataGridViewHelper.GetDecimalValue(row, Column.CostPrice, 0);
+            D_SalePrice = DataGridViewHelper.GetDecimalValue(row, Column.SalePrice, 0);
+            D_MinPrice = DataGridViewHelper.GetDecimalValue(row, Column.MinPrice, 0);
 
-            s_Remark = GetValue(row, Column.Remark, "");
-            s_supplierNo = GetValue(row, Column.SupplierNo, "");
+            s_Remark = DataGridViewHelper.GetStringValue(row, Column.Remark, "");
+            s_supplierNo = DataGridViewHelper.GetStringValue(row, Column.SupplierNo, "");
 
             fmSupplier = new TSupplier();
-            if (!IsEmpty(s_supplierNo))
+            if (s_supplierNo.HasValue())
             {
-                fmSupplier = (TSupplier)GetSupplierByName(s_supplierNo);
+                fmSupplier = SupplierManager.Get(s_supplierNo);
                 if (fmSupplier == null)
                 {
-                    r = (ReturnInfo)AddSupplier(s_supplierNo);
-                    if (r.ReturnValue != 1)
+                    r = SupplierManager.Add(s_supplierNo);
+                    if (r.Code != 1)
                     {
                         MessageBox.Show("尝试导入供应商数据时发生错误。");
                         return 0;
@@ -328,33 +338,33 @@ namespace RaldeRel
             }
             if (fmSupplier == null)
             {
-                fmSupplier = (TSupplier)GetSupplierByName(s_supplierNo);
+                fmSupplier = SupplierManager.Get(s_supplierNo);
             }
             if (fmSupplier == null)
             {
-                fmSupplier = (TSupplier)GetDefaultSupplier();
+                fmSupplier = SupplierManager.Get(SupplierManager.GetDefault().SupplierName);
             }
 
-            i_Period = GetIntValue(row, Column.Period, 0);
-            s_itemNo = GetValue(row, Column.ItemNo, "");
+            i_Period = DataGridViewHelper.GetIntValue(row, Column.Period, 0);
+            s_itemNo = DataGridViewHelper.GetStringValue(row, Column.ItemNo, "");
 
-            fmModel = (VBaseInfo)GetVBaseInfoByName(s_norm);
+            fmModel = BaseInfoManager.GetBaseInfoByName(ModuleID.ProductModel, s_norm);
             if (fmModel == null)
             {
-                r = (ReturnInfo)AddModel(-1, s_norm, true);
+                r = BaseInfoManager.Add(ModuleID.ProductModel, s_norm, true);
             }
             if (fmModel == null)
             {
-                fmModel = (VBaseInfo)GetVBaseInfoByName(s_norm);
+                fmModel = BaseInfoManager.GetBaseInfoByName(ModuleID.ProductModel, s_norm);
             }
 
-            fmColor = (VBaseInfo)GetVBaseInfoByName(s_colorid);
+            fmColor = BaseInfoManager.GetBaseInfoByName(ModuleID.ProductColor, s_colorid);
             i_colorId = -1;
             if (fmColor == null)
             {
-                r = (ReturnInfo)AddAndInitTableInfo(ModuleID.ProductColor, s_colorname, true, false, 0);
+                r = BaseInfoManager.Add(ModuleID.ProductColor, s_colorname, true, false, 0);
 
-                if (r.ReturnValue != 1)
+                if (r.Code != 1)
                 {
                     MessageBox.Show("尝试导入颜色数据时发生错误。");
                     return 0;
@@ -362,19 +372,19 @@ namespace RaldeRel
             }
             else
             {
-                i_colorId = GetIdFromVBase(fmColor);
+                i_colorId = fmColor.InfoId;
             }
 
             if (fmColor != null)
             {
-                fmColor = (VBaseInfo)GetVBaseInfoByName(s_colorid);
+                fmColor = BaseInfoManager.GetBaseInfoByName(ModuleID.ProductColor, s_colorid);
             }
 
             try
             {
-                r = (ReturnInfo)ImportTProduct(fmBase.Id, s_no, s_name, s_colorname, GetIdFromVBase(fmModel), GetBreakdownFromVBase(fmModel), i_colorId, s_colorid, s_Sap, s_fabric, s_origin, D_CostPrice, D_SalePrice, D_MinPrice, false, 0, true, s_Remark, GetIdFromTSupplier(fmSupplier), i_Period, s_itemNo);
+                r = (ReturnInfo)ImportTProduct(fmBase.CategoryId, s_no, s_name, s_colorname, fmModel == null ? 0 : fmModel.InfoId, fmModel == null ? s_norm : fmModel.InfoName, i_colorId, s_colorid, s_Sap, s_fabric, s_origin, D_CostPrice, D_SalePrice, D_MinPrice, false, 0, true, s_Remark, fmSupplier.SupplierId, i_Period, s_itemNo);
 
-                if (r.ReturnValue != 1 )
+                if (r.Code != 1 )
                 {
                     if (!MsgBox("编号为：" + rowIndex.ToString() + "的数据导入时发生意外错误：\r\n" + r.Message + "\r\n是否要跳过该错误？", MsgType.Ask))
                     {
@@ -384,7 +394,7 @@ namespace RaldeRel
                     }
                 }
 
-                DataGridViewHelper.SetValue(dgv, row.Index, Column.Checked, true);
+                DataGridViewHelper.SetRowValue(dgv, row.Index, Column.Checked, true);
                 return 1;
             }
             catch (Exception ex)

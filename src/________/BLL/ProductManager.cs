@@ -168,5 +168,50 @@ namespace ZalbeRio.BLL
             product.ProductId = item.ProductId;
             return new ReturnInfo(count, "");
         }
+
+        /// <summary>
+        /// 产品名称是否已被其他产品使用
+        /// </summary>
+        public static bool ExistsName(int productId, string productName)
+        {
+            return DbContextHelper.InsDbContext.TProduct.Any(p => p.ProductId != productId && p.ProductName == productName);
+        }
+
+        /// <summary>
+        /// 返回一个新的产品编号
+        /// </summary>
+        public static string GetNewCode(int primaryKeyValue)
+        {
+            string code = ZalbeRio.Number.NumberManager.GetNewNumber(ZalbeRio.Number.NumberFormat.Custom, string.Empty, ModuleID.Product);
+            if (ExistsCode(primaryKeyValue, code))
+            {
+                code = GetNewCode(primaryKeyValue);
+            }
+            return code;
+        }
+
+        /// <summary>
+        /// 新增产品（Excel导入：连同颜色、型号、库存报警一起保存）
+        /// </summary>
+        public static ReturnInfo Add(TProduct product)
+        {
+            var db = DbContextHelper.InsDbContext;
+            try
+            {
+                var now = GetServerDateTime();
+                var userName = UserManager.CurrentUser.UserName;
+                product.CreatedDt = now;
+                product.CreatedUser = userName;
+                product.UpdatedDt = now;
+                product.UpdatedUser = userName;
+                db.TProduct.Add(product);
+                return new ReturnInfo(db.SaveChanges(), "");
+            }
+            catch (System.Exception ex)
+            {
+                db.Entry(product).State = System.Data.Entity.EntityState.Detached;
+                return new ReturnInfo(-1, ex.GetError());
+            }
+        }
     }
 }

@@ -251,7 +251,7 @@ namespace RaldeRel
         {
             String errorMsg =
             "^_^第" + rowIndex + "行数据‘" + colName + "’列的值【" + cellValue + "】不正确^_^………" + msg;
-            this.StausText = "第" + rowIndex + "行数据出错啦……";
+            this.tssInfo.Text = "第" + rowIndex + "行数据出错啦……";
             pgr.Visible = false;
             BaseFrm.MsgBox(errorMsg, MsgType.Error);
             if (dgv.Rows.Count != 0)

@@ -255,5 +255,32 @@ namespace ZalbeRio.BLL
         }
 
         #endregion
+
+        /// <summary>
+        /// 所有模块的功能动作（模块、动作名称、图标），角色授权树用
+        /// </summary>
+        public static List<VModuleAction> GetAllModuleAction()
+        {
+            var db = DbContextHelper.InsDbContext;
+            var rows = (from ma in db.TModuleAction
+                        join m in db.TModule on ma.MId equals m.MId
+                        join a in db.TAction on ma.ActionId equals a.ActionId
+                        where m.Enabled == true && a.Enabled == true
+                        orderby m.DisplayOrder, a.DisplayOrder
+                        select new { ma.ModuleActionId, m.ModuleId, m.Title, m.ParentId, a }).ToList();
+            return rows.Select(e => new VModuleAction
+            {
+                ModuleActionId = e.ModuleActionId,
+                ModuleId = e.ModuleId,
+                ModuleName = e.Title,
+                ParentId = e.ParentId,
+                ActionId = e.a.ActionId,
+                ActionName = e.a.ActionName,
+                Remark = e.a.Remark,
+                DisplayOrder = e.a.DisplayOrder,
+                Enabled = e.a.Enabled,
+                Image = e.a.Image
+            }).ToList();
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace RaldeRel
         {
             ReturnInfo returnInfo = new ReturnInfo(1, "");
 
-            string customerCode = row.AsString("客户编号", string.Empty);
+            string customerCode = row.GetStringValue("客户编号", string.Empty);
             if (chkAutoCode.Checked)
             {
                 customerCode = CustomerManager.GetNewCode(-1);
@@ -26,91 +26,91 @@ namespace RaldeRel
                 bkw_SendInfo(string.Concat(new object[] { "引入第", rowIndex, "条数据,客户编号:", customerCode, "..." }));
             }
 
-            string customerName = row.AsString("客户名称", string.Empty);
+            string customerName = row.GetStringValue("客户名称", string.Empty);
             if (CustomerManager.ExistsName(-1, customerName))
             {
-                string suffix = StringEx.GetRandomString(6);
+                string suffix = GetRandomString(6);
                 customerName = string.Format("{1}_{0}", suffix, customerName);
             }
 
-            string categoryCode = row.AsString("类型编号", string.Empty);
-            TBaseCategoryInfo baseCategory = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.CustomerCategory, categoryCode);
+            string categoryCode = row.GetStringValue("类型编号", string.Empty);
+            TBaseCategoryInfo baseCategory = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.CustomerCategory, categoryCode);
             if (baseCategory == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryInfo(ModuleID.CustomerCategory, categoryCode, 0, true, false);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseCategoryInfoManager.Add(ModuleID.CustomerCategory, categoryCode, 0, true, false);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建客户类型失败!");
                     return 0;
                 }
-                baseCategory = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.CustomerCategory, categoryCode);
+                baseCategory = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.CustomerCategory, categoryCode);
             }
 
-            string sourceCode = row.AsString("客户来源编号", string.Empty);
-            VBaseInfo source = (VBaseInfo)BLLCommon.GetBaseInfoByCode(ModuleID.CustomerSource, sourceCode);
+            string sourceCode = row.GetStringValue("客户来源编号", string.Empty);
+            VBaseInfo source = (VBaseInfo)BaseInfoManager.GetBaseInfoByName(ModuleID.CustomerSource, sourceCode);
             if (source == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryBaseInfo(ModuleID.CustomerSource, sourceCode, true, false, 0);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseInfoManager.Add(ModuleID.CustomerSource, sourceCode, true, false, 0);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建客户来源失败!");
                     return 0;
                 }
-                source = (VBaseInfo)BLLCommon.GetBaseInfoByCode(ModuleID.CustomerSource, sourceCode);
+                source = (VBaseInfo)BaseInfoManager.GetBaseInfoByName(ModuleID.CustomerSource, sourceCode);
             }
 
-            string customerTypeCode = row.AsString("客户类别编号", string.Empty);
-            VBaseInfo customerType = (VBaseInfo)BLLCommon.GetBaseInfoByCode(ModuleID.CustomerType, customerTypeCode);
+            string customerTypeCode = row.GetStringValue("客户类别编号", string.Empty);
+            VBaseInfo customerType = (VBaseInfo)BaseInfoManager.GetBaseInfoByName(ModuleID.CustomerType, customerTypeCode);
             if (customerType == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryBaseInfo(ModuleID.CustomerType, customerTypeCode, true, false, 0);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseInfoManager.Add(ModuleID.CustomerType, customerTypeCode, true, false, 0);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建客户类别失败!");
                     return 0;
                 }
-                customerType = (VBaseInfo)BLLCommon.GetBaseInfoByCode(ModuleID.CustomerType, customerTypeCode);
+                customerType = (VBaseInfo)BaseInfoManager.GetBaseInfoByName(ModuleID.CustomerType, customerTypeCode);
             }
 
-            string customerAreaCode = row.AsString("地区编号", string.Empty);
-            TBaseCategoryInfo customerArea = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.CustomerArea, customerAreaCode);
+            string customerAreaCode = row.GetStringValue("地区编号", string.Empty);
+            TBaseCategoryInfo customerArea = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.CustomerArea, customerAreaCode);
             if (customerArea == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryInfo(ModuleID.CustomerArea, customerAreaCode, 0, true, false);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseCategoryInfoManager.Add(ModuleID.CustomerArea, customerAreaCode, 0, true, false);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建地区失败!");
                     return 0;
                 }
-                customerArea = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.CustomerArea, customerAreaCode);
+                customerArea = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.CustomerArea, customerAreaCode);
             }
 
-            string linkMan = row.AsString("联系人", string.Empty);
-            string telephone = row.AsString("电话号码", string.Empty);
-            string mobile = row.AsString("手机号码", string.Empty);
-            string fax = row.AsString("传真", string.Empty);
-            string qq = row.AsString("qq", string.Empty);
-            string email = row.AsString("Email地址", string.Empty);
-            string openBank = row.AsString("开户银行", string.Empty);
-            string bankAccount = row.AsString("银行帐号", string.Empty);
-            string address = row.AsString("地址", string.Empty);
-            string postCode = row.AsString("邮政编码", string.Empty);
+            string linkMan = row.GetStringValue("联系人", string.Empty);
+            string telephone = row.GetStringValue("电话号码", string.Empty);
+            string mobile = row.GetStringValue("手机号码", string.Empty);
+            string fax = row.GetStringValue("传真", string.Empty);
+            string qq = row.GetStringValue("qq", string.Empty);
+            string email = row.GetStringValue("Email地址", string.Empty);
+            string openBank = row.GetStringValue("开户银行", string.Empty);
+            string bankAccount = row.GetStringValue("银行帐号", string.Empty);
+            string address = row.GetStringValue("地址", string.Empty);
+            string postCode = row.GetStringValue("邮政编码", string.Empty);
             if (postCode.Length > 6)
             {
                 bkw_SendInfo(string.Concat(new object[] { "引入第", rowIndex, "条数据,邮政编码:", postCode, "长度超过6位" }));
                 return 0;
             }
-            string memo = row.AsString("备注", string.Empty);
+            string memo = row.GetStringValue("备注", string.Empty);
 
             int occurs;
             try
             {
                 int customerId = -1;
                 Guid customerGuid = Guid.Empty;
-                returnInfo = CustomerManager.Add(customerCode, customerName, baseCategory.CategoryId, source.BaseId, source.BaseName, customerType.BaseId, customerType.BaseName, customerArea.CategoryId, address, postCode, linkMan, telephone, mobile, fax, qq, email, "", "", openBank, bankAccount, memo, true, false, out customerId, out customerGuid);
-                if (returnInfo.Success == 1 || BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
+                returnInfo = CustomerManager.Add(customerCode, customerName, baseCategory.CategoryId, source.InfoId, source.InfoName, customerType.InfoId, customerType.InfoName, customerArea.CategoryId, address, postCode, linkMan, mobile, telephone, fax, "", qq, "", "", email, "", memo, true, false, out customerId, out customerGuid);
+                if (returnInfo.Code == 1 || BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
                 {
-                    dgv.SetCellValue(row.Index, "已引入", true, null);
+                    dgv.SetRowValue(row.Index, Column.Checked, true);
                     occurs = 1;
                 }
                 else
@@ -139,7 +139,7 @@ namespace RaldeRel
         {
             ReturnInfo returnInfo = new ReturnInfo(1, "");
 
-            string supplierCode = row.AsString("供应商编号", string.Empty);
+            string supplierCode = row.GetStringValue("供应商编号", string.Empty);
             if (chkAutoCode.Checked)
             {
                 supplierCode = SupplierManager.GetNewCode(-1);
@@ -149,75 +149,75 @@ namespace RaldeRel
                 bkw_SendInfo(string.Concat(new object[] { "引入第", rowIndex, "条数据,供应商编号:", supplierCode, "..." }));
             }
 
-            string supplierName = row.AsString("供应商名称", string.Empty);
+            string supplierName = row.GetStringValue("供应商名称", string.Empty);
             if (SupplierManager.ExistsName(-1, supplierName))
             {
-                string suffix = StringEx.GetRandomString(6);
+                string suffix = GetRandomString(6);
                 supplierName = string.Format("{1}_{0}", suffix, supplierName);
             }
 
-            string categoryCode = row.AsString("类型编号", string.Empty);
-            TBaseCategoryInfo baseCategory = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.SupplierCategory, categoryCode);
+            string categoryCode = row.GetStringValue("类型编号", string.Empty);
+            TBaseCategoryInfo baseCategory = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.SupplierCategory, categoryCode);
             if (baseCategory == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryInfo(ModuleID.SupplierCategory, categoryCode, 0, true, false);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseCategoryInfoManager.Add(ModuleID.SupplierCategory, categoryCode, 0, true, false);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建供应商类型失败!");
                     return 0;
                 }
-                baseCategory = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.SupplierCategory, categoryCode);
+                baseCategory = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.SupplierCategory, categoryCode);
             }
 
-            string areaCode = row.AsString("地区编号", string.Empty);
-            TBaseCategoryInfo area = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.SupplierArea, areaCode);
+            string areaCode = row.GetStringValue("地区编号", string.Empty);
+            TBaseCategoryInfo area = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.SupplierArea, areaCode);
             if (area == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryInfo(ModuleID.SupplierArea, areaCode, 0, true, false);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseCategoryInfoManager.Add(ModuleID.SupplierArea, areaCode, 0, true, false);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建地区失败!");
                     return 0;
                 }
-                area = (TBaseCategoryInfo)BLLCommon.GetBaseCategoryInfoByCode(ModuleID.SupplierArea, areaCode);
+                area = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.SupplierArea, areaCode);
             }
 
-            string supplierTypeCode = row.AsString("供应商类别编号", string.Empty);
-            VBaseInfo supplierType = (VBaseInfo)BLLCommon.GetBaseInfoByCode(ModuleID.SupplierType, supplierTypeCode);
+            string supplierTypeCode = row.GetStringValue("供应商类别编号", string.Empty);
+            VBaseInfo supplierType = (VBaseInfo)BaseInfoManager.GetBaseInfoByName(ModuleID.SupplierType, supplierTypeCode);
             if (supplierType == null)
             {
-                returnInfo = BLLCommon.CanEditCategoryBaseInfo(ModuleID.SupplierType, supplierTypeCode, true, false, 0);
-                if (returnInfo.Success != 1)
+                returnInfo = BaseInfoManager.Add(ModuleID.SupplierType, supplierTypeCode, true, false, 0);
+                if (returnInfo.Code != 1)
                 {
                     bkw_SendInfo("创建供应商类别失败!");
                     return 0;
                 }
-                supplierType = (VBaseInfo)BLLCommon.GetBaseInfoByCode(ModuleID.SupplierType, supplierTypeCode);
+                supplierType = (VBaseInfo)BaseInfoManager.GetBaseInfoByName(ModuleID.SupplierType, supplierTypeCode);
             }
 
-            string linkMan = row.AsString("联系人", string.Empty);
-            string telephone = row.AsString("电话号码", string.Empty);
-            string mobile = row.AsString("手机号码", string.Empty);
-            string faxNumber = row.AsString("传真", string.Empty);
-            string email = row.AsString("Email地址", string.Empty);
-            string bank = row.AsString("开户银行", string.Empty);
-            string bankAccount = row.AsString("银行帐号", string.Empty);
-            string address = row.AsString("地址", string.Empty);
-            string postCode = row.AsString("邮政编码", string.Empty);
+            string linkMan = row.GetStringValue("联系人", string.Empty);
+            string telephone = row.GetStringValue("电话号码", string.Empty);
+            string mobile = row.GetStringValue("手机号码", string.Empty);
+            string faxNumber = row.GetStringValue("传真", string.Empty);
+            string email = row.GetStringValue("Email地址", string.Empty);
+            string bank = row.GetStringValue("开户银行", string.Empty);
+            string bankAccount = row.GetStringValue("银行帐号", string.Empty);
+            string address = row.GetStringValue("地址", string.Empty);
+            string postCode = row.GetStringValue("邮政编码", string.Empty);
             if (postCode.Length > 6)
             {
                 bkw_SendInfo(string.Concat(new object[] { "引入第", rowIndex, "条数据,邮政编码:", postCode, "长度超过6位" }));
                 return 0;
             }
-            string memo = row.AsString("备注", string.Empty);
+            string memo = row.GetStringValue("备注", string.Empty);
 
             int occurs;
             try
             {
-                returnInfo = SupplierManager.Add(supplierCode, supplierName, baseCategory.CategoryId, area.CategoryId, supplierType.BaseId, supplierTypeCode, address, postCode, linkMan, telephone, mobile, faxNumber, email, bank, bankAccount, memo, true);
-                if (returnInfo.Success == 1 || BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
+                returnInfo = SupplierManager.Add(supplierCode, supplierName, baseCategory.CategoryId, area.CategoryId, supplierType.InfoId, supplierTypeCode, address, postCode, linkMan, mobile, telephone, faxNumber, email, "", "", memo, true);
+                if (returnInfo.Code == 1 || BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
                 {
-                    dgv.SetCellValue(row.Index, "已引入", true, null);
+                    dgv.SetRowValue(row.Index, Column.Checked, true);
                     occurs = 1;
                 }
                 else

@@ -40,7 +40,7 @@ namespace RaldeRel
             this.tbtnEditFile.Enabled = false;
             this.tbtnCheck.Enabled = false;
             this.tbtnImport.Enabled = false;
-            this.chkAutoCode.Checked = ZalbeRio.Common.GetSetting.CheckBoolSetValue(CommonHelper.GetDefaultValue(SettingName.Default_ImportExcelFileAutoCode), false);
+            this.chkAutoCode.Checked = Utils.ToBool(CommonHelper.GetDefaultValue(SettingName.Default_ImportExcelFileAutoCode), false);
         }
 
         protected override void LoadData()
@@ -65,7 +65,7 @@ namespace RaldeRel
             this.dgv.DataSource = dt;//加载datatable数据源
             this.dgv.Columns[0].Width = 50;
             this.dgv.Columns[1].Width = 60;
-            this.tssInfo.Text = SUtils.s(92148);
+            this.tssInfo.Text = "数据已载入，请先验证再导入。";
 
             //判断状态:
             if (this.dgv.Rows.Count >= 1)
@@ -98,17 +98,17 @@ namespace RaldeRel
                 //为了统一化流程,暂时,在获取excel所有数据的时候,先插入2列,且依次为:
                 //第一列:IsError(bool);是否有问题,
                 //第二列:excel行号(int);
-                dataTable.Columns.Add(new DataColumn(SUtils.s(134201), System.Type.GetType("System.Boolean"))); //
-                dataTable.Columns[SUtils.s(134201)].SetOrdinal(0);//是否有问题
+                dataTable.Columns.Add(new DataColumn(Column.Checked, System.Type.GetType("System.Boolean"))); //
+                dataTable.Columns[Column.Checked].SetOrdinal(0);//是否有问题
 
-                dataTable.Columns.Add(new DataColumn(SUtils.s(136070), System.Type.GetType("System.Int32"))); //
-                dataTable.Columns[SUtils.s(136070)].SetOrdinal(1);//excel行号
+                dataTable.Columns.Add(new DataColumn(Column.RowNo, System.Type.GetType("System.Int32"))); //
+                dataTable.Columns[Column.RowNo].SetOrdinal(1);//excel行号
                 int excelcolumnIndex = 1;//起始行,
                 foreach (DataRow dr in dataTable.Rows)
                 {
-                    dr[SUtils.s(136070)] = excelcolumnIndex;//第二列,excel 原始行号
+                    dr[Column.RowNo] = excelcolumnIndex;//第二列,excel 原始行号
 
-                    dr[SUtils.s(134201)] = false;//第一列,判断是否有问题,
+                    dr[Column.Checked] = false;//第一列,判断是否有问题,
 
                     excelcolumnIndex++;
                 }
@@ -118,14 +118,14 @@ namespace RaldeRel
             }
             catch (Exception e)
             {
-                if (e.Message == SUtils.s(144001))
+                if (e.Message == "要转换的Excel文件不存在！")
                 {
 
-                    MsgBox(SUtils.s(143999) + this.txtFileName.Text, MsgType.Msg, null);
+                    MsgBox("找不到Excel文件：" + this.txtFileName.Text, MsgType.Msg, null);
                 }
                 else
                 {
-                    WriteBug(e);
+                    MsgBox(e);
                 }
             }
             return null;
