@@ -46,6 +46,7 @@ namespace Tests
             string code = Find<TextEdit>(frm, "txtOrderCode").Text;
             var order = db.TSaleOrder.Single(o => o.OrderCode == code);
             Assert.True(order.CheckState);
+            Assert.Equal(1, order.CustomerId);
             Assert.Equal(198m, order.TotalMoney);
             Assert.Equal(new[] { "XS0009", "XS0010" }, db.TSaleOrderDetails.Where(d => d.OrderId == order.OrderId).OrderBy(d => d.DetailsIndex).Select(d => d.BarCode).ToArray());
             frm.Close();

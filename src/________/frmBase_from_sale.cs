@@ -473,6 +473,7 @@ namespace RaldeRel
             this.gc.Size = new System.Drawing.Size(0x1e6, 0x18d);
             this.gc.TabIndex = 7;
             this.gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgv });
+            this.gc.DoubleClick += new System.EventHandler(this.gcMain_DoubleClick);
             this.dgv.GridControl = this.gc;
             this.dgv.Name = "dgv";
             this.dgv.OptionsView.ShowGroupPanel = false;

@@ -6,7 +6,8 @@
 // @@ROWCOUNT -> changes(); scope_identity()/@@IDENTITY -> last_insert_rowid(); CAST(x AS t) and CONVERT(t, x[, s])
 // -> CONVERT('t', x[, s]); the date part of DATEADD/DATEPART/DATEDIFF quoted; ISNULL -> IFNULL; 'true'/'false'
 // compared or assigned -> 1/0; + beside a string -> ||; TRUNCATE TABLE -> DELETE (identity reset); SET/USE/PRINT
-// dropped; CREATE TABLE as SSMS scripts it -> SQLite (identity -> INTEGER PRIMARY KEY AUTOINCREMENT, text COLLATE NOCASE).
+// dropped; CREATE TABLE as SSMS scripts it -> SQLite (identity -> INTEGER PRIMARY KEY AUTOINCREMENT, text COLLATE NOCASE);
+// the catalog tables sysobjects/syscolumns -> sqlite_master/pragma_table_info, OBJECT_ID(name) -> the name.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -428,6 +429,18 @@ namespace Stubs.SqlServer
                     sb.Append("IFNULL");
                     return i;
                 }
+                if (word == "SYSOBJECTS")
+                {
+                    sb.Append("(SELECT name, name AS id, 'U' AS type, 'U' AS xtype FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%')");
+                    return i;
+                }
+                if (word == "SYSCOLUMNS")
+                {
+                    sb.Append("(SELECT c.name AS name, m.name AS id, c.cid + 1 AS colid, CAST(substr(c.type, instr(c.type, '(') + 1) AS INTEGER) AS length")
+                      .Append(" FROM sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type = 'table')");
+                    return i;
+                }
+                if (call && word == "OBJECT_ID") return i;
                 if (call && word == "SCOPE_IDENTITY")
                 {
                     sb.Append("last_insert_rowid");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
@@ -55,17 +56,11 @@ namespace RaldeRel
         /// </summary>
         private void hideGrid(ExcelDataImportFrm frm)
         {
-            foreach (DataGridViewRow row in frm.dgv.Rows)
+            DataTable dt = frm.dgv.DataSource as DataTable;
+            if (dt != null && dt.Columns.Contains(Column.Checked))
             {
-                if (row.GetBoolValue(Column.Checked, false) != true)
-                {
-                    continue;
-                }
-                if (frm.dgv.CurrentRow == row)
-                {
-                    frm.dgv.CurrentCell = null;
-                }
-                row.Visible = false;
+                frm.dgv.BindingContext[dt].EndCurrentEdit();
+                dt.DefaultView.RowFilter = string.Format("[{0}] = false", Column.Checked);
             }
         }
 

@@ -151,6 +151,18 @@ namespace RaldeRel
                 {
                     CommonHelper.CreateMDIForm(new SupplierExchangedReturnOrderFrm(0, ""));
                 }
+                else if (m == "Customer_Import")
+                {
+                    CommonHelper.CreateMDIForm(new ExcelDataImportFrm(ModuleID.Customer));
+                }
+                else if (m == "Supplier_Import")
+                {
+                    CommonHelper.CreateMDIForm(new ExcelDataImportFrm(ModuleID.Supplier));
+                }
+                else if (m == "TextBox")
+                {
+                    CommonHelper.CreateMDIForm(new TextFrm());
+                }
                 else
                 {
                     CommonHelper.CreateMDIForm(moduleId, this);

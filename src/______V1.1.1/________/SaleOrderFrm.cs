@@ -37,7 +37,7 @@ namespace RaldeRel
             order.ShopId = warehouse.ShopId;
             order.WarehouseId = warehouse.WarehouseId;
             order.OrderUser = this.cboOrderUser.Text;
-            order.CustomerId = this.cboCustomer.EditValue.ToInt(0);
+            order.CustomerId = this.cboCustomer.Tag.ToInt(0);
             order.CustomerName = this.cboCustomer.Text;
             order.CustomerMobile = this.txtCustomerTel.Text;
             order.CustomerUser = this.txtCustomerUser.Text;

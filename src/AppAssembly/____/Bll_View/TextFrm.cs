@@ -40,6 +40,7 @@ namespace RaldeRel
 
         private void btnClose_Click(object sender, EventArgs e)
         {
+            Close();
         }
 
         private void TextFrm_Load(object sender, EventArgs e)
@@ -76,7 +77,7 @@ namespace RaldeRel
 
             gvcol = new DataGridViewTextBoxColumn();
             gvcol.Name = "Name";
-            gvcol.DataPropertyName = "Name";
+            gvcol.DataPropertyName = "字段名";
             gvcol.Width = 100;
             dgvTable.Columns.Add(gvcol);
 
@@ -94,7 +95,7 @@ namespace RaldeRel
 
             gvcol = new DataGridViewTextBoxColumn();
             gvcol.Name = "Title";
-            gvcol.DataPropertyName = "Title";
+            gvcol.DataPropertyName = "字段说明";
             gvcol.Width = 100;
             dgvTable.Columns.Add(gvcol);
         }
@@ -115,7 +116,7 @@ namespace RaldeRel
             var table = cboTable.Text;
             ServiceDBEntities context = (ServiceDBEntities)DbContextHelper.InsDbContext;
             string sql;
-            sql = "SELECT [name] FROM SYSCOLUMNS WHERE [id]=OBJECT_ID({0})";
+            sql = "SELECT 0 AS [选择], 0 AS [键], [name] AS [字段名], [length] AS [长度], N'' AS [类型], N'' AS [字段说明] FROM SYSCOLUMNS WHERE [id]=OBJECT_ID({0})";
             Tables = context.Database.SqlQuery<DBTable>(sql, table ?? string.Empty).ToList();
             dgvTable.DataSource = Tables;
         }
