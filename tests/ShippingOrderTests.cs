@@ -65,5 +65,30 @@ namespace Tests
             Assert.True(order.CheckState);
             list.Close();
         }
+
+        [Fact]
+        public void Scrolling_to_the_last_row_of_the_list_loads_the_next_page()
+        {
+            var db = DbContextHelper.InsDbContext;
+            for (int i = 0; i < 70; i++)
+                db.TShippingOrder.Add(new TShippingOrder { OrderCode = "FY-PAGE-" + i, OrderDt = System.DateTime.Now, ShopId = 1, CreatedDt = System.DateTime.Now, UpdatedDt = System.DateTime.Now, ShippingUpdateDt = System.DateTime.Now });
+            db.SaveChanges();
+            var list = new ShippingOrderListFrm();
+            Show(list);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)list.Controls.Find("gcMain", true).Single()).MainView;
+            int firstPage = view.RowCount;
+            Assert.InRange(firstPage, 1, 69);
+
+            // the mouse wheel down to the end of the grid, as the user scrolls
+            var grid = All(list).OfType<System.Windows.Forms.DataGridView>().Single(g => g.Parent.Name == "gcMain");
+            var wheel = typeof(System.Windows.Forms.Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            for (int i = 0; i < 20; i++)
+            {
+                wheel.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, 10, 10, -360) });
+                Pump();
+            }
+            Assert.True(view.RowCount > firstPage);
+            list.Close();
+        }
     }
 }

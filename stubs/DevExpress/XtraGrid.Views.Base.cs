@@ -473,7 +473,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int TopRowIndex
         {
-            get { var g = Grid; return g == null ? 0 : Math.Max(0, g.FirstDisplayedScrollingRowIndex); }
+            get
+            {
+                var g = Grid;
+                if (g == null) return 0;
+                int first = Math.Max(0, g.FirstDisplayedScrollingRowIndex);
+                // Mono leaves FirstDisplayedScrollingRowIndex where it was when the user scrolls; the offset tells the top row.
+                if (g.RowTemplate.Height > 0)
+                    first = Math.Max(first, Math.Min(g.RowCount - 1, g.VerticalScrollingOffset / g.RowTemplate.Height));
+                return first;
+            }
             set { var g = Grid; if (g != null && value >= 0 && value < g.RowCount) g.FirstDisplayedScrollingRowIndex = value; }
         }
 
@@ -1446,7 +1455,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             if (g == null || !IsDataRow(rowHandle) || rowHandle >= g.RowCount) return;
-            if (rowHandle < g.FirstDisplayedScrollingRowIndex || rowHandle >= g.FirstDisplayedScrollingRowIndex + g.DisplayedRowCount(false))
+            if (rowHandle < TopRowIndex || rowHandle >= TopRowIndex + g.DisplayedRowCount(false))
             {
                 try { g.FirstDisplayedScrollingRowIndex = rowHandle; }
                 catch (InvalidOperationException) { }
@@ -1747,12 +1756,19 @@ namespace DevExpress.XtraGrid.Views.Base
         private void OnGridScroll(object sender, ScrollEventArgs e)
         {
             if (activeEditor != null) CloseEditor();
-            if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) { OnSummariesCalculated(); return; }
+            // Mono raises vertical scrolls as HorizontalScroll too: the top row decides.
+            if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) OnSummariesCalculated();
             int top = TopRowIndex;
             if (top != topRow)
             {
                 topRow = top;
                 OnTopRowChanged();
+                // a handler that added the next page to the list it bound shows the new rows where the user is
+                if (list != null && list.Count != rows.Count)
+                {
+                    RefreshRows(true);
+                    TopRowIndex = top;
+                }
             }
         }
 

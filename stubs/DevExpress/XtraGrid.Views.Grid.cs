@@ -326,9 +326,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = Grid;
             if (g == null || !IsDataRow(rowHandle) || rowHandle >= g.RowCount) return RowVisibleState.Hidden;
-            var bounds = g.GetRowDisplayRectangle(rowHandle, false);
-            if (bounds.Height <= 0) return RowVisibleState.Hidden;
-            return bounds.Height >= g.Rows[rowHandle].Height ? RowVisibleState.Visible : RowVisibleState.Partially;
+            int top = TopRowIndex;
+            if (rowHandle < top || rowHandle >= top + g.DisplayedRowCount(true)) return RowVisibleState.Hidden;
+            return rowHandle < top + g.DisplayedRowCount(false) ? RowVisibleState.Visible : RowVisibleState.Partially;
         }
 
         public bool IsRowVisible(int rowHandle, bool partial)
