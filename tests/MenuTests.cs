@@ -1,35 +1,41 @@
 using System.Linq;
+using System.Reflection;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using RaldeRel;
 using Xunit;
 using ZalbeRio.BLL;
 
 namespace Tests
 {
     /// <summary>
-    /// The menu tree MainFrm builds (CreateMenuPage → CreateMenuGroup → CreateMenuBarItem): pages from TMainMenu, groups
-    /// from TMenuGroup, buttons from TGroupModule ⨝ TModule, each button opening its module's form by name.
+    /// The menus MainFrm builds (CreatedMainMenu → CreateMenuPage → CreateMenuGroup → CreateMenuBarItem): ribbon pages
+    /// from TMainMenu, groups from TMenuGroup, buttons from TGroupModule ⨝ TModule, each button opening its module's form.
     /// </summary>
     [Collection("database")]
     public class MenuTests
     {
         [Fact]
-        public void Seeded_menu_tree_holds_the_modules_of_the_jobs()
+        public void Main_window_builds_its_ribbon_from_the_seeded_modules_of_the_jobs()
         {
-            var tree = MenuManager.GetMenu().ToDictionary(
-                page => page.Title,
-                page => MenuManager.GetGroup(page.MenuId).SelectMany(g => MenuManager.GetModule(g.GroupId)).ToList());
-
-            Assert.Equal(new[] { "返修", "报价", "送修", "退货", "发货", "库存", "销售", "财务", "基础资料", "系统设置" }, tree.Keys);
-            Assert.Equal(new[] { "NotBaoXiuOrderList", "BaoXiuOrderList", "SelfRepairOrder_Add", "CustomerReturnOrderList", "CustomerOrderQueryList" },
-                tree["返修"].Select(m => m.ModuleId));
-            Assert.Contains("ShippingOrderList", tree["发货"].Select(m => m.ModuleId));
-            Assert.Contains("Role", tree["系统设置"].Select(m => m.ModuleId));
-            Assert.All(tree.Values, modules => Assert.NotEmpty(modules));
-
-            // a click opens the module through ModuleManager.Get (CommonHelper.CreateMDIForm): every button names a form
-            foreach (var module in tree.Values.SelectMany(v => v).Where(m => m.ModuleId != "LoginOut"))
+            using (var main = new MainFrm())
             {
-                Assert.Equal(module.FormName, ModuleManager.Get(module.ModuleId).FormName);
-                Assert.EndsWith("Frm", module.FormName);
+                main.CreatedMainMenu();
+                var ribbon = (RibbonControl)typeof(MainFrm).GetField("ribMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                var pages = ribbon.Pages.Cast<RibbonPage>().ToList();
+                var tree = pages.ToDictionary(p => p.Text, p => p.Groups.Cast<RibbonPageGroup>()
+                    .SelectMany(g => g.ItemLinks.Cast<BarItemLink>()).Select(l => l.Item.Tag as string).ToList());
+
+                Assert.Equal(new[] { "返修", "报价", "送修", "退货", "发货", "库存", "销售", "财务", "基础资料", "系统设置" }, tree.Keys);
+                Assert.Equal(new[] { "NotBaoXiuOrderList", "BaoXiuOrderList", "SelfRepairOrder_Add", "CustomerReturnOrderList", "CustomerOrderQueryList" }, tree["返修"]);
+                Assert.Contains("ShippingOrderList", tree["发货"]);
+                Assert.Contains("Role", tree["系统设置"]);
+
+                // a click opens the module through ModuleManager.Get (CommonHelper.CreateMDIForm): each names a form of the program
+                var missing = tree.Values.SelectMany(v => v).Where(m => m != "LoginOut")
+                    .Select(m => ModuleManager.Get(m).FormName)
+                    .Where(f => typeof(MainFrm).Assembly.GetType("RaldeRel." + f) == null);
+                Assert.Empty(missing);
             }
         }
     }
