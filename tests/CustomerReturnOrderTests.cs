@@ -193,6 +193,42 @@ namespace Tests
         }
 
         [Fact]
+        public void Stage_transfer_moves_the_selected_product_into_the_lists_stage_audited_with_the_chosen_next_stage()
+        {
+            int customerId = Customer("返修测试客户五");
+            string code = SaveOrder(customerId, "返修测试客户五", Products("返修测试冰箱"), RepairState.Repairing.GetValue());
+            var self = new NotRepairSelfOrderListFrm();
+            self.Show();
+            Application.DoEvents();
+            var dgv = Field<GridView>(self, "dgv");
+            dgv.FocusedRowHandle = Enumerable.Range(0, dgv.RowCount).Single(i => (string)dgv.GetRowCellValue(i, "OrderCode") == code);
+            string sn = (string)dgv.GetRowCellValue(dgv.FocusedRowHandle, "SerialNumber");
+
+            int? chosen = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                var frm = Application.OpenForms.OfType<MyStateFrm>().FirstOrDefault();
+                if (frm == null) return;
+                if (frm.Tag != null) { frm.Close(); return; } // 确定 refused: the form stayed open
+                frm.Tag = "clicked";
+                var cbo = (DevExpress.XtraEditors.ComboBoxEdit)frm.Controls.Find("cboNextState", true)[0];
+                cbo.SelectedIndex = cbo.Properties.Items.Count - 1;
+                chosen = ((ZalbeRio.Common.MyListItem)cbo.SelectedItem).Value;
+                frm.BeginInvoke(new Action(() => frm.Controls.Find("btnYes", true)[0].Controls.OfType<Button>().First().PerformClick()));
+            };
+            timer.Start();
+            AnsweringBoxes(() => ClickBar(self, "barItem_ToNextStream"));
+            timer.Dispose();
+            self.Close();
+
+            var state = DbContextHelper.InsDbContext.TProductState.AsNoTracking().Single(p => p.SerialNumber == sn);
+            Assert.Equal(RepairState.Repairing.GetValue(), state.StateId);
+            Assert.True(state.CheckState);
+            Assert.Equal(chosen, state.NextStateId);
+        }
+
+        [Fact]
         public void Progress_query_lists_every_product_and_filters_by_its_current_state()
         {
             int customerId = Customer("返修测试客户四");

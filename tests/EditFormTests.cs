@@ -117,5 +117,37 @@ namespace Tests
             Assert.Contains("批发客户", names);
             Assert.Contains("零售客户", names);
         }
+
+        [Fact]
+        public void Warehouse_form_adds_a_warehouse_with_a_new_code_and_refuses_a_second_of_the_same_name()
+        {
+            var add = new WarehouseEditFrm(0);
+            Show(add);
+            Find<Control>(add, "txtName").Text = "编辑窗体测试仓库";
+            Click(add, "btnUpdate");
+            var saved = DbContextHelper.InsDbContext.TWarehouse.Single(x => x.WarehouseName == "编辑窗体测试仓库");
+            Assert.False(string.IsNullOrEmpty(saved.WarehouseCode));
+            Assert.Equal(UserManager.CurrentShopId, saved.ShopId);
+
+            var again = new WarehouseEditFrm(0);
+            Show(again);
+            Find<Control>(again, "txtName").Text = "编辑窗体测试仓库";
+            Click(again, "btnUpdate");
+            Assert.True(again.Visible);
+            again.Close();
+            Assert.Equal(1, DbContextHelper.InsDbContext.TWarehouse.Count(x => x.WarehouseName == "编辑窗体测试仓库"));
+        }
+
+        [Fact]
+        public void User_list_shows_the_users_and_refuses_to_delete_the_system_user()
+        {
+            var frm = new UserFrm();
+            Show(frm);
+            var dgv = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gc").MainView;
+            dgv.FocusedRowHandle = Enumerable.Range(0, dgv.RowCount).Single(i => (int)dgv.GetRowCellValue(i, "UserId") == 1);
+            SendCustomerOrderTests.Answering(() => SendCustomerOrderTests.ClickBar(frm, "删除"));
+            frm.Close();
+            Assert.NotNull(UserManager.GetById(1));
+        }
     }
 }
