@@ -257,9 +257,8 @@ namespace Tests
         }
 
         [Fact]
-        public void Web_report_photos_are_listed_for_their_report()
+        public void Web_report_is_listed_as_new_and_its_attachment_cell_shows_its_photo()
         {
-            var db = DbContextHelper.InsDbContext;
             byte[] png;
             using (var bmp = new Bitmap(40, 30))
             using (var ms = new MemoryStream())
@@ -267,19 +266,38 @@ namespace Tests
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 png = ms.ToArray();
             }
-            var image = new TImage { Path = "", ImageName = "报修照片.png", Width = 40, Height = 30, Size = png.Length, CreatedDt = DateTime.Now, IPAddress = "", Image = png };
-            db.TImage.Add(image);
-            db.SaveChanges();
-            Guid report = Guid.NewGuid();
-            db.TCustomerRepairOrderImageMapping.Add(new TCustomerRepairOrderImageMapping { MappingId = Guid.NewGuid(), ImageId = image.ImageId, OrderGuid = report });
-            db.SaveChanges();
+            var report = new ZalbeRio.Api.Data.DBBXCustomerRepairOrder
+            {
+                OrderGuid = Guid.NewGuid(), OrderDt = DateTime.Now, CustomerName = "网站报修客户", ProductName = "网站报修空调", ProductProblems = "不制冷",
+                Quantity = 1, CreatedDt = DateTime.Now, UpdatedDt = DateTime.Now, CreatedUser = "web", UpdatedUser = "web",
+                Images = new[] { new ZalbeRio.Api.Data.BXImage { Path = "", ImageName = "报修照片.png", Width = 40, Height = 30, Size = png.Length, Image = png } }
+            };
+            Assert.Equal(1, BXManager.AddFullProduct(report).Code);
 
-            var frm = new BXAttachInfoFrm(report);
-            frm.Show();
+            var list = new NotBaoXiuOrderListFrm();
+            list.Show();
             Application.DoEvents();
-            Assert.Equal(1, Field<GridView>(frm, "dgv").RowCount);
-            Assert.NotNull(((DevExpress.XtraEditors.PictureEdit)frm.Controls.Find("picPreview", true)[0]).Image);
-            frm.Close();
+            var dgv = Field<GridView>(list, "dgv");
+            dgv.FocusedRowHandle = Enumerable.Range(0, dgv.RowCount).Single(i => (string)dgv.GetRowCellValue(i, "CustomerName") == "网站报修客户");
+            Assert.Equal(1, dgv.GetRowCellValue(dgv.FocusedRowHandle, "AttachCount"));
+
+            int rows = -1;
+            bool shown = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                var frm = Application.OpenForms.OfType<BXAttachInfoFrm>().FirstOrDefault();
+                if (frm == null) return;
+                rows = Field<GridView>(frm, "dgv").RowCount;
+                shown = ((DevExpress.XtraEditors.PictureEdit)frm.Controls.Find("picPreview", true)[0]).Image != null;
+                frm.Close();
+            };
+            timer.Start();
+            typeof(NotBaoXiuOrderListFrm).GetMethod("onClick_ShowAttachInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+            timer.Dispose();
+            list.Close();
+            Assert.Equal(1, rows);
+            Assert.True(shown);
         }
     }
 }
