@@ -33,6 +33,31 @@ namespace DevExpress.Utils.Win
 
 namespace DevExpress.Utils
 {
+    /// <summary>
+    /// A typed list without repeats, the base of the stand-in's collections: adding an item that is in it already
+    /// keeps its place; the collections hook their owner in through OnInsertComplete/OnRemoveComplete.
+    /// </summary>
+    public abstract class UniqueCollection<T> : CollectionBase
+    {
+        public T this[int index] { get { return (T)List[index]; } }
+
+        public int Add(T item)
+        {
+            int i = List.IndexOf(item);
+            return i >= 0 ? i : List.Add(item);
+        }
+
+        public virtual void AddRange(T[] items)
+        {
+            foreach (var item in items) Add(item);
+        }
+
+        public void Remove(T item)
+        {
+            if (List.Contains(item)) List.Remove(item);
+        }
+    }
+
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Docking.Helpers;
 
@@ -38,26 +39,13 @@ namespace DevExpress.XtraBars.Docking
     public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
 
     /// <summary>The panels of a dock manager.</summary>
-    public class DockPanelCollection : CollectionBase
+    public class DockPanelCollection : UniqueCollection<DockPanel>
     {
         private readonly DockManager manager;
 
         internal DockPanelCollection(DockManager manager)
         {
             this.manager = manager;
-        }
-
-        public DockPanel this[int index] { get { return (DockPanel)List[index]; } }
-
-        public int Add(DockPanel panel)
-        {
-            int i = List.IndexOf(panel);
-            return i >= 0 ? i : List.Add(panel);
-        }
-
-        public void AddRange(DockPanel[] panels)
-        {
-            foreach (var panel in panels) Add(panel);
         }
 
         protected override void OnInsertComplete(int index, object value)
@@ -231,20 +219,7 @@ namespace DevExpress.XtraBars.Docking
 namespace DevExpress.XtraBars.Docking.Helpers
 {
     /// <summary>A list of strings without repeats.</summary>
-    public class StringUniqueCollection : CollectionBase
+    public class StringUniqueCollection : UniqueCollection<string>
     {
-        public string this[int index] { get { return (string)List[index]; } }
-
-        public int Add(string value)
-        {
-            int i = List.IndexOf(value);
-            return i >= 0 ? i : List.Add(value);
-        }
-
-        public void AddRange(string[] values)
-        {
-            foreach (var value in values) Add(value);
-        }
-
     }
 }

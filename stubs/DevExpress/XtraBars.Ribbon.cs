@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -81,31 +82,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageGroupCollection : CollectionBase
+    public class RibbonPageGroupCollection : UniqueCollection<RibbonPageGroup>
     {
         private readonly RibbonPage page;
 
         internal RibbonPageGroupCollection(RibbonPage page)
         {
             this.page = page;
-        }
-
-        public RibbonPageGroup this[int index] { get { return (RibbonPageGroup)List[index]; } }
-
-        public int Add(RibbonPageGroup group)
-        {
-            int i = List.IndexOf(group);
-            return i >= 0 ? i : List.Add(group);
-        }
-
-        public void AddRange(RibbonPageGroup[] groups)
-        {
-            foreach (var group in groups) Add(group);
-        }
-
-        public void Remove(RibbonPageGroup group)
-        {
-            if (List.Contains(group)) List.Remove(group);
         }
 
         protected override void OnInsertComplete(int index, object value)
@@ -154,31 +137,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageCollection : CollectionBase
+    public class RibbonPageCollection : UniqueCollection<RibbonPage>
     {
         private readonly RibbonControl ribbon;
 
         internal RibbonPageCollection(RibbonControl ribbon)
         {
             this.ribbon = ribbon;
-        }
-
-        public RibbonPage this[int index] { get { return (RibbonPage)List[index]; } }
-
-        public int Add(RibbonPage page)
-        {
-            int i = List.IndexOf(page);
-            return i >= 0 ? i : List.Add(page);
-        }
-
-        public void AddRange(RibbonPage[] pages)
-        {
-            foreach (var page in pages) Add(page);
-        }
-
-        public void Remove(RibbonPage page)
-        {
-            if (List.Contains(page)) List.Remove(page);
         }
 
         internal bool Contains(RibbonPage page)

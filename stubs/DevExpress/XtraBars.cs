@@ -715,31 +715,13 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The bars of a manager.</summary>
-    public class Bars : CollectionBase
+    public class Bars : UniqueCollection<Bar>
     {
         private readonly BarManager manager;
 
         internal Bars(BarManager manager)
         {
             this.manager = manager;
-        }
-
-        public Bar this[int index] { get { return (Bar)List[index]; } }
-
-        public int Add(Bar bar)
-        {
-            int i = List.IndexOf(bar);
-            return i >= 0 ? i : List.Add(bar);
-        }
-
-        public void AddRange(Bar[] bars)
-        {
-            foreach (var bar in bars) Add(bar);
-        }
-
-        public void Remove(Bar bar)
-        {
-            if (List.Contains(bar)) List.Remove(bar);
         }
 
         protected override void OnInsertComplete(int index, object value)
@@ -758,7 +740,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The items of a manager (or of a ribbon); taking an item out removes its links.</summary>
-    public class BarItems : CollectionBase
+    public class BarItems : UniqueCollection<BarItem>
     {
         private readonly BarManager manager;
 
@@ -767,24 +749,7 @@ namespace DevExpress.XtraBars
             this.manager = manager;
         }
 
-        public BarItem this[int index] { get { return (BarItem)List[index]; } }
         public BarItem this[string name] { get { return InnerList.Cast<BarItem>().FirstOrDefault(i => i.Name == name); } }
-
-        public int Add(BarItem item)
-        {
-            int i = List.IndexOf(item);
-            return i >= 0 ? i : List.Add(item);
-        }
-
-        public void AddRange(BarItem[] items)
-        {
-            foreach (var item in items) Add(item);
-        }
-
-        public void Remove(BarItem item)
-        {
-            if (List.Contains(item)) List.Remove(item);
-        }
 
         protected override void OnInsertComplete(int index, object value)
         {

@@ -346,35 +346,22 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class RadioGroupItemCollection : CollectionBase
+    /// <summary>The typed items of an editor (radio group, checked list); every change is reported to the editor (Changed).</summary>
+    public abstract class EditorItemCollection<T> : CollectionBase
     {
         internal event EventHandler Changed;
 
-        public RadioGroupItem this[int index] { get { return (RadioGroupItem)List[index]; } }
+        public T this[int index] { get { return (T)List[index]; } }
 
-        public int Add(RadioGroupItem item)
+        public int Add(T item)
         {
             return List.Add(item);
         }
 
-        public void AddRange(RadioGroupItem[] items)
-        {
-            foreach (var item in items) List.Add(item);
-        }
-
-        public int GetItemIndexByValue(object value)
-        {
-            for (int i = 0; i < Count; i++)
-            {
-                if (Equals(this[i].Value, value)) return i;
-            }
-            return -1;
-        }
-
-        internal void Assign(RadioGroupItemCollection source)
+        internal void Assign(EditorItemCollection<T> source)
         {
             InnerList.Clear();
-            foreach (RadioGroupItem item in source) InnerList.Add(item);
+            foreach (T item in source) InnerList.Add(item);
             OnChanged();
         }
 
@@ -397,6 +384,24 @@ namespace DevExpress.XtraEditors.Controls
         {
             Changed?.Invoke(this, EventArgs.Empty);
         }
+    }
+
+    public class RadioGroupItemCollection : EditorItemCollection<RadioGroupItem>
+    {
+        public void AddRange(RadioGroupItem[] items)
+        {
+            foreach (var item in items) List.Add(item);
+        }
+
+        public int GetItemIndexByValue(object value)
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                if (Equals(this[i].Value, value)) return i;
+            }
+            return -1;
+        }
+
     }
 
     /// <summary>An item of a checked list (the checked combo box's drop-down).</summary>
@@ -418,48 +423,13 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class CheckedListBoxItemCollection : CollectionBase
+    public class CheckedListBoxItemCollection : EditorItemCollection<CheckedListBoxItem>
     {
-        internal event EventHandler Changed;
-
-        public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)List[index]; } }
-
-        public int Add(CheckedListBoxItem item)
-        {
-            return List.Add(item);
-        }
-
         public int Add(object value, string description)
         {
             return List.Add(new CheckedListBoxItem(value, description));
         }
 
-        internal void Assign(CheckedListBoxItemCollection source)
-        {
-            InnerList.Clear();
-            foreach (CheckedListBoxItem item in source) InnerList.Add(item);
-            OnChanged();
-        }
-
-        protected override void OnInsertComplete(int index, object value)
-        {
-            OnChanged();
-        }
-
-        protected override void OnRemoveComplete(int index, object value)
-        {
-            OnChanged();
-        }
-
-        protected override void OnClearComplete()
-        {
-            OnChanged();
-        }
-
-        private void OnChanged()
-        {
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     /// <summary>A column shown in the drop-down of a lookup editor.</summary>

@@ -756,19 +756,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>The repository items of a container (grid, bar manager) that its columns and items may use.</summary>
-    public class RepositoryItemCollection : CollectionBase
+    public class RepositoryItemCollection : UniqueCollection<RepositoryItem>
     {
-        public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
-
-        public int Add(RepositoryItem item)
-        {
-            int i = List.IndexOf(item);
-            return i >= 0 ? i : List.Add(item);
-        }
-
-        public void AddRange(RepositoryItem[] items)
-        {
-            foreach (var item in items) Add(item);
-        }
     }
 }

@@ -692,7 +692,7 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>The columns of a view, found by index, field name or name.</summary>
-    public class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
+    public class GridColumnCollection : UniqueCollection<GridColumn>, IEnumerable<GridColumn>
     {
         private readonly ColumnView view;
 
@@ -700,8 +700,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             this.view = view;
         }
-
-        public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
 
         /// <summary>The column of a field name (or, failing that, of that name); null when there is none.</summary>
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); } }
@@ -717,12 +715,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             foreach (GridColumn column in List) if (column.Name == columnName) return column;
             return null;
-        }
-
-        public int Add(GridColumn column)
-        {
-            int i = List.IndexOf(column);
-            return i >= 0 ? i : List.Add(column);
         }
 
         /// <summary>Adds a visible column of a field.</summary>
@@ -741,16 +733,11 @@ namespace DevExpress.XtraGrid.Columns
             return column;
         }
 
-        public void AddRange(GridColumn[] columns)
+        public override void AddRange(GridColumn[] columns)
         {
             view.BeginUpdate();
             try { foreach (var column in columns) Add(column); }
             finally { view.EndUpdate(); }
-        }
-
-        public void Remove(GridColumn column)
-        {
-            if (List.Contains(column)) List.Remove(column);
         }
 
         public int IndexOf(GridColumn column)

@@ -61,7 +61,7 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>The pages of a tab control, visible or not, in their order.</summary>
-    public class XtraTabPageCollection : CollectionBase
+    public class XtraTabPageCollection : UniqueCollection<XtraTabPage>
     {
         private readonly XtraTabControl owner;
 
@@ -70,28 +70,10 @@ namespace DevExpress.XtraTab
             this.owner = owner;
         }
 
-        public XtraTabPage this[int index] { get { return (XtraTabPage)List[index]; } }
-
-        public int Add(XtraTabPage page)
-        {
-            int i = List.IndexOf(page);
-            return i >= 0 ? i : List.Add(page);
-        }
-
-        public void AddRange(XtraTabPage[] pages)
-        {
-            foreach (var page in pages) Add(page);
-        }
-
         public void Insert(int index, XtraTabPage page)
         {
             if (List.Contains(page)) List.Remove(page);
             List.Insert(Math.Min(index, Count), page);
-        }
-
-        public void Remove(XtraTabPage page)
-        {
-            if (List.Contains(page)) List.Remove(page);
         }
 
         public bool Contains(XtraTabPage page)
