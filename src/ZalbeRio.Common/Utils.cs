@@ -25,16 +25,7 @@ namespace ZalbeRio.Common
         /// </summary>
         public static int ToInt(object obj, int defaultValue = 0)
         {
-            if (obj is int)
-            {
-                return (int)obj;
-            }
-            int result;
-            if (int.TryParse(ObjectToString(obj, "").Trim(), out result))
-            {
-                return result;
-            }
-            return defaultValue;
+            return ObjectExt.ToInt(obj, defaultValue);
         }
 
         /// <summary>
@@ -75,16 +66,7 @@ namespace ZalbeRio.Common
         /// </summary>
         public static decimal ToDecimal(object obj, decimal defaultValue = 0)
         {
-            if (obj is decimal)
-            {
-                return (decimal)obj;
-            }
-            decimal result;
-            if (decimal.TryParse(ObjectToString(obj, "").Trim(), out result))
-            {
-                return result;
-            }
-            return defaultValue;
+            return ObjectExt.ToDecimal(obj, defaultValue);
         }
 
         /// <summary>
