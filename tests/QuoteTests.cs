@@ -99,6 +99,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Deleting_an_unaudited_quote_from_the_quote_list_puts_its_product_back_to_be_quoted()
+        {
+            string sn = ProductWaitingForQuote("SN-T-Q6");
+            AddQuote(sn);
+            Assert.False(InList(ToQuote(), sn));
+            var list = new RepairQuoteOrderListFrm();
+            O5Forms.Show(list);
+            O5Forms.Find<Control>(list, "txtSearch").Text = sn;
+            O5Forms.ClickButton(list, "btnQuery");
+            Assert.Equal(1, ((DevExpress.XtraGrid.GridControl)O5Forms.Find<Control>(list, "gcMain")).MainView.RowCount);
+
+            O5Forms.Answering(() => O5Forms.ClickBar(list, "删除"));
+            list.Close();
+
+            Assert.False(DbContextHelper.InsDbContext.TRepairQuoteOrder.Any(x => x.SerialNumber == sn));
+            Assert.True(InList(ToQuote(), sn));
+        }
+
+        [Fact]
         public void Customer_accepting_the_quote_moves_the_product_to_the_chosen_next_stage()
         {
             string sn = ProductWaitingForQuote("SN-T-Q3");

@@ -344,6 +344,9 @@ namespace ZalbeRio.BLL
                 context.TRepairQuoteOrderDetails.Remove(item);
             }
             if (context.SaveChanges() <= 0) return new ReturnInfo(-1, "删除明细失败！");
+            //产品回到报价前的状态，重新等待报价
+            ProductStateManager.Delete(context, tOrder.SerialNumber);
+            RepairLogManager.AddSystemLog(context, tOrder.SerialNumber, CurrentState, ActionType.Delete, "");
             context.TRepairQuoteOrder.Remove(tOrder);
             if (context.SaveChanges() <= 0) return new ReturnInfo(-1, "删除单头失败！");
             return new ReturnInfo(1, "");
