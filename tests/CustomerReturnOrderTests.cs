@@ -232,11 +232,19 @@ namespace Tests
         public void Progress_query_lists_every_product_and_filters_by_its_current_state()
         {
             int customerId = Customer("返修测试客户四");
-            string code = SaveOrder(customerId, "返修测试客户四", Products("返修测试空调"));
-            int total;
-            Assert.Single(OrderHelperManager.GetFullOrderQueryList(null, null, null, null, null, code, 1, 50, out total));
-            Assert.Single(OrderHelperManager.GetFullOrderQueryList(null, null, RepairState.CustomerReturn.GetValue(), null, null, code, 1, 50, out total));
-            Assert.Empty(OrderHelperManager.GetFullOrderQueryList(null, null, RepairState.RepairQuote.GetValue(), null, null, code, 1, 50, out total));
+            SaveOrder(customerId, "返修测试客户四", Products("返修测试空调", "返修测试冰柜"));
+            var frm = new CustomerOrderQueryListFrm();
+            O5Forms.Show(frm);
+            var dgv = ((DevExpress.XtraGrid.GridControl)O5Forms.Find<Control>(frm, "gcMain")).MainView;
+            var state = O5Forms.Find<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cboState");
+            O5Forms.Find<Control>(frm, "txtSearch").Text = "返修测试空调";
+            O5Forms.ClickButton(frm, "btnQuery");
+            Assert.Equal(1, dgv.RowCount);
+            state.SelectedItem = state.Properties.Items.Cast<object>().Single(i => i.ToString() == "客户返修_已受理");
+            Assert.Equal(1, dgv.RowCount);
+            state.SelectedItem = state.Properties.Items.Cast<object>().Single(i => i.ToString() == "维修报价_已报价");
+            Assert.Equal(0, dgv.RowCount);
+            frm.Close();
         }
 
         [Fact]

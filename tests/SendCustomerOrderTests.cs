@@ -108,6 +108,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Product_whose_quote_the_customer_refused_waits_in_to_pick_up_whose_new_takes_it_back_on_a_pick_up_order()
+        {
+            string sn = WaitingProduct(RepairState.RepairQuote), toQuote = WaitingProduct(RepairState.RepairQuote);
+            Assert.Equal(1, RepairQuoteOrderManager.CheckYes(QuoteTests.AddQuote(sn).OrderId).Code);
+            var confirm = new CustomerQuoteConfirmFrm(new Dictionary<string, string> { { sn, "G-" + sn } });
+            O5Forms.Show(confirm);
+            var result = O5Forms.Find<DevExpress.XtraEditors.ComboBoxEdit>(confirm, "cboResult");
+            result.SelectedItem = result.Properties.Items.Cast<object>().Single(i => i.ToString() == "报价拒绝");
+            O5Forms.Answering(() => O5Forms.ClickButton(confirm, "btnOK"));
+
+            CommonHelper.CreateMDIForm("ORD_XS_JSKDD", null);
+            var list = Application.OpenForms.OfType<CustomerOrderQueryListFrm>().Last();
+            var dgv = (GridView)((GridControl)O5Forms.Find<Control>(list, "gcMain")).MainView;
+            O5Forms.Find<Control>(list, "txtSearch").Text = "取回测试客户";
+            O5Forms.ClickButton(list, "btnQuery");
+            var rows = Enumerable.Range(0, dgv.RowCount).Select(i => (string)dgv.GetRowCellValue(i, "SerialNumber")).ToList();
+            Assert.DoesNotContain(toQuote, rows);
+            dgv.FocusedRowHandle = rows.IndexOf(sn);
+
+            O5Forms.Answering(() => O5Forms.ClickBar(list, "新增"), O5Forms.On<SendCustomerOrderFrm>(f => { O5Forms.ClickBar(f, "保存"); f.Close(); }));
+
+            Assert.Equal(RepairState.SendCust, ProductStateManager.GetRepairState(sn));
+            Assert.DoesNotContain(sn, Enumerable.Range(0, dgv.RowCount).Select(i => (string)dgv.GetRowCellValue(i, "SerialNumber")));
+            list.Close();
+        }
+
+        [Fact]
         public void Exchange_order_takes_the_customers_product_in_and_gives_a_stock_product_out()
         {
             string sn = WaitingProduct(RepairState.SendCust_ExChanged);

@@ -549,12 +549,19 @@ namespace ZalbeRio.BLL
         #region 客户取回
 
         /// <summary>
+        /// 等待客户取回的状态：退回方式对应的取回状态，以及它们的前一环节通知取件（通知客户来取机器）
+        /// </summary>
+        static RepairState[] SendCustomerStates(OrderReturnType returnType)
+        {
+            return ReturnStates(returnType, RepairState.SendCust, RepairState.SendCust_ExChanged, RepairState.SendCust_Return).Concat(new[] { RepairState.Notice_Pickup }).ToArray();
+        }
+
+        /// <summary>
         /// 仓库中某客户待取回的产品列表（客户取回单选择产品）
         /// </summary>
         public static List<VFullOrderList> GetCanSendCustomerList(OrderReturnType returnType, int warehouseId, int customerId, string searchValue, int pageIndex, int pageSize, out int totalCount)
         {
-            var states = ReturnStates(returnType, RepairState.SendCust, RepairState.SendCust_ExChanged, RepairState.SendCust_Return);
-            var query = Search(CanQuery(DbContextHelper.InsDbContext, states), searchValue);
+            var query = Search(CanQuery(DbContextHelper.InsDbContext, SendCustomerStates(returnType)), searchValue);
             if (warehouseId > 0)
             {
                 query = query.Where(e => e.WarehouseId == warehouseId);
@@ -571,7 +578,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static VFullOrderList GetCanSendCustomerByCode(int warehouseId, int? customerId, string code)
         {
-            var query = ByCode(CanQuery(DbContextHelper.InsDbContext, RepairState.SendCust, RepairState.SendCust_ExChanged, RepairState.SendCust_Return), code);
+            var query = ByCode(CanQuery(DbContextHelper.InsDbContext, SendCustomerStates(OrderReturnType.Default)), code);
             if (warehouseId > 0)
             {
                 query = query.Where(e => e.WarehouseId == warehouseId);
@@ -588,7 +595,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static int GetCanSendCustomerCount(int? shopId)
         {
-            return Count(CanQuery(DbContextHelper.InsDbContext, RepairState.SendCust, RepairState.SendCust_ExChanged, RepairState.SendCust_Return), shopId);
+            return Count(CanQuery(DbContextHelper.InsDbContext, SendCustomerStates(OrderReturnType.Default)), shopId);
         }
 
         /// <summary>
@@ -757,11 +764,12 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
-        /// 进度查询：全部返修产品，可按当前状态筛选
+        /// 进度查询：全部返修产品，可按当前状态筛选；客户视图（待取回）只列出等待客户取回的产品
         /// </summary>
-        public static List<VFullOrderList> GetFullOrderQueryList(List<int> shopIds, List<int> areaIds, int? stateId, DateTime? startDt, DateTime? endDt, string searchValue, int pageIndex, int pageSize, out int totalCount)
+        public static List<VFullOrderList> GetFullOrderQueryList(RepairState view, List<int> shopIds, List<int> areaIds, int? stateId, DateTime? startDt, DateTime? endDt, string searchValue, int pageIndex, int pageSize, out int totalCount)
         {
-            var query = Filter(FullOrderQuery(DbContextHelper.InsDbContext), shopIds, areaIds, startDt, endDt, searchValue);
+            var db = DbContextHelper.InsDbContext;
+            var query = Filter(view == RepairState.SendCust ? CanQuery(db, SendCustomerStates(OrderReturnType.Default)) : FullOrderQuery(db), shopIds, areaIds, startDt, endDt, searchValue);
             if (stateId.HasValue && stateId.Value > 0)
             {
                 query = query.Where(e => e.StateId == stateId.Value);

@@ -413,6 +413,12 @@ namespace RaldeRel
         protected override void LoadDefaultData()
         {
             dgv.SetIndicatorWidth(50);
+            //导航的“待取回”打开时为客户视图：列出等待客户取回的产品，新增为所选产品开客户取回单
+            if ((Tag as string) == "ORD_XS_JSKDD")
+            {
+                repairState = RepairState.SendCust;
+            }
+            LoadDataHelper.LoadComboBoxData(cboState, ModuleID.RepairState, true, true, "");
             CurrentRemindType = ConfigManager.RemindType;
             this.InitGridView(dgv, CurrentModuleId, true, true);
             MyExtensions.LoadDefaultDataListShowDateMode(CurrentModuleId, txtStartDt, txtEndDt, null);
@@ -459,7 +465,7 @@ namespace RaldeRel
             int? state = this.cboState.GetValueToInt();
             string searchStr = txtSearch.Text.Trim();
 
-            List<VFullOrderList> result = OrderHelperManager.GetFullOrderQueryList(shopIds, areaIds, state, txtStartDt.DateTime, txtEndDt.DateTime, searchStr,
+            List<VFullOrderList> result = OrderHelperManager.GetFullOrderQueryList(repairState, shopIds, areaIds, state, txtStartDt.DateTime, txtEndDt.DateTime, searchStr,
                 PageIndex, pageSize, out TotalCount);
             return result;
         }
