@@ -145,7 +145,10 @@ namespace Tests
             var frm = new SendExchangedCustomerOrderFrm(0, sn);
             Show(frm);
 
-            Answering(() => ((Button)Find<Control>(frm, "btnNewProductOut").Controls[0]).PerformClick());
+            var button = Find<Control>(frm, "btnNewProductOut");
+            var atButton = button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2));
+            Assert.Same(button, atButton);
+            Answering(() => ((Button)atButton.Controls[0]).PerformClick());
             Answering(() => ClickBar(frm, "保存"));
 
             var details = DbContextHelper.InsDbContext.TSendCustomerOrderDetails.Where(d => d.SerialNumber == sn || d.SerialNumber == newSn).ToList();

@@ -403,7 +403,7 @@ namespace RaldeRel
             // 
             this.txtRemark.Location = new System.Drawing.Point(535, 92);
             this.txtRemark.Name = "txtRemark";
-            this.txtRemark.Size = new System.Drawing.Size(380, 48);
+            this.txtRemark.Size = new System.Drawing.Size(310, 48);
             // 
             // txtBarCode
             // 
