@@ -107,7 +107,7 @@ namespace ZalbeRio.BLL
 
         public static List<VBXOrderList> GetQueryList(List<int> shopId, DateTime? startDt, DateTime? endDt, string search, int pageIndex, int pageSize, out int totalCount)
         {
-            var query = ToTable;
+            var query = ToTable.Where(t => !t.Deleted);
 
             if (!UserManager.IsAdmin)
             {
@@ -367,6 +367,46 @@ namespace ZalbeRio.BLL
             return query.ToList();
         }
 
+        /// <summary>
+        /// 收件：报修的产品以报修单号为序列号登记进一张客户返修单（同受理登记），返修单号记入维修登记单
+        /// </summary>
+        private static ReturnInfo AddReturnOrder(TCustomerRepairOrder repairorder, TCustomerRepairCheckOrder order)
+        {
+            int customerId;
+            Guid customerGuid;
+            CustomerManager.Add(repairorder.CustomerName, "", repairorder.CustomerWebId, repairorder.CustomerUser, repairorder.CustomerMobile, repairorder.CustomerAddress, out customerId, out customerGuid);
+            TWarehouse warehouse = UserManager.CurrentWarehouse;
+            TCustomerReturnOrder returnOrder = new TCustomerReturnOrder
+            {
+                OrderCode = CustomerReturnOrderManager.GetNewOrderCode(),
+                OrderDt = order.OrderDt,
+                CustomerId = CustomerManager.GetByName(repairorder.CustomerName).CustomerId,
+                CustomerName = repairorder.CustomerName,
+                CustomerUser = repairorder.CustomerUser,
+                CustomerMobile = repairorder.CustomerMobile,
+                CustomerAddress = repairorder.CustomerAddress,
+                CustomerWebId = repairorder.CustomerWebId,
+                WarehouseId = warehouse.WarehouseId,
+                WarehouseName = warehouse.WarehouseName,
+                OrderUser = order.OrderUser,
+                Remark = repairorder.Remark
+            };
+            VCustomerReturnOrderDetails detail = new VCustomerReturnOrderDetails
+            {
+                SerialNumber = repairorder.OrderGuid.ObjToString(""),
+                ProductGuid = StockManager.CreateNewProductGuid(RaldeRel.ProductItem.RegeditCustomerID),
+                ProductName = repairorder.ProductName,
+                BarCode = repairorder.BarCode,
+                Quantity = 1,
+                ProductProblems = repairorder.ProductProblems,
+                WarrantyId = repairorder.WarrantyId,
+                GoodType = GoodType.Bad.GetValue(),
+                NextStateId = order.NextStateId
+            };
+            order.OrderCode = returnOrder.OrderCode;
+            return CustomerReturnOrderManager.AddOrder(returnOrder, new List<VCustomerReturnOrderDetails> { detail });
+        }
+
         private static ReturnInfo AddCheckOrder(Object context, Object order, OrderRepairType orderRepairType)
         {
             var CLocalOrder = UserManager.CurrentUser;
@@ -438,7 +478,8 @@ namespace ZalbeRio.BLL
             try
             {
                 trans = new TransactionScope();
-                ReturnInfo ret = AddCheckOrder(LoContext, order, OrderRepairType.Return);
+                ReturnInfo ret = AddReturnOrder(repairorder, order);
+                if (ret.Code > 0) ret = AddCheckOrder(LoContext, order, OrderRepairType.Return);
                 if (ret.Code <= 0)
                 {
                     return ret;
@@ -491,7 +532,8 @@ namespace ZalbeRio.BLL
             try
             {
                 trans = new TransactionScope();
-                ReturnInfo ret = AddCheckOrder(LoContext, order, OrderRepairType.Send);
+                ReturnInfo ret = AddReturnOrder(repairorder, order);
+                if (ret.Code > 0) ret = AddCheckOrder(LoContext, order, OrderRepairType.Send);
                 if (ret.Code <= 0)
                 {
                     return ret;
@@ -564,6 +606,31 @@ namespace ZalbeRio.BLL
                 }
             }
 
+        }
+
+        /// <summary>
+        /// 删除尚未受理的报修单及其图片
+        /// </summary>
+        public static ReturnInfo DeleteOrder(Guid orderGuid)
+        {
+            ServiceDBEntities LoContext = DbContextHelper.InsDbContext;
+            var repairorder = LoContext.TCustomerRepairOrder.FirstOrDefault(t => t.OrderGuid == orderGuid);
+            if (repairorder == null)
+            {
+                return new ReturnInfo(-1, "维修单据不存在!");
+            }
+            if (repairorder.OrderReapirType != OrderRepairType.Unknow.GetValue())
+            {
+                return new ReturnInfo(-1, "单据状态" + ((OrderRepairType)repairorder.OrderReapirType).GetName());
+            }
+            foreach (var mapping in LoContext.TCustomerRepairOrderImageMapping.Where(t => t.OrderGuid == orderGuid).ToList())
+            {
+                LoContext.TImage.RemoveRange(LoContext.TImage.Where(t => t.ImageId == mapping.ImageId));
+                LoContext.TCustomerRepairOrderImageMapping.Remove(mapping);
+            }
+            LoContext.TCustomerRepairOrder.Remove(repairorder);
+            LoContext.SaveChanges();
+            return new ReturnInfo(1, "");
         }
         #endregion           
     }

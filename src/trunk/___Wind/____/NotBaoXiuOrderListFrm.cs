@@ -17,11 +17,11 @@ using ZalbeRio.DevControlEx;
 namespace RaldeRel {
     public class NotBaoXiuOrderListFrm : BaseListFrm {
         private List<DJSItem> DJSItems;
-        protected override string PrimaryKeyName => "OrderId";
+        protected override string PrimaryKeyName => nameof(DBBXCustomerRepairOrderList.OrderGuid);
         protected override int PrimaryKeyValue => dgv.GetIntValue(PrimaryKeyName);
         private string OrderCode => dgv.GetStringValue("OrderCode");
         protected override string CurrentModuleId => ModuleID.NotBaoXiuOrderList;
-        private string SerialNumber => dgv.GetStringValue(nameof(DBBXCustomerRepairOrderList.OrderGuid));
+        private string SerialNumber => dgv.GetStringValue(PrimaryKeyName);
         private bool? CurrentCheck => dgv.GetBoolValue("CheckState");
         protected GridppReport ReportProductGuid;
         protected GridppReport ReportAllProductGuid;
@@ -125,6 +125,48 @@ namespace RaldeRel {
         }
         #endregion
 
+        #region 受理、派修、取消
+        /// <summary>
+        /// 受理（返修）：报修的产品收进客户返修单，转入其默认的下一流程
+        /// </summary>
+        protected override void Receive_ItemClick(object sender, ItemClickEventArgs e) {
+            Decide(BXManager.OrderReturn, RepairState.CustomerReturn, RepairStateManager.GetChildrenDefaultRepairStream(RepairState.CustomerReturn));
+        }
+
+        /// <summary>
+        /// 派修：报修的产品收进客户返修单，下一流程送修厂商
+        /// </summary>
+        protected override void NewSupplierShipping_ItemClick(object sender, ItemClickEventArgs e) {
+            Decide(BXManager.OrderSend, RepairState.CustomerReturn, RepairState.SendSupplier);
+        }
+
+        /// <summary>
+        /// 取消报修
+        /// </summary>
+        protected override void Cancel_ItemClick(object sender, ItemClickEventArgs e) {
+            Decide(BXManager.OrderCancel, RepairState.BaoXiu_Cancel, RepairState.BaoXiu_Cancel);
+        }
+
+        /// <summary>
+        /// 记下对当前报修单的处理（维修登记单），报修单离开待受理列表
+        /// </summary>
+        private void Decide(Func<Guid, ZalbeRio.Data.TCustomerRepairCheckOrder, ReturnInfo> decide, RepairState state, RepairState nextState) {
+            if (!IsAuthority(CurrentModuleId, ActionType.Modify, true)) return;
+            Guid? orderGuid = SerialNumber.ToNullOrGuid();
+            if (orderGuid == null) return;
+            ReturnInfo info = decide(orderGuid.Value, new ZalbeRio.Data.TCustomerRepairCheckOrder {
+                OrderGuid = orderGuid.Value, OrderDt = DateTime.Now, OrderUser = UserManager.CurrentUser.UserName,
+                StateId = state.GetValue(), NextStateId = nextState.GetValue()
+            });
+            if (info.Code <= 0) {
+                MsgBox(info.Message);
+                return;
+            }
+            LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Modify, "报修单：" + orderGuid + " → " + nextState.GetStreamName());
+            LoadData();
+        }
+        #endregion
+
         #region 产品需求
         protected override void AddRepairItem_ItemClick(object sender, ItemClickEventArgs e) {
             if (!IsAuthority(CurrentModuleId, ActionType.Modify, true)) return;
@@ -138,14 +180,15 @@ namespace RaldeRel {
         /// </summary>
         protected override void Delete_ItemClick(object sender, ItemClickEventArgs e) {
             if (!IsAuthority(CurrentModuleId, ActionType.Delete, true)) return;
-            if (PrimaryKeyValue <= 0) return;
+            Guid? orderGuid = SerialNumber.ToNullOrGuid();
+            if (orderGuid == null) return;
             //提示是否删除
             if (!MsgBox(OrderCode, ZalbeRio.Common.MsgType.AskDelete)) {
                 return;
             }
 
             try {
-                ReturnInfo returnInfo = CustomerReturnOrderManager.DeleteOrder(PrimaryKeyValue);
+                ReturnInfo returnInfo = BXManager.DeleteOrder(orderGuid.Value);
                 if (returnInfo.Code > 0) {
                     MsgBox("订单：" + OrderCode + " 删除成功！");
                     //刷新数据
@@ -683,6 +726,7 @@ namespace RaldeRel {
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTo
             // 
