@@ -23,9 +23,9 @@ using System.Drawing.Printing;
 
 namespace RaldeRel {
     public class BaoXiuOrderListFrm : BaseListFrm {
-        protected override string PrimaryKeyName { get { return "OrderId"; } }
-        protected override int PrimaryKeyValue { get { return dgv.GetIntValue(PrimaryKeyName, 0); } }
-        private string OrderCode { get { return dgv.GetStringValue("OrderCode", ""); } }
+        protected override string PrimaryKeyName { get { return "OrderCode"; } }
+        protected override int PrimaryKeyValue { get { VCustomerReturnOrderHeader order = CustomerReturnOrderManager.GetOrderHeader(OrderCode); return order == null ? 0 : order.OrderId; } }
+        private string OrderCode { get { return dgv.GetStringValue(PrimaryKeyName, ""); } }
 
         protected override string CurrentModuleId {
             get { return ModuleID.CustomerReturnOrderList; }
@@ -486,6 +486,7 @@ namespace RaldeRel {
             this.gcMain.TabIndex = 9;
             this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dgv});
+            this.gcMain.DoubleClick += new System.EventHandler(this.gcMain_DoubleClick);
             // 
             // lblTo
             // 
@@ -630,6 +631,7 @@ namespace RaldeRel {
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTotalCount
             // 
