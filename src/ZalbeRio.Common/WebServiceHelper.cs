@@ -61,7 +61,7 @@ namespace ZalbeRio.Common
 
             var parameters = new CompilerParameters { GenerateExecutable = false, GenerateInMemory = true };
             parameters.ReferencedAssemblies.Add("System.dll");
-            parameters.ReferencedAssemblies.Add("System.XML.dll");
+            parameters.ReferencedAssemblies.Add("System.Xml.dll");
             parameters.ReferencedAssemblies.Add("System.Web.Services.dll");
             parameters.ReferencedAssemblies.Add("System.Data.dll");
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromDom(parameters, unit);
