@@ -16,7 +16,7 @@ namespace RaldeRel
         public static readonly string NameSpace = "RaldeRel";
 
         public static readonly string WebSite = "http://www.zalberio.cn/";
-        public static readonly string WebSiteAPI = "http://zalberio.cn/";
+        public static readonly string WebSiteAPI = System.Configuration.ConfigurationManager.AppSettings["WebSiteAPI"] ?? "http://zalberio.cn/";
         public static readonly string HelpUrl = WebSite + "help/view/";
 
         public static readonly string WebVersionUrl = "qf_service/version/default.aspx";
