@@ -65,7 +65,7 @@ namespace RaldeRel
                 return;
             }
 
-            var _companyName = dgvCompany.GetStringValue("CompanyName", "");
+            var _companyName = dgvCompany.GetStringValue("CompanyCode", "");
 
             if (string.IsNullOrEmpty(_companyName))
             {
