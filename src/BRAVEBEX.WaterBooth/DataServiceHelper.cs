@@ -301,7 +301,7 @@ namespace RaldeRel
                 var info = BaseManager.GetReturnInfo(WebServiceHelper.InvokeWebService(url, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12136), cstId, json));
                 if (info.Code == 1)
                 {
-                    ZalbeRio.BLL.CustomerManager.UpdateSyn(customer.UserId);
+                    ZalbeRio.BLL.CustomerManager.UpdateSyn(customer.CustomerGuid);
                 }
                 return (ZalbeRio.Common.ReturnInfo)info;
             }
