@@ -489,7 +489,7 @@ namespace RaldeRel {
         private void gcMain_MouseMove(object sender, MouseEventArgs e) { }
         private void btnSynWeb_Click(object sender, EventArgs e) {
             try {
-                new MainFrm().DoSynCustomerBXOrder();
+                SynBXManager.SynALLBXRepairOrder();
             }
             catch { }
             finally {
