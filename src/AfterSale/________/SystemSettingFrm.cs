@@ -139,6 +139,11 @@ namespace RaldeRel
                             }
                         }
                     }
+                    else
+                    {
+                        //同步成功，标记为已上传
+                        SynManager.UpdateIsUpload(dbsynProductState.PStateId + "");
+                    }
                 }
             }
             catch (Exception ex)
