@@ -350,7 +350,7 @@ namespace RaldeRel
             this.Ftime.AppearanceCell.Options.UseTextOptions = true;
             this.Ftime.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.Ftime.Caption = "发货时间";
-            this.Ftime.DisplayFormat.FormatString = "yyyy-MM-dd hh:mm:ss";
+            this.Ftime.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
             this.Ftime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.Ftime.FieldName = "FTime";
             this.Ftime.Name = "Ftime";
@@ -364,7 +364,7 @@ namespace RaldeRel
             this.Fcontext.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.Fcontext.Caption = "发货信息";
             this.Fcontext.ColumnEdit = this.repositoryItemMemoEdit1;
-            this.Fcontext.FieldName = "FContext";
+            this.Fcontext.FieldName = "context";
             this.Fcontext.Name = "Fcontext";
             this.Fcontext.Visible = true;
             this.Fcontext.VisibleIndex = 1;
