@@ -14,8 +14,7 @@ namespace ZalbeRio.KuaiDi
                 WebClient webClient = new WebClient();
                 webClient.Encoding = Encoding.UTF8;
                 var rnd = new Random().Next(0, int.MaxValue);
-                var query = System.Configuration.ConfigurationManager.AppSettings["KuaiDiQueryUrl"] ?? "http://www.kuaidi100.com/query";
-                var url = string.Format("{0}?type={1}&postid={2}&id={3}&valicode={4}&temp={5}", query, kdcom, postId, 1, string.Empty, rnd);
+                var url = string.Format("{0}?type={1}&postid={2}&id={3}&valicode={4}&temp={5}", RaldeRel.ProductItem.KuaiDiQueryUrl, kdcom, postId, 1, string.Empty, rnd);
                 var msg = webClient.DownloadString(url);
                 return JsonHelper.Deserialize<ExpressStack<Data>>(msg);
             }

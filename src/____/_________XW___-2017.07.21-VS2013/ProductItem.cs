@@ -18,6 +18,8 @@ namespace RaldeRel
         public static readonly string WebSite = "http://www.zalberio.cn/";
         public static readonly string WebSiteAPI = System.Configuration.ConfigurationManager.AppSettings["WebSiteAPI"] ?? "http://zalberio.cn/";
         public static readonly string HelpUrl = WebSite + "help/view/";
+        //快递查询地址
+        public static readonly string KuaiDiQueryUrl = System.Configuration.ConfigurationManager.AppSettings["KuaiDiQueryUrl"] ?? "http://www.kuaidi100.com/query";
 
         public static readonly string WebVersionUrl = "qf_service/version/default.aspx";
         public static readonly string BuyUrl = WebSite + "buy/";
