@@ -15,6 +15,9 @@ namespace Tests
     {
         public DatabaseFixture()
         {
+            // the program reads its appSettings (ProductItem: the web addresses) at its start; under the test host's
+            // AppDomain Mono hides them once System.Web's HttpRuntime (the settings cache) has been touched
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(RaldeRel.ProductItem).TypeHandle);
             string config = Path.Combine(System.Windows.Forms.Application.StartupPath, "config");
             if (Directory.Exists(config))
                 Directory.Delete(config, true);
