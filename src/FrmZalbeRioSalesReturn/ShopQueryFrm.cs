@@ -35,6 +35,14 @@ namespace RaldeRel
         private TextEdit txtShopName;
         private TextEdit txtTel;
 
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ShopQueryFrm()
+        {
+            this.InitializeComponent();
+        }
+
         // Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShopQueryFrm_Load(object sender, EventArgs e)

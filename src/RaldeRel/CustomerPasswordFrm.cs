@@ -34,6 +34,15 @@ namespace RaldeRel
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraEditors.ButtonEdit txtPassword;
 
+        /// <summary>
+        /// 修改指定客户的网站密码
+        /// </summary>
+        public CustomerPasswordFrm(int customerId)
+        {
+            this.InitializeComponent();
+            this.CustomerId = customerId;
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             Guid gId;

@@ -11,6 +11,7 @@ namespace ZalbeRio.BLL
         public const string CanSendCustomerHelper = "CanSendCustomerHelper";
         public const string CanSupplierReturnHelper = "CanSupplierReturnHelper";
         public const string Customer = "Customer";
+        public const string Customers = "Customers";
         public const string CustomerAccountDetails = "CustomerAccountDetails";
         public const string CustomerAccountList = "CustomerAccountList";
         public const string CustomerArea = "CustomerArea";
@@ -75,6 +76,7 @@ namespace ZalbeRio.BLL
         public const string RepairQuoteOrderHelper = "RepairQuoteOrderHelper";
         public const string RepairState = "RepairState";
         public const string Role = "Role";
+        public const string Roles = "Roles";
         public const string SaleOrder = "SaleOrder";
         public const string SelfRepairOrder_Add = "SelfRepairOrder_Add";
         public const string SendCustomerOrder = "SendCustomerOrder";
@@ -93,9 +95,11 @@ namespace ZalbeRio.BLL
         public const string ShippingOrderID = "ShippingOrderID";
         public const string ShippingOrderList = "ShippingOrderList";
         public const string Shop = "Shop";
+        public const string Shops = "Shops";
         public const string ShopArea = "ShopArea";
         public const string ShopHelper = "ShopHelper";
         public const string Supplier = "Supplier";
+        public const string Suppliers = "Suppliers";
         public const string SupplierAccountDetails = "SupplierAccountDetails";
         public const string SupplierAccountList = "SupplierAccountList";
         public const string SupplierArea = "SupplierArea";

@@ -456,7 +456,7 @@ namespace RaldeRel
             this.tpCategory.Controls.Add(this.tvw);
             this.tpCategory.Name = "tpCategory";
             this.tpCategory.Size = new System.Drawing.Size(0xae, 0x1b1);
-            this.tpCategory.Tag = "产品分类";
+            this.tpCategory.Tag = "ProductCategory";
             this.tpCategory.Text = "产品分类";
             this.tvw.CheckBoxes = true;
             this.tvw.Dock = System.Windows.Forms.DockStyle.Fill;

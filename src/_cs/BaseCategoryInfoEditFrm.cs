@@ -148,7 +148,7 @@ namespace RaldeRel
         /// </summary>
         protected override void LoadDefaultData()
         {
-            DataControlHelper.SetDataTree(this.cboParent, this.CurrentModuleId + "Category",
+            DataControlHelper.SetDataTree(this.cboParent, this.CurrentModuleId,
                     ComboboxEditStyle.SelectOnly, false, (DevExpress.XtraEditors.Controls.ButtonPredefines)9, false);
         }
         /// <summary>

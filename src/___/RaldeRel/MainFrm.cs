@@ -169,7 +169,7 @@ namespace RaldeRel
                 }
 
                 TModule module = ModuleManager.GetCacheList().Where(item => item.ModuleId == moduleId).FirstOrDefault();
-                if (module != null)
+                if (module != null && module.ShowModel != 1)
                 {
                     ShowTabTitle(module.Title, Properties.Resources.TabIcon);
                 }

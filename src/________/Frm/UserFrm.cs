@@ -83,6 +83,19 @@ namespace RaldeRel
             DeleteRows(dgv, CurrentModuleId, PrimaryKeyName, "UserName", UserManager.Delete, LoadData);
         }
 
+        /// <summary>
+        /// 编辑授权：给选中的用户分配角色
+        /// </summary>
+        protected override void Authority_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!IsAuthority(CurrentModuleId, ActionType.Authorize, true) || PrimaryKeyValue <= 0)
+            {
+                return;
+            }
+            UserRoleEditFrm frm = new UserRoleEditFrm(UserManager.GetById(PrimaryKeyValue));
+            frm.ShowDialog(this);
+        }
+
         protected override void ExportXls_ItemClick(object sender, ItemClickEventArgs e)
         {
             ExportXls(dgv);

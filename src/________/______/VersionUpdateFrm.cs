@@ -29,6 +29,11 @@ namespace RaldeRel
         private LabelControl lblQQ;
         private SimpleButton simpleButton1;
 
+        public GetTryProductFrm()
+        {
+            this.InitializeComponent();
+        }
+
         private void GetTryProductFrm_Load(object sender, EventArgs e)
         {
             base.SetFromInfo(this, "免费产品使用", null);
