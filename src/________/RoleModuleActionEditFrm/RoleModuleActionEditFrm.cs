@@ -67,7 +67,8 @@ namespace RaldeRel
             backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Update_RunWorkerCompleted);
             backgroundWorker1.RunWorkerAsync();
 
-            return true;
+            // 窗口留到保存完成：保存时询问、提示并重新加载已选权限
+            return false;
         }
 
         protected override void Add()
