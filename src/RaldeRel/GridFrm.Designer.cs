@@ -79,6 +79,7 @@ namespace RaldeRel
       // 
       // gcMain
       // 
+      this.gcMain.AllowDrop = true;
       this.gcMain.Cursor = System.Windows.Forms.Cursors.Default;
       this.gcMain.Dock = System.Windows.Forms.DockStyle.Fill;
       this.gcMain.Location = new System.Drawing.Point(0, 44);
@@ -88,6 +89,8 @@ namespace RaldeRel
             this.cboColAlignment});
       this.gcMain.Size = new System.Drawing.Size(384, 411);
       this.gcMain.TabIndex = 1;
+      this.gcMain.DragDrop += new System.Windows.Forms.DragEventHandler(this.dgv_DragDrop);
+      this.gcMain.DragOver += new System.Windows.Forms.DragEventHandler(this.dgv_DragOver);
       this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dgv});
       // 
@@ -103,6 +106,8 @@ namespace RaldeRel
             this.GridId});
       this.dgv.GridControl = this.gcMain;
       this.dgv.Name = "dgv";
+      this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
+      this.dgv.MouseMove += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseMove);
       this.dgv.OptionsCustomization.AllowColumnMoving = false;
       this.dgv.OptionsCustomization.AllowColumnResizing = false;
       this.dgv.OptionsCustomization.AllowFilter = false;
@@ -170,8 +175,8 @@ namespace RaldeRel
       this.ColWidth.AppearanceHeader.Options.UseTextOptions = true;
       this.ColWidth.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
       this.ColWidth.Caption = "宽度";
-      this.ColWidth.FieldName = "Width";
-      this.ColWidth.Name = "Width";
+      this.ColWidth.FieldName = "ColWidth";
+      this.ColWidth.Name = "ColWidth";
       this.ColWidth.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
       this.ColWidth.Visible = true;
       this.ColWidth.VisibleIndex = 2;
@@ -184,8 +189,8 @@ namespace RaldeRel
       this.ColVisible.AppearanceHeader.Options.UseTextOptions = true;
       this.ColVisible.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
       this.ColVisible.Caption = "显示";
-      this.ColVisible.FieldName = "Visible";
-      this.ColVisible.Name = "Visible";
+      this.ColVisible.FieldName = "ColVisible";
+      this.ColVisible.Name = "ColVisible";
       this.ColVisible.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
       this.ColVisible.Visible = true;
       this.ColVisible.VisibleIndex = 3;

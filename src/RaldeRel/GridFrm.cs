@@ -89,12 +89,12 @@ namespace RaldeRel
       if (new string[] { ModuleID.CustomerAccountDetails, ModuleID.CustomerAccountList, 
          ModuleID.SupplierAccountDetails, ModuleID.SupplierAccountList }.Contains(ModuleItem.ModuleId))
       {
-        dgv.Columns["Visible"].OptionsColumn.ReadOnly = true;
+        dgv.Columns["ColVisible"].OptionsColumn.ReadOnly = true;
         LoadData();
       }
       else
       {
-        dgv.Columns["Visible"].OptionsColumn.ReadOnly = false;
+        dgv.Columns["ColVisible"].OptionsColumn.ReadOnly = false;
         LoadData();
       }
     }
@@ -132,8 +132,8 @@ namespace RaldeRel
         DBGrid item = new DBGrid();
         item.ColIndex = i;
         item.Title = dgv.GetStringValue(i, "Title", "");
-        item.ColVisible = dgv.GetRowCellValue(i, "Visible").ObjToString("").ToBool(false);
-        item.ColWidth = dgv.GetRowCellValue(i, "Width").ToInt(0);
+        item.ColVisible = dgv.GetRowCellValue(i, "ColVisible").ObjToString("").ToBool(false);
+        item.ColWidth = dgv.GetRowCellValue(i, "ColWidth").ToInt(0);
         item.ColumnCellHAlignment = dgv.GetRowCellValue(i, "ColumnCellHAlignment").ToInt(0);
         item.Frozen = dgv.GetRowCellValue(i, "Frozen").ObjToString("").ToBool(false);
         item.GridId = dgv.GetRowCellValue(i, "GridId").ToInt(0);
@@ -168,8 +168,8 @@ namespace RaldeRel
           DBGrid item = new DBGrid();
           item.ColIndex = i;
           item.Title = dgv.GetStringValue(i, "Title", "");
-          item.ColVisible = dgv.GetRowCellValue(i, "Visible").ObjToString("").ToBool(false);
-          item.ColWidth = dgv.GetRowCellValue(i, "Width").ToInt(0);
+          item.ColVisible = dgv.GetRowCellValue(i, "ColVisible").ObjToString("").ToBool(false);
+          item.ColWidth = dgv.GetRowCellValue(i, "ColWidth").ToInt(0);
           item.ColumnCellHAlignment = dgv.GetRowCellValue(i, "ColumnCellHAlignment").ToInt(0);
           item.Frozen = dgv.GetRowCellValue(i, "Frozen").ObjToString("").ToBool(false);
           item.GridId = dgv.GetRowCellValue(i, "GridId").ToInt(0);

@@ -15,7 +15,7 @@ namespace ZalbeRio.BLL
         static readonly bool IsEnabledCache = false;//是否启用缓存--取消，NOSQL 带来的坏处远大于好处
         static bool IsUpdateDatabase = true;//是否同步修改数据库，否则仅修改内存中的缓存
 
-        static readonly string CacheName;
+        static readonly string CacheName = "ZalbeRio_BLL_GridManager_{0}";
 
         static string FilePath => $@"{System.Windows.Forms.Application.StartupPath}\GridProperty";
 
@@ -208,6 +208,11 @@ namespace ZalbeRio.BLL
             else//直接从数据库，不走缓存了。
             {
                 items = GetList(moduleId, null, null).Where(e => !e.IsAllSetting && e.Stoped == false).OrderBy(e => e.ColIndex).ToList();
+                if (restoreData)//恢复为初始值：按建立的顺序，默认宽度，默认宽度为0的列不显示
+                {
+                    items = items.OrderBy(e => e.GridId).ToList();
+                    items.ForEach(e => { e.ColWidth = e.DefaultColWidth; e.ColVisible = e.DefaultColWidth > 0; });
+                }
             }
 
             return ToDBGrid(items);
