@@ -120,7 +120,7 @@ namespace ZalbeRio.BLL
         public static int UpdateDefault(string moduleId,int reportId)
         {
             var db = DbContextHelper.InsDbContext;
-            string sql="update TReport set [Default]=0;UPDATE [TReport] SET [Default] = 1 WHERE (([ReportId] = @p0))";
+            string sql="update TReport set [Default]=0 where [ModuleId]=@p1";
             SqlParameter param = new SqlParameter("@p1", moduleId);
             db.Database.ExecuteSqlCommand(sql, param);
 

@@ -160,6 +160,7 @@ namespace RaldeRel
             }
 
             string sourcePath = ReportHelper.ReportPath + @"\" + item.ReportName + ".grf";
+            FileHelper.SaveFile(item.Files, sourcePath);//模板保存在数据库中，先取出到模板目录
             //目录中是否存在该模板
             if (!System.IO.File.Exists(sourcePath))
             {
@@ -342,6 +343,7 @@ namespace RaldeRel
             this.bar2 = new DevExpress.XtraBars.Bar();
             this.tbtnImport = new DevExpress.XtraBars.BarLargeButtonItem();
             this.tbtnModify = new DevExpress.XtraBars.BarLargeButtonItem();
+            this.tbtnCopy = new DevExpress.XtraBars.BarLargeButtonItem();
             this.tbtnDelete = new DevExpress.XtraBars.BarLargeButtonItem();
             this.tbtnDefault = new DevExpress.XtraBars.BarLargeButtonItem();
             this.tbtnPrint = new DevExpress.XtraBars.BarLargeButtonItem();
@@ -513,6 +515,7 @@ namespace RaldeRel
             this.bmMain.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.tbtnImport,
             this.tbtnModify,
+            this.tbtnCopy,
             this.tbtnDelete,
             this.tbtnDefault,
             this.tbtnPrint,
@@ -526,7 +529,7 @@ namespace RaldeRel
             this.tbtnExportImg,
             this.tbtnExportCSV});
             this.bmMain.MainMenu = this.bar2;
-            this.bmMain.MaxItemId = 15;
+            this.bmMain.MaxItemId = 16;
             // 
             // bar2
             // 
@@ -537,6 +540,7 @@ namespace RaldeRel
             this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.tbtnImport),
             new DevExpress.XtraBars.LinkPersistInfo(this.tbtnModify),
+            new DevExpress.XtraBars.LinkPersistInfo(this.tbtnCopy),
             new DevExpress.XtraBars.LinkPersistInfo(this.tbtnDelete),
             new DevExpress.XtraBars.LinkPersistInfo(this.tbtnDefault),
             new DevExpress.XtraBars.LinkPersistInfo(this.tbtnPrint, true),
@@ -562,6 +566,14 @@ namespace RaldeRel
             this.tbtnModify.LargeGlyph = global::RaldeRel.ResImage.Modify;
             this.tbtnModify.Name = "tbtnModify";
             this.tbtnModify.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tbtnModify_ItemClick);
+            // 
+            // tbtnCopy
+            // 
+            this.tbtnCopy.Caption = "复制模板";
+            this.tbtnCopy.Id = 15;
+            this.tbtnCopy.LargeGlyph = global::RaldeRel.ResImage.CopyTo;
+            this.tbtnCopy.Name = "tbtnCopy";
+            this.tbtnCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tbtnCopy_Click);
             // 
             // tbtnDelete
             // 
@@ -780,6 +792,7 @@ namespace RaldeRel
         private DevExpress.XtraGrid.Columns.GridColumn IsDefaultPrinter;
         private DevExpress.XtraGrid.Columns.GridColumn PrinterName;
         private DevExpress.XtraBars.BarLargeButtonItem tbtnModify;
+        private DevExpress.XtraBars.BarLargeButtonItem tbtnCopy;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItem1;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItem2;
         private DevExpress.XtraBars.BarLargeButtonItem tbtnExport;

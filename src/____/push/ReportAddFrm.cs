@@ -69,7 +69,7 @@ namespace RaldeRel
             var openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             string fileName = "";
 
-            openFileDialog1.Filter = @"报表文件（*.rdlc）|*.rdlc";
+            openFileDialog1.Filter = @"报表文件（*.grf）|*.grf";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 fileName = openFileDialog1.FileName;
@@ -136,7 +136,7 @@ namespace RaldeRel
         private bool UpdateData()
         {
             var name = txtTitle.Text.Trim();
-            var filePath = txtFile.Text.ToLower();
+            var filePath = txtFile.Text;
 
             if (string.IsNullOrWhiteSpace(name))
             {
@@ -152,17 +152,10 @@ namespace RaldeRel
                 txtFile.Focus();
                 return false;
             }
-            else if (!filePath.EndsWith(@".rdlc") && !filePath.EndsWith(@".rdl"))
+            else if (!filePath.ToLower().EndsWith(@".grf"))
             {
-                MsgBox("请选择rdlc报表文件");
+                MsgBox("请选择grf报表文件");
                 txtFile.Focus();
-                return false;
-            }
-
-            var content = System.IO.File.ReadAllText(filePath, System.Text.Encoding.UTF8); //注意：读取文件时需指定文件编码
-            if (!content.Contains(string.Format("{0}({1})", CurrentModuleItem.Title, CurrentModuleItem.ModuleId)))
-            {
-                MsgBox("指定的报表文件不属于模块'" + CurrentModuleItem.Title + "'！");
                 return false;
             }
 
@@ -175,8 +168,8 @@ namespace RaldeRel
             var bytes = FileHelper.GetFileToByte(filePath);
             var isDefault = ReportManager.GetDefault(CurrentModuleItem.ModuleId) == null;
             var fileName = isDefault
-                ? string.Format("{0}{1}", CurrentModuleItem.ModuleId, ".rdlc")
-                : string.Format(@"{0}_{1}{2}", CurrentModuleItem.ModuleId, DateTime.Now.ToString("yyyyMMddHHmmss"), ".rdlc");
+                ? string.Format("{0}{1}", CurrentModuleItem.ModuleId, ".grf")
+                : string.Format(@"{0}_{1}{2}", CurrentModuleItem.ModuleId, DateTime.Now.ToString("yyyyMMddHHmmss"), ".grf");
             if (ReportManager.Add(CurrentModuleItem.ModuleId, name, fileName, bytes, isDefault, isDefault, chkDefaultPrinter.Checked, txtPrinterName.Text) == 1)
             {
                 OnChanged(new DataEventArgs(true, null));
