@@ -8,46 +8,38 @@ using ZalbeRio.Data;
 namespace RaldeRel
 {
     /// <summary>
-    /// 输入框预览：按读取的字段为模块排出标签和输入框
+    /// 输入框预览：按模块的输入框排出标签和输入框
     /// </summary>
     public partial class TextEditFrm : Form
     {
         private readonly string ModuleId;
-        private readonly List<DBTable> Tables;
+        private readonly List<TTextbox> TextBoxes;
 
-        public TextEditFrm(string moduleId, List<DBTable> tables)
+        public TextEditFrm(string moduleId, List<TTextbox> textBoxes)
         {
             InitializeComponent();
             ModuleId = moduleId;
-            Tables = tables;
+            TextBoxes = textBoxes;
         }
 
         private void TextEditFrm_Load(object sender, EventArgs e)
         {
             this.Text = "输入框预览 - " + ModuleId;
-            const int columns = 2, rowHeight = 30, columnWidth = 300;
-            int index = 0;
             pnlMain.SuspendLayout();
-            foreach (DBTable field in Tables)
+            foreach (TTextbox item in TextBoxes)
             {
-                int left = 15 + (index % columns) * columnWidth;
-                int top = 15 + (index / columns) * rowHeight;
                 LabelControl label = new LabelControl();
-                label.Text = (string.IsNullOrWhiteSpace(field.字段说明) ? field.字段名 : field.字段说明) + "：";
-                label.Location = new Point(left, top + 3);
+                label.Text = item.Title + "：";
+                label.Location = new Point(item.Left - 95, item.Top + 3);
                 label.Size = new Size(90, 14);
                 TextEdit text = new TextEdit();
-                text.Name = "txt" + field.字段名;
-                text.Location = new Point(left + 95, top);
-                text.Size = new Size(180, 20);
-                text.TabIndex = index;
-                if (field.长度 > 0)
-                {
-                    text.Properties.MaxLength = field.长度;
-                }
+                text.Name = "txt" + item.Name;
+                text.Location = new Point(item.Left, item.Top);
+                text.Size = new Size(item.Width, item.Height);
+                text.TabIndex = item.TabIndex;
+                text.Properties.MaxLength = item.MaxLength;
                 pnlMain.Controls.Add(label);
                 pnlMain.Controls.Add(text);
-                index++;
             }
             pnlMain.ResumeLayout(false);
         }

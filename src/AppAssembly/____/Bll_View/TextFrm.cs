@@ -131,7 +131,10 @@ namespace RaldeRel
             {
                 return;
             }
-            new TextEditFrm(ModuleId, Tables).Show();
+            dgvTextBox.AutoGenerateColumns = false;
+            InitGrid();
+            dgvTextBox.DataSource = TextBoxManager.GetList(ModuleId, Tables);
+            new TextEditFrm(ModuleId, (List<TTextbox>)dgvTextBox.DataSource).Show();
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
