@@ -65,7 +65,7 @@ namespace Tests
         }
 
         /// <summary>A stock-in order of one new product, not audited; returns the product's serial number.</summary>
-        private static string StockIn(out int orderId)
+        internal static string StockIn(out int orderId)
         {
             int productId = NewProduct("审核测试主板");
             string sn = Guid.NewGuid().ToString();

@@ -1,22 +1,24 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RaldeRel;
 using Xunit;
 using ZalbeRio.BLL;
+using ZalbeRio.Data;
 using static Tests.O5Forms;
 
 namespace Tests
 {
     /// <summary>
-    /// Input-box settings (输入框配置): the fields of a table are read from the database catalog and previewed as a
-    /// label and input box each; the module actions the role tree lists come with their module.
+    /// Input-box settings (输入框配置): the fields of a table are read from the database catalog, previewed as a label
+    /// and input box each and kept as the module's input boxes; the module actions the role tree lists come with their module.
     /// </summary>
     [Collection("database")]
     public class TextBoxSettingTests
     {
         [Fact]
-        public void Fields_of_a_table_are_read_and_previewed_as_input_boxes()
+        public void Fields_of_a_table_are_kept_as_a_modules_input_boxes_and_shown_again()
         {
             var frm = new TextFrm();
             Show(frm);
@@ -29,7 +31,17 @@ namespace Tests
             var preview = Application.OpenForms.OfType<TextEditFrm>().Single();
             Assert.Contains(All(preview), c => c is TextEdit && c.Name == "txtCustomerName");
             preview.Close();
+            Answering(() => ClickButton(frm, "btnUpdate"));
             frm.Close();
+
+            frm = new TextFrm();
+            Show(frm);
+            Find<ComboBoxEdit>(frm, "cboModule").Text = "Customer-新增客户";
+            ClickButton(frm, "btnLoadText");
+            var boxes = (List<TTextbox>)Find<DataGridView>(frm, "dgvTextBox").DataSource;
+            frm.Close();
+            Assert.Contains(boxes, b => b.Name == "CustomerName" && b.ModuleId == ModuleID.Customer && b.Visible && b.Width > 0);
+            Assert.Equal(boxes.Count, boxes.Select(b => new { b.Left, b.Top }).Distinct().Count());
         }
 
         [Fact]
