@@ -10,12 +10,22 @@ namespace Tests
 {
     /// <summary>
     /// Shipping: 发货给客户 on the shipping order list opens a new shipping order; the shipping company, receiver and sender
-    /// are filled in, the product waiting for the customer is taken from the picker and the order is saved (it closes);
+    /// are filled in through the visible header, the product waiting for the customer is taken from the picker and the order is saved (it closes);
     /// opened again from the list it is audited.
     /// </summary>
     [Collection("database")]
     public class ShippingOrderTests
     {
+        private readonly System.Collections.Generic.List<string> hidden = new System.Collections.Generic.List<string>();
+
+        /// <summary>A header control to fill; noted when the user can't see it.</summary>
+        private T Seen<T>(System.Windows.Forms.Form f, string name) where T : System.Windows.Forms.Control
+        {
+            var c = Find<T>(f, name);
+            if (!c.Visible) hidden.Add(name);
+            return c;
+        }
+
         [Fact]
         public void Shipping_order_to_a_customer_is_saved_from_the_list_and_audited()
         {
@@ -24,24 +34,25 @@ namespace Tests
             Show(list);
             Answering(() => ClickBar(list, "发货给客户"), On<ShippingOrderFrm>(f =>
             {
-                var company = Find<ComboBoxEdit>(f, "cboCompanyName");
+                var company = Seen<ComboBoxEdit>(f, "cboCompanyName");
                 company.Tag = 1;
                 company.Text = "顺丰速运";
-                Find<TextEdit>(f, "txtShipOrderCode").Text = "SF0001";
-                var receiver = Find<ComboBoxEdit>(f, "cboReceiveCompany");
+                Seen<TextEdit>(f, "txtShipOrderCode").Text = "SF0001";
+                var receiver = Seen<ComboBoxEdit>(f, "cboReceiveCompany");
                 receiver.Tag = 1;
                 receiver.Text = "发货测试客户";
-                Find<TextEdit>(f, "txtReceiveUser").Text = "张三";
-                Find<TextEdit>(f, "txtReceiveTel").Text = "13800000001";
-                Find<TextEdit>(f, "txtReceiveAddress").Text = "深圳市福田区";
-                Find<ComboBoxEdit>(f, "cboSendCompany").Text = "本店";
-                Find<TextEdit>(f, "txtSendUser").Text = "李四";
-                Find<TextEdit>(f, "txtSendTel").Text = "0755-1234";
-                Find<TextEdit>(f, "txtSendAddress").Text = "深圳市南山区";
+                Seen<TextEdit>(f, "txtReceiveUser").Text = "张三";
+                Seen<TextEdit>(f, "txtReceiveTel").Text = "13800000001";
+                Seen<TextEdit>(f, "txtReceiveAddress").Text = "深圳市福田区";
+                Seen<ComboBoxEdit>(f, "cboSendCompany").Text = "本店";
+                Seen<TextEdit>(f, "txtSendUser").Text = "李四";
+                Seen<TextEdit>(f, "txtSendTel").Text = "0755-1234";
+                Seen<TextEdit>(f, "txtSendAddress").Text = "深圳市南山区";
                 Answering(() => ClickButton(f, "btnNewProduct"), On<OrderSelectHelperFrm>(ChooseAll));
                 Answering(() => ClickBar(f, "保存"));
             }));
 
+            Assert.Empty(hidden);
             var db = DbContextHelper.InsDbContext;
             var detail = db.TShippingOrderDetails.Single(d => d.SerialNumber == sn);
             var order = db.TShippingOrder.Single(o => o.OrderId == detail.OrderId);
@@ -50,11 +61,12 @@ namespace Tests
             Assert.Equal(ObjectType.Customer.GetValue(), order.ObjectType);
             Assert.Null(order.CheckState);
 
-            // double click on the order in the list (the grid's DoubleClick handler)
+            // double click on the order in the list
             var rows = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)list.Controls.Find("gcMain", true).Single()).MainView;
             rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => (int)rows.GetRowCellValue(i, "OrderId") == order.OrderId);
-            var doubleClick = typeof(ShippingOrderListFrm).GetMethod("gcMain_DoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            Answering(() => doubleClick.Invoke(list, new object[] { rows, System.EventArgs.Empty }),
+            var grid = All(list).OfType<System.Windows.Forms.DataGridView>().Single(g => g.Parent.Name == "gcMain");
+            var doubleClick = typeof(System.Windows.Forms.Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Answering(() => doubleClick.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 2, 10, 40, 0) }),
                 On<ShippingOrderFrm>(f =>
                 {
                     Assert.Equal(order.OrderCode, Find<TextEdit>(f, "txtOrderCode").Text);

@@ -360,7 +360,7 @@ namespace RaldeRel
 
                 case EditStatus.New:
                     Add();
-                    gpTitle.Visible = false;
+                    gpTitle.Visible = true;
                     dgv.OptionsBehavior.Editable = true;
                     btnNewProduct.Enabled = true;
                     break;
