@@ -48,6 +48,7 @@ namespace RaldeRel
             //大小不可变
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 
+            SetButtonStyle();
             LoadDefaultData();
         }
 
