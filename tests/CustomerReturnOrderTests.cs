@@ -131,6 +131,30 @@ namespace Tests
         }
 
         [Fact]
+        public void Return_order_list_queries_by_its_search_text_and_opens_an_order_by_double_click()
+        {
+            int customerId = Customer("返修测试客户六");
+            string code = SaveOrder(customerId, "返修测试客户六", Products("返修测试音箱"));
+            SaveOrder(customerId, "返修测试客户六", Products("返修测试耳机"));
+            var list = new CustomerReturnOrderListFrm();
+            O5Forms.Show(list);
+            var dgv = Field<GridView>(list, "dgv");
+            Assert.True(dgv.RowCount > 1);
+
+            O5Forms.Find<Control>(list, "txtSearch").Text = code;
+            O5Forms.ClickButton(list, "btnQuery");
+            Assert.Equal(1, dgv.RowCount);
+            string opened = null;
+            O5Forms.Answering(() => O5Forms.DoubleClick(list, "gcMain"), O5Forms.On<CustomerReturnOrderFrm>(f =>
+            {
+                opened = f.Controls.Find("txtOrderCode", true)[0].Text;
+                f.Close();
+            }));
+            Assert.Equal(code, opened);
+            list.Close();
+        }
+
+        [Fact]
         public void Product_details_repair_log_and_customer_details_show_the_returned_product()
         {
             int customerId = Customer("返修测试客户二");

@@ -50,6 +50,15 @@ namespace Tests
             Pump();
         }
 
+        /// <summary>Double-clicks the grid control of that name (on its focused row), as the mouse does.</summary>
+        public static void DoubleClick(Form frm, string grid)
+        {
+            var rows = All(frm).OfType<DataGridView>().Single(g => g.Parent.Name == grid);
+            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 40, 0) });
+            Pump();
+        }
+
         private static readonly List<KeyValuePair<Type, Action<Form>>> Handlers = new List<KeyValuePair<Type, Action<Form>>>();
         private static readonly HashSet<Form> Answered = new HashSet<Form>();
 

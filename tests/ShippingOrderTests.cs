@@ -64,9 +64,7 @@ namespace Tests
             // double click on the order in the list
             var rows = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)list.Controls.Find("gcMain", true).Single()).MainView;
             rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => (int)rows.GetRowCellValue(i, "OrderId") == order.OrderId);
-            var grid = All(list).OfType<System.Windows.Forms.DataGridView>().Single(g => g.Parent.Name == "gcMain");
-            var doubleClick = typeof(System.Windows.Forms.Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            Answering(() => doubleClick.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 2, 10, 40, 0) }),
+            Answering(() => DoubleClick(list, "gcMain"),
                 On<ShippingOrderFrm>(f =>
                 {
                     Assert.Equal(order.OrderCode, Find<TextEdit>(f, "txtOrderCode").Text);

@@ -208,6 +208,7 @@ namespace RaldeRel
             this.btnQuery.TabIndex = 5;
             this.btnQuery.TabStop = false;
             this.btnQuery.Text = "查询(&Q)";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTo
             // 

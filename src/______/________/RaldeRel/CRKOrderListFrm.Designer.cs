@@ -171,6 +171,7 @@ namespace RaldeRel
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // cboShop
             // 
@@ -249,6 +250,7 @@ namespace RaldeRel
             this.gcMain.Name = "gcMain";
             this.gcMain.Size = new System.Drawing.Size(1264, 584);
             this.gcMain.TabIndex = 9;
+            this.gcMain.DoubleClick += new System.EventHandler(this.gcMain_DoubleClick);
             this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.dgv});
             // 
@@ -258,6 +260,9 @@ namespace RaldeRel
             this.dgv.Name = "dgv";
             this.dgv.OptionsView.ShowGroupPanel = false;
             this.dgv.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.dgv_FocusedRowChanged);
+            this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
+            this.dgv.TopRowChanged += new System.EventHandler(this.dgv_TopRowChanged);
+            this.dgv.ColumnWidthChanged += new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(this.dgv_ColumnWidthChanged);
             // 
             // popQuickQuery
             // 

@@ -847,6 +847,7 @@ namespace RaldeRel
             this.btnQuery.Size = new System.Drawing.Size(75, 23);
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // lblTo
             // 
@@ -911,6 +912,7 @@ namespace RaldeRel
             this.dgv.GridControl = this.gcMain;
             this.dgv.Name = "dgv";
             this.dgv.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDown);
+            this.dgv.TopRowChanged += new System.EventHandler(this.dgv_TopRowChanged);
             this.dgv.OptionsView.ShowGroupPanel = false;
             // 
             // repositoryItemRichTextEdit1
