@@ -206,7 +206,7 @@ namespace Tests
                 frm.BeginInvoke(new Action(() => frm.Controls.Find("btnSave", true)[0].Controls.OfType<Button>().First().PerformClick()));
             };
             timer.Start();
-            AnsweringBoxes(() => typeof(NotRepairSelfOrderListFrm).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(self, new object[] { 0 }));
+            AnsweringBoxes(() => O5Forms.ClickBar(self, "新增"));
             timer.Dispose();
             self.Close();
 
