@@ -89,6 +89,35 @@ namespace Tests
         }
 
         [Fact]
+        public void Audited_stock_in_is_unaudited_from_the_list_and_refused_once_a_product_has_gone_out()
+        {
+            int kept, used;
+            string keptSn = StockIn(out kept);
+            string usedSn = StockIn(out used);
+            Assert.Equal(1, StockOrderManager.CheckYes(CRK.In, kept).Code);
+            Assert.Equal(1, StockOrderManager.CheckYes(CRK.In, used).Code);
+            var outOrder = new TCRKOrder { OrderCode = StockOrderManager.GetNewOrderCode(ModuleID.CKOrder), WarehouseId = 1, WarehouseName = "默认仓库", CRKType = 112, OrderDt = DateTime.Now };
+            Assert.Equal(1, StockOrderManager.AddOutStock(outOrder, new List<VCRKOrderDetails> { new VCRKOrderDetails { SerialNumber = usedSn } }).Code);
+            Assert.Equal(1, StockOrderManager.CheckYes(CRK.Out, outOrder.OrderId).Code);
+
+            var list = new CRKOrderListFrm();
+            Show(list);
+            var rows = (GridView)((GridControl)list.Controls.Find("gcMain", true).Single()).MainView;
+            var db = DbContextHelper.InsDbContext;
+            foreach (int orderId in new[] { kept, used })
+            {
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(i => Convert.ToInt32(rows.GetRowCellValue(i, "OrderId")) == orderId);
+                Answering(() => ClickBar(list, "弃审"));
+            }
+            list.Close();
+            var orders = db.TCRKOrder.Where(o => o.OrderId == kept || o.OrderId == used).ToList();
+            orders.ForEach(o => db.Entry(o).Reload());
+            Assert.False(orders.Single(o => o.OrderId == kept).CheckState);
+            Assert.Equal(0, db.TStockDetails.AsNoTracking().Single(s => s.SerialNumber == keptSn).StockQuantity);
+            Assert.True(orders.Single(o => o.OrderId == used).CheckState);
+        }
+
+        [Fact]
         public void New_product_numbers_come_from_the_number_pool_and_differ()
         {
             string first = StockManager.CreateNewProductGuid(1001);

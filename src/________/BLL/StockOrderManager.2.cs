@@ -28,7 +28,7 @@ namespace ZalbeRio.BLL
 
             ///第二步：检查入库产品是否仍处于使用状态
             var productList = db.TCRKOrderDetails.Join(db.TStockDetails, d => d.SerialNumber, p => p.SerialNumber, (d, p) => new { d, p }).
-                Where(x => x.d.OrderId == orderId && x.p.StockQuantity > 0).
+                Where(x => x.d.OrderId == orderId && x.p.StockQuantity <= 0).
                 Select(x=>new {x.p.ProductGuid}).
                 ToList();
             if (productList != null && productList.Count > 0)
