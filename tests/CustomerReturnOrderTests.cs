@@ -131,7 +131,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Return_order_list_queries_by_its_search_text_and_opens_an_order_by_double_click()
+        public void Return_order_list_queries_by_its_search_text_opens_an_order_by_double_click_and_previews()
         {
             int customerId = Customer("返修测试客户六");
             string code = SaveOrder(customerId, "返修测试客户六", Products("返修测试音箱"));
@@ -151,6 +151,18 @@ namespace Tests
                 f.Close();
             }));
             Assert.Equal(code, opened);
+
+            int shown = -1;
+            string header = null;
+            O5Forms.Answering(() => O5Forms.ClickBar(list, "预览"), O5Forms.On<ReportViewerFrm>(v =>
+            {
+                var viewer = O5Forms.All(v).OfType<AxgrproLib.AxGRPrintViewer>().Single();
+                shown = viewer.Controls.OfType<DataGridView>().Single().RowCount;
+                header = string.Join("\n", viewer.Controls.OfType<Label>().Select(l => l.Text));
+                v.Close();
+            }));
+            Assert.Equal(1, shown);
+            Assert.Contains("开发机构", header);
             list.Close();
         }
 

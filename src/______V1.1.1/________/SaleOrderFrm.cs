@@ -157,7 +157,7 @@ namespace RaldeRel
 
         protected override void ReportFetchRecord()
         { 
-
+            Utility.FillRecordToReport(Report, DetailItems.ToDataTable());
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
