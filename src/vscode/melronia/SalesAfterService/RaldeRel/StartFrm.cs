@@ -265,12 +265,12 @@ namespace RaldeRel
 
         private void LoadPictureModule()
         {
-            picSLDJ.Tag = ModuleID.CustomerReturnOrder;
+            picSLDJ.Tag = ModuleID.SelfRepairOrder_Add;
             picWXBJ.Tag = ModuleID.RepairQuoteOrder;
             picSXCS.Tag = ModuleID.SendSupplierOrder;
             picNBZX.Tag = ModuleID.NotRepairSelfOrderList;
-            picCSHH.Tag = ModuleID.SupplierReturnOrder;
-            picKHQH.Tag = ModuleID.SendCustomerOrder;
+            picCSHH.Tag = "SupplierReturnOrder_Add";
+            picKHQH.Tag = "SendCustomerOrder_Add";
         }
 
         private void picProcess_MouseClick(object sender, MouseEventArgs e)
