@@ -41,8 +41,8 @@ namespace ZalbeRio.BLL
             int shopId = UserManager.CurrentShopId;
             var ctx = DbContextHelper.InsDbContext;
             return (from nav in ctx.TNavigationMenu
-                    join ud in ctx.TDataUpdate on nav.ModuleId equals ud.Code
-                    where ud.ShopId == shopId
+                    join ud in ctx.TDataUpdate.Where(u => u.ShopId == shopId) on nav.ModuleId equals ud.Code into uds
+                    from ud in uds.DefaultIfEmpty()
                     orderby nav.DisplayOrder
                     select new MyTreeItem()
                     {
