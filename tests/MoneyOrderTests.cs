@@ -17,6 +17,39 @@ namespace Tests
     public class MoneyOrderTests
     {
         [Fact]
+        public void Pay_subject_added_as_receivable_is_offered_in_a_products_fee_form()
+        {
+            var edit = new PaySubjectEditFrm();
+            Show(edit);
+            var subject = Find<ComboBoxEdit>(edit, "cboSubject");
+            var plus = subject.Controls.Cast<System.Windows.Forms.Control>().Single(c => c.GetType().Name == "EditorButtonControl");
+            var press = typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Answering(() => press.Invoke(plus, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 2, 2, 0) }), On<DataHelperFrm>(h =>
+            {
+                var rows = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)h.Controls.Find("gc", true).Single()).MainView;
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).FirstOrDefault(i => (string)rows.GetRowCellValue(i, "Name") == "应收");
+                ClickButton(h, "btnSelect");
+            }));
+            Find<TextEdit>(edit, "txtDesc").Text = "检测费";
+            Answering(() => ClickButton(edit, "btnUpdate"));
+            edit.Close();
+
+            var frm = new ProductPaymentFrm(ObjectType.Customer, SendCustomerOrderTests.WaitingProduct(RepairState.SendCust));
+            Show(frm);
+            string[] offered = null;
+            string type = null;
+            Answering(() => ClickButton(frm, "btnNew"), On<OrderFeeFrm>(f =>
+            {
+                type = Find<ComboBoxEdit>(f, "cboSubject").Text;
+                offered = Find<ComboBoxEdit>(f, "cboFeeName").Properties.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                f.Close();
+            }));
+            frm.Close();
+            Assert.Equal("应收", type);
+            Assert.Contains("检测费", offered);
+        }
+
+        [Fact]
         public void Fee_line_added_to_a_customers_product()
         {
             string sn = SendCustomerOrderTests.WaitingProduct(RepairState.SendCust);
