@@ -131,6 +131,42 @@ namespace Tests
         }
 
         [Fact]
+        public void Return_order_list_queries_by_its_search_text_opens_an_order_by_double_click_and_previews()
+        {
+            int customerId = Customer("返修测试客户六");
+            string code = SaveOrder(customerId, "返修测试客户六", Products("返修测试音箱"));
+            SaveOrder(customerId, "返修测试客户六", Products("返修测试耳机"));
+            var list = new CustomerReturnOrderListFrm();
+            O5Forms.Show(list);
+            var dgv = Field<GridView>(list, "dgv");
+            Assert.True(dgv.RowCount > 1);
+
+            O5Forms.Find<Control>(list, "txtSearch").Text = code;
+            O5Forms.ClickButton(list, "btnQuery");
+            Assert.Equal(1, dgv.RowCount);
+            string opened = null;
+            O5Forms.Answering(() => O5Forms.DoubleClick(list, "gcMain"), O5Forms.On<CustomerReturnOrderFrm>(f =>
+            {
+                opened = f.Controls.Find("txtOrderCode", true)[0].Text;
+                f.Close();
+            }));
+            Assert.Equal(code, opened);
+
+            int shown = -1;
+            string header = null;
+            O5Forms.Answering(() => O5Forms.ClickBar(list, "预览"), O5Forms.On<ReportViewerFrm>(v =>
+            {
+                var viewer = O5Forms.All(v).OfType<AxgrproLib.AxGRPrintViewer>().Single();
+                shown = viewer.Controls.OfType<DataGridView>().Single().RowCount;
+                header = string.Join("\n", viewer.Controls.OfType<Label>().Select(l => l.Text));
+                v.Close();
+            }));
+            Assert.Equal(1, shown);
+            Assert.Contains("开发机构", header);
+            list.Close();
+        }
+
+        [Fact]
         public void Product_details_repair_log_and_customer_details_show_the_returned_product()
         {
             int customerId = Customer("返修测试客户二");
@@ -182,7 +218,7 @@ namespace Tests
                 frm.BeginInvoke(new Action(() => frm.Controls.Find("btnSave", true)[0].Controls.OfType<Button>().First().PerformClick()));
             };
             timer.Start();
-            AnsweringBoxes(() => typeof(NotRepairSelfOrderListFrm).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(self, new object[] { 0 }));
+            AnsweringBoxes(() => O5Forms.ClickBar(self, "新增"));
             timer.Dispose();
             self.Close();
 
