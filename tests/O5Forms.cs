@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Tests
@@ -41,6 +43,39 @@ namespace Tests
         {
             All(frm).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick();
             Pump();
+        }
+
+        /// <summary>Opens the drop-down of the toolbar item with the caption and clicks its item.</summary>
+        public static void ClickBarMenu(Form frm, string caption, string item)
+        {
+            var button = (ToolStripDropDownItem)All(frm).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == caption);
+            button.ShowDropDown();
+            Pump();
+            button.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+            Pump();
+        }
+
+        private static void Mouse(Control c, string handler, Point at)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Pump();
+        }
+
+        /// <summary>Presses the first button of a button editor (a combo's arrow) with the mouse.</summary>
+        public static void ClickEditorButton(Control editor)
+        {
+            Mouse(editor.Controls.Cast<Control>().First(c => c.GetType().Name == "EditorButtonControl"), "OnMouseDown", new Point(2, 2));
+        }
+
+        /// <summary>Clicks the row of the open drop-down list of a popup editor.</summary>
+        public static void PickInPopup(Control editor, int row)
+        {
+            var popup = (ToolStripDropDown)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("popup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+            var list = ((ToolStripControlHost)popup.Items[0]).Control;
+            var box = list as ListBox;
+            if (box == null) ((ListView)list).Items[row].Selected = true;
+            var bounds = box != null ? box.GetItemRectangle(row) : ((ListView)list).Items[row].Bounds;
+            Mouse(list, "OnMouseUp", new Point(bounds.X + 2, bounds.Y + 2));
         }
 
         /// <summary>Clicks a SimpleButton (its inner button).</summary>

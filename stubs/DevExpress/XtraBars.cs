@@ -298,7 +298,13 @@ namespace DevExpress.XtraBars
                 sub.DropDown = menu;
                 return sub;
             }
-            if (actAsDropDown) return new ToolStripDropDownButton { DropDown = menu };
+            if (actAsDropDown)
+            {
+                var popup = dropDownControl;
+                var button = new ToolStripDropDownButton { DropDown = menu };
+                button.DropDownOpening += (s, e) => popup.Rebuild(); // Mono opens no drop-down that has no items yet
+                return button;
+            }
             var split = new ToolStripSplitButton { DropDown = menu };
             split.ButtonClick += (s, e) => RaiseClick(link);
             return split;
@@ -993,7 +999,7 @@ namespace DevExpress.XtraBars
         {
         }
 
-        private void Rebuild()
+        internal void Rebuild()
         {
             if (!dirty) return;
             dirty = false;
