@@ -229,6 +229,42 @@ namespace Tests
         }
 
         [Fact]
+        public void Next_stage_cell_of_a_new_order_lists_the_stages_each_time_it_is_opened()
+        {
+            Customer("返修测试客户六");
+            Products("返修测试吸尘器");
+            var frm = new CustomerReturnOrderFrm(EditStatus.New, null);
+            O5Forms.Show(frm);
+            O5Forms.Answering(() => O5Forms.ClickEditorButton(frm.Controls.Find("cboCustomer", true)[0]), O5Forms.On<DataHelperFrm>(helper =>
+            {
+                helper.Controls.Find("txtSearch", true)[0].Text = "返修测试客户六";
+                O5Forms.ClickButton(helper, "btnSelect");
+            }));
+            frm.ActiveControl = frm.Controls.Find("btnNewProduct", true)[0]; // the customer box takes the customer as it loses the focus
+            O5Forms.Answering(() => O5Forms.ClickButton(frm, "btnNewProduct"), O5Forms.On<ProductSelectHelperFrm>(O5Forms.ChooseAll));
+            var dgv = Field<GridView>(frm, "dgv");
+            var grid = O5Forms.All(frm).OfType<DataGridView>().First();
+            var stages = RepairStateManager.GetChildrenStreamListItem(RepairState.CustomerReturn.GetValue(), true);
+            for (int i = 0; i < 3; i++)
+            {
+                dgv.FocusedColumn = dgv.Columns["NextStateId"];
+                dgv.ShowEditor();
+                var editor = dgv.ActiveEditor;
+                O5Forms.ClickEditorButton(editor);
+                O5Forms.PickInPopup(editor, i + 1);
+                grid.Focus(); // a click on the next cell
+                dgv.FocusedColumn = dgv.Columns["Remark"];
+                O5Forms.Pump();
+                Assert.True(editor.IsDisposed);
+                Assert.Equal(stages[i + 1].Value, dgv.GetRowCellValue(0, "NextStateId"));
+                // Mono hands the next click or key to the drop-down that holds the keyboard: never the disposed one
+                var keyboard = (Control)typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.False(keyboard != null && keyboard.IsDisposed);
+            }
+            frm.Close();
+        }
+
+        [Fact]
         public void Progress_query_lists_every_product_and_filters_by_its_current_state()
         {
             int customerId = Customer("返修测试客户四");

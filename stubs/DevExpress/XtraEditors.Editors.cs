@@ -825,6 +825,16 @@ namespace DevExpress.XtraEditors
             Show(owner, new Point(0, owner.Height));
             content.Focus();
         }
+
+        /// <summary>
+        /// Mono keeps a drop-down that Close() hid as the target of the keyboard and mouse until a click outside it, and
+        /// fails on the next click once the editor has disposed it: Escape lets them go, as a click outside does.
+        /// </summary>
+        protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+        {
+            ProcessDialogKey(Keys.Escape);
+            base.OnClosed(e);
+        }
     }
 
     /// <summary>An editor with a drop-down, opened by its combo button, Alt+Down or F4.</summary>
