@@ -213,7 +213,8 @@ namespace Tests
                 if (frm.Tag != null) { frm.Close(); return; } // 确定 refused: the form stayed open
                 frm.Tag = "clicked";
                 var cbo = (DevExpress.XtraEditors.ComboBoxEdit)frm.Controls.Find("cboNextState", true)[0];
-                cbo.SelectedIndex = cbo.Properties.Items.Count - 1;
+                O5Forms.ClickEditorButton(cbo);
+                O5Forms.PickInPopup(cbo, cbo.Properties.Items.Count - 1);
                 chosen = ((ZalbeRio.Common.MyListItem)cbo.SelectedItem).Value;
                 frm.BeginInvoke(new Action(() => frm.Controls.Find("btnYes", true)[0].Controls.OfType<Button>().First().PerformClick()));
             };

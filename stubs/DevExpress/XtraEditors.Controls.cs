@@ -71,10 +71,10 @@ namespace DevExpress.XtraEditors.Controls
 
         internal EditorButtonCollection Collection { get; set; }
 
-        /// <summary>Whether the button opens the editor's drop-down (the combo arrow).</summary>
+        /// <summary>Whether the button opens the editor's drop-down (the combo arrow, or the first button: ActionButtonIndex 0).</summary>
         internal bool IsDefaultButton
         {
-            get { return kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown; }
+            get { return kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown || (Collection != null && Collection[0] == this); }
         }
 
         internal EditorButton Clone()
