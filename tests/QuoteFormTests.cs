@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -5,6 +6,7 @@ using RaldeRel;
 using Xunit;
 using ZalbeRio.BLL;
 using ZalbeRio.Data;
+using static Tests.O5Forms;
 
 namespace Tests
 {
@@ -49,6 +51,35 @@ namespace Tests
             Assert.Equal(1, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Count(x => x.OrderId == quote.OrderId && x.RepairContent == "更换屏幕总成"));
             int total;
             Assert.Contains(OrderHelperManager.GetCanQuoteConfirmedOrderList(new List<int>(), new List<int> { -1 }, "", null, null, 1, 100, out total), x => x.SerialNumber == sn);
+        }
+
+        [Fact]
+        public void New_quote_from_the_ribbon_takes_the_product_from_its_picker_and_is_saved()
+        {
+            int id;
+            Guid guid;
+            CustomerManager.Add("报价新建客户", "淘宝", "tb-quote", "李四", "13800000010", "上海市", out id, out guid);
+            int customerId = CustomerManager.GetByName("报价新建客户").CustomerId;
+            string sn = QuoteTests.ProductWaitingForQuote("SN-T-F2", customerId, "报价新建客户");
+            var frm = new RepairQuoteOrderFrm();
+            Show(frm);
+            Answering(() => ClickEditorButton(frm.Controls.Find("cboCustomer", true).Single()), On<DataHelperFrm>(helper =>
+            {
+                helper.Controls.Find("txtSearch", true).Single().Text = "报价新建客户";
+                ClickButton(helper, "btnSelect");
+            }));
+            ClickEditorButton(frm.Controls.Find("cboProduct", true).Single());
+            ChooseAll(Application.OpenForms.OfType<OrderSelectHelperFrm>().Single());
+            ClickButton(frm, "btnAddDetails");
+            var item = Application.OpenForms.OfType<AddQuoteItemFrm>().Single();
+            item.Controls.Find("txtRepairContent", true).Single().Text = "更换主板";
+            ClickButton(item, "btnOK");
+            Answering(() => ClickBar(frm, "保存"));
+            frm.Close();
+
+            var quote = DbContextHelper.InsDbContext.TRepairQuoteOrder.Single(x => x.SerialNumber == sn);
+            Assert.Equal(customerId, quote.CustomerId);
+            Assert.Equal(1, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Count(x => x.OrderId == quote.OrderId && x.RepairContent == "更换主板"));
         }
     }
 }

@@ -18,9 +18,9 @@ namespace Tests
     public class QuoteTests
     {
         /// <summary>A product of an audited customer return order whose next stage is the repair quote.</summary>
-        internal static string ProductWaitingForQuote(string serialNumber)
+        internal static string ProductWaitingForQuote(string serialNumber, int customerId = 1, string customerName = "报价测试客户")
         {
-            var order = new TCustomerReturnOrder { OrderCode = CustomerReturnOrderManager.GetNewOrderCode(), OrderDt = DateTime.Now, CustomerId = 1, CustomerName = "报价测试客户", CustomerUser = "张三", CustomerMobile = "13800000009", WarehouseId = 1, WarehouseName = "默认仓库", OrderUser = "admin" };
+            var order = new TCustomerReturnOrder { OrderCode = CustomerReturnOrderManager.GetNewOrderCode(), OrderDt = DateTime.Now, CustomerId = customerId, CustomerName = customerName, CustomerUser = "张三", CustomerMobile = "13800000009", WarehouseId = 1, WarehouseName = "默认仓库", OrderUser = "admin" };
             var details = new List<VCustomerReturnOrderDetails> { new VCustomerReturnOrderDetails { SerialNumber = serialNumber, ProductGuid = "G-" + serialNumber, ProductName = "测试手机", ProductProblems = "屏幕碎裂", NextStateId = RepairState.RepairQuote.GetValue(), GoodType = 1 } };
             Assert.Equal(1, CustomerReturnOrderManager.AddOrder(order, details).Code);
             Assert.Equal(1, CustomerReturnOrderManager.CheckYes(order.OrderId).Code);

@@ -328,6 +328,7 @@ namespace RaldeRel
                     txtResolventContent.Text = sb.ToString();
                 }
             }
+            gcRepairInfo.DataSource = new List<VRepairQuoteOrderDetails>();//明细
         }
         #endregion
 

@@ -908,10 +908,15 @@ namespace DevExpress.XtraEditors
         {
             if (button.IsDefaultButton)
             {
-                Properties.RaiseButtonPressed(this, new ButtonPressedEventArgs(button));
+                var e = new ButtonPressedEventArgs(button);
+                Properties.RaiseButtonPressed(this, e);
                 button.RaiseClick(EventArgs.Empty);
                 if (IsPopupOpen) ClosePopup();
-                else ShowPopup();
+                else
+                {
+                    Properties.RaiseButtonClick(this, e);
+                    ShowPopup();
+                }
                 return;
             }
             base.OnEditorButtonClick(button);
@@ -1054,6 +1059,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
+            if (Properties.Items.Count == 0) return null; // an empty list does not open
             return CreatePopupList(Properties.Items, SelectedIndex, Properties.DropDownRows, i => AcceptPopupValue(EditValueOfItem(Properties.Items[i])));
         }
 
