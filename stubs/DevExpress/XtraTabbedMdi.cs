@@ -238,7 +238,7 @@ namespace DevExpress.XtraTabbedMdi
             {
                 selectedPage = null;
                 var next = pages.Count == 0 ? null : pages[Math.Min(index, pages.Count - 1)];
-                if (next != null) SelectedPage = next;
+                if (next != null && !mdiParent.Disposing) SelectedPage = next; // closing the parent: no child to activate
                 else SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
             Strip.Invalidate();
