@@ -249,7 +249,8 @@ namespace Tests
                 if (frm.Tag != null) { frm.Close(); return; } // 确定 refused: the form stayed open
                 frm.Tag = "clicked";
                 var cbo = (DevExpress.XtraEditors.ComboBoxEdit)frm.Controls.Find("cboNextState", true)[0];
-                cbo.SelectedIndex = cbo.Properties.Items.Count - 1;
+                O5Forms.ClickEditorButton(cbo);
+                O5Forms.PickInPopup(cbo, cbo.Properties.Items.Count - 1);
                 chosen = ((ZalbeRio.Common.MyListItem)cbo.SelectedItem).Value;
                 frm.BeginInvoke(new Action(() => frm.Controls.Find("btnYes", true)[0].Controls.OfType<Button>().First().PerformClick()));
             };
@@ -262,6 +263,42 @@ namespace Tests
             Assert.Equal(RepairState.Repairing.GetValue(), state.StateId);
             Assert.True(state.CheckState);
             Assert.Equal(chosen, state.NextStateId);
+        }
+
+        [Fact]
+        public void Next_stage_cell_of_a_new_order_lists_the_stages_each_time_it_is_opened()
+        {
+            Customer("返修测试客户六");
+            Products("返修测试吸尘器");
+            var frm = new CustomerReturnOrderFrm(EditStatus.New, null);
+            O5Forms.Show(frm);
+            O5Forms.Answering(() => O5Forms.ClickEditorButton(frm.Controls.Find("cboCustomer", true)[0]), O5Forms.On<DataHelperFrm>(helper =>
+            {
+                helper.Controls.Find("txtSearch", true)[0].Text = "返修测试客户六";
+                O5Forms.ClickButton(helper, "btnSelect");
+            }));
+            frm.ActiveControl = frm.Controls.Find("btnNewProduct", true)[0]; // the customer box takes the customer as it loses the focus
+            O5Forms.Answering(() => O5Forms.ClickButton(frm, "btnNewProduct"), O5Forms.On<ProductSelectHelperFrm>(O5Forms.ChooseAll));
+            var dgv = Field<GridView>(frm, "dgv");
+            var grid = O5Forms.All(frm).OfType<DataGridView>().First();
+            var stages = RepairStateManager.GetChildrenStreamListItem(RepairState.CustomerReturn.GetValue(), true);
+            for (int i = 0; i < 3; i++)
+            {
+                dgv.FocusedColumn = dgv.Columns["NextStateId"];
+                dgv.ShowEditor();
+                var editor = dgv.ActiveEditor;
+                O5Forms.ClickEditorButton(editor);
+                O5Forms.PickInPopup(editor, i + 1);
+                grid.Focus(); // a click on the next cell
+                dgv.FocusedColumn = dgv.Columns["Remark"];
+                O5Forms.Pump();
+                Assert.True(editor.IsDisposed);
+                Assert.Equal(stages[i + 1].Value, dgv.GetRowCellValue(0, "NextStateId"));
+                // Mono hands the next click or key to the drop-down that holds the keyboard: never the disposed one
+                var keyboard = (Control)typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.False(keyboard != null && keyboard.IsDisposed);
+            }
+            frm.Close();
         }
 
         [Fact]

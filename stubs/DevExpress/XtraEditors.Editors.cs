@@ -825,6 +825,16 @@ namespace DevExpress.XtraEditors
             Show(owner, new Point(0, owner.Height));
             content.Focus();
         }
+
+        /// <summary>
+        /// Mono keeps a drop-down that Close() hid as the target of the keyboard and mouse until a click outside it, and
+        /// fails on the next click once the editor has disposed it: Escape lets them go, as a click outside does.
+        /// </summary>
+        protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+        {
+            ProcessDialogKey(Keys.Escape);
+            base.OnClosed(e);
+        }
     }
 
     /// <summary>An editor with a drop-down, opened by its combo button, Alt+Down or F4.</summary>
@@ -898,10 +908,15 @@ namespace DevExpress.XtraEditors
         {
             if (button.IsDefaultButton)
             {
-                Properties.RaiseButtonPressed(this, new ButtonPressedEventArgs(button));
+                var e = new ButtonPressedEventArgs(button);
+                Properties.RaiseButtonPressed(this, e);
                 button.RaiseClick(EventArgs.Empty);
                 if (IsPopupOpen) ClosePopup();
-                else ShowPopup();
+                else
+                {
+                    Properties.RaiseButtonClick(this, e);
+                    ShowPopup();
+                }
                 return;
             }
             base.OnEditorButtonClick(button);
@@ -1044,6 +1059,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
+            if (Properties.Items.Count == 0) return null; // an empty list does not open
             return CreatePopupList(Properties.Items, SelectedIndex, Properties.DropDownRows, i => AcceptPopupValue(EditValueOfItem(Properties.Items[i])));
         }
 
