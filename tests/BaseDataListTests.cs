@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using RaldeRel;
@@ -12,7 +13,7 @@ namespace Tests
     /// <summary>
     /// 基础资料 → 往来单位: the customer, supplier and shop lists add a record through its edit form (新增) and correct
     /// the selected one (修改); the customer list sets a customer's web password (修改密码). 基础信息 → 商品分类 adds a
-    /// category that 商品资料's tree then shows.
+    /// category that 商品资料's tree then shows, and 商品资料's search box filters the list by what is typed in it.
     /// </summary>
     [Collection("database")]
     public class BaseDataListTests
@@ -100,6 +101,30 @@ namespace Tests
             var names = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
             products.Close();
             Assert.Contains("手机配件", names);
+        }
+
+        [Fact]
+        public void Product_list_search_box_filters_by_name_and_clearing_it_shows_all()
+        {
+            string name = "搜索测试" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+            StockOrderTests.NewProduct(name);
+            StockOrderTests.NewProduct("搜索测试其他");
+            var products = new SaleOrderSelectSingleHelperFrm();
+            Show(products);
+            var dgv = (GridView)Find<GridControl>(products, "gc").MainView;
+            int all = dgv.RowCount;
+            var search = Find<TextEdit>(products, "txtSearch");
+            System.Func<string, int> typed = text =>
+            {
+                search.Text = text;
+                for (int i = 0; i < 20; i++) { Pump(); System.Threading.Thread.Sleep(60); }
+                return dgv.RowCount;
+            };
+            Assert.Equal(1, typed(name.Substring(2)));
+            Assert.Equal(name, dgv.GetRowCellValue(0, "ProductName"));
+            Assert.Equal(all, typed(""));
+            products.Close();
+            Assert.True(all >= 2);
         }
     }
 }

@@ -16,22 +16,35 @@ namespace Tests
     [Collection("database")]
     public class MoneyOrderTests
     {
-        [Fact]
-        public void Pay_subject_added_as_receivable_is_offered_in_a_products_fee_form()
+        /// <summary>Picks the type in 收付科目's type picker, types the name and saves; returns the message box shown, if any.</summary>
+        private static string SaveSubject(PaySubjectEditFrm edit, string type, string name)
         {
-            var edit = new PaySubjectEditFrm();
-            Show(edit);
             var subject = Find<ComboBoxEdit>(edit, "cboSubject");
             var plus = subject.Controls.Cast<System.Windows.Forms.Control>().Single(c => c.GetType().Name == "EditorButtonControl");
             var press = typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             Answering(() => press.Invoke(plus, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 2, 2, 0) }), On<DataHelperFrm>(h =>
             {
                 var rows = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)h.Controls.Find("gc", true).Single()).MainView;
-                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).FirstOrDefault(i => (string)rows.GetRowCellValue(i, "Name") == "应收");
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).FirstOrDefault(i => (string)rows.GetRowCellValue(i, "Name") == type);
                 ClickButton(h, "btnSelect");
             }));
-            Find<TextEdit>(edit, "txtDesc").Text = "检测费";
-            Answering(() => ClickButton(edit, "btnUpdate"));
+            Find<TextEdit>(edit, "txtDesc").Text = name;
+            string message = null;
+            Answering(() => ClickButton(edit, "btnUpdate"), On<System.Windows.Forms.Form>(box =>
+            {
+                message = string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                box.Close();
+            }));
+            return message;
+        }
+
+        [Fact]
+        public void Pay_subject_added_as_receivable_is_offered_in_a_products_fee_form()
+        {
+            var edit = new PaySubjectEditFrm();
+            Show(edit);
+            SaveSubject(edit, "应收", "检测费");
             edit.Close();
 
             var frm = new ProductPaymentFrm(ObjectType.Customer, SendCustomerOrderTests.WaitingProduct(RepairState.SendCust));
@@ -47,6 +60,19 @@ namespace Tests
             frm.Close();
             Assert.Equal("应收", type);
             Assert.Contains("检测费", offered);
+        }
+
+        [Fact]
+        public void Pay_subject_name_repeated_under_its_type_is_refused_and_saved_under_the_other_type()
+        {
+            var edit = new PaySubjectEditFrm();
+            Show(edit);
+            Assert.Null(SaveSubject(edit, "应收", "Diag fee"));
+            Assert.Contains("反射异常：", SaveSubject(edit, "应收", "Diag fee"));
+            Assert.Null(SaveSubject(edit, "应付", "Diag fee"));
+            edit.Close();
+            var saved = DbContextHelper.InsDbContext.TBaseInfo.Where(i => i.ModuleId == ModuleID.PaySubject && i.InfoName == "Diag fee").Select(i => i.Code).ToList();
+            Assert.Equal(new[] { (int)Subject.应收, (int)Subject.应付 }, saved.OrderBy(c => c));
         }
 
         [Fact]

@@ -274,11 +274,11 @@ namespace RaldeRel
         private List<VProduct> GetQueryList()
         {
             List<int> categoryId = new List<int>();
-            string search = string.Empty;
+            string search = this.txtSearch.Text.Trim();
             if (this.WItem != null)
             {
                 categoryId = this.WItem.CategoryId;
-                search = this.WItem.Search;
+                if (!search.HasValue()) search = this.WItem.Search;
             }
             return ProductManager.GetQueryList(categoryId, search);
         }

@@ -70,7 +70,7 @@ namespace RaldeRel
             DataEventArgs e;
             try
             {
-                if (BaseInfoManager.ExistsName(CurrModuleItem.ModuleId, CurrentSubject.GetValue(), this.PrimaryKeyValue, strDesc))
+                if (BaseInfoManager.ExistsName(CurrModuleItem.ModuleId, intSubject, this.PrimaryKeyValue, strDesc))
                 {
                     MsgBox("反射异常：", MsgType.Msg, null);
                     return false;
