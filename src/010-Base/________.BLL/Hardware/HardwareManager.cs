@@ -50,6 +50,10 @@ namespace ZalbeRio.BLL
             }
 
             entity = GetHardwareInfo();
+            if (entity == null)
+            {
+                return entity;
+            }
             items = new List<DBHardware>();
             items.Add(entity);
             Update(items);
