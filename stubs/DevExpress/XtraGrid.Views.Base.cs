@@ -517,6 +517,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             if (boundList != null) boundList.ListChanged -= OnListChanged;
+            IList oldList = list;
+            int top = TopRowIndex;
             list = GridControl == null ? null : GridControl.GetDataList();
             props = GridControl == null ? new PropertyDescriptorCollection(new PropertyDescriptor[0]) : GridControl.GetItemProperties(list);
             boundList = list as IBindingList;
@@ -525,7 +527,10 @@ namespace DevExpress.XtraGrid.Views.Base
             layoutPending = true;
             if (columns.Count == 0 && optionsBehavior.AutoPopulateColumns && props.Count > 0) PopulateColumns();
             ((EventHandler)Events[dataSourceChanged])?.Invoke(this, EventArgs.Empty);
-            RefreshRows(false);
+            // the same list refreshed (RefreshDataSource) keeps the focused row and the top row, as DevExpress does
+            bool sameList = list != null && ReferenceEquals(list, oldList);
+            RefreshRows(sameList);
+            if (sameList) TopRowIndex = top;
         }
 
         /// <summary>Makes a visible column for each field of the data source.</summary>

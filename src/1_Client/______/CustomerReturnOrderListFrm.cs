@@ -540,6 +540,8 @@ namespace RaldeRel
                     if (list.Count() <= 0)
                         this.PageIndex--;
                     source.AddRange(list);
+                    DJSItems.AddRange(ToDJSItemFrom(list));
+                    gcMain.RefreshDataSource();
                 }
             }
         }
@@ -695,7 +697,18 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
-            this.Report.FillRecordToReport(GetDataList(int.MaxValue).ToDataTable());
+            var pageIndex = PageIndex;
+            var totalCount = TotalCount;
+            PageIndex = 1;
+            try
+            {
+                this.Report.FillRecordToReport(GetDataList(int.MaxValue).ToDataTable());
+            }
+            finally
+            {
+                PageIndex = pageIndex;
+                TotalCount = totalCount;
+            }
         }
 
         /// <summary>
