@@ -111,8 +111,11 @@ namespace RaldeRel
         {
             try
             {
-                this.btnTrySyn.Enabled = false;
-                this.btnTrySyn.Text = "同步中...";
+                this.Invoke(new Action(() =>
+                {
+                    this.btnTrySyn.Enabled = false;
+                    this.btnTrySyn.Text = "同步中...";
+                }));
                 foreach (DBSynProductState dbsynProductState in SynManager.GetNotSynProductList(1))
                 {
                     ReturnInfo returnInfo = DataServiceHelper.SynProductState(dbsynProductState);
@@ -129,7 +132,7 @@ namespace RaldeRel
                                 if (array[0] != string.Empty)
                                 {
                                     SynManager.UpdateIsUpload(dbsynProductState.PStateId + "");
-                                    if (BaseFrm.MsgBox("同步失败：" + returnInfo.Message + "，是否到网站查询该产品？", MsgType.Ask, null))
+                                    if ((bool)this.Invoke(new Func<bool>(() => BaseFrm.MsgBox("同步失败：" + returnInfo.Message + "，是否到网站查询该产品？", MsgType.Ask, null))))
                                     {
                                         Utils.OpenBrowser(ProductItem.WebSite +
                                                           ProductItem.WebQueryOrderUrl + "?id=" +
@@ -148,12 +151,15 @@ namespace RaldeRel
             }
             catch (Exception ex)
             {
-                BaseFrm.MsgBox("同步失败：" + ex.Message, MsgType.Error, null);
+                this.Invoke(new Action(() => BaseFrm.MsgBox("同步失败：" + ex.Message, MsgType.Error, null)));
             }
             finally
             {
-                this.btnTrySyn.Enabled = true;
-                this.btnTrySyn.Text = "手动同步";
+                this.Invoke(new Action(() =>
+                {
+                    this.btnTrySyn.Enabled = true;
+                    this.btnTrySyn.Text = "手动同步";
+                }));
             }
         }
 
