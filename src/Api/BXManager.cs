@@ -182,6 +182,7 @@ namespace ZalbeRio.BLL
                 Lo_Model.MachineID = machineId.ObjToString("");
                 Lo_Model.ServiceType = serviceType;
                 Lo_Model.ServiceTime = serviceTime.ObjToString("");
+                Lo_Model.ObjectType = objectType;
                 Lo_Model.LocationX = locationX;
                 Lo_Model.LocationY = locationY;
                 Lo_Model.Accuracy = accuracy;
@@ -212,7 +213,7 @@ namespace ZalbeRio.BLL
 
         public static ReturnInfo AddProduct(DBBXCustomerRepairOrder item)
         {
-            return AddProduct(item.LocationX, item.LocationY, item.Accuracy, item.Province, item.City, item.District, item.Street, item.StreetNumber, item.SoftwareCustomerId, item.CustomerType, item.OrderGuid, item.UserId, item.CustomerName, item.CustomerUser, item.CustomerMobile, item.CustomerAddress, item.ProductName, item.ProductProblems, item.Quantity, item.BuyDt, item.WarrantyId, string.Empty, item.Remark, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, item.MachineID, item.ServiceType, item.ServiceTime, item.ObjectType);
+            return AddProduct(item.LocationX, item.LocationY, item.Accuracy, item.Province, item.City, item.District, item.Street, item.StreetNumber, item.SoftwareCustomerId, item.CustomerType, item.OrderGuid, item.UserId, item.CustomerName, item.CustomerUser, item.CustomerMobile, item.CustomerAddress, item.ProductName, item.ProductProblems, item.Quantity, item.BuyDt, item.WarrantyId, item.Brand, item.Remark, string.Empty, string.Empty, string.Empty, string.Empty, item.CustomerWebId, item.MachineID, item.ServiceType, item.ServiceTime, item.ObjectType);
         }
 
         public static TImage AddProductImage(Guid orderGuid, string path, string imageName, int width, int height, int size, byte[] image)
