@@ -12,6 +12,7 @@ namespace RaldeRel
     public class TextFrm : Form
     {
         List<DBTable> Tables;
+        string loadedModuleId;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SimpleButton btnClose;
@@ -107,7 +108,8 @@ namespace RaldeRel
             dgvTextBox.ColumnHeadersHeight = 40;
             dgvTextBox.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             InitGrid();
-            var list = TextBoxManager.GetList(ModuleId);
+            loadedModuleId = ModuleId;
+            var list = TextBoxManager.GetList(loadedModuleId);
             dgvTextBox.DataSource = list;
         }
 
@@ -133,6 +135,7 @@ namespace RaldeRel
             }
             dgvTextBox.AutoGenerateColumns = false;
             InitGrid();
+            loadedModuleId = ModuleId;
             dgvTextBox.DataSource = TextBoxManager.GetList(ModuleId, Tables);
             new TextEditFrm(ModuleId, (List<TTextbox>)dgvTextBox.DataSource).Show();
         }
@@ -149,8 +152,6 @@ namespace RaldeRel
             string sql;
 
             context = (ServiceDBEntities)DbContextHelper.InsDbContext;
-            sql = "Delete from TTextBox where ModuleId={0}";
-            context.Database.ExecuteSqlCommand(sql, ModuleId);
 
             foreach (var item in list)
             {
@@ -183,7 +184,15 @@ namespace RaldeRel
 
                 context.TTextbox.Add(txtObj);
             }
-            if (context.SaveChanges() > 0)
+            int saved;
+            using (var tran = context.Database.BeginTransaction())
+            {
+                sql = "Delete from TTextBox where ModuleId={0}";
+                context.Database.ExecuteSqlCommand(sql, loadedModuleId);
+                saved = context.SaveChanges();
+                tran.Commit();
+            }
+            if (saved > 0)
             {
                 MessageBox.Show("第二步成功了");
             }
