@@ -374,7 +374,7 @@ namespace RaldeRel
                         }
                     }
                     //设置订单已同步的状态值
-                    if (UpdateOrderStatus(orderGuids).Code > 0)
+                    if (UpdateOrderStatus(orderGuids).Code <= 0)
                     {
                         return new ReturnInfo(-1, ZalbeRio.Api.Data.btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12230));
                     }
