@@ -320,7 +320,14 @@ namespace RaldeRel {
         #endregion
         #region 单据打印
         protected override void ReportFetchRecord() {
-            DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            var pageIndex = PageIndex;
+            PageIndex = 1;
+            DataTable dt;
+            try {
+                dt = GetDataList(int.MaxValue).ToDataTable();
+            } finally {
+                PageIndex = pageIndex;
+            }
             Utility.FillRecordToReport(Report, dt);
 
         }
