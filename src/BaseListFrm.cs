@@ -459,7 +459,7 @@ namespace RaldeRel
                     dgv.OptionsPrint.AutoWidth = false;
                     saveFileDialog.RestoreDirectory = true;
                     saveFileDialog.InitialDirectory = defaultPath;
-                    saveFileDialog.Filter = "*.xls|Excel 2003(*.xls)|*.xlsx|Excel 2007(*.xlsx)";
+                    saveFileDialog.Filter = "Excel 2003(*.xls)|*.xls|Excel 2007(*.xlsx)|*.xlsx";
                     saveFileDialog.FilterIndex = 1;
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -497,7 +497,7 @@ namespace RaldeRel
                     dgv.OptionsPrint.AutoWidth = false;
                     saveFileDialog.RestoreDirectory = true;
                     saveFileDialog.InitialDirectory = defaultPath;
-                    saveFileDialog.Filter = "*.xlsx|Excel 2007(*.xlsx)|*.xls|Excel 2003(*.xls)";
+                    saveFileDialog.Filter = "Excel 2007(*.xlsx)|*.xlsx|Excel 2003(*.xls)|*.xls";
                     saveFileDialog.FilterIndex = 1;
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -530,7 +530,7 @@ namespace RaldeRel
                     saveFileDialog.FileName = $"{this.CurrentModuleItem.Title}_{DateTime.Now.ToString("yyyyMMddHHmmss")}";
                     saveFileDialog.RestoreDirectory = true;
                     saveFileDialog.InitialDirectory = defaultPath;
-                    saveFileDialog.Filter = "*.pdf|PDF(*.pdf)";
+                    saveFileDialog.Filter = "PDF(*.pdf)|*.pdf";
                     saveFileDialog.FilterIndex = 1;
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
