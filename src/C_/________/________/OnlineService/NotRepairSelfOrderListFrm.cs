@@ -116,6 +116,8 @@ namespace RaldeRel
             if (list.Count() <= 0)
                 this.PageIndex--;
             dgvList.AddRange(list);
+            this.DJSItems.AddRange(ToDJSItemFrom(list));
+            this.gcMain.RefreshDataSource();
         }
 
         private void dgv_MouseDown(object sender, MouseEventArgs e)
@@ -379,7 +381,10 @@ namespace RaldeRel
         #region 报表
         protected override void ReportFetchRecord()
         {
+            int pageIndex = this.PageIndex;
+            this.PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            this.PageIndex = pageIndex;
             Report.FillRecordToReport(dt);
         }
 
