@@ -23,6 +23,8 @@ namespace ZalbeRio.BLL
         {
             get
             {
+                if (this.CommodityType == null)
+                    return ZalbeRio.BLL.CommodityType.Customer.GetName();
                 ZalbeRio.BLL.CommodityType type = (ZalbeRio.BLL.CommodityType)Enum.Parse(typeof(ZalbeRio.BLL.CommodityType), ObjectExt.ObjToString(this.CommodityType, ""));
                 if (type == ZalbeRio.BLL.CommodityType.Own)
                     return type.GetName();
