@@ -210,7 +210,15 @@ namespace ZalbeRio.Common
                                 pName = pi.PropertyType.GetGenericArguments()[0].Name;
                             }
 
-                            pi.SetValue(t, typeof(Convert).InvokeMember(string.Format("To{0}", pName), BindingFlags.Static | BindingFlags.Public | BindingFlags.InvokeMethod, null, null, new object[] { value }), null);
+                            Type pType = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
+                            if (pType.IsInstanceOfType(value))
+                                pi.SetValue(t, value, null);
+                            else if (pType.IsEnum)
+                                pi.SetValue(t, value is string ? Enum.Parse(pType, (string)value) : Enum.ToObject(pType, value), null);
+                            else if (pType == typeof(Guid))
+                                pi.SetValue(t, new Guid(value.ToString()), null);
+                            else
+                                pi.SetValue(t, typeof(Convert).InvokeMember(string.Format("To{0}", pName), BindingFlags.Static | BindingFlags.Public | BindingFlags.InvokeMethod, null, null, new object[] { value }), null);
                         }
                     }
                 }
@@ -236,7 +244,7 @@ namespace ZalbeRio.Common
             }
             foreach (PropertyInfo r in props)
             {
-                if (!r.PropertyType.IsClass)
+                if (!r.PropertyType.IsClass || r.PropertyType == typeof(string))
                 {
                     if (lgnorePropertys.Length == 0 || !lgnorePropertys.Contains(r.Name))
                     {
