@@ -220,6 +220,7 @@ namespace RaldeRel{
             finally
             {
                 this.SetMdiChildForWaitDialog(frm);
+                if (frm == null) this.Cursor = Cursors.Default;
                 dialog.Close();
             }
         }
