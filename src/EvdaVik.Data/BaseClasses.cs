@@ -123,13 +123,18 @@ namespace ZalbeRio.Data
         /// <returns></returns>
         public static string GetEntityConnectionString(string conn)
         {
-            if (string.IsNullOrWhiteSpace(EntityConnectionString) && !string.IsNullOrEmpty(conn))
+            if (!string.IsNullOrEmpty(conn))
             {
                 System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder builder = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder();
                 builder.Provider = "System.Data.SqlClient";
                 builder.ProviderConnectionString = conn;
                 builder.Metadata = string.Format("{0}|{1}|{2}", "res://*/ServiceDBModel.csdl", "res://*/ServiceDBModel.ssdl", "res://*/ServiceDBModel.msl");
-                EntityConnectionString = builder.ToString();
+                string built = builder.ToString();
+                if (string.IsNullOrWhiteSpace(EntityConnectionString))
+                {
+                    EntityConnectionString = built;
+                }
+                return built;
             }
             return EntityConnectionString;
         }
