@@ -314,6 +314,7 @@ namespace RaldeRel {
                     newRow["BackUnderSign"] = "送货人签章：";
                     
                     newRow["OrderId"] = CurrentId;
+                    dt.Rows.Add(newRow);
 
                     List<VSendSupplierOrderDetails> items = ZalbeRio.BLL.SendSuppOrderDetailsManager.GetListByOrderTable(CurrentId);
                     for (int i = 0; i < items.Count; i++) {
