@@ -177,7 +177,7 @@ namespace ZalbeRio.BLL
                     {
                         ud,
                         nav,
-                    }).Where(e => e.ud.ShopId == shopId)
+                    }).Where(e => e.ud.ShopId == shopId && e.nav.ParentId == item.Id)
                     .Select(e => e.ud.Value).ToList();
                     int i = 0;
                     foreach (var x in typeIndex)
