@@ -7,14 +7,14 @@ namespace ZalbeRio.Common
         public static System.Linq.IOrderedQueryable<T> OrderBy<T>(this System.Linq.IQueryable<T> source, string value)
         {
             string[] strArr = value.Split(' ');
-            string methodName = strArr[1].ToUpper() == "DESC" ? "OrderByDescending" : "OrderBy";
+            string methodName = strArr.Length > 1 && strArr[1].ToUpper() == "DESC" ? "OrderByDescending" : "OrderBy";
             return ApplyOrder<T>(source, strArr[0], methodName);
         }
 
         public static System.Linq.IOrderedQueryable<T> ThenBy<T>(this System.Linq.IOrderedQueryable<T> source, string value)
         {
             string[] strArr = value.Split(' ');
-            string methodName = strArr[1].ToUpper() == "DESC" ? "ThenByDescending" : "ThenBy";
+            string methodName = strArr.Length > 1 && strArr[1].ToUpper() == "DESC" ? "ThenByDescending" : "ThenBy";
             return ApplyOrder<T>(source, strArr[0], methodName);
         }
 
