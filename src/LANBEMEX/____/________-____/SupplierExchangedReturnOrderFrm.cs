@@ -67,6 +67,9 @@ namespace RaldeRel
 			cboSupplier.Tag = null;
 			cboOrderUser.Text = User.UserName;
 			cboSupplier.Text = "";
+			cboShippingCompany.Tag = null;
+			cboShippingCompany.Text = "";
+			txtShippingOrderCode.Text = "";
 			txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 			txtRemark.Text = "";
 
