@@ -58,7 +58,7 @@ namespace RaldeRel
 
             List<VToolBarList> VModelList = (gcAction.DataSource as List<VToolBarList>).Where(x => IntSelectRows.Contains(x.TId)).ToList();
 
-            List<int> ExistRows = ZalbeRio.DevControlEx.GridViewHelper.GetIntSelectRowsList(dgvSelect, "TId");
+            List<int> ExistRows = ((gcSelect.DataSource as List<VToolBarList>) ?? new List<VToolBarList>()).Select(x => x.TId).ToList();
 
             List<TToolBarFormMapping> tmodel = new List<TToolBarFormMapping>();
             foreach (var item in VModelList)
