@@ -174,6 +174,8 @@ namespace ZalbeRio.Common
         /// <returns>[ZZ]返回符合空的格式的ture  不符合的是falase</returns>
         static public bool IsNull(string value)
         {
+            if (value == null)
+                return true;
             while (string.Empty != value)
             {
                 value = value.Replace(" ", "");
