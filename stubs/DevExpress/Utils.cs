@@ -482,6 +482,7 @@ namespace DevExpress.Utils
         public bool Rounded { get; set; }
         public int RoundRadius { get; set; }
         public bool AutoHide { get; set; } = true;
+        public ToolTipLocation ToolTipLocation { get; set; } = ToolTipLocation.Default;
     }
 
     /// <summary>Shows tool tips for controls, on a WinForms ToolTip.</summary>
@@ -551,6 +552,15 @@ namespace DevExpress.Utils
             tip.ToolTipIcon = ToIcon(e.IconType);
             var pos = control.PointToClient(Cursor.Position);
             Show(e.ToolTip, control, new Point(pos.X + 12, pos.Y + 18), e.AutoHide);
+        }
+
+        /// <summary>Shows the hint of the arguments beside the control, where they place it.</summary>
+        public void ShowHint(ToolTipControllerShowEventArgs e, Control control)
+        {
+            if (control == null) return;
+            tip.ToolTipTitle = e.Title ?? string.Empty;
+            tip.ToolTipIcon = ToIcon(e.IconType);
+            Show(e.ToolTip, control, LocationPoint(control, e.ToolTipLocation), e.AutoHide);
         }
 
         public void ShowHint(string toolTip, string title, Control control, ToolTipLocation location)

@@ -1,12 +1,14 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace ZalbeRio.DevControlEx
 {
   public  static class ToolTipControllerHelper
     {
+        private static readonly Dictionary<Control, ToolTipController> controlTips = new Dictionary<Control, ToolTipController>();
         /// <summary>
         /// 提示控件提示
         /// </summary>
@@ -52,7 +54,15 @@ namespace ZalbeRio.DevControlEx
         {
             try
             {
+                ToolTipController oldTip;
+                if (controlTips.TryGetValue(ctl, out oldTip)) oldTip.Dispose();
+                else ctl.Disposed += (s, e) =>
+                {
+                    ToolTipController t;
+                    if (controlTips.TryGetValue(ctl, out t)) { controlTips.Remove(ctl); t.Dispose(); }
+                };
                 ToolTipController tip = new ToolTipController();
+                controlTips[ctl] = tip;
                 ToolTipControllerShowEventArgs side = tip.CreateShowArgs();
                 content = string.IsNullOrEmpty(content) ? "没有提示信息" : content;
                 title = string.IsNullOrEmpty(title) ? "提示" : title;
@@ -68,7 +78,11 @@ namespace ZalbeRio.DevControlEx
                 tip.SetToolTipIconType(ctl, tipIconType);
                 tip.Active = true;
                 tip.HideHint();
-                tip.ShowHint(content, title, ctl, tipLocation);
+                side.ToolTip = content;
+                side.Title = title;
+                side.ToolTipLocation = tipLocation;
+                side.IconType = tipIconType;
+                tip.ShowHint(side, ctl);
             }
             catch
             {
