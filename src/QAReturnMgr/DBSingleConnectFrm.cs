@@ -159,7 +159,7 @@ namespace RaldeRel
             {
                 SetEnabled(false);
                 SetStatusInfo("正在创建数据库");
-                string Server = cboServer.Text.Trim();
+                string Server = (string)Invoke(new Func<string>(() => cboServer.Text.Trim()));
                 Helper dbm = new Helper(Server);
                 if (dbm.ExistsDB(ProductItem.DatabaseName))
                 {
@@ -218,6 +218,11 @@ namespace RaldeRel
         /// </summary>
         private void SetStatusInfo(string value)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(SetStatusInfo), value);
+                return;
+            }
             this.tssInfo.Text = value;
             stus.Refresh();
         }
@@ -227,6 +232,11 @@ namespace RaldeRel
         /// </summary>
         private void SetEnabled(bool enable)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<bool>(SetEnabled), enable);
+                return;
+            }
             this.btnOK.Enabled = enable;
             this.btnCancel.Enabled = enable;
             this.btnTryConnect.Enabled = enable;
