@@ -253,6 +253,7 @@ namespace RaldeRel
                 this.PageIndex--;
             }
             orders.AddRange(newOrders);
+            this.gcMain.RefreshDataSource();
         }
 
 
@@ -341,7 +342,10 @@ namespace RaldeRel
 
         protected override void ReportFetchRecord()
         {
+            var pageIndex = this.PageIndex;
+            this.PageIndex = 1;
             var dt = this.GetDataList(int.MaxValue).ToDataTable();
+            this.PageIndex = pageIndex;
 
             this.Report.FillRecordToReport(dt);
         }
