@@ -204,7 +204,7 @@ namespace RaldeRel
                         num = ImportProductData(row, num2);
                     }
 
-                    if (num != 0)
+                    if (num != 0 || this.pgr.Visible)
                     {
                         this.tssInfo.Text = "正在导入第" + num2 + "/" + totalnum + "行数据...";
                         continue;
@@ -212,6 +212,7 @@ namespace RaldeRel
 
                     this.Cursor = Cursors.Default;
                     this.pgr.Visible = false;
+                    return;
                 }
 
                 MsgBox("数据导入完成，共计" + num2 + "行，" + "成功导入" + num3 + "行", MsgType.Msg);
@@ -318,7 +319,7 @@ namespace RaldeRel
             s_Remark = DataGridViewHelper.GetStringValue(row, Column.Remark, "");
             s_supplierNo = DataGridViewHelper.GetStringValue(row, Column.SupplierNo, "");
 
-            fmSupplier = new TSupplier();
+            fmSupplier = null;
             if (s_supplierNo.HasValue())
             {
                 fmSupplier = SupplierManager.Get(s_supplierNo);
@@ -342,7 +343,7 @@ namespace RaldeRel
             }
             if (fmSupplier == null)
             {
-                fmSupplier = SupplierManager.Get(SupplierManager.GetDefault().SupplierName);
+                fmSupplier = SupplierManager.GetDefault() ?? new TSupplier();
             }
 
             i_Period = DataGridViewHelper.GetIntValue(row, Column.Period, 0);
@@ -375,9 +376,13 @@ namespace RaldeRel
                 i_colorId = fmColor.InfoId;
             }
 
-            if (fmColor != null)
+            if (fmColor == null)
             {
-                fmColor = BaseInfoManager.GetBaseInfoByName(ModuleID.ProductColor, s_colorid);
+                fmColor = BaseInfoManager.GetBaseInfoByName(ModuleID.ProductColor, s_colorname);
+                if (fmColor != null)
+                {
+                    i_colorId = fmColor.InfoId;
+                }
             }
 
             try
@@ -394,7 +399,7 @@ namespace RaldeRel
                     }
                 }
 
-                DataGridViewHelper.SetRowValue(dgv, row.Index, Column.Checked, true);
+                if (r.Code == 1) DataGridViewHelper.SetRowValue(dgv, row.Index, Column.Checked, true);
                 return 1;
             }
             catch (Exception ex)
