@@ -734,7 +734,7 @@ namespace RaldeRel
                 }
                 else
                 {
-                    return true;
+                    continue;
                 }
             }
             return true;
