@@ -296,7 +296,7 @@ namespace RaldeRel
                 return;
             }
             int? OutWarehouseId = cboOutWarehouse.Tag.ToNullInt();
-            if (OutWarehouseId == null || string.IsNullOrEmpty(cboInWarehouse.Text))
+            if (OutWarehouseId == null || string.IsNullOrEmpty(cboOutWarehouse.Text))
             {
                 BaseFrm.MsgBox(lblOutWarehouse.Text + "不能为空!", MsgType.Msg);
                 cboOutWarehouse.Focus();
