@@ -457,7 +457,12 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
+            var pageIndex = this.PageIndex;
+            var totalCount = this.TotalCount;
+            this.PageIndex = 1;
             DataTable dt = this.GetDataList(int.MaxValue).ToDataTable();
+            this.PageIndex = pageIndex;
+            this.TotalCount = totalCount;
             Utility.FillRecordToReport(this.Report, dt);
         }
 
