@@ -180,6 +180,8 @@ namespace RaldeRel {
                     }
                     BarManagerHelper.SetEnabledOn(bm, btnChangeProduct);
                     BarManagerHelper.SetEnabledOn(bm, btnImport);
+                    BarManagerHelper.SetEnabledOn(bm, btnExit);
+                    BarManagerHelper.SetEnabledOn(bm, btnPrint);
                     break;
                 case EditStatus.Modify:
                     BarManagerHelper.SetEnabledOff(bm, btnFind);
