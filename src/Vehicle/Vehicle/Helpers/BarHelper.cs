@@ -124,8 +124,15 @@ namespace RaldeRel
                                 //绑定按钮Click事件
                                 EventInfo ei = typeof(BarLargeButtonItem).GetEvent("ItemClick");//制定事件类型
                                 string method = child.Name + "_ItemClick";//按钮Click事件，方法名须满足：按钮Name+_ItemClick
-                                Delegate del = Delegate.CreateDelegate(typeof(ItemClickEventHandler), frm, method);//固定创建事件名称
-                                ei.AddEventHandler(subItem, del);
+                                try
+                                {
+                                    Delegate del = Delegate.CreateDelegate(typeof(ItemClickEventHandler), frm, method);//固定创建事件名称
+                                    ei.AddEventHandler(subItem, del);
+                                }
+                                catch
+                                {
+                                    sb.AppendLine(method + GlobalStrings.NoMethod);
+                                }
                             }
                             ppm.AddItem(subItem);//button绑定二级菜单
                         }
@@ -243,7 +250,7 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetItems(this Bar bar, XtraForm frm, BarManager bm, BarType barType, List<VToolBarList> items, bool loadEvent = true)
         {
-            bm.Items.Clear();//执行前,clear菜单
+            bar.ClearLinks();//执行前,clear菜单
 
             StringBuilder sb = new StringBuilder();
             foreach (var item in items)
