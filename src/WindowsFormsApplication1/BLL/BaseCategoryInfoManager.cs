@@ -75,6 +75,9 @@ namespace ZalbeRio.BLL
             TBaseCategoryInfo uCategory = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == categoryId).FirstOrDefault();
             uCategory.CategoryName = categoryName;
             uCategory.ParentId = parentId;
+            TBaseCategoryInfo ParentCategory = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == parentId).FirstOrDefault();
+            uCategory.Level = ParentCategory != null ? ParentCategory.Level + 1 : 0;
+            uCategory.ParentName = ParentCategory != null ? ParentCategory.CategoryName : "";
             uCategory.Enabled = enabled;
             int temp = Conn.SaveChanges();
             if (isDefault)
@@ -166,6 +169,7 @@ namespace ZalbeRio.BLL
             CategoryIds = GetChildCategoryInfo((from c in Conn.TBaseCategoryInfo
                                                 where c.ModuleId == moduleId
                                                 select c).ToList(), categoryId);
+            CategoryIds.Add(categoryId);
 
             var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && CategoryIds.Contains(prodExpression_undefined.ParentId)).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).ToList();
 
@@ -181,9 +185,9 @@ namespace ZalbeRio.BLL
 
             foreach (int id in categoryId)
             {
-                var categoryIds = GetChildCategoryInfo(category, id);
-                CategoryIds.AddRange(categoryIds);
+                GetChildCategoryInfo(category, id);
             }
+            CategoryIds.AddRange(categoryId);
 
             var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && CategoryIds.Contains(prodExpression_undefined.ParentId)).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).ToList();
 
