@@ -27,10 +27,10 @@ namespace ZalbeRio.Common
         {
             Regex regex;
             string charSet;
-            regex = new Regex("<meta(.+?)charset(.+?)>");
+            regex = new Regex("<meta(.+?)charset=[\"']?([^\"'\\s/>]+)");
             if (regex.IsMatch(html))
             {
-                charSet = regex.Match(html).Groups["1"].Value;
+                charSet = regex.Match(html).Groups["2"].Value;
             }
             else if (response.CharacterSet != string.Empty)
             {
@@ -139,10 +139,10 @@ namespace ZalbeRio.Common
                         mystreamreader = new StreamReader(HttpWResp.GetResponseStream(), Encoding.ASCII);
                     }
                     string strResponse = mystreamreader.ReadToEnd();
-                    Regex regex = new Regex("<meta(.+?)charset(.+?)>");
+                    Regex regex = new Regex("<meta(.+?)charset=[\"']?([^\"'\\s/>]+)");
                     if (regex.IsMatch(strResponse))
                     {
-                        return regex.Match(strResponse).Groups["1"].Value;
+                        return regex.Match(strResponse).Groups["2"].Value;
                     }
                     else if (HttpWResp.CharacterSet != string.Empty)
                     {
