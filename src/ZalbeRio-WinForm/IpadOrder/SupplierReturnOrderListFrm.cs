@@ -84,6 +84,7 @@ namespace RaldeRel {
                     PageIndex--;
                 }
                 dt.AddRange(addList);
+                gcMain.RefreshDataSource();
             }
         }
         /// <summary>
@@ -252,8 +253,8 @@ namespace RaldeRel {
                     return;
                 }
                 BaseFrm.MsgBox("网单号:" + OrderCode + "已成功删除!");
-                LoadData();
                 LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "网单号:" + OrderCode);
+                LoadData();
                 SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
             } catch (Exception ex) {
 
@@ -476,7 +477,7 @@ namespace RaldeRel {
 
         private void LoadRemind_DoWork(object sender, DoWorkEventArgs e) {
             try {
-                while (true) {
+                while (!this.IsDisposed && this.IsHandleCreated) {
                     DJS();
                     Thread.Sleep(1000);
                 }
