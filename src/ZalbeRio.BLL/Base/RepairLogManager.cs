@@ -70,7 +70,7 @@ namespace ZalbeRio.BLL
 
             if (tRepairLog != null)
             {
-                content = string.Format("{0} ({1})", tRepairLog.Content, tRepairLog.CreatedDt.ToString("yyyy-MM-dd hh:mm:ss.fff"));
+                content = string.Format("{0} ({1})", tRepairLog.Content, tRepairLog.CreatedDt.ToString("yyyy-MM-dd HH:mm:ss.fff"));
             }
             else
             {
