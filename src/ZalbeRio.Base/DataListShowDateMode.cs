@@ -17,10 +17,10 @@ namespace ZalbeRio.Common
         [ZalbeRio.Common.ListItem(5,"本年")]
         ThisYear = 5,
 
-        [ZalbeRio.Common.ListItem(6,"最近一月")]
+        [ZalbeRio.Common.ListItem(6,"最后一周")]
         LastWeek =6,
 
-        [ZalbeRio.Common.ListItem(7,"最后一周")]
+        [ZalbeRio.Common.ListItem(7,"最近一月")]
         LastMonth =7
     }
 }
