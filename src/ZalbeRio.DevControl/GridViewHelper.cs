@@ -481,6 +481,7 @@ namespace ZalbeRio.DevControlEx
                         }
                         else
                         {
+                            col.Visible = false;
                             col.Width = 0;
                         }
                         col.AppearanceHeader.Options.UseTextOptions = true;
