@@ -56,7 +56,6 @@ namespace RaldeRel
         public override void SetDataSource(List<VFullOrderList> list)
         {
             if (list == null) list = new List<VFullOrderList>();
-            list.Clear();
             if (Config.ClientType == ClientType.SoftFW || Config.ClientType == ClientType.SoftKF || Config.ClientType == ClientType.WuHanFW || Config.ClientType == ClientType.WuHanKF)
                 list = SupplierReturnOrderManager.GetForCommodity();
             base.SetDataSource(list);
@@ -163,7 +162,7 @@ namespace RaldeRel
             {
                 if (e.IsGetData && e.Column.FieldName == "ReturnTypeText" && e.IsGetData)
                 {
-                    int value = gridView2.GetRowCellValue(e.ListSourceRowIndex, "ReturnType").ParseTo(0);
+                    int value = gridView2.GetListSourceRowCellValue(e.ListSourceRowIndex, "ReturnType").ParseTo(0);
                     e.Value = ((OrderReturnType)value).GetValue();
                 }
             }
@@ -171,11 +170,11 @@ namespace RaldeRel
             {
                 if (e.IsGetData && e.Column.FieldName == "StateName" && e.IsGetData)
                 {
-                    int intvalue = 0; string value = ((ColumnView)sender).GetRowCellValue(e.ListSourceRowIndex, "ReturnType").ToString();
+                    int intvalue = 0; string value = ((ColumnView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "ReturnType").ToString();
                     if (!String.IsNullOrEmpty(value)) intvalue = (int)Enum.Parse(typeof(OrderReturnType), value);
                     if (intvalue == (int)OrderReturnType.Repair)
                     {
-                        int RepairstateValue = ((ColumnView)sender).GetRowCellValue(e.ListSourceRowIndex, "StateId").ParseTo(0);
+                        int RepairstateValue = ((ColumnView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "StateId").ParseTo(0);
                         if (RepairstateValue > 0)
                         {
                             e.Value = OrderManager.GetRepairStateName(RepairstateValue);
@@ -183,7 +182,7 @@ namespace RaldeRel
                     }
                     if (intvalue == (int)OrderReturnType.Exchange)
                     {
-                        int ExchangestateValue = ((ColumnView)sender).GetRowCellValue(e.ListSourceRowIndex, "StateId").ParseTo(0);
+                        int ExchangestateValue = ((ColumnView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "StateId").ParseTo(0);
                         if (ExchangestateValue > 0)
                         {
                             e.Value = OrderManager.GetStockOrderStateName(ExchangestateValue);
