@@ -69,14 +69,14 @@ namespace ZalbeRio.Common
                 rowCout--;
             }
             colCount /= (rowCout + 1);
-            minRow = dgv.SelectedCells[0].RowIndex;
-            minCol = dgv.SelectedCells[0].ColumnIndex;
+            minRow = dgv.SelectedCells.Cast<DataGridViewCell>().Min(c => c.RowIndex);
+            minCol = dgv.SelectedCells.Cast<DataGridViewCell>().Min(c => c.ColumnIndex);
             //剪切
             for (i = 0; i <= rowCout; i++)
             {
                 for (j = 0; j <= colCount; j++)
                 {
-                    dgv.Rows[minRow - i].Cells[minCol - j].Value = "";
+                    dgv.Rows[minRow + i].Cells[minCol + j].Value = "";
                 }
             }
         }
@@ -232,19 +232,19 @@ namespace ZalbeRio.Common
                     if (!exportVisible && !dgv.Columns[j].Visible)
                         continue;
                     DataColumn column = new DataColumn();
+                    column.ColumnName = dgv.Columns[j].HeaderText.Replace("●", string.Empty);
                     try
                     {
                         string typeName = dgv.Columns[j].ValueType.ToString();
                         typeName = typeName.Replace("NULLABLE_PREFIX", string.Empty);
                         typeName = typeName.Replace("NULLABLE_SUFFIX", string.Empty);
-                        column.ColumnName = dgv.Columns[j].HeaderText.Replace("●", string.Empty);
                         if (typeName.Contains("System.Boolean"))
                             typeName = "System.Int32";
                         column.DataType = Type.GetType(typeName);
                     }
                     catch
                     {
-                        continue;
+                        column.DataType = typeof(object);
                     }
                     dataTable.Columns.Add(column);
                 }
