@@ -101,6 +101,8 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int UpdateUserRoleMapping(int userId, List<int> roleIds)
         {
+            using (TransactionScope transactionScope = new TransactionScope())
+            {
             ServiceDBEntities serviceDBEntities = DbContextHelper.InsDbContext;
             List<TUserRoleMapping> removeItems = serviceDBEntities.TUserRoleMapping.Where(m => m.UserId == userId).ToList();
             foreach (TUserRoleMapping mapping in removeItems)
@@ -117,7 +119,10 @@ namespace ZalbeRio.BLL
                 serviceDBEntities.TUserRoleMapping.Add(item);
             }
 
-            return serviceDBEntities.SaveChanges();
+            int result = serviceDBEntities.SaveChanges();
+            transactionScope.Complete();
+            return result;
+            }
         }
 
         /// <summary>
