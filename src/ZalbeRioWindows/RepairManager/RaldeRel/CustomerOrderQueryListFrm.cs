@@ -107,6 +107,7 @@ namespace RaldeRel
                     PageIndex--;
                 }
                 list.AddRange(preList);
+                DJSItems.AddRange(ToDJSItemFrom(preList));
             }
         }
 
@@ -475,7 +476,17 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
-            DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            int pageIndex = PageIndex;
+            PageIndex = 1;
+            DataTable dt;
+            try
+            {
+                dt = GetDataList(int.MaxValue).ToDataTable();
+            }
+            finally
+            {
+                PageIndex = pageIndex;
+            }
             Utility.FillRecordToReport(Report, dt);
         }
 
