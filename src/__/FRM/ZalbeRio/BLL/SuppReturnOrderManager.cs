@@ -65,7 +65,7 @@ namespace ZalbeRio.BLL
                     tSupplierReturnOrderDetails.CId = detailEditData.SerialNumber;
                 }
                 #endregion
-                tSupplierReturnOrderDetails.OrderId = orderId;
+                tSupplierReturnOrderDetails.OrderId = tSupplierReturnOrder.OrderId;
                 tSupplierReturnOrderDetails.InModId = detailEditData.InModId;
                 tSupplierReturnOrderDetails.SerialNumber = detailEditData.SerialNumber;
 
@@ -78,8 +78,8 @@ namespace ZalbeRio.BLL
                 }
             }
             //防止重复提交账
-            if (!dbEntities.TSupplierReturnOrderDetails.Where(o => o.OrderId == orderId).Any(o => o.ProductType == false))
-                SaveOrderTab(dbEntities, orderId, tSupplierReturnOrder.TSupplierReturnOrderDetails.ToList(), currentStateId, tmpStateId);
+            if (!dbEntities.TSupplierReturnOrderDetails.Where(o => o.OrderId == tSupplierReturnOrder.OrderId).Any(o => o.ProductType == false))
+                SaveOrderTab(dbEntities, tSupplierReturnOrder.OrderId, tSupplierReturnOrder.TSupplierReturnOrderDetails.ToList(), currentStateId, tmpStateId);
             result = dbEntities.SaveChanges();
             return result;
         }
@@ -198,6 +198,8 @@ namespace ZalbeRio.BLL
                     shopItems.Add(4);
                     shopItems.Add(AccountModel.GetAccount().ShopId);
                     var tRecipientList = dbEntities.TRecipientList.FirstOrDefault(o => shopItems.Contains(o.ShopId) && o.RecipientShop.AreaId == supplierReturnOrder.SupplierAreaId && o.OrderTypeId == 16);
+                    if (tRecipientList == null)
+                        return;
                     expressRequest.ConsigneeId = tRecipientList.RecipientListId;
                 }
                 if (!expressRequest.ConsigneeId.HasValue)
@@ -794,7 +796,7 @@ namespace ZalbeRio.BLL
                 if (tSupplierReturnOrder.TSupplierReturnOrderDetails.Any(o => o.ProductType == false))
                 {
                     BillNoManager.AddBillNoUseLog(BillType.MO, tSupplierReturnOrder.OrderCode);
-                    var tExpressRequest = dbEntities.TExpressRequest.FirstOrDefault(o => o.RequestNo == tSupplierReturnOrder.OrderCode);
+                    var tExpressRequest = dbEntities.TExpressRequest.FirstOrDefault(o => o.ModOrderId == tSupplierReturnOrder.OrderId);
                     if (tExpressRequest == null)
                     {
                         tExpressRequest = new TExpressRequest();
@@ -818,6 +820,12 @@ namespace ZalbeRio.BLL
                         shopItems.Add(4);
                         shopItems.Add(AccountModel.GetAccount().ShopId);
                         var tRecipientList = dbEntities.TRecipientList.FirstOrDefault(o => shopItems.Contains(o.ShopId) && o.RecipientShop.AreaId == tSupplierReturnOrder.SupplierAreaId && o.OrderTypeId == 16);
+                        if (tRecipientList == null)
+                        {
+                            statusModel.isSuccess = false;
+                            statusModel.message = "未找到收件人信息！";
+                            return statusModel;
+                        }
                         tExpressRequest.ConsigneeId = tRecipientList.RecipientListId;
                     }
                     #endregion
@@ -939,7 +947,7 @@ namespace ZalbeRio.BLL
                     #endregion
 
                     #region 废弃物流单
-                    var expressRequest = dbEntities.TExpressRequest.FirstOrDefault(o => o.RequestNo == supplierReturnOrder.OrderCode);
+                    var expressRequest = dbEntities.TExpressRequest.FirstOrDefault(o => o.ModOrderId == orderId);
                     if (expressRequest != null)
                         expressRequest.Deleted = true;
                     #endregion
