@@ -15,7 +15,7 @@ namespace ZalbeRio.Common {
                 item.Type = "Android";
                 item.OsName = "Android";
             }
-            else if (userAgent.Contains("Win Nt")) {
+            else if (userAgent.Contains("Windows NT")) {
                 item.Type = "pc";
                 item.OsName = "Win Nt";
             }
