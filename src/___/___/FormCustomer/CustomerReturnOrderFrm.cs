@@ -69,7 +69,11 @@ namespace RaldeRel
         }
 	    protected override void CopyCell_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-            Clipboard.SetText(dgv.GetFocusedDisplayText());
+            string text = dgv.GetFocusedDisplayText();
+            if (!string.IsNullOrEmpty(text))
+            {
+                Clipboard.SetText(text);
+            }
 		}
 		/// <summary>
 		/// 客户名称将发生改变的时候，清空上一次加载的客户数据
