@@ -43,7 +43,8 @@ namespace ZalbeRio.Api.Data
                 }
                 if (string.IsNullOrEmpty(info.OsName))
                 {
-                    info.OsName = "电脑";
+                    info.Type = "电脑";
+                    info.OsName = list[list.Length - 1];
                 }
             }
             info.Model = GetModel(userAgent);
