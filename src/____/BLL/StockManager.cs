@@ -63,7 +63,7 @@ namespace ZalbeRio.BLL
             int result = context.Database.ExecuteSqlCommand(sql, productGuid, productId);// 出入库明细表
             if (result != 0)
             {
-                result = context.SaveChanges();
+                context.SaveChanges();
             }
             return result;
         }
