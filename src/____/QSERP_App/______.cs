@@ -11,7 +11,7 @@ namespace RaldeRel
 {
     public class ReportViewerFrm : BaseListFrm
     {
-        private string DeskPath;
+        private string DeskPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
         private ZalbeRio.Data.TModule ModuleItem;     //当前模块
 
         #region 初始化与窗体事件 ...
