@@ -114,6 +114,10 @@ namespace ZalbeRio.BLL
         {
             get
             {
+                if (this.CommodityType == null)
+                {
+                    return ZalbeRio.BLL.CommodityType.Customer.GetName();
+                }
                 var type = (CommodityType)Enum.Parse(typeof(CommodityType), this.CommodityType.ObjToString());
                 return ((type == ZalbeRio.BLL.CommodityType.Own) ? ZalbeRio.BLL.CommodityType.Own.GetName()
                     : ZalbeRio.BLL.CommodityType.Customer.GetName());
