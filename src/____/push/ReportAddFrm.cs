@@ -128,6 +128,7 @@ namespace RaldeRel
                 return false;
             }
 
+            OnChanged(new DataEventArgs(true, null));
             MsgBox("保存成功！");
             LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Import, string.Format("{0}：{3}报表'{1}'{2}", CurrentModuleItem.Title, txtTitle.Text, string.Empty, "修改"));
             return true;
