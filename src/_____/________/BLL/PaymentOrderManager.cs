@@ -190,7 +190,8 @@ namespace ZalbeRio.BLL
         /// <param name="totalMoney"></param>
         public static List<VPaymentOrderHeader> GetHeaderQueryList(WPaymentOrder wItem, string search, out int totalCount, out decimal totalMoney)
         {
-            IQueryable<VPaymentOrderHeader> q = OrderHeaderQuery;
+            List<int> deletedIds = DbContextHelper.InsDbContext.TPaymentOrder.Where(o => o.Deleted).Select(o => o.OrderId).ToList();
+            IQueryable<VPaymentOrderHeader> q = OrderHeaderQuery.Where(h => !deletedIds.Contains(h.OrderId));
 
             if (wItem != null)
             {
