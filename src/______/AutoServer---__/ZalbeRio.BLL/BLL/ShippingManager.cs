@@ -133,7 +133,7 @@ namespace ZalbeRio.BLL
             {
                 return string.Empty;
             } // if
-            return GetListByCache().Where(e => e.CompanyId == companyId).Select(e => e.CompanyCode).First().ObjToString("");
+            return GetListByCache().Where(e => e.CompanyId == companyId).Select(e => e.CompanyCode).FirstOrDefault().ObjToString("");
         } // GetShippingCompanyCode()
 
         /// <summary>
