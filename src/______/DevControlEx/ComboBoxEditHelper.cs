@@ -140,11 +140,11 @@ namespace ZalbeRio.DevControlEx
                 {
                     ((ComboBoxEdit)cbo).Properties.Items.Insert(0, new MyListItem(firstSelectValue, firstSelectText));
                 }
-                cbo.SelectedItem = defaultSelectValue;
+                cbo.SetSelectItem(defaultSelectValue, 0);
             }
             catch
             {
-                cbo.SelectedItem = firstSelectValue;
+                cbo.SetSelectItem(firstSelectValue, 0);
             }
         }
 
