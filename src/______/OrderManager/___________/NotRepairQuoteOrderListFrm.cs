@@ -264,6 +264,7 @@ namespace RaldeRel
                 PageIndex--;
             }
             oldData.AddRange(newData);
+            gcMain.RefreshDataSource();
             DJSItems = ToDJSItemFrom(oldData);
         }
 
@@ -400,7 +401,12 @@ namespace RaldeRel
 
         protected override void ReportFetchRecord()
         {
+            int pageIndex = PageIndex;
+            int totalCount = TotalCount;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
+            TotalCount = totalCount;
             Utility.FillRecordToReport(Report, dt);
         }
         protected override void LoadRptData()
@@ -459,7 +465,7 @@ namespace RaldeRel
             foreach (var requestInfo in items)
             {
                 DJSItem item = new DJSItem();
-                if (requestInfo.StateId.HasValue)
+                if (requestInfo.NextStateId.HasValue)
                 {
                     item.StateId = requestInfo.NextStateId.Value;
                 }
