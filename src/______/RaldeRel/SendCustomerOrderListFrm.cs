@@ -90,6 +90,8 @@ namespace RaldeRel
             if (data.Count() <= 0)
                 PageIndex--;
             oldData.AddRange(data);
+            gcMain.RefreshDataSource();
+            this.DJSItems = ToDJSItemFrom(oldData);
         }
         private void dgv_MouseDown(object sender, MouseEventArgs e)
         {
@@ -278,8 +280,8 @@ namespace RaldeRel
                     return;
                 }
                 MsgBox("单号[" + this.OrderCode + "]的返修单已经删除成功！", MsgType.Msg);
-                this.LoadData();
                 this.LogWrite(this, System.Reflection.MethodInfo.GetCurrentMethod(), ActionType.Delete, "单号[" + this.OrderCode);
+                this.LoadData();
                 SetOrderListToolBarState(this.bmMain, EditStatus.View, this.CurrentCheck);
             }
             catch (Exception ex)
@@ -467,7 +469,17 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
-            DataTable table = GetDataList(int.MaxValue).ToDataTable();
+            int pageIndex = this.PageIndex;
+            DataTable table;
+            try
+            {
+                this.PageIndex = 1;
+                table = GetDataList(int.MaxValue).ToDataTable();
+            }
+            finally
+            {
+                this.PageIndex = pageIndex;
+            }
             Utility.FillRecordToReport(Report, table);
         }
 
