@@ -32,7 +32,7 @@ namespace RaldeRel
                 if (InDetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {
                     MsgBox(string.Format("换机订单每次最多录入{0}行", ProductItem.OrderMaxProductCount));
-                    return;
+                    break;
                 }
                 int cnt = InDetailItems.Where(x => x.SerialNumber == p.SerialNumber).Count();
                 if (cnt > 0)
@@ -96,7 +96,7 @@ namespace RaldeRel
                 if (OutDetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {
                     MsgBox(string.Format("换机订单每次最多录入{0}行", ProductItem.OrderMaxProductCount));
-                    return;
+                    break;
                 }
                 int cnt = OutDetailItems.Where(x => x.SerialNumber == p.SerialNumber).Count();
                 if (cnt > 0)
