@@ -104,6 +104,7 @@ namespace RaldeRel
                                         {
                                             row.Cells[fieldName].Value = string.Format("{0}_{1}", value, GetCodeSuffix());
                                             value = row.Cells[fieldName].Value;
+                                            dr[fieldName] = value;
                                         }
                                     }
                                     else if (fieldName == "TurnReceiveCode")//验证编码是否存在
@@ -188,12 +189,13 @@ namespace RaldeRel
                                         continue;
                                     }
 
-                                    if (fieldName == "OutFactoryCatalog")//编码已存在时重新生成
+                                    if (fieldName == "OutFactoryCatalog" && this.chkAutoCode.Checked)//编码已存在时重新生成
                                     {
                                         if (ExistsNewNoticeCatalog(-1, value.ToString()))
                                         {
                                             row.Cells[fieldName].Value = string.Format("{0}_{1}", value, GetCodeSuffix());
                                             value = row.Cells[fieldName].Value;
+                                            dr[fieldName] = value;
                                         }
                                     }
                                     else if (fieldName == "OutFactoryCatalog")//验证编码是否存在
@@ -280,12 +282,13 @@ namespace RaldeRel
                                         continue;
                                     }
 
-                                    if (fieldName == "OutFactoryCatalog")//编码已存在时重新生成
+                                    if (fieldName == "OutFactoryCatalog" && this.chkAutoCode.Checked)//编码已存在时重新生成
                                     {
                                         if (ExistsOutNoticeCatalog(-1, value.ToString()))
                                         {
                                             row.Cells[fieldName].Value = string.Format("{0}_{1}", value, GetCodeSuffix());
                                             value = row.Cells[fieldName].Value;
+                                            dr[fieldName] = value;
                                         }
                                     }
                                     else if (fieldName == "OutFactoryCatalog")//验证编码是否存在
