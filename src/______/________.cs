@@ -101,6 +101,8 @@ namespace RaldeRel
                 if (currentPageDataList.Count() <= 0)
                     PageIndex = PageIndex - 1;
                 newDataList.AddRange(currentPageDataList);
+                DJSItems.AddRange(ToDJSItemFrom(currentPageDataList));
+                this.gcMain.RefreshDataSource();
             }
         }
 
@@ -258,8 +260,8 @@ namespace RaldeRel
                 if (ri.Code > 0)
                 {
                     MsgBox("返修单" + OrderCode + "已经删除！", MsgType.Msg);
-                    LoadData();
                     LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "返修单" + OrderCode);
+                    LoadData();
                     SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
                 }
                 else
@@ -532,7 +534,12 @@ namespace RaldeRel
 
         protected override void ReportFetchRecord()
         {
+            int pageIndex = this.PageIndex;
+            int totalCount = this.TotalCount;
+            this.PageIndex = 1;
             DataTable dt = this.GetDataList(int.MaxValue).ToDataTable();
+            this.PageIndex = pageIndex;
+            this.TotalCount = totalCount;
             Utility.FillRecordToReport(Report, dt);
         }
 
