@@ -328,6 +328,7 @@ namespace RaldeRel
             if (lstMoreData.Count() <= 0)
                 this.PageIndex--;
             lstVCRKOrderList.AddRange(lstMoreData);
+            this.gcMain.RefreshDataSource();
         }
 
         #endregion
@@ -387,6 +388,7 @@ namespace RaldeRel
         //重写加载数据
         protected override void LoadData()
         {
+            this.PageIndex = 1;
             List<VCRKOrderList> lstModuleConfig = this.GetDataList();
             this.gcMain.DataSource = lstModuleConfig;
             SetCountInfo(lblTotalCount, TotalCount);
@@ -444,7 +446,17 @@ namespace RaldeRel
         //报表取数据
         protected override void ReportFetchRecord()
         {
-            DataTable dt = this.GetDataList(int.MaxValue).ToDataTable();
+            int pageIndex = this.PageIndex;
+            this.PageIndex = 1;
+            DataTable dt;
+            try
+            {
+                dt = this.GetDataList(int.MaxValue).ToDataTable();
+            }
+            finally
+            {
+                this.PageIndex = pageIndex;
+            }
             Utility.FillRecordToReport(this.Report, dt);
         }
         #endregion
