@@ -163,11 +163,11 @@ namespace ZalbeRio.Common
                 {
                     cbo.Items.Insert(0, new MyListItem(firstSelectValue, firstSelectText));
                 }
-                cbo.SelectedValue = defaultSelectValue;
+                cbo.SetSelectItem(defaultSelectValue);
             }
             catch
             {
-                cbo.SelectedValue = firstSelectValue;
+                cbo.SetSelectItem(firstSelectValue);
             }
         }
 
@@ -195,11 +195,11 @@ namespace ZalbeRio.Common
                 {
                     cbo.Items.Insert(0, new MyListItem(firstSelectValue, firstSelectText));
                 }
-                cbo.SelectedValue = defaultSelectValue;
+                cbo.SetSelectItem(defaultSelectValue);
             }
             catch
             {
-                cbo.SelectedValue = firstSelectValue;
+                cbo.SetSelectItem(firstSelectValue);
             }
         }
 
@@ -659,6 +659,10 @@ namespace ZalbeRio.Common
             }
             else
             {
+                if (dtp.Format == DateTimePickerFormat.Custom && dtp.CustomFormat == "")
+                {
+                    dtp.Format = DateTimePickerFormat.Long;
+                }
                 dtp.Value = date.Value;
             }
         }
@@ -667,7 +671,7 @@ namespace ZalbeRio.Common
         public static DateTime? GetValue(this DateTimePicker dtp, DateTime? defaultValue = null)
         {
             if (dtp.Format == DateTimePickerFormat.Custom
-                || dtp.CustomFormat == "")
+                && dtp.CustomFormat == "")
             {
                 return defaultValue;
             }
