@@ -173,15 +173,16 @@ namespace RaldeRel
                 item.BatchNo = prod.BatchNo;
                 item.ProduceDt = prod.ProduceDt;
                 item.ExpirationDate = prod.ExpirationDate;
-                if (prod.BarCode.ObjToString().IsNumeric())
+                if (i == 1 && prod.BarCode.HasValue())
                 {
-                    if (i == 1)
+                    item.BarCode = prod.BarCodeFix + prod.BarCode;
+                }
+                else if (prod.BarCode.ObjToString().IsNumeric())
+                {
                     {
-                        item.BarCode = prod.BarCodeFix + prod.BarCode;
-                    }
-                    else
-                    {
-                        int num = Utils.ToInt(prod.BarCode, 0) + i - 1;
+                        long num;
+                        long.TryParse(prod.BarCode.ObjToString().Trim(), out num);
+                        num += i - 1;
                         string sd = num.ToString().PadLeft(len, '0');
                         item.BarCode = prod.BarCodeFix + sd;
                     }
