@@ -88,6 +88,7 @@ namespace ZalbeRio.BLL
         {
             get
             {
+                if (!CommodityType.HasValue) return @"未知";
                 var type = ((CommodityType)Enum.Parse(typeof(CommodityType), CommodityType.ObjToString()));
 
                 return type == ZalbeRio.BLL.CommodityType.Own ? ZalbeRio.BLL.CommodityType.Own.GetName()
