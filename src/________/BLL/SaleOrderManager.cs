@@ -93,7 +93,7 @@ namespace ZalbeRio.BLL
         public static ReturnInfo GetExistsBarCode(List<VSaleOrderDetails> details)
         {
             List<string> barCodes = details.Where(d => d.BarCode.HasValue()).Select(d => d.BarCode).ToList();
-            var exists = DbContextHelper.InsDbContext.TSaleOrderDetails
+            var exists = OrderListQuery
                 .Where(d => barCodes.Contains(d.BarCode))
                 .Select(d => d.BarCode).Distinct().ToList();
             if (exists.Count > 0)
