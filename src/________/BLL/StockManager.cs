@@ -117,7 +117,7 @@ namespace ZalbeRio.BLL
                 }
 
 
-                if (!item.AllowShowZero)
+                if (item != null && !item.AllowShowZero)
                 {
                     query = query.Where(q => q.StockQuantity > 0);
 
