@@ -37,13 +37,13 @@ namespace ZalbeRio.BLL
                     {
                         modReturn.IsStock = true;
                     }
-                    if (p.SaveChanges() <= 0) { return new ReturnInfo(-1, "更新库存出errer!"); }
+                    if (p.SaveChanges() < 0) { return new ReturnInfo(-1, "更新库存出errer!"); }
                     var modDetails = p.TSupplierReturnOrderDetails;
                     foreach (TSupplierReturnOrderDetails dr in modDetails.Where(r => r.OrderId == orderId).ToList())
                     {
                         dr.Deleted = true;
                     }
-                    if (p.SaveChanges() <= 0) { return new ReturnInfo(-1, "更新明细表出errer!"); }
+                    if (p.SaveChanges() < 0) { return new ReturnInfo(-1, "更新明细表出errer!"); }
                     var mod2 = p.TSupplierReturnOrder;
                     mod1 = mod2.Where(r => r.OrderId == orderId).FirstOrDefault();
                     if (mod1 == null) { return new ReturnInfo(-1, "未找到需要删除的记录!"); }
