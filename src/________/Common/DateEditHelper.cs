@@ -53,7 +53,7 @@ namespace ZalbeRio.DevControlEx
         public static void SetThisWeekFirstDay(this DateEdit dt)
         {
             var num = DateTime.Now;
-            dt.DateTime = num.AddDays(1 - Convert.ToInt32((num.DayOfWeek).ToString("d")));
+            dt.DateTime = num.AddDays(-((Convert.ToInt32((num.DayOfWeek).ToString("d")) + 6) % 7));
         }
 
         public static void SetThisYearFirstDay(this DateEdit dt)
@@ -65,7 +65,7 @@ namespace ZalbeRio.DevControlEx
         public static void SetThisSeasonFirstDay(this DateEdit dt)
         {
             var num = DateTime.Now;
-            dt.DateTime = num.AddMonths(0 - ((num.Month - 1) % 3)).AddDays(1 - num.Day);
+            dt.DateTime = num.AddDays(1 - num.Day).AddMonths(0 - ((num.Month - 1) % 3));
         }
 
         public static void SetNow(this DateEdit dt)
