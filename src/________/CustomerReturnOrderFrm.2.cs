@@ -84,6 +84,7 @@ namespace RaldeRel
             VCustomer customer = CustomerManager.ToTable.Where(c => c.CustomerName == customerCode).FirstOrDefault();
             if (customer == null)
             {
+                cboCustomer.Tag = null;
                 ClearCustomerInfo();
             }
             else
@@ -195,9 +196,9 @@ namespace RaldeRel
                         if (!cboCustomer.Tag.ObjToString().HasValue() || !cboCustomer.Text.HasValue())
                         {
                             //切换客户
-                            cboCustomer.Tag = saleOrderList.CustomerId;
                             cboCustomer.Text = saleOrderList.CustomerName;
                             LoadCustomerData();
+                            cboCustomer.Tag = saleOrderList.CustomerId;
                         }
                         else if (cboCustomer.Tag.ToInt(0) != saleOrderList.CustomerId)
                         {
