@@ -66,6 +66,7 @@ namespace RaldeRel
             }
             PageIndex++;
             ((List<VCustomer>)gc.DataSource).AddRange(CustomerManager.GetList(null, PageIndex, PageSize, out TotalCount));
+            gc.RefreshDataSource();
         }
 
         /// <summary>
