@@ -66,6 +66,7 @@ namespace RaldeRel
             }
             PageIndex++;
             ((List<VSupplier>)gc.DataSource).AddRange(SupplierManager.GetList(null, PageIndex, PageSize, out TotalCount));
+            gc.RefreshDataSource();
         }
 
         /// <summary>
