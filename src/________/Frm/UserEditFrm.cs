@@ -239,6 +239,9 @@ namespace RaldeRel
                 ZalbeRio.DevControlEx.ComboBoxEditHelper.SetSelectItem(cboGender, (int)user.Gender, 0);
 
                 this.txtHometown.Text = user.Hometown;
+                this.txtBirthday.EditValue = user.Birthday;
+                this.txtEntryDt.EditValue = user.EntryDt;
+                this.txtDimissionDt.EditValue = user.DimissionDt;
  
                 this.txtIDCard.Text = user.IDCard;
                 this.txtContactUser.Text = user.ContactUser;
