@@ -291,7 +291,7 @@ namespace RaldeRel
             foreach (RepairQuoteOrderDetail item in gvDetail.GetGridViewSelectedData<RepairQuoteOrderDetail>())
             {
                 string orderId = ob.ObjToString(item.OrderId, "-1");
-                if (strIds.ToString().Contains(orderId))
+                if (("," + strIds.ToString()).Contains("," + orderId + ","))
                     continue;
 
                 ManageHelper.CopyGridViewData(gvHealthForm, RepairQuoteOrderManager.CopyHealthFormData(),
@@ -362,6 +362,7 @@ namespace RaldeRel
                 lblRemark, txtRemark, lblSign01, lblOrderUser, lblSign02, lblSign03, lblSign04, lblSign05);
 
             orderHeader.OrderUser = UserName;
+            orderHeader.OrderId = ob.TO_INT(txtOrderId, -1);
             orderHeader.CustomerName = txtCustomerName.Text;
             orderHeader.CustomerUser = txtCustomerUser.Text;
             orderHeader.CustomerAddress2 = string.Format("{0}    {1}    地址：{2}", orderHeader.CustomerName, orderHeader.CustomerUser, orderHeader.CustomerAddress);
