@@ -145,6 +145,8 @@ namespace RaldeRel
                         PageIndex--;
                     }
                     olds.AddRange(news);
+                    gcMain.RefreshDataSource();
+                    DJSItems = ToDJSItemFrom(olds);
                 }
             }
 
@@ -578,7 +580,10 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
+            int pageIndex = PageIndex;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
             Utility.FillRecordToReport(Report, dt);
         }
 
