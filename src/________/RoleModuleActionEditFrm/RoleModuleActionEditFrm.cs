@@ -292,6 +292,8 @@ namespace RaldeRel
             catch (Exception ex)
             {
                 log.Error(ex);
+                wt.Close();
+                BaseFrm.MsgBox("保存失败！");
             }
             finally
             {
