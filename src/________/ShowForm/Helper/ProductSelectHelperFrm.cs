@@ -67,7 +67,7 @@ namespace RaldeRel
         {
             //选择的产品
             var ids = dgvAll.GetIntSelectRowsList("ProductId");
-            if (!IsMaxProductCount(ids.Count())) { return; }
+            if (!IsMaxProductCount(ids.Count() * txtQuantity.EditValue.ToInt(1))) { return; }
 
             var items = AllItems.Where(p => ids.Contains(p.ProductId)).ToList();
 
@@ -238,7 +238,7 @@ namespace RaldeRel
         /// </summary>
         private bool IsMaxProductCount(int addRows)
         {
-            if (CanAddCount <= 0)
+            if (CanAddCount <= 0 || addRows > CanAddCount)
             {
                 BaseFrm.MsgBox(string.Format(GetString(66542), CanAddCount));
                 return false;
