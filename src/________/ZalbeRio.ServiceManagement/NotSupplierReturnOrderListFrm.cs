@@ -131,6 +131,8 @@ namespace RaldeRel
                 this.PageIndex--;
             }
             list.AddRange(list1);
+            this.DJSItems = ToDJSItemFrom(list);
+            this.gcMain.RefreshDataSource();
         }
 
         private void dgv_MouseDown(object sender, MouseEventArgs e)
@@ -496,7 +498,12 @@ namespace RaldeRel
         #region 打印
         protected override void ReportFetchRecord()
         {
+            var pageIndex = this.PageIndex;
+            var totalCount = this.TotalCount;
+            this.PageIndex = 1;
             System.Data.DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            this.PageIndex = pageIndex;
+            this.TotalCount = totalCount;
             this.Report.FillRecordToReport(dt);
         }
 
