@@ -136,7 +136,7 @@ namespace ZalbeRio.BLL
                        colIndex++;
                    }
                    int ret = qinEFModel.SaveChanges();
-                   if (ret > 0)
+                   if (ret > 0 || items.Count == 0)
                    {
                        scope.Complete();
                        return new ReturnInfo(1, ret.ToString());
