@@ -222,6 +222,9 @@ namespace RaldeRel
                 return false;
             }
 
+            dgv.CloseEditor();
+            dgv.UpdateCurrentRow();
+
             decimal totalMoney = ZalbeRio.DevControlEx.GridViewHelper.GetDecimalList(dgv, "TotalMoney").DefaultIfEmpty(0m).Sum();
 
             #endregion
