@@ -299,9 +299,10 @@ namespace ZalbeRio.BLL
         public static ReturnInfo UpdateCache(List<DBGrid> items, string moduleId)
         {
             #region 修改数据库
+            int? dbResult = null;
             if (IsUpdateDatabase)
             {
-                Update(items);
+                dbResult = Update(items);
             }
             #endregion
 
@@ -310,7 +311,7 @@ namespace ZalbeRio.BLL
             string name = string.Format(CacheName, moduleId);
 
             var readItem = JsonGridCacheHelper.ReadJson(path, name);
-            if (readItem == null || readItem.Count == 0) return new ReturnInfo(-1);
+            if (readItem == null || readItem.Count == 0) return new ReturnInfo(dbResult >= 0 ? 1 : -1);
             foreach (var gItem in readItem)
             {
                 //筛选修改的
@@ -328,7 +329,7 @@ namespace ZalbeRio.BLL
             JsonGridCacheHelper.WriteJson(path, readItem);
             #endregion
 
-            return new ReturnInfo(1);
+            return new ReturnInfo(dbResult < 0 ? -1 : 1);
         }
 
         /// <summary>
@@ -377,7 +378,8 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static ReturnInfo UpdateWidthCache(string moduleId, string columnName, int width)
         {
-            if (IsUpdateDatabase) UpdateWidth(moduleId, columnName, width);
+            ReturnInfo dbResult = null;
+            if (IsUpdateDatabase) dbResult = UpdateWidth(moduleId, columnName, width);
 
             if (string.IsNullOrWhiteSpace(moduleId) || width <= 0) return new ReturnInfo(-1);
 
@@ -389,7 +391,7 @@ namespace ZalbeRio.BLL
                 string path = GetPathFileName(moduleId);//本地缓存文件
                 string name = string.Format(CacheName, moduleId);
                 var readItem = JsonGridCacheHelper.ReadJson(path, name);
-                if (readItem == null || readItem.Count == 0) return new ReturnInfo(-1);
+                if (readItem == null || readItem.Count == 0) return dbResult ?? new ReturnInfo(-1);
                 foreach (var gItem in readItem)
                 {
                     //筛选修改的
@@ -403,7 +405,7 @@ namespace ZalbeRio.BLL
 
 
                 context.SaveChanges();
-                return new ReturnInfo(1);
+                return dbResult ?? new ReturnInfo(1);
 
             }
             catch (Exception ex)
