@@ -108,15 +108,18 @@ namespace RaldeRel
                 int customerId = -1;
                 Guid customerGuid = Guid.Empty;
                 returnInfo = CustomerManager.Add(customerCode, customerName, baseCategory.CategoryId, source.InfoId, source.InfoName, customerType.InfoId, customerType.InfoName, customerArea.CategoryId, address, postCode, linkMan, mobile, telephone, fax, "", qq, "", "", email, "", memo, true, false, out customerId, out customerGuid);
-                if (returnInfo.Code == 1 || BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
+                if (returnInfo.Code == 1)
                 {
                     dgv.SetRowValue(row.Index, Column.Checked, true);
                     occurs = 1;
                 }
                 else
                 {
-                    this.Cursor = Cursors.Default;
-                    this.pgr.Visible = false;
+                    if (!BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
+                    {
+                        this.Cursor = Cursors.Default;
+                        this.pgr.Visible = false;
+                    }
                     occurs = 0;
                 }
             }
@@ -215,15 +218,18 @@ namespace RaldeRel
             try
             {
                 returnInfo = SupplierManager.Add(supplierCode, supplierName, baseCategory.CategoryId, area.CategoryId, supplierType.InfoId, supplierTypeCode, address, postCode, linkMan, mobile, telephone, faxNumber, email, "", "", memo, true);
-                if (returnInfo.Code == 1 || BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
+                if (returnInfo.Code == 1)
                 {
                     dgv.SetRowValue(row.Index, Column.Checked, true);
                     occurs = 1;
                 }
                 else
                 {
-                    this.Cursor = Cursors.Default;
-                    this.pgr.Visible = false;
+                    if (!BaseFrm.MsgBox("引入第" + rowIndex + "条记录时出错，错误信息:" + returnInfo.Message + "\r\n\r\n要继续引入其它记录吗？", MsgType.Ask, null))
+                    {
+                        this.Cursor = Cursors.Default;
+                        this.pgr.Visible = false;
+                    }
                     occurs = 0;
                 }
             }
