@@ -227,7 +227,7 @@ namespace ZalbeRio.Common
         public static bool ToBool(this string value, bool defaultValue = false)
         {
             bool result;
-            var trueValue = value.ToLower();
+            var trueValue = value == null ? null : value.ToLower();
 
             switch (trueValue)
             {
@@ -335,6 +335,12 @@ namespace ZalbeRio.Common
             if (string.IsNullOrWhiteSpace(str))
             {
                 return defaultValue;
+            }
+
+            if (!string.IsNullOrEmpty(dateformat))
+            {
+                DateTime exact;
+                return DateTime.TryParseExact(str, dateformat, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out exact) ? exact : defaultValue;
             }
 
             return DateTimeHelper.ToDateTime((object)str, (DateTime?)defaultValue).Value;
