@@ -116,6 +116,7 @@ namespace RaldeRel
                     PageIndex--;
                 }
                 list.AddRange(is2);
+                gcMain.RefreshDataSource();
             }
         }
 
@@ -551,7 +552,17 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
-            DataTable dt = GetDataList(int.MaxValue).ToDataTable<VRepairQuoteOrderList>();
+            int currentPageIndex = PageIndex;
+            PageIndex = 1;
+            DataTable dt;
+            try
+            {
+                dt = GetDataList(int.MaxValue).ToDataTable<VRepairQuoteOrderList>();
+            }
+            finally
+            {
+                PageIndex = currentPageIndex;
+            }
             Utility.FillRecordToReport(this.Report, dt);
         }
         #endregion
