@@ -126,10 +126,13 @@ namespace ZalbeRio.Number
                 throw new Exception("编码" + vs.moduleId + "定义生产模式的编码生成失败。");
             return str;
         }
+        private static readonly Random _random = new Random();
         //日期+随机
         static string GetDateAndRandom()
         {
-            string suffix = (new Random().Next(1, 9999)).ToString().PadLeft(4, '0');
+            int n;
+            lock (_random) { n = _random.Next(1, 9999); }
+            string suffix = n.ToString().PadLeft(4, '0');
             return string.Format("{0}{1}", DateTime.Now.ToString("yyyyMMdd"), suffix);
         }
         //生成随机数
