@@ -90,17 +90,21 @@ namespace ZalbeRio.BLL
         {
             try
             {
-                string sql = "Delete FROM dbo.TUserShopMapping WHERE UserId={0}";
-                ((ServiceDBEntities)context).Database.ExecuteSqlCommand(sql, userId);
-
-                foreach (int shopId in shopIds)
+                using (var tran = ((ServiceDBEntities)context).Database.BeginTransaction())
                 {
-                    TUserShopMapping current = ((ServiceDBEntities)context).TUserShopMapping.Create();
-                    current.ShopId = shopId;
-                    current.UserId = userId;
-                    ((ServiceDBEntities)context).TUserShopMapping.Add(current);
+                    string sql = "Delete FROM dbo.TUserShopMapping WHERE UserId={0}";
+                    ((ServiceDBEntities)context).Database.ExecuteSqlCommand(sql, userId);
+
+                    foreach (int shopId in shopIds)
+                    {
+                        TUserShopMapping current = ((ServiceDBEntities)context).TUserShopMapping.Create();
+                        current.ShopId = shopId;
+                        current.UserId = userId;
+                        ((ServiceDBEntities)context).TUserShopMapping.Add(current);
+                    }
+                    ((ServiceDBEntities)context).SaveChanges();
+                    tran.Commit();
                 }
-                ((ServiceDBEntities)context).SaveChanges();
                 return new ReturnInfo(1, "");
             }
             catch(Exception ex)
@@ -142,9 +146,8 @@ namespace ZalbeRio.BLL
         {
             ZalbeRio.Data.ServiceDBEntities contextList = DbContextHelper.InsDbContext;
             var results = from shop in contextList.TShop
-                          join map in contextList.TUserShopMapping on shop.ShopId equals map.ShopId
-                          where map.UserId == userId || userId == 1
-                          select new { S = shop, M = map };
+                          where userId == 1 || contextList.TUserShopMapping.Any(map => map.ShopId == shop.ShopId && map.UserId == userId)
+                          select new { S = shop };
             return results.Select(f => f.S).ToList<TShop>();
         }
     }//end class
