@@ -25,6 +25,14 @@ namespace RaldeRel
             base.Dispose(disposing);
         }
 
+        private static void AddColumnsToBand(DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView view, string bandName)
+        {
+            DevExpress.XtraGrid.Views.BandedGrid.GridBand band = view.Bands[0];
+            band.Name = bandName;
+            for (int i = 0; i < view.Columns.Count; i++)
+                band.Columns.Add((DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn)view.Columns[i]);
+        }
+
         #region Windows 窗体设计器生成的代码
 
         /// <summary> 
@@ -38,41 +46,41 @@ namespace RaldeRel
             this.TabPageCustomerOrder = new DevExpress.XtraTab.XtraTabPage();
             this.GridControlCustomerOrder = new DevExpress.XtraGrid.GridControl();
             this.AdvBandedGridViewCustomerOrder = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
-            this.BandedGridColumnCustomerOrder = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnProductName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnStateName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnBarCode = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnProductProblems = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnCountryName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnReceiveDt = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnWarehouseName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnProductAddend = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnWarrantyName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnReceiveModeName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnProductConfig = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.BandedGridColumnDetailsRemark = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.BandedGridColumnCustomerOrder = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnProductName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnStateName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnBarCode = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnProductProblems = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnCountryName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnReceiveDt = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnWarehouseName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnProductAddend = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnWarrantyName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnReceiveModeName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnProductConfig = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.BandedGridColumnDetailsRemark = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.TabPageSupplierOrder = new DevExpress.XtraTab.XtraTabPage();
             this.GridControlSupplierOrder = new DevExpress.XtraGrid.GridControl();
             this.BandedGridViewSupplierOrder = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
-            this.bandedGridColumn7 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn11 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn12 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn13 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn21 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn22 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn23 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.bandedGridColumn7 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn11 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn12 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn13 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn21 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn22 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn23 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.TabPagePopularGoodsOrder = new DevExpress.XtraTab.XtraTabPage();
             this.GridControlShopOrder = new DevExpress.XtraGrid.GridControl();
             this.BandedGridViewShopOrder = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
-            this.bandedGridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn8 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn9 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn10 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn24 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn25 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn26 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bandedGridColumn27 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.bandedGridColumn3 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn8 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn9 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn10 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn24 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn25 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn26 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bandedGridColumn27 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.Locker = new DevExpress.XtraEditors.LabelControl();
             this.txt_客方_CustomerClient = new DevExpress.XtraEditors.TextEdit();
@@ -202,6 +210,7 @@ namespace RaldeRel
             this.BandedGridColumnReceiveModeName,
             this.BandedGridColumnProductConfig,
             this.BandedGridColumnDetailsRemark});
+            AddColumnsToBand(this.AdvBandedGridViewCustomerOrder, "gridBandCustomerOrder");
             this.AdvBandedGridViewCustomerOrder.GridControl = this.GridControlCustomerOrder;
             this.AdvBandedGridViewCustomerOrder.OptionsBehavior.Editable = false;
             this.AdvBandedGridViewCustomerOrder.OptionsBehavior.ReadOnly = true;
@@ -341,6 +350,7 @@ namespace RaldeRel
             this.bandedGridColumn21,
             this.bandedGridColumn22,
             this.bandedGridColumn23});
+            AddColumnsToBand(this.BandedGridViewSupplierOrder, "gridBandSupplierOrder");
             this.BandedGridViewSupplierOrder.GridControl = this.GridControlSupplierOrder;
             this.BandedGridViewSupplierOrder.OptionsBehavior.Editable = false;
             this.BandedGridViewSupplierOrder.OptionsBehavior.ReadOnly = true;
@@ -450,6 +460,7 @@ namespace RaldeRel
             this.bandedGridColumn25,
             this.bandedGridColumn26,
             this.bandedGridColumn27});
+            AddColumnsToBand(this.BandedGridViewShopOrder, "gridBandShopOrder");
             this.BandedGridViewShopOrder.GridControl = this.GridControlShopOrder;
             this.BandedGridViewShopOrder.OptionsBehavior.Editable = false;
             this.BandedGridViewShopOrder.OptionsBehavior.ReadOnly = true;
