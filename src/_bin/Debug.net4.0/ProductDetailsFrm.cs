@@ -112,7 +112,7 @@ namespace RaldeRel
                     {
                         foreach (var item in arr)
                         {
-                            if (item.ProductGuid.Equals(CustomerOrder.ProductGuid)) continue;
+                            if (!item.ProductGuid.Equals(CustomerOrder.ProductGuid)) continue;
                             var crd = CustomerReturnOrderManager.GetOrderHeaderBySerialNumber(item.ProductSerialNumber);
                             this.txt_客方_CustomerClient.Text = crd.CustomerId + "/" + crd.CustomerName;
                             this.txt_客方_CustomerUser.Text = crd.CustomerUser;
