@@ -140,8 +140,8 @@ namespace ZalbeRio.BLL
 			get{
 			if (this.CRK==null) return "";
 				if (this.CRK==EnumExtensions.GetValue(ZalbeRio.BLL.CRK.In))
-			return "出库";
-			return "入库"; }
+			return "入库";
+			return "出库"; }
 		}
 		/// <summary>
 		/// 商品明细ID
