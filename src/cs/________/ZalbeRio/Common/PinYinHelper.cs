@@ -120,7 +120,7 @@ namespace ZalbeRio.Common
             {
                 return "W";
             }
-            else if ((iCnChar >= 52980 && iCnChar <= 53640))
+            else if ((iCnChar >= 52980 && iCnChar <= 53688))
             {
                 return "X";
             }
