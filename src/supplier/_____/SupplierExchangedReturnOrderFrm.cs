@@ -114,7 +114,7 @@ namespace RaldeRel
             order.OrderDt = this.OrderDt.DateTime;
             order.Remark = this.txtRemark.Text;
 
-            if (this.cboOrderType.Items[0].ToString() == "入库")
+            if (this.cboOrderType.Text == "入库")
                 order.ShippingOrderCode = this.milShippingOrderCode.EditValue.ToString();
             return true;
         }
