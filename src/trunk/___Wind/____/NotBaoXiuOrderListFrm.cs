@@ -532,13 +532,19 @@ namespace RaldeRel {
         private void gcMain_MouseMove(object sender, MouseEventArgs e) { }
         private void btnSynWeb_Click(object sender, EventArgs e) {
             try {
-                SynBXManager.SynALLBXRepairOrder();
-            }
-            catch { }
-            finally {
-                this.LoadData();
+                var ri = SynBXManager.SynALLBXRepairOrder();
+                if (ri.Code != 1) {
+                    CommonHelper.ShowErrorMsg(ri.Message);
+                    return;
+                }
                 this.lblLastSynDt.Text = string.Format("上次同步时间:{0}", DateTime.Now);
                 this.lblLastSynDt.Visible = true;
+            }
+            catch (Exception ex) {
+                CommonHelper.ShowErrorMsg(ex.Message);
+            }
+            finally {
+                this.LoadData();
             }
         }
 
