@@ -12,6 +12,7 @@ namespace ZalbeRio.DBM
     public class Helper
     {
         private string Server;
+        private const string AccountsDb = "鍗冨贩鍞悗杩斾慨绠＄悊";
         private SqlConnection CreateConnection(string dbname = "master")
         {
             if (string.IsNullOrWhiteSpace(Server))
@@ -53,6 +54,7 @@ namespace ZalbeRio.DBM
             {
                 dbName = this.GetDBName(title);
             }
+            p = EscapeText(dbName);
             if (!path.EndsWith("\\"))
             {
                 path += "\\";
@@ -113,7 +115,7 @@ namespace ZalbeRio.DBM
                     }
                     conn.Open();
 
-                    new SqlCommand(string.Format("ALTER DATABASE [{0}] SET OFFLINE WITH ROLLBACK IMMEDIATE ", EscapeName(account.Name)), conn).ExecuteNonQuery();
+                    new SqlCommand(string.Format("ALTER DATABASE [{0}] SET SINGLE_USER WITH ROLLBACK IMMEDIATE ", EscapeName(account.Name)), conn).ExecuteNonQuery();
                     new SqlCommand(string.Format("DROP DATABASE [{0}];", EscapeName(account.Name)), conn).ExecuteNonQuery();
                     DeleteDB(account.Title);
                     return true;
@@ -156,7 +158,7 @@ namespace ZalbeRio.DBM
         public List<DBAccounts> GetAccountList()
         {
             var modles = new List<DBAccounts>();
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(@"select * from Accounts", conn);
@@ -217,7 +219,7 @@ namespace ZalbeRio.DBM
         public DBAccounts GetAccountByName(string dbName)
         {
             DBAccounts model = new DBAccounts();
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand("select * from Accounts where Name=@name", conn);
@@ -247,7 +249,7 @@ namespace ZalbeRio.DBM
         public DBAccounts GetAccountByTitle(string title)
         {
             DBAccounts model = new DBAccounts();
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand("select * from Accounts where Title=@title", conn);
@@ -277,7 +279,7 @@ namespace ZalbeRio.DBM
         public DBAccounts GetAccountById(int id)
         {
             DBAccounts model = new DBAccounts();
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 using (SqlDataReader sdr = (SqlDataReader)new SqlCommand($"select * from Accounts where Id={id}", conn).ExecuteReader())
@@ -305,7 +307,7 @@ namespace ZalbeRio.DBM
         {
 
             DBAccounts model = new DBAccounts();
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 using (SqlDataReader sdr = (SqlDataReader)new SqlCommand("select * from Accounts where Enabled=1", conn).ExecuteReader())
@@ -332,7 +334,7 @@ namespace ZalbeRio.DBM
         /// <returns></returns>
         public bool UpdateEnabled(string title)
         {
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 new SqlCommand("update Accounts set Enabled=0 where Enabled=1", conn).ExecuteNonQuery();
@@ -354,7 +356,7 @@ namespace ZalbeRio.DBM
             var sb = new StringBuilder();
             sb.Append(@"insert Accounts(Title,Name,Enabled)");
             sb.AppendFormat(@" values (@title,@name,{0})", enabled ? 1 : 0);
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(sb.ToString(), conn);
@@ -368,7 +370,7 @@ namespace ZalbeRio.DBM
         {
             var sb = new StringBuilder();
             sb.Append(@"DELETE FROM Accounts WHERE Title = @title ");
-            using (SqlConnection conn = CreateConnection())
+            using (SqlConnection conn = CreateConnection(AccountsDb))
             {
                 conn.Open();
 
@@ -414,7 +416,7 @@ namespace ZalbeRio.DBM
             string dbName = "LD" + strDate;
             if (this.ExistsDB(dbName) && this.GetAccount(dbName, title) != null)
             {
-                this.GetDBName(title);
+                dbName = "LD" + now.ToString("yyyyMMddHHmmssfff");
             }
 
             return dbName;
