@@ -238,6 +238,7 @@ namespace RaldeRel {
                 PageIndex--;
             }
             dataSource.AddRange(da);
+            gcMain.RefreshDataSource();
         }
 
         private void dgv_MouseDown(object sender, MouseEventArgs e) {

@@ -326,6 +326,7 @@ namespace RaldeRel
                     List<VFullOrderList> vs2 = this.GetDataList(-1);
                     if (vs2.Count() <= 0) this.PageIndex--;
                     vs1.AddRange(vs2);
+                    this.gcMain.RefreshDataSource();
                     this.DJSItems = ToDJSItemFrom(vs1);
                 }
             }

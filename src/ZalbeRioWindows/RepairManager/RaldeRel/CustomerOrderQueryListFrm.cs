@@ -107,6 +107,7 @@ namespace RaldeRel
                     PageIndex--;
                 }
                 list.AddRange(preList);
+                gcMain.RefreshDataSource();
                 DJSItems.AddRange(ToDJSItemFrom(preList));
             }
         }

@@ -315,6 +315,7 @@ namespace RaldeRel {
             if (list2.Count <= 0) PageIndex--;
 
             list1.AddRange(list2);
+            gcMain.RefreshDataSource();
             //数据暂时保存
             DJSItems = ToDJSItemFrom(list1);
         }

@@ -158,6 +158,7 @@ namespace RaldeRel
                     PageIndex--;
                 }
                 dataSource.AddRange(list);
+                gc.RefreshDataSource();
             }
         }
 
