@@ -343,8 +343,8 @@ namespace RaldeRel
                 else
                 {
                     BaseFrm.MsgBox(ModuleID.ProductOrder + " " + OrderCode + " " + AppConfigParameter.DeleteOkMessage);
-                    this.LoadData();
                     LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, ModuleID.ProductOrder + " " + OrderCode);
+                    this.LoadData();
                     SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
                 }
             }

@@ -260,10 +260,10 @@ namespace RaldeRel
                 if (ri.Code > 0)
                 {
                     BaseFrm.MsgBox("编号为" + this.OrderCode + "的记录已经成功删除！");
-                    //删除成功后，重新加载列表
-                    this.LoadData();
                     //记录删除记录日志
                     LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.Delete, "编号为" + this.OrderCode);
+                    //删除成功后，重新加载列表
+                    this.LoadData();
                     SetOrderListToolBarState(bmMain, EditStatus.View, this.CurrentCheck);
                 }
                 else

@@ -149,8 +149,8 @@ namespace RaldeRel
                     MsgBox(iRet.Message, MsgType.Msg);
                     return;
                 }
-                LoadData();
                 LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.Delete, "删除物流单：" + OrderCode);
+                LoadData();
             }
             catch (Exception ex)
             {

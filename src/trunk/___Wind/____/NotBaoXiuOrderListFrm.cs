@@ -192,8 +192,8 @@ namespace RaldeRel {
                 if (returnInfo.Code > 0) {
                     MsgBox("订单：" + OrderCode + " 删除成功！");
                     //刷新数据
-                    this.LoadData();
                     LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "订单：" + OrderCode);
+                    this.LoadData();
                     SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
                     return;
                 }
