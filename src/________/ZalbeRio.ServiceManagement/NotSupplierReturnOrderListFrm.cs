@@ -594,7 +594,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
                     Thread.Sleep(1000);

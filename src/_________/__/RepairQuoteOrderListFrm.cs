@@ -631,7 +631,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
                     System.Threading.Thread.Sleep(1000);

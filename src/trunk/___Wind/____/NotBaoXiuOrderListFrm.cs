@@ -500,7 +500,7 @@ namespace RaldeRel {
 
         private void LoadRemind_DoWork(object sender, DoWorkEventArgs e) {
             try {
-                while (true) {
+                while (!this.IsDisposed && this.IsHandleCreated) {
                     this.DJS();
                     System.Threading.Thread.Sleep(1000);
                 }

@@ -653,7 +653,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
 
