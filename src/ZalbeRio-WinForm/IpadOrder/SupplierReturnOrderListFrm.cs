@@ -84,6 +84,7 @@ namespace RaldeRel {
                     PageIndex--;
                 }
                 dt.AddRange(addList);
+                DJSItems.AddRange(ToDJSItemFrom(addList));
                 gcMain.RefreshDataSource();
             }
         }
@@ -428,7 +429,10 @@ namespace RaldeRel {
         #endregion
         #region LoadRptData
         protected override void ReportFetchRecord() {
+            int pageIndex = PageIndex;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
             Report.FillRecordToReport(dt);
         }
         #endregion

@@ -116,6 +116,7 @@ namespace RaldeRel
                     PageIndex--;
                 }
                 list.AddRange(is2);
+                DJSItems.AddRange(ToDJSItemFrom(is2));
                 gcMain.RefreshDataSource();
             }
         }

@@ -430,7 +430,10 @@ namespace RaldeRel {
         /// 准备报表数据集
         /// </summary>
         protected override void ReportFetchRecord() {
+            int pageIndex = PageIndex;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
             //填充数据集合
             Utility.FillRecordToReport(Report, dt);
         }
