@@ -178,7 +178,11 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CopyCell_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Clipboard.SetText(dgvOut.GetFocusedDisplayText());
+            string text = dgvOut.GetFocusedDisplayText();
+            if (!string.IsNullOrEmpty(text))
+            {
+                Clipboard.SetText(text);
+            }
         }
 
         #endregion

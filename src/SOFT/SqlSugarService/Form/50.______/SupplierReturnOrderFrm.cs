@@ -75,7 +75,11 @@ namespace RaldeRel
 
         protected override void CopyCell_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Clipboard.SetText(dgv.GetFocusedDisplayText());
+            string text = dgv.GetFocusedDisplayText();
+            if (!string.IsNullOrEmpty(text))
+            {
+                Clipboard.SetText(text);
+            }
         }
 
         private void cboWarehouse_TextChanged(object sender, EventArgs e)

@@ -200,7 +200,11 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CopyCell_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Clipboard.SetText(this.dgvIn.GetFocusedDisplayText());
+            string text = this.dgvIn.GetFocusedDisplayText();
+            if (!string.IsNullOrEmpty(text))
+            {
+                Clipboard.SetText(text);
+            }
         }
         #endregion
 
