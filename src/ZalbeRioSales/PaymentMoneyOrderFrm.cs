@@ -126,7 +126,7 @@ namespace RaldeRel
                 if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {   //判断行数
                     BaseFrm.MsgBox(string.Format("一つの取引は一つの支払い指示、支払い取引商品行が最多{0}行制限", ProductItem.OrderMaxProductCount));
-                    return;
+                    break;
                 }
                 DetailItems.Add(row);
             }

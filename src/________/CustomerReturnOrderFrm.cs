@@ -87,7 +87,7 @@ namespace RaldeRel
                 if ((DetailItems.Count >= ProductItem.OrderMaxProductCount))
                 {
                     BaseFrm.MsgBox(("一次录入商品的品项超当前限制：" + (ProductItem.OrderMaxProductCount + "条")));
-                    return;
+                    break;
                 }
                 ZalbeRio.BLL.VCustomerReturnOrderDetails item = new ZalbeRio.BLL.VCustomerReturnOrderDetails();
                 item.ReceiveDt = BaseManager.GetServerDateTime().Date;

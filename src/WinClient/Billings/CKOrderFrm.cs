@@ -543,7 +543,7 @@ namespace RaldeRel
                 if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {
                     BaseFrm.MsgBox("每次订单最多" + ProductItem.OrderMaxProductCount + "种产品，若要改变此限制，请修改CS.ini文件");
-                    return;
+                    break;
                 }
 
                 VCRKOrderDetails details = new VCRKOrderDetails();

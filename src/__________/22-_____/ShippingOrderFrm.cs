@@ -99,7 +99,7 @@ namespace RaldeRel
                 if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {
                     BaseFrm.MsgBox("一张出库单信息数量请不要超过" + ProductItem.OrderMaxProductCount.ToString() + "行！");
-                    return;
+                    break;
                 }
                 VShippingOrderDetails detailItem = new VShippingOrderDetails();
                 detailItem.ProductId = item.ProductId;

@@ -193,7 +193,7 @@ namespace RaldeRel
 				if (OutDetailItems.Count >= ProductItem.OrderMaxProductCount)
 				{
 					BaseFrm.MsgBox(GetString(23994) + ProductItem.OrderMaxProductCount + GetString(24014));
-					return;
+					break;
 				}
 
 				var TempQuery = OutDetailItems.Where(u => u.ProductGuid == item.ProductGuid);

@@ -146,7 +146,7 @@ namespace RaldeRel
                         if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                         {
                             BaseFrm.MsgBox(string.Format("一次最多选{0}种产品", ProductItem.OrderMaxProductCount));
-                            return;
+                            break;
                         }
                         VPaymentOrderDetails InDetail = new VPaymentOrderDetails();
                         InDetail.NotTotalMoney = p.NotTotalMoney;

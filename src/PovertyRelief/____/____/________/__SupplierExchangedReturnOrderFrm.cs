@@ -49,7 +49,7 @@ namespace RaldeRel
                 if (InDetailItems.Count >= ProductItem.OrderMaxProductCount)
                 {
                     BaseFrm.MsgBox("添加产品条码不能超过" + ProductItem.OrderMaxProductCount + "个!");
-                    return;
+                    break;
                 }
 
                 #region 验证产品是否已经添加
