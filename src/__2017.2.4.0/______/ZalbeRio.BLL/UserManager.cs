@@ -18,8 +18,7 @@ namespace ZalbeRio.BLL
         {
             var db = DbContextHelper.InsDbContext;
             var items = (from s in db.TShop
-                         join m in db.TUserShopMapping on s.ShopId equals m.ShopId
-                         where s.Enabled == true && (userId == 1 || m.UserId == userId)
+                         where s.Enabled == true && (userId == 1 || db.TUserShopMapping.Any(m => m.ShopId == s.ShopId && m.UserId == userId))
                          orderby s.DisplayOrder descending
                          select new
                          {
