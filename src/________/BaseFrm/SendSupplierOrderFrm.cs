@@ -336,6 +336,9 @@ namespace RaldeRel
             cboSupplier.Tag = null;
 
             cboSupplier.Text = "";
+            cboShippingCompany.Tag = null;
+            cboShippingCompany.Text = "";
+            txtShippingOrderCode.Text = "";
 
             DetailItems.ForEach(d => { d.WarehouseId = cboWarehouse.Tag.ToInt(0); d.WarehouseName = cboWarehouse.Text; });
             gcMain.DataSource = DetailItems;

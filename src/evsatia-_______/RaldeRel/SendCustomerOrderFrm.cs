@@ -25,6 +25,9 @@ namespace RaldeRel
 			cboOrderUser.Tag=user.UserId;
 			cboOrderUser.Text=user.UserName;
 			txtRemark.Text="";
+			cboShippingCompany.Tag=null;
+			cboShippingCompany.Text="";
+			txtShippingOrderCode.Text="";
 			txtOrderCode.Tag=null;
 			txtOrderCode.Text=SendCustOrderManager.GetNewOrderCode(-1);
 			txtCreatedUser.Text=user.UserName; 

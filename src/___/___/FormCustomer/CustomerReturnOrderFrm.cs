@@ -226,6 +226,9 @@ namespace RaldeRel
             this.cboOrderUser.EditValue = user.UserName;
 
             this.txtRemark.EditValue = "";
+            this.cboShippingCompany.Tag = null;
+            this.cboShippingCompany.EditValue = "";
+            this.txtShippingOrderCode.EditValue = "";
 
             this.txtOrderCode.Tag = null;
             this.txtOrderCode.EditValue = CustomerReturnOrderManager.GetNewOrderCode();

@@ -214,6 +214,9 @@ namespace RaldeRel
             cboOrderUser.Text = user.UserName;
             cboSupplier.Tag = null;
             cboSupplier.Text = "";
+            cboShippingCompany.Tag = null;
+            cboShippingCompany.Text = "";
+            txtShippingOrderCode.Text = "";
             txtSupplierTel.Text = "";
             txtSupplierAddress.Text = "";
             txtSupplierUser.Text = "";

@@ -116,6 +116,9 @@ namespace RaldeRel
 
             //其他
             txtRemark.Text = "";
+            cboShippingCompany.Tag = null;
+            cboShippingCompany.Text = "";
+            txtShippingOrderCode.Text = "";
 
             txtOrderCode.Tag = null;
             txtOrderCode.Text = SendCustOrderManager.GetNewOrderCode(-1);
