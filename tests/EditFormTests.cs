@@ -149,5 +149,26 @@ namespace Tests
             frm.Close();
             Assert.NotNull(UserManager.GetById(1));
         }
+
+        [Fact]
+        public void User_edited_from_the_list_keeps_its_birthday_entry_and_dimission_dates()
+        {
+            DateTime birthday = new DateTime(1990, 5, 6), entryDt = new DateTime(2015, 3, 1), dimissionDt = new DateTime(2020, 7, 8);
+            int departmentId = DbContextHelper.InsDbContext.TBaseCategoryInfo.First(c => c.CategoryName == "售后部").CategoryId;
+            UserManager.Add("KF18", "日期用户", "111", 1, "试用门店", departmentId, "", "", "", "", "", "", 0, birthday, "", "", "", entryDt, false, dimissionDt, "", true, true);
+            int userId = UserManager.GetByCode("KF18").UserId;
+            var users = new UserFrm();
+            Show(users);
+            UserRoleTests.FocusRow(users, "UserId", userId);
+            O5Forms.Answering(() => O5Forms.ClickBar(users, "修改"), O5Forms.On<UserEditFrm>(f =>
+            {
+                Click(f, "btnUpdate");
+                if (f.Visible) f.Close();
+            }));
+            users.Close();
+
+            var user = UserManager.GetByCode("KF18");
+            Assert.Equal(new DateTime?[] { birthday, entryDt, dimissionDt }, new[] { user.Birthday, user.EntryDt, user.DimissionDt });
+        }
     }
 }
