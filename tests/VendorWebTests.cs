@@ -81,9 +81,12 @@ namespace Tests
         {
             var list = new NotBaoXiuOrderListFrm();
             Show(list);
-            ClickButton(list, "btnSynWeb");
+            Answering(() => ClickButton(list, "btnSynWeb"));
             string[] names = Column((GridView)Find<GridControl>(list, "gcMain").MainView, "CustomerName");
+            bool synced = Find<Control>(list, "lblLastSynDt").Visible;
             list.Close();
+
+            Assert.True(synced);
 
             Assert.Contains("网站报修甲", names);
             Assert.Contains("网站报修乙", names);
