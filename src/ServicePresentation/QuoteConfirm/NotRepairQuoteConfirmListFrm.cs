@@ -326,6 +326,7 @@ namespace RaldeRel
                     List<VFullOrderList> vs2 = this.GetDataList(-1);
                     if (vs2.Count() <= 0) this.PageIndex--;
                     vs1.AddRange(vs2);
+                    this.gcMain.RefreshDataSource();
                     this.DJSItems = ToDJSItemFrom(vs1);
                 }
             }
@@ -457,7 +458,12 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
+            var pageIndex = this.PageIndex;
+            var totalCount = this.TotalCount;
+            this.PageIndex = 1;
             DataTable dt = this.GetDataList(int.MaxValue).ToDataTable();
+            this.PageIndex = pageIndex;
+            this.TotalCount = totalCount;
             Utility.FillRecordToReport(this.Report, dt);
         }
 
@@ -525,7 +531,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
                     Thread.Sleep(1000);

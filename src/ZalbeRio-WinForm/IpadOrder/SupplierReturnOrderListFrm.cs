@@ -84,6 +84,8 @@ namespace RaldeRel {
                     PageIndex--;
                 }
                 dt.AddRange(addList);
+                DJSItems.AddRange(ToDJSItemFrom(addList));
+                gcMain.RefreshDataSource();
             }
         }
         /// <summary>
@@ -252,8 +254,8 @@ namespace RaldeRel {
                     return;
                 }
                 BaseFrm.MsgBox("网单号:" + OrderCode + "已成功删除!");
-                LoadData();
                 LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "网单号:" + OrderCode);
+                LoadData();
                 SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
             } catch (Exception ex) {
 
@@ -427,7 +429,10 @@ namespace RaldeRel {
         #endregion
         #region LoadRptData
         protected override void ReportFetchRecord() {
+            int pageIndex = PageIndex;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
             Report.FillRecordToReport(dt);
         }
         #endregion
@@ -476,7 +481,7 @@ namespace RaldeRel {
 
         private void LoadRemind_DoWork(object sender, DoWorkEventArgs e) {
             try {
-                while (true) {
+                while (!this.IsDisposed && this.IsHandleCreated) {
                     DJS();
                     Thread.Sleep(1000);
                 }

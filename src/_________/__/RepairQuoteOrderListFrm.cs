@@ -116,6 +116,8 @@ namespace RaldeRel
                     PageIndex--;
                 }
                 list.AddRange(is2);
+                DJSItems.AddRange(ToDJSItemFrom(is2));
+                gcMain.RefreshDataSource();
             }
         }
 
@@ -259,10 +261,10 @@ namespace RaldeRel
                 if (ri.Code > 0)
                 {
                     BaseFrm.MsgBox("编号为" + this.OrderCode + "的记录已经成功删除！");
-                    //删除成功后，重新加载列表
-                    this.LoadData();
                     //记录删除记录日志
                     LogWrite(this, System.Reflection.MethodBase.GetCurrentMethod(), ActionType.Delete, "编号为" + this.OrderCode);
+                    //删除成功后，重新加载列表
+                    this.LoadData();
                     SetOrderListToolBarState(bmMain, EditStatus.View, this.CurrentCheck);
                 }
                 else
@@ -551,7 +553,17 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
-            DataTable dt = GetDataList(int.MaxValue).ToDataTable<VRepairQuoteOrderList>();
+            int currentPageIndex = PageIndex;
+            PageIndex = 1;
+            DataTable dt;
+            try
+            {
+                dt = GetDataList(int.MaxValue).ToDataTable<VRepairQuoteOrderList>();
+            }
+            finally
+            {
+                PageIndex = currentPageIndex;
+            }
             Utility.FillRecordToReport(this.Report, dt);
         }
         #endregion
@@ -620,7 +632,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
                     System.Threading.Thread.Sleep(1000);

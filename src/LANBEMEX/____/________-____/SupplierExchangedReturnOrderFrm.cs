@@ -67,6 +67,9 @@ namespace RaldeRel
 			cboSupplier.Tag = null;
 			cboOrderUser.Text = User.UserName;
 			cboSupplier.Text = "";
+			cboShippingCompany.Tag = null;
+			cboShippingCompany.Text = "";
+			txtShippingOrderCode.Text = "";
 			txtCreatedUser.Text = UserManager.CurrentUser.UserName;
 			txtRemark.Text = "";
 
@@ -190,7 +193,7 @@ namespace RaldeRel
 				if (OutDetailItems.Count >= ProductItem.OrderMaxProductCount)
 				{
 					BaseFrm.MsgBox(GetString(23994) + ProductItem.OrderMaxProductCount + GetString(24014));
-					return;
+					break;
 				}
 
 				var TempQuery = OutDetailItems.Where(u => u.ProductGuid == item.ProductGuid);

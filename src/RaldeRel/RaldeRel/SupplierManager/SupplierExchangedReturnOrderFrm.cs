@@ -178,7 +178,11 @@ namespace RaldeRel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void CopyCell_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Clipboard.SetText(dgvOut.GetFocusedDisplayText());
+            string text = dgvOut.GetFocusedDisplayText();
+            if (!string.IsNullOrEmpty(text))
+            {
+                Clipboard.SetText(text);
+            }
         }
 
         #endregion
@@ -296,7 +300,7 @@ namespace RaldeRel
                 return;
             }
             int? OutWarehouseId = cboOutWarehouse.Tag.ToNullInt();
-            if (OutWarehouseId == null || string.IsNullOrEmpty(cboInWarehouse.Text))
+            if (OutWarehouseId == null || string.IsNullOrEmpty(cboOutWarehouse.Text))
             {
                 BaseFrm.MsgBox(lblOutWarehouse.Text + "不能为空!", MsgType.Msg);
                 cboOutWarehouse.Focus();

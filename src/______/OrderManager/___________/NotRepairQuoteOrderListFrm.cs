@@ -149,8 +149,8 @@ namespace RaldeRel
                     MsgBox(iRet.Message, MsgType.Msg);
                     return;
                 }
-                LoadData();
                 LogWrite(this, MethodInfo.GetCurrentMethod(), ActionType.Delete, "删除物流单：" + OrderCode);
+                LoadData();
             }
             catch (Exception ex)
             {
@@ -264,6 +264,7 @@ namespace RaldeRel
                 PageIndex--;
             }
             oldData.AddRange(newData);
+            gcMain.RefreshDataSource();
             DJSItems = ToDJSItemFrom(oldData);
         }
 
@@ -400,7 +401,12 @@ namespace RaldeRel
 
         protected override void ReportFetchRecord()
         {
+            int pageIndex = PageIndex;
+            int totalCount = TotalCount;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
+            TotalCount = totalCount;
             Utility.FillRecordToReport(Report, dt);
         }
         protected override void LoadRptData()
@@ -438,7 +444,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
                     System.Threading.Thread.Sleep(1000);
@@ -459,7 +465,7 @@ namespace RaldeRel
             foreach (var requestInfo in items)
             {
                 DJSItem item = new DJSItem();
-                if (requestInfo.StateId.HasValue)
+                if (requestInfo.NextStateId.HasValue)
                 {
                     item.StateId = requestInfo.NextStateId.Value;
                 }

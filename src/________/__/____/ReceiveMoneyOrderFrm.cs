@@ -146,7 +146,7 @@ namespace RaldeRel
                         if (DetailItems.Count >= ProductItem.OrderMaxProductCount)
                         {
                             BaseFrm.MsgBox(string.Format("一次最多选{0}种产品", ProductItem.OrderMaxProductCount));
-                            return;
+                            break;
                         }
                         VPaymentOrderDetails InDetail = new VPaymentOrderDetails();
                         InDetail.NotTotalMoney = p.NotTotalMoney;
@@ -221,6 +221,9 @@ namespace RaldeRel
                 MsgBox("表身没有数据，请添加数据");
                 return false;
             }
+
+            dgv.CloseEditor();
+            dgv.UpdateCurrentRow();
 
             decimal totalMoney = ZalbeRio.DevControlEx.GridViewHelper.GetDecimalList(dgv, "TotalMoney").DefaultIfEmpty(0m).Sum();
 

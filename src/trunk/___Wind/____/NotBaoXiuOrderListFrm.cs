@@ -192,8 +192,8 @@ namespace RaldeRel {
                 if (returnInfo.Code > 0) {
                     MsgBox("订单：" + OrderCode + " 删除成功！");
                     //刷新数据
-                    this.LoadData();
                     LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, "订单：" + OrderCode);
+                    this.LoadData();
                     SetOrderListToolBarState(bmMain, EditStatus.View, CurrentCheck);
                     return;
                 }
@@ -315,6 +315,7 @@ namespace RaldeRel {
             if (list2.Count <= 0) PageIndex--;
 
             list1.AddRange(list2);
+            gcMain.RefreshDataSource();
             //数据暂时保存
             DJSItems = ToDJSItemFrom(list1);
         }
@@ -429,7 +430,10 @@ namespace RaldeRel {
         /// 准备报表数据集
         /// </summary>
         protected override void ReportFetchRecord() {
+            int pageIndex = PageIndex;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
             //填充数据集合
             Utility.FillRecordToReport(Report, dt);
         }
@@ -499,7 +503,7 @@ namespace RaldeRel {
 
         private void LoadRemind_DoWork(object sender, DoWorkEventArgs e) {
             try {
-                while (true) {
+                while (!this.IsDisposed && this.IsHandleCreated) {
                     this.DJS();
                     System.Threading.Thread.Sleep(1000);
                 }
@@ -532,13 +536,19 @@ namespace RaldeRel {
         private void gcMain_MouseMove(object sender, MouseEventArgs e) { }
         private void btnSynWeb_Click(object sender, EventArgs e) {
             try {
-                SynBXManager.SynALLBXRepairOrder();
-            }
-            catch { }
-            finally {
-                this.LoadData();
+                var ri = SynBXManager.SynALLBXRepairOrder();
+                if (ri.Code != 1) {
+                    CommonHelper.ShowErrorMsg(ri.Message);
+                    return;
+                }
                 this.lblLastSynDt.Text = string.Format("上次同步时间:{0}", DateTime.Now);
                 this.lblLastSynDt.Visible = true;
+            }
+            catch (Exception ex) {
+                CommonHelper.ShowErrorMsg(ex.Message);
+            }
+            finally {
+                this.LoadData();
             }
         }
 

@@ -75,7 +75,11 @@ namespace RaldeRel
 
         protected override void CopyCell_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Clipboard.SetText(dgv.GetFocusedDisplayText());
+            string text = dgv.GetFocusedDisplayText();
+            if (!string.IsNullOrEmpty(text))
+            {
+                Clipboard.SetText(text);
+            }
         }
 
         private void cboWarehouse_TextChanged(object sender, EventArgs e)
@@ -210,6 +214,9 @@ namespace RaldeRel
             cboOrderUser.Text = user.UserName;
             cboSupplier.Tag = null;
             cboSupplier.Text = "";
+            cboShippingCompany.Tag = null;
+            cboShippingCompany.Text = "";
+            txtShippingOrderCode.Text = "";
             txtSupplierTel.Text = "";
             txtSupplierAddress.Text = "";
             txtSupplierUser.Text = "";

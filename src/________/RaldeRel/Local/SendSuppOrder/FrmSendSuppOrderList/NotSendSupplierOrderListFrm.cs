@@ -145,6 +145,8 @@ namespace RaldeRel
                         PageIndex--;
                     }
                     olds.AddRange(news);
+                    gcMain.RefreshDataSource();
+                    DJSItems = ToDJSItemFrom(olds);
                 }
             }
 
@@ -578,7 +580,10 @@ namespace RaldeRel
         /// </summary>
         protected override void ReportFetchRecord()
         {
+            int pageIndex = PageIndex;
+            PageIndex = 1;
             DataTable dt = GetDataList(int.MaxValue).ToDataTable();
+            PageIndex = pageIndex;
             Utility.FillRecordToReport(Report, dt);
         }
 
@@ -648,7 +653,7 @@ namespace RaldeRel
         {
             try
             {
-                while (true)
+                while (!this.IsDisposed && this.IsHandleCreated)
                 {
                     DJS();
 
