@@ -24,7 +24,7 @@ namespace ZalbeRio.BLL
         public static Common.ReturnInfo Add(String moduleId, String categoryName, int parentId, bool enabled, bool isDefault)
         {
             ServiceDBEntities Conn = (ServiceDBEntities)DbContextHelper.InsDbContext; ;
-            TBaseCategoryInfo ParentCategory = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == parentId).FirstOrDefault();
+            TBaseCategoryInfo ParentCategory = Conn.TBaseCategoryInfo.Where(info => info.CategoryId == parentId).FirstOrDefault();
             TBaseCategoryInfo deCategory = Conn.TBaseCategoryInfo.Create(); ;
             deCategory.CategoryName = categoryName;
             deCategory.ParentId = parentId;
@@ -56,7 +56,7 @@ namespace ZalbeRio.BLL
             {
                 ServiceDBEntities Conn = (ServiceDBEntities)DbContextHelper.InsDbContext;
 
-                TBaseCategoryInfo deCategory =  Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == categoryId).FirstOrDefault();
+                TBaseCategoryInfo deCategory =  Conn.TBaseCategoryInfo.Where(info => info.CategoryId == categoryId).FirstOrDefault();
                 if (deCategory != null)
                 {
                     Conn.TBaseCategoryInfo.Remove(deCategory);
@@ -72,10 +72,10 @@ namespace ZalbeRio.BLL
         public static Common.ReturnInfo Update(int categoryId, String categoryName, int parentId, bool enabled, bool isDefault)
         {
             ServiceDBEntities Conn = (ServiceDBEntities)DbContextHelper.InsDbContext; ;
-            TBaseCategoryInfo uCategory = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == categoryId).FirstOrDefault();
+            TBaseCategoryInfo uCategory = Conn.TBaseCategoryInfo.Where(info => info.CategoryId == categoryId).FirstOrDefault();
             uCategory.CategoryName = categoryName;
             uCategory.ParentId = parentId;
-            TBaseCategoryInfo ParentCategory = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == parentId).FirstOrDefault();
+            TBaseCategoryInfo ParentCategory = Conn.TBaseCategoryInfo.Where(info => info.CategoryId == parentId).FirstOrDefault();
             uCategory.Level = ParentCategory != null ? ParentCategory.Level + 1 : 0;
             uCategory.ParentName = ParentCategory != null ? ParentCategory.CategoryName : "";
             uCategory.Enabled = enabled;
@@ -96,12 +96,12 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TBaseCategoryInfo GetCategoryInfoById(int categoryId)
         {
-            return DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == categoryId).FirstOrDefault();
+            return DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(info => info.CategoryId == categoryId).FirstOrDefault();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TBaseCategoryInfo GetCategoryInfoByName(String moduleId, String categoryName)
         {
-            return DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && prodExpression_undefined.CategoryName == categoryName).FirstOrDefault();
+            return DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId && info.CategoryName == categoryName).FirstOrDefault();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TBaseCategoryInfo GetParentCategoryInfoById(int categoryId)
@@ -117,7 +117,7 @@ namespace ZalbeRio.BLL
         public static List<TBaseCategoryInfo> GetList(String moduleId)
         {
             ServiceDBEntities Conn = DbContextHelper.InsDbContext;
-            var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).ToList();
+            var Category = Conn.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId).OrderByDescending(info => info.DisplayOrder).ToList();
             return Category;
         }
 
@@ -125,7 +125,7 @@ namespace ZalbeRio.BLL
         public static List<Common.MyListItem> GetListItem(String moduleId, bool onlyParent = false)
         {
             ServiceDBEntities Conn = DbContextHelper.InsDbContext;
-            var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).Select(prodExpression => new Common.MyListItem
+            var Category = Conn.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId).OrderByDescending(info => info.DisplayOrder).Select(prodExpression => new Common.MyListItem
             {
                 Value = prodExpression.CategoryId,
                 Name = prodExpression.CategoryName,
@@ -134,7 +134,7 @@ namespace ZalbeRio.BLL
             });
             if (onlyParent == true)
             {
-                Category = Category.Where(prodExpression_undefined => prodExpression_undefined.ParentId == 0);
+                Category = Category.Where(info => info.ParentId == 0);
             }
             return Category.ToList();
         }
@@ -142,7 +142,7 @@ namespace ZalbeRio.BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Common.MyListItem GetDefaultItem(String moduleId)
         {
-            var Category = ToTable.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && prodExpression_undefined.Enabled == true).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.IsDefault).ThenByDescending(prodExpression_undefined2 => prodExpression_undefined2.DisplayOrder).Select(prodExpression => new Common.MyListItem
+            var Category = ToTable.Where(info => info.ModuleId == moduleId && info.Enabled == true).OrderByDescending(info => info.IsDefault).ThenByDescending(prodExpression_undefined2 => prodExpression_undefined2.DisplayOrder).Select(prodExpression => new Common.MyListItem
             {
                 Value = prodExpression.CategoryId,
                 Name = prodExpression.CategoryName
@@ -154,7 +154,7 @@ namespace ZalbeRio.BLL
         public static List<TBaseCategoryInfo> GetChildCategoryInfoById(String moduleId, int categoryId)
         {
             ServiceDBEntities Conn = DbContextHelper.InsDbContext;
-            var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && prodExpression_undefined.ParentId == categoryId).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder);
+            var Category = Conn.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId && info.ParentId == categoryId).OrderByDescending(info => info.DisplayOrder);
             return Category.ToList();
         }
 
@@ -171,7 +171,7 @@ namespace ZalbeRio.BLL
                                                 select c).ToList(), categoryId);
             CategoryIds.Add(categoryId);
 
-            var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && CategoryIds.Contains(prodExpression_undefined.ParentId)).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).ToList();
+            var Category = Conn.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId && CategoryIds.Contains(info.ParentId)).OrderByDescending(info => info.DisplayOrder).ToList();
 
             return Category;
         }
@@ -181,7 +181,7 @@ namespace ZalbeRio.BLL
             ServiceDBEntities Conn;
             Conn = DbContextHelper.InsDbContext;
             CategoryIds = new List<int>();
-            var category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId).ToList();
+            var category = Conn.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId).ToList();
 
             foreach (int id in categoryId)
             {
@@ -189,7 +189,7 @@ namespace ZalbeRio.BLL
             }
             CategoryIds.AddRange(categoryId);
 
-            var Category = Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && CategoryIds.Contains(prodExpression_undefined.ParentId)).OrderByDescending(prodExpression_undefined1 => prodExpression_undefined1.DisplayOrder).ToList();
+            var Category = Conn.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId && CategoryIds.Contains(info.ParentId)).OrderByDescending(info => info.DisplayOrder).ToList();
 
             return Category;
         }
@@ -213,20 +213,20 @@ namespace ZalbeRio.BLL
             ServiceDBEntities Conn;
 
             Conn = (ServiceDBEntities)DbContextHelper.InsDbContext; ;
-            Conn.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.CategoryId == categoryId).FirstOrDefault().DisplayOrder = displayerOrder;
+            Conn.TBaseCategoryInfo.Where(info => info.CategoryId == categoryId).FirstOrDefault().DisplayOrder = displayerOrder;
             return Conn.SaveChanges();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ExistsName(String moduleId, int parentId, int categoryId, String categoryName)
         {
-            return Data.DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId && prodExpression_undefined.CategoryId != categoryId 
-            && prodExpression_undefined.CategoryName == categoryName && prodExpression_undefined.ParentId == parentId).Count() > 0;
+            return Data.DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId && info.CategoryId != categoryId 
+            && info.CategoryName == categoryName && info.ParentId == parentId).Count() > 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ExistsName(String moduleId, String categoryName)
         {
-            return Data.DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(prodExpression_undefined => prodExpression_undefined.ModuleId == moduleId
-            && prodExpression_undefined.CategoryName == categoryName).Count() > 0;
+            return Data.DbContextHelper.InsDbContext.TBaseCategoryInfo.Where(info => info.ModuleId == moduleId
+            && info.CategoryName == categoryName).Count() > 0;
         }
     }
 }
