@@ -340,7 +340,7 @@ namespace RaldeRel
             item.UpdatedUser = verifyData.UpdatedUser;
             item.Weixin = verifyData.Weixin;
 
-            return (ZalbeRio.Common.ReturnInfo)BXCustomerInfo((object)item);
+            return BXCustomerInfo(item);
         }
 
         /// <summary>

@@ -276,7 +276,7 @@ namespace RaldeRel
             fmBase = (TBaseCategoryInfo)BaseCategoryInfoManager.GetCategoryInfoByName(ModuleID.ProductCategory, s_categoryname);
             if (fmBase == null)
             {
-                r = (ReturnInfo)BaseCategoryInfoManager.Add(ModuleID.ProductCategory, s_categoryname, 0, true, false);
+                r = BaseCategoryInfoManager.Add(ModuleID.ProductCategory, s_categoryname, 0, true, false);
                 if (r.Code != 1)
                 {
                     MessageBox.Show("尝试导入分类数据时发生错误。");
@@ -387,7 +387,7 @@ namespace RaldeRel
 
             try
             {
-                r = (ReturnInfo)ImportTProduct(fmBase.CategoryId, s_no, s_name, s_colorname, fmModel == null ? 0 : fmModel.InfoId, fmModel == null ? s_norm : fmModel.InfoName, i_colorId, s_colorid, s_Sap, s_fabric, s_origin, D_CostPrice, D_SalePrice, D_MinPrice, false, 0, true, s_Remark, fmSupplier.SupplierId, i_Period, s_itemNo);
+                r = ImportTProduct(fmBase.CategoryId, s_no, s_name, s_colorname, fmModel == null ? 0 : fmModel.InfoId, fmModel == null ? s_norm : fmModel.InfoName, i_colorId, s_colorid, s_Sap, s_fabric, s_origin, D_CostPrice, D_SalePrice, D_MinPrice, false, 0, true, s_Remark, fmSupplier.SupplierId, i_Period, s_itemNo);
 
                 if (r.Code != 1 )
                 {

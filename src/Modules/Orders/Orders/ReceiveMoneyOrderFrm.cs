@@ -196,7 +196,7 @@ namespace RaldeRel
 
             try
             {
-                ReturnInfo ret = (ReturnInfo)PaymentOrderManager.DeleteOrder(this.PrimaryKeyValue);
+                ReturnInfo ret = PaymentOrderManager.DeleteOrder(this.PrimaryKeyValue);
                 if (ret.Code > 0)
                 {//删除成功
                     LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.Delete, string.Format("删除{0}:{1}","收款单",this.txtOrderCode.Text));
@@ -308,7 +308,7 @@ namespace RaldeRel
             {
                 return;
             }
-            ReturnInfo ret = (ReturnInfo)PaymentOrderManager.CheckYesOrder(this.PrimaryKeyValue);
+            ReturnInfo ret = PaymentOrderManager.CheckYesOrder(this.PrimaryKeyValue);
             if (ret.Code == 1)
             {//保存成功
                 LogWrite(this, MethodBase.GetCurrentMethod(), ActionType.CheckYes, string.Format("审核{0}:{1}","收款单", this.txtOrderCode.Text));
