@@ -101,11 +101,11 @@ namespace ZalbeRio.BLL
                     {
                         if (item.GoodState == 1)
                         {
-                            query = query.Where(q => q.StateId != null && q.StateId == 199);
+                            query = query.Where(q => q.StateId != null && q.StateId == (int)RepairState.Completed);
                         }
                         else
                         {
-                            query = query.Where(q => q.StateId != null && q.StateId != 199);
+                            query = query.Where(q => q.StateId != null && q.StateId != (int)RepairState.Completed);
                         }
                     }
                     if (item.Search.HasValue())

@@ -174,7 +174,7 @@ namespace ZalbeRio.BLL
             VRepairState item = new VRepairState();
             if (stateId == null)
             {
-                item = GetChildrenListFromCache(context).Where(e => e.StateId == 199).FirstOrDefault();
+                item = GetChildrenListFromCache(context).Where(e => e.StateId == (int)RepairState.Completed).FirstOrDefault();
             }
             else
             {
