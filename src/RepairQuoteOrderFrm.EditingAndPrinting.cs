@@ -80,6 +80,12 @@ namespace RaldeRel
                 order.TotalMoney = details.Sum(M => M.SubTotalMoney) ?? 0;
                 result = RepairQuoteOrderManager.AddOrder(order, details);
             }
+            else if (CurrentEditState == EditStatus.Modify)
+            {
+                details = GetDetails();
+                order.TotalMoney = details.Sum(M => M.SubTotalMoney) ?? 0;
+                result = RepairQuoteOrderManager.UpdateOrder(order, details);
+            }
 
             if (result.Code != 1)
             {

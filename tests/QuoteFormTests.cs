@@ -54,7 +54,7 @@ namespace Tests
         }
 
         [Fact]
-        public void New_quote_from_the_ribbon_takes_the_product_from_its_picker_and_is_saved()
+        public void New_quote_from_the_ribbon_takes_the_product_from_its_picker_is_saved_and_after_undoing_its_audit_changed()
         {
             int id;
             Guid guid;
@@ -75,11 +75,20 @@ namespace Tests
             item.Controls.Find("txtRepairContent", true).Single().Text = "更换主板";
             ClickButton(item, "btnOK");
             Answering(() => ClickBar(frm, "保存"));
-            frm.Close();
 
             var quote = DbContextHelper.InsDbContext.TRepairQuoteOrder.Single(x => x.SerialNumber == sn);
             Assert.Equal(customerId, quote.CustomerId);
             Assert.Equal(1, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Count(x => x.OrderId == quote.OrderId && x.RepairContent == "更换主板"));
+
+            Answering(() => ClickBar(frm, "弃审"));
+            ClickBar(frm, "修改");
+            ClickButton(frm, "btnAddDetails");
+            item = Application.OpenForms.OfType<AddQuoteItemFrm>().Single();
+            item.Controls.Find("txtRepairContent", true).Single().Text = "更换电池";
+            ClickButton(item, "btnOK");
+            Answering(() => ClickBar(frm, "保存"));
+            frm.Close();
+            Assert.Equal(new[] { "更换主板", "更换电池" }, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Where(x => x.OrderId == quote.OrderId).OrderBy(x => x.DetailsId).Select(x => x.RepairContent).ToArray());
         }
     }
 }

@@ -292,6 +292,53 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
+        /// 修改订单：单头和明细（明细整体替换）
+        /// </summary>
+        public static ReturnInfo UpdateOrder(VRepairQuoteOrderHeader order, List<VRepairQuoteOrderDetails> details)
+        {
+            using (System.Transactions.TransactionScope trans = new System.Transactions.TransactionScope())
+            {
+                try
+                {
+                    ServiceDBEntities context = DbContextHelper.InsDbContext;
+                    TRepairQuoteOrder tOrder = context.TRepairQuoteOrder.Where(u => u.OrderId == order.OrderId).FirstOrDefault();
+                    tOrder.OrderDt = order.OrderDt;
+                    tOrder.OrderUser = order.OrderUser;
+                    tOrder.CustomerId = order.CustomerId;
+                    tOrder.CustomerName = order.CustomerName;
+                    tOrder.CustomerUser = order.CustomerUser;
+                    tOrder.CustomerMobile = order.CustomerMobile;
+                    tOrder.CustomerAddress = order.CustomerAddress;
+                    tOrder.UpdatedDt = GetServerDateTime();
+                    tOrder.UpdatedUser = UserManager.CurrentUser.UserName;
+                    tOrder.Remark = order.Remark;
+                    tOrder.WarehouseId = order.WarehouseId;
+                    tOrder.WarehouseName = order.WarehouseName;
+                    tOrder.TestContent = order.TestContent.ObjToString();
+                    tOrder.ResolventContent = order.ResolventContent.ObjToString();
+                    tOrder.TotalMoney = order.TotalMoney ?? 0;
+                    context.TRepairQuoteOrderDetails.RemoveRange(context.TRepairQuoteOrderDetails.Where(u => u.OrderId == order.OrderId));
+                    if (context.SaveChanges() <= 0)
+                        return new ReturnInfo(-1, "修改订单单头失败！");
+
+                    ReturnInfo result = AddOrderDetails(context, order.OrderId, details);
+                    if (result.Code != 1) return result;
+
+                    trans.Complete();
+                    return new ReturnInfo(1, "");
+                }
+                catch (DbEntityValidationException dbEx)
+                {
+                    return new ReturnInfo(-1, dbEx.GetError());
+                }
+                catch (Exception ex)
+                {
+                    return new ReturnInfo(-1, ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
         /// 新增订单明细
         /// </summary>
         /// <param name="context">上下文</param>
