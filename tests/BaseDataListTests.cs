@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -81,6 +82,30 @@ namespace Tests
             }));
             list.Close();
             Assert.Equal("abc123", CustomerManager.GetCustomerRealPassword(CustomerManager.GetByName("密码测试客户").Password));
+        }
+
+        [Fact]
+        public void Password_of_a_customer_deleted_meanwhile_is_reported_not_set()
+        {
+            var list = new CustomerFrm();
+            Show(list);
+            Add<CustomerEditFrm>(list, "txtName", "密码删除客户");
+            UserRoleTests.FocusRow(list, "CustomerName", "密码删除客户");
+            string message = null;
+            Answering(() => ClickBar(list, "修改密码"), On<Form>(box =>
+            {
+                message = string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                box.Close();
+            }), On<CustomerPasswordFrm>(f =>
+            {
+                CustomerManager.Delete(new List<int> { CustomerManager.GetByName("密码删除客户").CustomerId });
+                Find<Control>(f, "txtPassword").Text = "abc123";
+                try { ClickButton(f, "btnOK"); }
+                finally { f.Close(); }
+            }));
+            list.Close();
+            Assert.Contains("密码修改失败", message);
         }
 
         [Fact]

@@ -422,6 +422,11 @@ namespace ZalbeRio.BLL
             TCustomer item;
             context = (ServiceDBEntities)DbContextHelper.InsDbContext;
             item = context.TCustomer.FirstOrDefault(t => t.CustomerId == customerId);
+            if (item == null)
+            {
+                customerGuid = Guid.Empty;
+                return new ReturnInfo(-1, "重置密码失败!");
+            }
             customerGuid = item.CustomerGuid;
             item.Password = BaseManager.GetPassword(password, EncryptKey);
             if (context.SaveChanges() == 1)
