@@ -182,7 +182,7 @@ namespace RaldeRel
 
                         case "btnClear":
                             btn.Width = 60;
-                            btn.Location = new Point(this.Left + 10, top);
+                            btn.Location = new Point(10, top);
                             btn.Click += new System.EventHandler(this.btnClear_Click);
                             break;
                         case "btnCancel":

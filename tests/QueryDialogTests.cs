@@ -11,7 +11,7 @@ namespace Tests
 {
     /// <summary>
     /// The query dialogs (BaseQueryFrm): 快递公司 → 查询 opens ShippingQueryFrm; a name typed in and its 查询 button
-    /// clicked filter the list to the matching company.
+    /// clicked filter the list to the matching company; 清除 sits at the dialog's left edge.
     /// </summary>
     [Collection("database")]
     public class QueryDialogTests
@@ -29,6 +29,7 @@ namespace Tests
 
             ClickBar(list, "查询");
             var query = Application.OpenForms.OfType<ShippingQueryFrm>().Single();
+            Assert.True(Find<SimpleButton>(query, "btnClear").Left < Find<Control>(query, "lblCompanyCode").Left, "清除 sits at the dialog's left edge wherever the dialog opens");
             Find<TextEdit>(query, "txtCompanyName").Text = "查询测试";
             ClickButton(query, "btnQuery");
             Assert.Equal(1, rows.RowCount);
