@@ -84,7 +84,7 @@ namespace RaldeRel {
                 ret = (TSendSupplierOrderDetails)entity;
             } else {
                 ret = new TSendSupplierOrderDetails();
-                if (string.IsNullOrEmpty(((TSendSupplierOrderDetails)CurrentEntity).RowGuid))
+                if (string.IsNullOrEmpty(CurrentDetailsEntity as string))
                     ret.WarehouseId = ZalbeRio.Data.Administrator.CurrentWarehouseId;
             }
             ret.OrderId = this.CurrentId;
