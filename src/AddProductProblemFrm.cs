@@ -101,6 +101,7 @@ namespace RaldeRel
             cboProductProblems.Text = model.TestContent;
             txtReasonContent.Text = model.ReasonContent;
             txtResolventContent.Text = model.ResolventContent;
+            txtFeeMoney.Value = model.FeeMoney ?? 0;
         }
         #endregion
         #region OnChanged
