@@ -58,7 +58,7 @@ namespace RaldeRel
             order.WarehouseName = cboWarehouse.Text;
             order.OrderUser = cboOrderUser.Text;
             order.OrderDt = txtOrderDt.DateTime;
-            order.Remark = txtDetailsRemark.Text;
+            order.Remark = txtRemark.Text;
             order.PlanCompleteDt = txtPlanCompletedDt.Text.ToDateAndTime();
             order.ProductGuid = txtProductGuid.Text;//序列号
             order.ProductName = cboProduct.Text;
