@@ -247,6 +247,7 @@ namespace RaldeRel
 
             txtOrderCode.Text = RepairQuoteOrderManager.GetNewOrderCode(-1);
             txtCreatedUser.Text = UserManager.CurrentUser.UserName;
+            gcRepairInfo.DataSource = new List<VRepairQuoteOrderDetails>();
 
             List<VProductProblemsList> lineList = TestProductManager.GetList(SerialNumber, new RepairState[0]);
             if (lineList != null)
