@@ -82,6 +82,7 @@ namespace Tests
 
             Answering(() => ClickBar(frm, "弃审"));
             ClickBar(frm, "修改");
+            frm.Controls.Find("txtRemark", true).Single().Text = "客户要求加急";
             ClickButton(frm, "btnAddDetails");
             item = Application.OpenForms.OfType<AddQuoteItemFrm>().Single();
             item.Controls.Find("txtRepairContent", true).Single().Text = "更换电池";
@@ -89,6 +90,21 @@ namespace Tests
             Answering(() => ClickBar(frm, "保存"));
             frm.Close();
             Assert.Equal(new[] { "更换主板", "更换电池" }, DbContextHelper.InsDbContext.TRepairQuoteOrderDetails.Where(x => x.OrderId == quote.OrderId).OrderBy(x => x.DetailsId).Select(x => x.RepairContent).ToArray());
+            Assert.Equal("客户要求加急", DbContextHelper.InsDbContext.TRepairQuoteOrder.Single(x => x.OrderId == quote.OrderId).Remark);
+        }
+
+        [Fact]
+        public void New_quote_takes_a_repair_item_before_its_product_is_picked()
+        {
+            var frm = new RepairQuoteOrderFrm();
+            Show(frm);
+            ClickButton(frm, "btnAddDetails");
+            var item = Application.OpenForms.OfType<AddQuoteItemFrm>().Single();
+            item.Controls.Find("txtRepairContent", true).Single().Text = "更换主板";
+            ClickButton(item, "btnOK");
+            var rows = ((DevExpress.XtraGrid.GridControl)frm.Controls.Find("gcRepairInfo", true).Single()).MainView;
+            frm.Close();
+            Assert.Equal(1, rows.RowCount);
         }
     }
 }
