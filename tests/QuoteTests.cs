@@ -154,6 +154,7 @@ namespace Tests
                 check.Controls.Find("cboProductProblems", true).Single().Text = "不开机";
                 check.Controls.Find("txtReasonContent", true).Single().Text = "主板进水";
                 check.Controls.Find("txtResolventContent", true).Single().Text = "更换主板";
+                ((DevExpress.XtraEditors.SpinEdit)check.Controls.Find("txtFeeMoney", true).Single()).Value = 12.5m;
                 ((Button)check.Controls.Find("btnNew", true).Single().Controls[0]).PerformClick();
                 return true;
             });
@@ -162,6 +163,7 @@ namespace Tests
             var problem = TestProductManager.GetList(sn, RepairState.CustomerReturn).Single();
             Assert.Equal("不开机", problem.TestContent);
             Assert.Equal("更换主板", problem.ResolventContent);
+            Assert.Equal(12.5m, problem.FeeMoney);
         }
 
         [Fact]

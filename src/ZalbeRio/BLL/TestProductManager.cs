@@ -151,7 +151,7 @@ namespace ZalbeRio.BLL
                 m.CreatedUser = currentUser.UserName;
                 m.UpdatedDt = dt;
                 m.UpdatedUser = currentUser.UserName;
-                m.FeeMoney = feeMoney.ToInt();
+                m.FeeMoney = feeMoney ?? 0;
                 
                 m.StateId = (int)state.GetValue();
                 m.Remark = remark;
@@ -195,7 +195,7 @@ namespace ZalbeRio.BLL
 
                 m.UpdatedDt = GetServerDateTime();
                 m.UpdatedUser = currentUser.UserName;
-                m.FeeMoney = feeMoney.ToInt();
+                m.FeeMoney = feeMoney ?? 0;
 
                 m.Remark = remark;
                 dbContext.SaveChanges();
