@@ -385,7 +385,7 @@ namespace RaldeRel
 
         protected override void ReportFetchRecord()
         {
-            DataTable dt = SuppReturnOrderManager.GetOrderList(OrderItem.OrderId).ToDataTable();
+            DataTable dt = SuppReturnOrderManager.GetOrderList(PrimaryKeyValue).ToDataTable();
             Report.FillRecordToReport(dt);
         }
         #endregion

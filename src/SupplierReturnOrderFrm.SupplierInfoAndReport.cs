@@ -64,7 +64,7 @@ namespace RaldeRel
         }
         protected override void ReportFetchRecord()
         {
-            DataTable masterDt = SuppReturnOrderManager.GetOrderList(OrderItem.OrderId).ToDataTable();
+            DataTable masterDt = SuppReturnOrderManager.GetOrderList(PrimaryKeyValue).ToDataTable();
             Report.SetMasterDataSource(masterDt);
         }
 
