@@ -54,6 +54,7 @@ namespace Tests
             try
             {
                 UserManager.SetCurrentUser(null);
+                UserManager.Logout(1);
                 var outcome = Login("admin", "123456");
 
                 Assert.Equal(DialogResult.OK, outcome.Result);
@@ -63,7 +64,7 @@ namespace Tests
                 Assert.True(UserManager.IsAdmin);
                 using (var db = new ServiceDBEntities())
                 {
-                    Assert.True(db.TOnlineUser.Any(e => e.UserId == 1 && e.OnlineState == 1));
+                    Assert.True(db.TOnlineUser.Single(e => e.UserId == 1 && e.OnlineState == 1).LastWorkDt > DateTime.Today.AddDays(-1));
                 }
             }
             finally

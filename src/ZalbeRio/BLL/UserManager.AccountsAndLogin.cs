@@ -306,6 +306,7 @@ namespace ZalbeRio.BLL
                     oo.WorkStation = Environment.MachineName;
 
                     oo.ActionTypeId = 0;
+                    oo.LastWorkDt = DateTime.Now;
 
                     db.TOnlineUser.Add(oo);
                 }
