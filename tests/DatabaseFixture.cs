@@ -9,7 +9,9 @@ namespace Tests
     /// <summary>
     /// A fresh database of the trial edition (made by the SQL Server stand-in from TableSQL.txt and DataSQL1.txt) in a
     /// folder of its own, with the seeded admin as the current user, as the login leaves the program. The settings start
-    /// from the program's defaults: the config folder that an earlier run wrote beside the test host is removed.
+    /// from the program's defaults: the config folder that an earlier run wrote beside the test host is removed, and so is
+    /// what Mono's file dialogs remember (~/.mono/mwf_config): when the folder they remember is gone, they open on a
+    /// missing Desktop and refuse every file name.
     /// </summary>
     public class DatabaseFixture
     {
@@ -21,6 +23,9 @@ namespace Tests
             string config = Path.Combine(System.Windows.Forms.Application.StartupPath, "config");
             if (Directory.Exists(config))
                 Directory.Delete(config, true);
+            string dialogs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
+            if (File.Exists(dialogs))
+                File.Delete(dialogs);
             Stubs.SqlServer.SqlServerConfiguration.DataFolder = Path.Combine(Path.GetTempPath(), "rr-tests-" + Guid.NewGuid().ToString("N"));
             DbContextHelper.ResetConnect("Data Source=db.example;Initial Catalog=CallbackMaintenance2;User ID=db_user;Password=db_password");
             UserManager.SetCurrentUser(UserManager.GetById(1));
