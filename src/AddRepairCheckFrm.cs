@@ -107,6 +107,7 @@ namespace RaldeRel
                 this.cboProductProblems.Text = Item.TestContent;
                 this.txtReasonContent.Text = Item.ReasonContent;
                 this.txtResolventContent.Text = Item.ResolventContent;
+                this.txtFeeMoney.Value = Item.FeeMoney ?? 0;
             }
         }
         private void LoadDefaultData()

@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Problem_list_adds_a_check_result_through_its_dialog()
+        public void Problem_list_adds_a_check_result_through_its_dialog_and_modifying_it_keeps_its_fee()
         {
             string sn = ProductWaitingForQuote("SN-T-Q4");
             var frm = new ProductProblemListFrm(sn, RepairState.CustomerReturn);
@@ -155,6 +155,13 @@ namespace Tests
                 check.Controls.Find("txtReasonContent", true).Single().Text = "主板进水";
                 check.Controls.Find("txtResolventContent", true).Single().Text = "更换主板";
                 ((DevExpress.XtraEditors.SpinEdit)check.Controls.Find("txtFeeMoney", true).Single()).Value = 12.5m;
+                ((Button)check.Controls.Find("btnNew", true).Single().Controls[0]).PerformClick();
+                return true;
+            });
+            Click(frm, "btnModify", open =>
+            {
+                var check = open as AddRepairCheckFrm;
+                if (check == null) return false;
                 ((Button)check.Controls.Find("btnNew", true).Single().Controls[0]).PerformClick();
                 return true;
             });
