@@ -72,6 +72,13 @@ namespace Tests
         }
 
         [Fact]
+        public void A_batch_of_settings_that_names_a_missing_setting_reports_the_failure()
+        {
+            var items = new List<CacheSettingItem> { new CacheSettingItem("NoSuchSetting", "1", "no such setting") };
+            Assert.Equal(-1, ConfigManager.Update(items).Code);
+        }
+
+        [Fact]
         public void Cache_buttons_clear_the_grid_cache_and_the_remembered_logins()
         {
             LoginUserManager.Update(new LoginUserItem { UserCode = "admin", UserName = "管理员", Remember = true, Password = "123456" });

@@ -55,7 +55,11 @@ namespace ZalbeRio.Config
             {
                 foreach (var item in items)
                 {
-                    ConfigManager.Update(item.Name, item.Value);
+                    ReturnInfo r = ConfigManager.Update(item.Name, item.Value);
+                    if (r.Code < 0)
+                    {
+                        return r;
+                    }
                 }
 
                 ClearCache();
