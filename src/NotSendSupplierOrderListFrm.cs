@@ -547,7 +547,7 @@ namespace RaldeRel
             }
 
             //店铺
-            CheckedComboBoxEditHelper.GetCheckedValueList(cboShop, false);
+            List<int> shopIds = CheckedComboBoxEditHelper.GetCheckedValueList(cboShop, false);
 
             //客户地区
             List<int> customerAreas = Utils.ConvertObjectToList(
@@ -561,6 +561,7 @@ namespace RaldeRel
 
             return OrderHelperManager.GetCanSendSupplierList(
                 cboCommodityType.GetValueToInt(0).Value,
+                shopIds,
                 customerAreas,
                 txtStartDt.DateTime,
                 txtEndDt.DateTime,

@@ -38,7 +38,7 @@ namespace Tests
         internal static List<string> WaitingToBeSent()
         {
             int total;
-            return OrderHelperManager.GetCanSendSupplierList(0, null, null, null, "", 1, 1000, out total).Select(x => x.SerialNumber).ToList();
+            return OrderHelperManager.GetCanSendSupplierList(0, null, null, null, null, "", 1, 1000, out total).Select(x => x.SerialNumber).ToList();
         }
 
         internal static T Find<T>(Form frm, string name) where T : Control

@@ -337,9 +337,9 @@ namespace ZalbeRio.BLL
         /// 待送修的产品列表
         /// </summary>
         /// <param name="commodityType">商品类型，0 为全部</param>
-        public static List<VFullOrderList> GetCanSendSupplierList(int commodityType, List<int> areaIds, DateTime? startDt, DateTime? endDt, string searchValue, int pageIndex, int pageSize, out int totalCount)
+        public static List<VFullOrderList> GetCanSendSupplierList(int commodityType, List<int> shopIds, List<int> areaIds, DateTime? startDt, DateTime? endDt, string searchValue, int pageIndex, int pageSize, out int totalCount)
         {
-            var query = Filter(CanQuery(DbContextHelper.InsDbContext, RepairState.SendSupplier), null, areaIds, startDt, endDt, searchValue);
+            var query = Filter(CanQuery(DbContextHelper.InsDbContext, RepairState.SendSupplier), shopIds, areaIds, startDt, endDt, searchValue);
             if (commodityType > 0)
             {
                 query = query.Where(e => e.CommodityType == commodityType);
