@@ -232,11 +232,11 @@ namespace RaldeRel
             {
                 if (c.Name.EndsWith("Beg"))
                 {
-                    c.SetToday();
+                    c.SetThisMonthFirstDay();
                 }
                 else
                 {
-                    c.SetThisMonthFirstDay();
+                    c.SetToday();
                 }
             }
         }
